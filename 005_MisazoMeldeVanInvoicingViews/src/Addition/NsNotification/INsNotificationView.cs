@@ -1,0 +1,10 @@
+using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Domain.Enums;
+
+namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsNotification
+{
+    /// <summary>
+    /// Builds the presenter from the addition spec alone, with no project.
+    /// </summary>
+    public delegate IPresenter<INsNotificationView> NsNotificationFactory(AdditionSpec spec);
+}

@@ -1,0 +1,1 @@
+namespace Misazo.MeldeVan.Invoicing.Views.HoursResources;

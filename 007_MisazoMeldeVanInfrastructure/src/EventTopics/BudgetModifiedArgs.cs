@@ -1,0 +1,9 @@
+namespace Misazo.MeldeVan.Infrastructure.EventTopics;
+
+public class BudgetModifiedArgs
+{
+    /// <summary>
+    /// Init-only, so the value is fixed when the event is raised.
+    /// </summary>
+    public bool IsCostLocked { get; init; }
+}

@@ -1,0 +1,7 @@
+namespace Misazo.MeldeVan.Infrastructure.EventTopics
+{
+    public class OpenSqlProfilerArgs
+    {
+        
+    }
+}

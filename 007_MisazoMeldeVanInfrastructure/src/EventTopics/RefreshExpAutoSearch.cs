@@ -1,0 +1,9 @@
+namespace Misazo.MeldeVan.Infrastructure.EventTopics
+{
+    /// <summary>
+    /// Has no members, so the type alone triggers the refresh.
+    /// </summary>
+    public class RefreshExpAutoSearch
+    {
+    }
+}

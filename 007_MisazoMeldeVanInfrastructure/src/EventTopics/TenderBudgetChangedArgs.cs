@@ -1,0 +1,12 @@
+using System;
+
+namespace Misazo.MeldeVan.Infrastructure.EventTopics
+{
+    public class TenderBudgetChangedArgs
+    {
+        /// <summary>
+        /// Only carries the id of the affected project.
+        /// </summary>
+        public Guid ProjectId { get; set; }
+    }
+}

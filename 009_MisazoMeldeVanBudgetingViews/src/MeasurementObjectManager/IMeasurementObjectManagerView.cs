@@ -1,0 +1,11 @@
+using System;
+using Misazo.MeldeVan.CompositeUI.Presentation;
+
+namespace Misazo.MeldeVan.Budgeting.Views.MeasurementObjectManager
+{
+    /// <summary>
+    /// Creates the measurement object presenter scoped to a single project.
+    /// </summary>
+    public delegate IPresenter<IMeasurementObjectManagerView>
+       MeasurementObjectManagerFactory(Guid projectId);
+}

@@ -1,0 +1,16 @@
+using Misazo.MeldeVan.Module.Views.ListManager;
+
+namespace Misazo.MeldeVan.Budgeting.Views.MeasurementObjectManager
+{
+    /// <summary>
+    /// Declares no members of its own and only implements the list manager command interface.
+    /// </summary>
+    public class MeasurementObjectManagerViewCommand:
+        IMeasurementObjectManagerViewCommand
+    {
+        private class DefaultImplementation : 
+            IMeasurementObjectManagerViewCommand
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Misazo.MeldeVan.Module.Views.Gallery;
+
+namespace Misazo.MeldeVan.Budgeting.Views.MeasurementPicture
+{
+    /// <summary>
+    /// Declares no members of its own and only implements the gallery command interface.
+    /// </summary>
+    public class MeasurementItemGalleryViewCommand:
+        IMeasurementItemGalleryViewCommand
+    {
+        #region DefaultImplementation
+
+        private class DefaultImplementation :
+            IMeasurementItemGalleryViewCommand
+        {
+        }
+        #endregion
+    }
+}

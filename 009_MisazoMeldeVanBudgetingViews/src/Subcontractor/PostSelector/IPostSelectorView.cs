@@ -1,0 +1,11 @@
+using System;
+using Misazo.MeldeVan.CompositeUI.Presentation;
+
+namespace Misazo.MeldeVan.Budgeting.Views.Subcontractor.PostSelector
+{
+    /// <summary>
+    /// Creates the post selector for one tender in a project; additionId may be null.
+    /// </summary>
+    public delegate IPresenter<IPostSelectorView> PostSelectorFactory(
+        Guid projectId, Guid tenderId, Guid? additionId);
+}

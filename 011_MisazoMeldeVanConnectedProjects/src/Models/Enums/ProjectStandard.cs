@@ -1,0 +1,34 @@
+using System.ComponentModel;
+using System.Text.Json.Serialization;
+
+namespace Misazo.MeldeVan.Connected.Projects.Models.Enums;
+
+/// <summary>
+/// None is zero and carries no JSON name of its own.
+/// </summary>
+[DefaultValue(None)]
+public enum ProjectStandard
+{
+    None = 0,
+
+    [JsonStringEnumMemberName("NS8405")]
+    Ns8405,
+
+    /// <summary>
+    /// The wire name carries a year suffix while the member does not; keep the string as it is.
+    /// </summary>
+    [JsonStringEnumMemberName("NS8406_2009")]
+    Ns8406,
+
+    [JsonStringEnumMemberName("NS8407")]
+    Ns8407,
+
+    [JsonStringEnumMemberName("NS8415")]
+    Ns8415,
+
+    [JsonStringEnumMemberName("NS8416")]
+    Ns8416,
+
+    [JsonStringEnumMemberName("NS8417")]
+    Ns8417
+}

@@ -1,0 +1,67 @@
+using Misazo.MeldeVan.Domain.Entities;
+
+namespace Misazo.MeldeVan.Module.Views.Documents.OutgoingInvoice;
+
+/// <summary>
+/// Same delegate-with-defaults adapter as the project command, typed for the outgoing invoice
+/// interface.
+/// </summary>
+public class OutgoingInvoiceDocViewCommand : IOutgoingInvoiceDocViewCommand
+{
+    private readonly Func<Task<List<Document>>> _getDocumentsAsync;
+    private readonly Func<Guid, Task<List<Document>>> _getMeasurementDocumentsAsync;
+    private readonly Func<List<Document>, Task> _toggleMeasurementDocumentsAsync;
+    private readonly Func<Guid, Task<DeleteDocumentResult>> _deleteAsync;
+    private readonly Func<Document, Task> _saveAsync;
+    private readonly Func<Guid, bool, Task<bool>> _moveAsync;
+    private readonly Func<Guid, Task<string>> _getDocumentFileNameAsync;
+    private readonly Func<string> _getDirectory;
+    private readonly Action<string> _setDirectory;
+    /// <summary>
+    /// Initialized ahead of the constructor body, so the fallbacks below bind to a live instance.
+    /// </summary>
+    private readonly IOutgoingInvoiceDocViewCommand _impl = new DefaultImplementation();
+
+    public OutgoingInvoiceDocViewCommand(
+        Func<Task<List<Document>>>? getDocumentsAsync = null,
+        Func<Guid, Task<List<Document>>>? getMeasurementDocumentsAsync = null,
+        Func<List<Document>, Task>? toggleMeasurementDocumentsAsync = null,
+        Func<Guid, Task<DeleteDocumentResult>>? deleteAsync = null,
+        Func<Document, Task>? saveAsync = null,
+        Func<Guid, bool, Task<bool>>? moveAsync = null,
+        Func<Guid, Task<string>>? getDocumentFileNameAsync = null,
+        Func<string>? getDirectory = null,
+        Action<string>? setDirectory = null)
+    {
+        // Each null argument falls back to the interface default for that operation.
+        _getDocumentsAsync = getDocumentsAsync ?? _impl.GetDocumentsAsync;
+        _getMeasurementDocumentsAsync = getMeasurementDocumentsAsync ?? _impl.GetMeasurementDocumentsAsync;
+        _toggleMeasurementDocumentsAsync = toggleMeasurementDocumentsAsync ?? _impl.ToggleMeasurementDocumentsAsync;
+        _deleteAsync = deleteAsync ?? _impl.DeleteAsync;
+        _saveAsync = saveAsync ?? _impl.SaveAsync;
+        _moveAsync = moveAsync ?? _impl.MoveAsync;
+        _getDocumentFileNameAsync = getDocumentFileNameAsync ?? _impl.GetDocumentFileNameAsync;
+        _getDirectory = getDirectory ?? _impl.GetDirectory;
+        _setDirectory = setDirectory ?? _impl.SetDirectory;
+    }
+
+    /// <summary>
+    /// Pure forwarding; behaviour on null or empty input comes from whichever delegate was chosen.
+    /// </summary>
+    public Task<List<Document>> GetDocumentsAsync() => _getDocumentsAsync();
+    public Task<List<Document>> GetMeasurementDocumentsAsync(Guid budgetId) => _getMeasurementDocumentsAsync(budgetId);
+    public Task ToggleMeasurementDocumentsAsync(List<Document> docs) => _toggleMeasurementDocumentsAsync(docs);
+    public Task<DeleteDocumentResult> DeleteAsync(Guid documentId) => _deleteAsync(documentId);
+    public Task SaveAsync(Document document) => _saveAsync(document);
+    public Task<bool> MoveAsync(Guid documentId, bool up) => _moveAsync(documentId, up);
+    public Task<string> GetDocumentFileNameAsync(Guid documentId) => _getDocumentFileNameAsync(documentId);
+    public string GetDirectory() => _getDirectory();
+    public void SetDirectory(string dir) => _setDirectory(dir);
+
+    /// <summary>
+    /// Has no members of its own, so calls reach the interface's default methods.
+    /// </summary>
+    private class DefaultImplementation : IOutgoingInvoiceDocViewCommand
+    {
+    }
+}

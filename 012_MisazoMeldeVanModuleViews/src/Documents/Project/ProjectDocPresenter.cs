@@ -1,0 +1,82 @@
+using MediatR;
+using Misazo.MeldeVan.Application.Docs.Command;
+using Misazo.MeldeVan.Application.Docs.Query;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Infrastructure.Settings;
+
+namespace Misazo.MeldeVan.Module.Views.Documents.Project;
+
+/// <summary>
+/// Wires the project panel to MediatR requests and to the project folder in the user settings.
+/// </summary>
+public class ProjectDocPresenter : Presenter<IProjectDocView>
+{
+    private readonly IMediator _mediator;
+
+    public ProjectDocPresenter
+    (
+        IProjectDocView view,
+        IMeldeVanSettings settings,
+        IMediator mediator
+    )
+        : base(view)
+    {
+        _mediator = mediator;
+
+        // Null arguments leave measurement documents, toggling and moving to the shared defaults,
+        // because a project panel does not supply them.
+        View.WithCommand
+        (
+            new ProjectDocViewCommand
+            (
+                GetDocumentsAsync,
+                null,
+                null,
+                DeleteAsync,
+                SaveAsync,
+                null,
+                documentId => _mediator.Send(new GetDocumentFileName(documentId)),
+                () => settings.DocumentProjectFolder,
+                dir =>
+                {
+                    settings.DocumentProjectFolder = dir;
+                    // Writes the settings at once, so the chosen folder is kept even if the
+                    // application ends without saving the settings elsewhere.
+                    settings.Write();
+                }
+            )
+        );
+    }
+
+    private async Task<List<Document>> GetDocumentsAsync()
+    {
+        // No project is selected yet, so the panel gets an empty list instead of sending a
+        // request.
+        if (View.ProjectId == null)
+        {
+            return new List<Document>();
+        }
+
+        return await _mediator.Send(new GetProjectDocuments(View.ProjectId.Value));
+    }
+
+    private async Task<DeleteDocumentResult> DeleteAsync(Guid documentId)
+    {
+        await _mediator.Send(new DeleteProjectDocument(documentId));
+
+        // Always reports success; a failing request surfaces as an exception from the awaited
+        // Send, not as a false result.
+        return new DeleteDocumentResult(true, null);
+    }
+
+    private Task SaveAsync(Document document)
+    {
+        // With no project selected the document is dropped without saving and without an error.
+        if (View.ProjectId == null)
+        {
+            return Task.CompletedTask;
+        }
+
+        return _mediator.Send(new SaveProjectDocument(View.ProjectId.Value, document));
+    }
+}

@@ -1,0 +1,18 @@
+using Misazo.MeldeVan.Generator;
+using Misazo.MeldeVan.Module.Views.ListManager;
+
+namespace Misazo.MeldeVan.Module.Views.ListManager;
+
+using ListItem = ListManagerView.ListItem;
+
+[DelegatingContractImplementation]
+public partial class ListManagerViewCommand
+{
+    #region Empty implementation
+
+    private partial class DefaultImplementation : IListManagerViewCommand
+    {
+    }
+
+    #endregion
+}

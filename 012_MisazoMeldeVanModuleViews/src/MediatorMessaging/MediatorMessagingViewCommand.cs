@@ -1,0 +1,16 @@
+using Misazo.MeldeVan.Generator;
+using Misazo.MeldeVan.Module.Views.MediatorMessaging;
+
+namespace Misazo.MeldeVan.Module.Views.MediatorMessaging;
+
+[DelegatingContractImplementation]
+public partial class MediatorMessagingViewCommand
+{
+    #region Empty implementation
+
+    private partial class DefaultImplementation : IMediatorMessagingViewCommand
+    {
+    }
+
+    #endregion
+}

@@ -1,0 +1,3 @@
+namespace Misazo.MeldeVan.Module.Views.ProjectFilter;
+[DelegatingContractImplementation]
+public partial interface IProjectFilterViewCommand;

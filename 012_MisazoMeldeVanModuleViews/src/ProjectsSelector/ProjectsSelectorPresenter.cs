@@ -1,0 +1,27 @@
+using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Module.Views.ProjectFilter;
+using static Misazo.MeldeVan.Module.Views.MenuProjects.MenuProjectsPresenter;
+
+namespace Misazo.MeldeVan.Module.Views.ProjectsSelector;
+
+/// <summary>
+/// Project Selector Presenter.
+/// </summary>
+public class ProjectsSelectorPresenter : Presenter<IProjectsSelectorView>
+{
+    /// <summary>
+    /// Project Selector Presenter.
+    /// </summary>
+    public ProjectsSelectorPresenter(
+        IProjectsSelectorView view,
+        ProjectFilterFactory projectFilterFactory,
+        IApplicationDbContextFactory dbcf,
+        bool withMasterProjects)
+        : base(view)
+    {
+        // The lambda defers creating the filter and its project request until the view asks for
+        // it; dbcf and withMasterProjects are captured for that later call.
+        View.WithCommand(new ProjectsSelectorViewCommand(() => projectFilterFactory(GetProjectRequest(dbcf, withMasterProjects), dbcf).View));
+    }
+}

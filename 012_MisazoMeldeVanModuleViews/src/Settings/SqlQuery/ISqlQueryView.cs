@@ -1,0 +1,8 @@
+using Misazo.MeldeVan.CompositeUI.Presentation;
+
+namespace Misazo.MeldeVan.Module.Views.Settings.SqlQuery;
+
+/// <summary>
+/// The factory returns a presenter for ISqlQueryView.
+/// </summary>
+public delegate IPresenter<ISqlQueryView> SqlQueryFactory();

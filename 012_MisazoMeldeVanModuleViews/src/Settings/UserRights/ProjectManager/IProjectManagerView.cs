@@ -1,0 +1,8 @@
+using Misazo.MeldeVan.CompositeUI.Presentation;
+
+namespace Misazo.MeldeVan.Module.Views.Settings.UserRights.ProjectManager;
+
+/// <summary>
+/// The factory returns a presenter for IProjectManagerView.
+/// </summary>
+public delegate IPresenter<IProjectManagerView> ProjectManagerFactory();

@@ -1,0 +1,29 @@
+#pragma warning disable 1591
+
+namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18053")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
+    public class nstMatrisevalgDelpost : nstMatrisevalg {
+        
+        private string tekstField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
+        public string Tekst {
+            get {
+                return this.tekstField;
+            }
+            set {
+                this.tekstField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,41 @@
+#pragma warning disable 1591
+
+namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18053")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
+    public class nstRolle {
+        
+        private nseRolletype typeField;
+        
+        private string beskrivelseField;
+        
+        /// <remarks/>
+        public nseRolletype Type {
+            get {
+                return this.typeField;
+            }
+            set {
+                this.typeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="normalizedString")]
+        public string Beskrivelse {
+            get {
+                return this.beskrivelseField;
+            }
+            set {
+                this.beskrivelseField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,6 @@
+using Misazo.MeldeVan.Endpoints.Project.Models;
+
+namespace Misazo.MeldeVan.Endpoints.Project.GetProject;
+internal sealed class GetProjectResponse : ProjectResponse
+{
+}

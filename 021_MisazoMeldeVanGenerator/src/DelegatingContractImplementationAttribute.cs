@@ -1,0 +1,11 @@
+using System;
+
+namespace Misazo.MeldeVan.Generator;
+
+/// <summary>
+/// Restricted to interfaces, the only declarations the generator handles.
+/// </summary>
+[AttributeUsage(AttributeTargets.Interface)]
+public class DelegatingContractImplementationAttribute : Attribute
+{
+}

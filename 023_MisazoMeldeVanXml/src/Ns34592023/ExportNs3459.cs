@@ -1,0 +1,418 @@
+using System.Text;
+using System.Xml;
+using System.Xml.Schema;
+using LazyCache;
+using Mapster;
+using Microsoft.EntityFrameworkCore;
+using Semver;
+using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Domain.Custom;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Json;
+using Misazo.MeldeVan.Text;
+using Misazo.MeldeVan.Xml.Description.WorkCodeText;
+using Misazo.MeldeVan.Xml.Models;
+using Misazo.MeldeVan.Xml.Ns34592023.Models;
+using Misazo.MeldeVan.XmlSchemas.Ns34592023;
+using Prosjekt = Misazo.MeldeVan.Xml.Ns34592023.Models.Prosjekt;
+
+namespace Misazo.MeldeVan.Xml.Ns34592023;
+
+public partial class ExportNs3459 : Export, IExportNs3459
+{
+    private readonly IRichTextControllerFactory _richTextControllerFactory;
+    private SemVersion _semVersion;
+    private IJsonSerializer _jsonSerializer;
+    
+    public ExportNs3459(IApplicationDbContextFactory dbContextFactory, IRichTextControllerFactory richTextControllerFactory, SemVersion semVersion, IJsonSerializer jsonSerializer) : base(dbContextFactory, richTextControllerFactory)
+    {
+        _semVersion = semVersion;
+        _jsonSerializer = jsonSerializer;
+        _richTextControllerFactory = richTextControllerFactory;
+    }
+    
+    /// <summary>
+    /// Builds one XML result per XmlProjectId group of the project's items. It returns early for
+    /// plain XML and otherwise continues to the text output.
+    /// </summary>
+    public async Task<XmlExportResult[]> ExportNs3459Async(Guid projectId, Guid userId, Guid? additionId, Guid? subcontractorId,
+        Guid? outgoingInvoiceId, ProjectType projectType, XmlDataFormat xmlDataFormat, bool convertPostId,
+        bool combineFiles, bool followRevision, bool withDescription, string path, string onlyXmlProjectId = null)
+    {
+        var xmlExportResults = new List<XmlExportResult>();
+
+        using (var dbContext = _dbContextFactory.CreateDbContext())
+        {
+            var company = await dbContext.Companies
+                .AsNoTracking()
+                .Include(i => i.AdministrativeArea)
+                .Include(i => i.IndustrialSector)
+                .FirstOrDefaultAsync(p => p.Id == projectId);
+            
+            var revisionId = await dbContext.Projects.Where(p => p.Id == projectId)
+                .Select(s => s.RevisionId).FirstOrDefaultAsync();
+
+            var baseQuery = dbContext.Budgets
+                   .AsNoTracking()
+                   .Where(w => w.ProjectId == projectId)
+                   .Where(w => w.AdditionId == additionId);
+
+            var posts = await (from b in baseQuery.Where(w => w.SubcontractorId == subcontractorId)
+                        select b)
+                .AsSingleQuery()
+                .AsSplitQuery()
+                .Include(p => p.PostnrChapter)
+                .Include(p => p.BudgetExtensions)
+                .Include(p => p.BudgetWorkCodes!)
+                .ThenInclude(x => x.WorkCode)
+                .Include(p => p.BudgetWorkCodes!)
+                .ThenInclude(x => x.WorkCodeText!)
+                .ThenInclude(y => y.WorkCodeTextEntities!)
+                .ThenInclude(y => y.Keyword)
+                .OrderBy(b => b.Code)
+                .ToListAsync();
+
+            // Items with a nonzero quantity must have a unit. Every offending id is collected into
+            // one exception, so the caller can report them all at once.
+            var noUnitPosts = posts.Where(c => c.Quantity != decimal.Zero && string.IsNullOrEmpty(c.UnitName)).ToArray();
+            if (noUnitPosts.Any())
+                throw new EnhetIkkeSattException(noUnitPosts.Select(i => i.Id).ToArray());
+            // Items with no quantity cost type get the "Inkludert mengde" type. This only changes
+            // the loaded objects, because the query is not tracked. SingleAsync throws if that row
+            // is missing or duplicated.
+            if (posts.Any(c => c.CostForQuantityTypeId == null))
+            {
+                var defaultCostForQuantityType = await dbContext.CostForQuantityType.SingleAsync(_ => _.Name == "Inkludert mengde");
+                foreach (var budget in posts.Where(c => c.CostForQuantityTypeId == null))
+                {
+                    budget.CostForQuantityType = defaultCostForQuantityType;
+                }
+            }
+
+            var project = await dbContext.Projects
+                .AsNoTracking()
+                .FirstOrDefaultAsync(p => p.Id == projectId);
+
+            var user = await (from u in dbContext.Users
+                              where u.Id == userId
+                              select u)
+                  .FirstOrDefaultAsync();
+
+            // The schema and chapter tree are loaded lazily, once, and shared by every group in
+            // the loop below.
+            var schema = new AsyncLazy<PostNrSchema>(() => GetPostNrSchemaAsync(projectId, additionId));
+            var chaptersCache = new AsyncLazy<PostnrChapterTree>(() => GetChapterTreeAsync(projectId, additionId));
+            var creationDate = DateTime.Now;
+
+            List<(int Number, DateTime Timestamp)> allRevisionNumbers = null;
+            Revision revision = null;
+
+            // A project bound to a revision exports that revision. Otherwise every revision number
+            // is loaded, and the next number is derived further down.
+            if (revisionId != null)
+            {
+                revision = await dbContext.Revisions.FirstOrDefaultAsync(p => p.Id == revisionId);
+            }
+            else
+            {
+                allRevisionNumbers = await (from r in dbContext.Revisions
+                                            where r.ProjectId == projectId
+                                            select new ValueTuple<int, DateTime>(r.Number, r.CreationDate))
+                     .ToListAsync();
+            }
+
+            var invoiceDate = DateTime.MinValue;
+            var currentInvoiceNumber = 0;
+            HashSet<Guid> selectedInvoices = null;
+
+            // The chosen invoice and every invoice with an earlier or equal period are selected.
+            // Invoices with no period, or any invoice when the chosen one has no period, are left
+            // out. The chosen invoice id must exist for this project, or Single throws.
+            if (outgoingInvoiceId.HasValue)
+            {
+                var allInvoices = await dbContext.OutgoingInvoices
+                    .AsNoTracking()
+                    .Where(i => i.ProjectId == projectId)
+                    .ToListAsync();
+
+                var outgoingInvoice = allInvoices.Single(i => i.Id == outgoingInvoiceId.Value);
+
+                invoiceDate = outgoingInvoice.TransferDate.GetValueOrDefault().ToUniversalTime();
+                currentInvoiceNumber = outgoingInvoice.Number ?? 0;
+
+                selectedInvoices = allInvoices
+                    .Where(i => !(i.InvoicePeriod == null || outgoingInvoice.InvoicePeriod == null))
+                    .Where(i => i.InvoicePeriod.Value <= outgoingInvoice.InvoicePeriod.Value)
+                    .Select(i => i.Id)
+                    .ToHashSet();
+            }
+
+            // The lookup is keyed by item id, so each post below can find its invoice lines.
+            var outgoingInvoicesLookup = (await dbContext.OutgoingInvoiceItems
+                .AsNoTracking()
+                .Where(i => i.BudgetId != null && selectedInvoices!.Contains(i.OutgoingInvoiceId))
+                .Where(i => i.BudgetId != null)
+                .ToListAsync())
+                    .ToLookup(i => i.BudgetId!.Value);
+
+            foreach (var revisionPosts in posts.GroupBy(p => p.XmlProjectId))
+            {
+                if (!string.IsNullOrEmpty(onlyXmlProjectId) && revisionPosts.Key != onlyXmlProjectId)
+                    continue;
+
+                var postnrPlan = new List<Ns34592023.Models.Post>();
+
+                foreach (var post in revisionPosts)
+                {
+                    postnrPlan.Add(new Ns34592023.Models.Post
+                    {
+                        Budget = post,
+                        OutgoingInvoiceItem =
+                            outgoingInvoicesLookup[post.Id].MinBy(i => i.OutgoingInvoice!.Number!)!
+                    });
+                }
+
+                // The release number is taken across all posts, not only this group. Ids ending in
+                // the schema file name never count. For example, if TryGetKn parses 2 and 5 from
+                // the ids, the release is 6. If nothing parses, Max yields null and the release
+                // falls back to 1.
+                var release = posts.Select(p => p.XmlProjectId)
+                    .Select(s => s.EndsWith("ns3459-2023.xsd")
+                        ? null
+                        : TryGetKn(s, out var k) ? k : (int?)null).Max() + 1 ?? 1;
+
+                var nstPostnrplan = new nstPostnrplan
+                {
+                    Postnr = [.. await GetPostNrGruppe(postnrPlan, xmlProjectId: revisionPosts.Key)]
+                };
+
+                var prosjekt = new Prosjekt(await schema, project,
+                    await chaptersCache,
+                    user, _semVersion, _jsonSerializer,
+                    nstPostnrplan, additionId, subcontractorId, revision, convertPostId, kn: revisionPosts.Key)
+                {
+                    ProsjektID = $"{project.ProjectNo}/KN{release}"
+                };
+
+                // GetPricetypeDate receives January 1 of the current year by ref and may change
+                // it.
+                var date = new DateTime(DateTime.Now.Year, 1, 1);
+
+                var generelt = new nstGenerelt
+                {
+                    ArbeidetAv = user.Name,
+                    ArbeidetDato = creationDate,
+                    KobletKommuneList = company.AdministrativeArea == null ? null : new List<nstKommune>
+                    {
+                        new()
+                        {
+                            Navn = company.AdministrativeArea.Name,
+                            KommuneNr = Convert.ToInt32(company.AdministrativeArea.Code)
+                        }
+                    },
+                    KobletNNKode = company.IndustrialSector is "Offentlig" ? "N" : "NN",
+                    PlanAvsenderReferanse = project.OurReference,
+                    Prisnivaa = [new() { Desimaler = 2, Verdi = 0 }],
+                    PristypeList = project.PriceLevelIndex.HasValue
+                        ? new List<nstPristype>
+                       {
+                           new()
+                           {
+                               Desimaler = 0,
+                               Koder = GetPricetypeDate(project.PriceLevelIndex.Value, ref date)
+                           }
+                       }
+                        : null
+                };
+
+                var revisjon = new nstRevisjon();
+                var revisjonsnummer = 0;
+                var revisjonsdato = DateTime.MinValue.ToUniversalTime();
+
+                // With a bound revision, its number and text go into the file as they are.
+                if (revision is not null)
+                {
+                    revisjonsnummer = revision.Number;
+                    revisjonsdato = revision.CreationDate.ToUniversalTime();
+                    revisjon.Revisjonsnr = revision.Number;
+                    revisjon.Tekst = revision.Description;
+                }
+                else
+                {
+                    // Without a bound revision, the exported number is one past the highest
+                    // existing number. The date is that of the highest revision. For example,
+                    // revisions 1 to 3 give 4.
+                    var (nXml, nDate) = allRevisionNumbers.MaxBy(_ => _.Number);
+                    revisjonsdato = nDate.ToUniversalTime();
+                    revisjonsnummer = nXml + 1;
+                }
+
+                // For an invoice export, the revision text is replaced with the invoice number.
+                // The invoice's transfer date and number are added to the general section. A
+                // missing transfer date becomes the default date.
+                if (outgoingInvoiceId.HasValue)
+                {
+                    revisjon.Revisjonsnr = revisjonsnummer;
+                    revisjon.Tekst = $"Fakturanr {currentInvoiceNumber}";
+                    generelt.PeriodeFaktura = new()
+                    {
+                        FakturaDato = invoiceDate,
+                        FakturaNr = currentInvoiceNumber.ToString()
+                    };
+                }
+
+                var ns34592023 = new Ns3459
+                {
+                    Generelt = generelt,
+                    Prosjekt = prosjekt,
+                    Revisjon = revisjon,
+                    Versjonsnr = _semVersion.ToString(),
+                    Dato = creationDate
+                };
+
+                // The result is stored as a byte array, so the stream can be disposed after each
+                // group.
+                using var memoryStream = new MemoryStream();
+                await ns34592023.GenerateXmlAsync(memoryStream);
+
+                xmlExportResults.Add(new XmlExportResult(memoryStream.ToArray(), project.ProjectNo, ".xml")
+                {
+                    RevisjonsDato = revisjonsdato,
+                    RevisjonsNummer = revisjonsnummer
+                });
+            }
+
+            if (xmlDataFormat == XmlDataFormat.Xml)
+                return xmlExportResults.ToArray();
+        }
+        
+        var txtArchiveEntries = new List<ZipArchiveEntry>();
+
+        // The schema file is read from the given folder with a backslash path.
+        await using (var stream = File.Open($@"{path}\ns3459-2023.xsd", FileMode.Open, FileAccess.Read, FileShare.Read))
+        using (var sr = new StreamReader(stream))
+        using (var xmlReader = XmlReader.Create(sr))
+        {
+            var xmlSchemaSet = new XmlSchemaSet();
+            xmlSchemaSet.Add(XmlSchema.Read(xmlReader, null));
+            
+            foreach (var result in xmlExportResults)
+            {
+                // Text results are not parsed as XML. They are only gathered for the text output
+                // below.
+                if (result.Format == ".txt")
+                {
+                    var archiveEntry = new ZipArchiveEntry(result.Name, result.Buffer);
+                    txtArchiveEntries.Add(archiveEntry);
+                    continue;
+                }
+
+                // Reading each document to the end makes XmlReader throw on XML that is not well
+                // formed.
+                using (var xmlToValidate = XmlReader.Create(new MemoryStream(result.Buffer)))
+                {
+                    while (xmlToValidate.Read())
+                    {
+                    }
+                }
+            }
+        }
+
+        // Only the XML results are returned as XML. Text results are added back below, depending
+        // on the format.
+        var retVal = xmlExportResults.Where(_ => _.Format == ".xml").ToList();
+        
+        if (xmlDataFormat != XmlDataFormat.Tdv)
+            return retVal.ToArray();
+
+        if (combineFiles)
+        {
+            var txtResults = txtArchiveEntries.SelectMany(a => a.Content);
+            // The combined bytes go through a decode and re-encode with the shared encoding before
+            // being stored.
+            var txtBytes = combineFiles ? StaticObjects.Encoding.GetBytes(StaticObjects.Encoding.GetString(txtResults.ToArray())) : txtResults.ToArray();
+
+            var archiveEntryCombined = new ZipArchiveEntry(txtArchiveEntries.First().Name, txtBytes);
+            // The combined file is named "KST" for budget projects and "TRD" for all other project
+            // types.
+            retVal.Add(new XmlExportResult(archiveEntryCombined.Content.ToArray(), projectType == ProjectType.Budget ? "KST" : "TRD",
+                ".txt"));
+        }
+        else
+        {
+            foreach (var txtResult in txtArchiveEntries)
+            {
+                var content = txtResult.Content.ToArray();
+                // Without descriptions, every line containing '|' is dropped. Each kept line ends
+                // with the platform newline.
+                if (withDescription is false)
+                {
+                    var txtContent = txtResult.Content.ToList();
+                    var contentString = StaticObjects.Encoding.GetString(txtResult.Content);
+                    var contentAsArray = contentString.Split(Environment.NewLine).ToList();
+                    txtContent.Clear();
+                    contentAsArray.RemoveAll(c => c.Contains('|'));
+                    foreach (var line in contentAsArray)
+                        txtContent.AddRange(StaticObjects.Encoding.GetBytes(line + Environment.NewLine));
+                    content = txtContent.ToArray();
+                }
+
+                retVal.Add(new XmlExportResult(content, txtResult.Name, ".txt"));
+            }
+        }
+
+        return retVal.ToArray();
+    }
+
+    private static nsePostnrdeltype ToNs3459V2023(PostnrType type)
+    {
+        // Ingen has no counterpart in the standard, so it throws instead of mapping.
+        return type switch
+        {
+            PostnrType.Ingen => throw new Exception("Type not specified"),
+            PostnrType.A => nsePostnrdeltype.A,
+            PostnrType.B => nsePostnrdeltype.B,
+            PostnrType.C => nsePostnrdeltype.C,
+            PostnrType.D => nsePostnrdeltype.D,
+            PostnrType.E => nsePostnrdeltype.E,
+            PostnrType.F => nsePostnrdeltype.F,
+            PostnrType.G => nsePostnrdeltype.G,
+            PostnrType.H => nsePostnrdeltype.H,
+            PostnrType.I => nsePostnrdeltype.I,
+            PostnrType.J => nsePostnrdeltype.J,
+            PostnrType.K => nsePostnrdeltype.K,
+            PostnrType.L => nsePostnrdeltype.L,
+            PostnrType.M => nsePostnrdeltype.M,
+            PostnrType.N => nsePostnrdeltype.N,
+            PostnrType.P => nsePostnrdeltype.P,
+            PostnrType.Q => nsePostnrdeltype.Q,
+            _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
+        };
+    }
+
+    private static List<nstPostnrdelKode> ConvertChapterTree(Guid? parentId, PostnrChapterTree tree, PostNrSchema schema, string xmlProjectId, Guid[] usedChapterIds)
+    {
+        var list = new List<nstPostnrdelKode>();
+        var postnrDelKoder = tree.GetChildren(parentId).OrderBy(p => p.SequenceNr).ToList();
+
+        foreach (var postnrDelKode in postnrDelKoder)
+        {
+            // A chapter is kept if it belongs to this XmlProjectId, is used directly by an item,
+            // or has any used descendant. Its ancestors are then emitted too, so the path down to
+            // each used chapter stays complete.
+            if (postnrDelKode.XmlProjectId == xmlProjectId || usedChapterIds.Contains(postnrDelKode.Id) || tree.GetAllChildren(postnrDelKode.Id, false).Any(p => usedChapterIds.Contains(p.Id)))
+            {
+                list.Add(new nstPostnrdelKode
+                {
+                    Kode = postnrDelKode.Code,
+                    Navn = postnrDelKode.Name,
+                    Type = postnrDelKode.PostnrType != PostnrType.Ingen ? ToNs3459V2023(postnrDelKode.PostnrType) : ToNs3459V2023(schema.GetChapterLevel(postnrDelKode.Level).PostnrType),
+                    PostnrdelKoder = ConvertChapterTree(postnrDelKode.Id, tree, schema, xmlProjectId, usedChapterIds) is { Count: > 0 } childKoder ? childKoder : null
+                });
+            }
+        }
+
+        return list;
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+
+using MediatR;
+
+using Microsoft.EntityFrameworkCore;
+
+using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Application.Addition.Models;
+using Misazo.MeldeVan.Application.Common.Extensions;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Shared.Constants;
+
+namespace Misazo.MeldeVan.Application.Addition.Command;
+
+public record TransferRelations(Guid ExpiredAdditionId, Guid CurrentAdditionId) : IRequest<TransferRelationsResult>;
+
+public class TransferRelationsHandler(IApplicationDbContext db) : IRequestHandler<TransferRelations, TransferRelationsResult>
+{
+  private IApplicationDbContext dbContext = db;
+
+  public async Task<TransferRelationsResult> Handle(TransferRelations request, CancellationToken cancel)
+  {
+    var timeworkModified = false;
+    var incomingInvoicesModified = false;
+    var tendersModified = false;
+    var productionPlanModified = false;
+
+    await dbContext.ExecuteInTransactionAsync(async () =>
+    {
+      // Budgets of both additions are grouped by post identifier and the first in each group is
+      // kept, so with two budgets sharing a post, whichever the query returns first wins, and it
+      // may belong to the expired addition.
+      var currentBudgets = (await dbContext.GetBudgetByFilterQuery(exactly: true,
+          tenderTypes: [TenderType.Contract, TenderType.Tender],
+          additionIds: [request.CurrentAdditionId, request.ExpiredAdditionId])
+        .Select(e => new { Id = e.Id, PostId = e.Post.PostIdentifier }).ToListAsync().ConfigureAwait(false))
+        .GroupBy(p => p.PostId)
+        .ToDictionary(p => p.Key, p => p.First().Id);
+
+      // Production plan items are read only for the expired addition; an empty tenderTypes list is
+      // passed alongside exactly set to true.
+      var productionPlanItems = await dbContext.GetProductionPlanItemsByFilterQuery(true,
+            tenderTypes: [],
+            additionIds: [request.ExpiredAdditionId])
+          .Select(prod => new { p = prod, PostId = prod.Post.PostIdentifier })
+          .ToListAsync().ConfigureAwait(false);
+
+      var tenderBudgets = await dbContext.GetBudgetByFilterQuery(exactly: true,
+        tenderTypes: [TenderType.Available],
+        additionIds: [request.ExpiredAdditionId])
+      .Select(e => new { p = e, PostId = e.Post.PostIdentifier }).ToListAsync().ConfigureAwait(false);
+
+      // Items whose post has no matching budget keep their old budget link and are left untracked.
+      productionPlanItems.ForEach(item =>
+      {
+        if (currentBudgets.TryGetValue(item.PostId, out var id))
+        {
+          item.p.BudgetId = id;
+          dbContext.Track(item.p);
+
+          productionPlanModified = true;
+        }
+      });
+
+      // Available tender budgets get both the source and the budget link pointed at the same
+      // matched budget. Unmatched ones stay unchanged, and tendersModified is never set here.
+      tenderBudgets.ForEach(tb =>
+      {
+        if (currentBudgets.TryGetValue(tb.PostId, out var id))
+        {
+          tb.p.SourceBudgetId = id;
+          tb.p.BudgetId = id;
+          dbContext.Track(tb.p);
+        }
+      });
+
+      // One save inside the transaction means either all relinks persist or none do.
+      await dbContext.SaveChangesAsync(cancel).ConfigureAwait(false);
+    }).ConfigureAwait(false);
+
+    // Timework, invoice and tender flags are never set to true above, so only
+    // ProductionPlanModified can report a change.
+    return new TransferRelationsResult()
+    {
+      TendersModified = tendersModified,
+      TimeworkModified = timeworkModified,
+      IncomingInvoicesModified = incomingInvoicesModified,
+      ProductionPlanModified = productionPlanModified
+    };
+  }
+}

@@ -1,0 +1,11 @@
+using MediatR;
+using Microsoft.EntityFrameworkCore;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Abstractions.Data;
+
+namespace Misazo.MeldeVan.Application.Budget.Query;
+
+/// <summary>
+/// Request with no result; the handler is expected to work on the given budget.
+/// </summary>
+public record LoadCalculations(Misazo.MeldeVan.Domain.Entities.Budget Budget) : IRequest;

@@ -1,0 +1,9 @@
+using MediatR;
+using Misazo.MeldeVan.Domain.Entities;
+
+namespace Misazo.MeldeVan.Application.Budget.Query;
+
+/// <summary>
+/// Asks for the budget's description text to be loaded when it is absent.
+/// </summary>
+public record LoadDescription(Domain.Entities.Budget Budget) : IRequest;

@@ -1,0 +1,28 @@
+using MediatR;
+using Misazo.MeldeVan.Abstractions.Data;
+
+namespace Misazo.MeldeVan.Application.Docs.Command;
+
+public class DeleteProjectDocumentHandler : IRequestHandler<DeleteProjectDocument>
+{
+    private IApplicationDbContext _db;
+
+    public DeleteProjectDocumentHandler(IApplicationDbContext db)
+    {
+        _db = db;
+    }
+
+	public Task Handle(DeleteProjectDocument request, CancellationToken cancel)
+	{
+		return _db.ExecuteInTransactionAsync(async () => 
+		{
+			// Removes every measurement link to the document, not one item's, then the document
+			// itself. Both changes are committed together or not at all.
+			await _db.MeasurementDocument.RemoveDocument(request.DocumentId, cancel)
+			    .ConfigureAwait(false);
+			await _db.Document.RemoveDocument(request.DocumentId, cancel)
+			    .ConfigureAwait(false);
+			await _db.CommitAsync().ConfigureAwait(false);
+		});
+	}
+}

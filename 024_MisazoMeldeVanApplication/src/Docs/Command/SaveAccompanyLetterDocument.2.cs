@@ -1,0 +1,60 @@
+using Mapster;
+using MediatR;
+using Microsoft.EntityFrameworkCore;
+using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Domain.Entities;
+
+namespace Misazo.MeldeVan.Application.Docs.Command;
+
+/// <summary>
+/// Names the record whose document is set; a Document with a null FileName clears the link instead
+/// of attaching a file.
+/// </summary>
+public record SaveAccompanyLetterDocument(Guid AccompanyLetterId, Domain.Entities.Document Document) : IRequest;
+
+public class SaveAccompanyLetterDocumentHandler(
+    IApplicationDbContext db,
+    IRequestHandler<UploadDocumentStream> uploadDocumentStream)
+    : IRequestHandler<SaveAccompanyLetterDocument>
+{
+    /// <summary>
+    /// All steps share one transaction, so an exception in any step rolls back the database changes
+    /// made before it.
+    /// </summary>
+    public Task Handle(SaveAccompanyLetterDocument request, CancellationToken cancel) =>
+        db.ExecuteInTransactionAsync(async () =>
+        {
+            // Read before the update, because once DocumentId changes the old document can no
+            // longer be reached through this record. Null when the record is missing or has no
+            // document.
+            Document? oldDocument = await db.AccompanyLetters
+                .Where(a => a.Id == request.AccompanyLetterId)
+                .Select(a => a.Document)
+                .SingleOrDefaultAsync(cancel);
+
+            Document? newDocumentWithContent = null;
+
+            if (request.Document.FileName != null)
+            {
+                newDocumentWithContent = request.Document.Adapt<Document>();
+                newDocumentWithContent.Hash = request.Document.GetFileHash()!;
+                await uploadDocumentStream.Handle(
+                    new UploadDocumentStream(request.Document.FileName!, request.Document.File!), cancel);
+            }
+
+            // Runs directly in the database, outside the change tracker. A null FileName sets
+            // DocumentId to null. An unknown id matches no row.
+            await db.AccompanyLetters
+                .Where(a => a.Id == request.AccompanyLetterId)
+                .ExecuteUpdateAsync(m => m
+                        .SetProperty(a => a.DocumentId, newDocumentWithContent != null ? newDocumentWithContent.Id : null),
+                    cancellationToken: cancel);
+
+            // Runs after the link is changed, so no row of this kind still points at the document
+            // being deleted.
+            if (oldDocument != null)
+                await db.Documents
+                    .Where(d => d.Id == oldDocument.Id)
+                    .ExecuteDeleteAsync(cancel);
+        });
+}

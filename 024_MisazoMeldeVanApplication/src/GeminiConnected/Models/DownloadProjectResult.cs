@@ -1,0 +1,14 @@
+using Misazo.MeldeVan.Domain.Entities;
+
+namespace Misazo.MeldeVan.Application.GeminiConnected.Models
+{
+    /// <summary>
+    /// Project and ErrorCode are meaningful according to Success.
+    /// </summary>
+    public class DownloadProjectResult
+    {
+        public Project Project { get; init; }
+        public bool Success { get; init; }
+        public DownloadProjectErrorCode ErrorCode { get; init; }
+    }
+}

@@ -1,0 +1,7 @@
+using Misazo.MeldeVan.Domain.Entities;
+
+namespace Misazo.MeldeVan.Application.Measurement.Query;
+/// <summary>
+/// Carries the budget whose measurement items are to be loaded; returns no value.
+/// </summary>
+public record LoadMeasurementItems(Budget Budget) : IRequest;

@@ -1,0 +1,7 @@
+namespace OneOf;
+
+[AttributeUsage(AttributeTargets.Class, Inherited = false, AllowMultiple = false)]
+internal sealed class GenerateOneOfAttribute : Attribute
+{
+    public GenerateOneOfAttribute() { }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using MediatR;
+using Microsoft.EntityFrameworkCore;
+using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Application.OutgoingInvoice.Query;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Services;
+
+namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command;
+
+public record InvoiceMeasurementsQuantities(
+    List<OutgoingInvoiceItem> InvoiceItems,
+    Misazo.MeldeVan.Domain.Entities.OutgoingInvoice Invoice,
+    Guid ProjectId
+) : IRequest;
+
+public class InvoiceMeasurementsQuantitiesHandler : IRequestHandler<InvoiceMeasurementsQuantities>
+{
+    private IApplicationDbContext _db;
+    private IRequestHandler<GetOutgoingInvoiceCalculator, OutgoingInvoiceCalculator> _getOutgoingInvoiceCalculator;
+
+    public InvoiceMeasurementsQuantitiesHandler(IApplicationDbContext db, IRequestHandler<GetOutgoingInvoiceCalculator, OutgoingInvoiceCalculator> getOutgoingInvoiceCalculator)
+    {
+        _db = db;
+        _getOutgoingInvoiceCalculator = getOutgoingInvoiceCalculator;
+    }
+
+    public async Task Handle(InvoiceMeasurementsQuantities request, CancellationToken cancel)
+    {
+        var calculator = await _getOutgoingInvoiceCalculator.Handle(new(request.ProjectId), cancel).ConfigureAwait(false);
+        // Only released and internal measurements count toward the quantities.
+        var statuses = new[] { MeasurementStatus.Released, MeasurementStatus.Internal };
+        // Widen the measurement date to 23:59:59 of that day so measurements made at any time on
+        // it are included; fractions of the last second still fall outside.
+        var until = new DateTime(request.Invoice.MeasurementsUntil.Year, request.Invoice.MeasurementsUntil.Month,
+            request.Invoice.MeasurementsUntil.Day, 23, 59, 59);
+        
+        // Both the prior-line query and the calculation run inside this one transaction.
+        await _db.ExecuteInTransactionAsync(async () =>
+        {
+            var ibkeys = request.InvoiceItems.Select(p => p.BudgetId).ToArray();
+            // Budget ids that appear on invoices whose measurement date is strictly before the
+            // cut-off; one id can come back more than once, once per matching line.
+            var bkeys = await (
+                from i in  _db.OutgoingInvoiceItems
+                join b in  _db.OutgoingInvoices on i.InvoiceId equals b.Id
+                where ibkeys.Contains(i.BudgetId) && b.MeasurementsUntil < until
+                select i.BudgetId
+            ).ToArrayAsync().ConfigureAwait(false);
+            // The result is taken from the calculator's Value and is not used again in this
+            // handler.
+            var bools = (await calculator.CalculateCompositeOutgoingInvoiceQuantitiesAsync(bkeys, statuses, until,
+                cancel).ConfigureAwait(false)).Value;
+        }).ConfigureAwait(false);
+    }
+}

@@ -1,0 +1,9 @@
+using MediatR;
+using Misazo.MeldeVan.Domain.Entities;
+
+namespace Misazo.MeldeVan.Application.OutgoingInvoice.Query;
+
+/// <summary>
+/// Declares the request only; its handler is not defined here.
+/// </summary>
+public record GetOutgoingInvoicesWithAdditions(Guid ProjectId) : IRequest<List<Domain.Entities.OutgoingInvoice>>;

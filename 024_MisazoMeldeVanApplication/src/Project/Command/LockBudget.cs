@@ -1,0 +1,32 @@
+using MediatR;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Abstractions.Data;
+using Microsoft.EntityFrameworkCore;
+
+namespace Misazo.MeldeVan.Application.Project.Command;
+
+/// <summary>Lock project for budget.</summary>
+public record LockBudget(Guid ProjectId) : IRequest<bool>;
+
+/// <summary>Lock project for budget.</summary>
+public class LockBudgetHandler : IRequestHandler<LockBudget, bool>
+{
+    private IApplicationDbContext _db;
+
+    public LockBudgetHandler(IApplicationDbContext db)
+    {
+        _db = db;
+    }
+
+    /// <summary>
+    /// Reports whether any active budget header exists for the project; it reads only and changes
+    /// nothing.
+    /// </summary>
+    public async Task<bool> Handle(LockBudget request, CancellationToken cancel)
+    {
+        var locked = await _db.SmallBudgetHeader.Where(c => c.ProjectId == request.ProjectId && c.IsActive).CountAsync(cancel);
+
+        // Zero active headers means unlocked; one or more means locked.
+        return locked > 0;
+    }
+}

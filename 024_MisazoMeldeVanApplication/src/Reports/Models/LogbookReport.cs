@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using Misazo.MeldeVan.Domain.Contexts;
+
+namespace Misazo.MeldeVan.Application.Reports.Models
+{
+    /// <summary>
+    /// Site logbook report with project and company header.
+    /// </summary>
+    public class LogbookReport
+    {
+        public Company Company { get; set; }
+
+        public Project Project { get; set; }
+
+        public List<Logbook> Logs { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Linq.Expressions;
+using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Application.Common.AutomapperMappings;
+using Misazo.MeldeVan.Application.Common.Extensions;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.SharedKernel;
+using Microsoft.EntityFrameworkCore;
+using Misazo.MeldeVan.Expressions;
+using Misazo.MeldeVan.Infrastructure.Data.Extensions;
+using MediatR;
+using Misazo.MeldeVan.Application.Reporting.Commands;
+using Misazo.MeldeVan.Application.Common.Models;
+using Misazo.MeldeVan.Abstractions.Identity;
+using Misazo.MeldeVan.Domain.Options;
+using Misazo.MeldeVan.Domain.ValueObjects;
+using Microsoft.Extensions.Options;
+
+namespace Misazo.MeldeVan.Application.Statistics.Query;
+
+/// <summary>
+/// Request for project statistics; null UserId, DateFrom or DateTo leave that filter open, and
+/// FilterDateType picks which project date the range applies to.
+/// </summary>
+public record GetProjectStatistics(
+    Guid? UserId,
+    ProjectStatus[] ProjectStatuses,
+    DateTime? DateFrom,
+    DateTime? DateTo,
+    ProjectFilterDateType FilterDateType,
+    Guid? MasterProjectId = null) : IRequest<ProjectStatistics>;

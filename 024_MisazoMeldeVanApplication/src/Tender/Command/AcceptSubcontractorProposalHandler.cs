@@ -1,0 +1,237 @@
+using System.Linq.Expressions;
+using MediatR;
+using Microsoft.EntityFrameworkCore;
+using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Application.Common.Interfaces;
+using Misazo.MeldeVan.Common.Extensions;
+using Misazo.MeldeVan.Domain;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Services;
+using Misazo.MeldeVan.Shared.Extensions;
+
+namespace Misazo.MeldeVan.Application.Tender.Command;
+
+public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICustomerList customerList) : IRequestHandler<AcceptSubcontractorProposal>
+{
+    private IApplicationDbContext _db = db;
+    private ICustomerList _customerList = customerList;
+
+    public async Task Handle(AcceptSubcontractorProposal request, CancellationToken cancel)
+    {
+        var subcontractor = await GetSubcontractorAsync(request.SubcontractorId).ConfigureAwait(false);
+        var revision = await _db.OfferRevision.FirstOrDefaultAsync(p => p.Id == request.OfferRevisionId, cancel).ConfigureAwait(false);
+        var project = subcontractor.Tender.Project;
+        var tender = subcontractor.Tender;
+
+        var customer = _customerList.BindingList.FirstOrDefault(p => p.Id == subcontractor.CustomerId);
+        var calculator = new BudgetCalculator(project);
+        await _db.ExecuteInTransactionAsync(async () =>
+        {
+            // Update project revision
+            revision.TenderHasBeenAccepted = true;
+            revision.AcceptedSubcontractorId = subcontractor.Id;
+            revision.AcceptedBy = subcontractor.ContactPerson;
+            // The acceptance keeps its time of day, while the order date keeps only the date.
+            revision.AcceptedDate = DateTime.Now;
+            revision.OrderNr = await GetNewSubcontractorOrderNrAsync();
+            revision.ProjectOrderDate = DateTime.Today;
+            revision.ProjectOrderExpiryDate = revision.CustomerTenderExpiryDate;
+
+            // Update tender
+            tender.OrderNr = revision.OrderNr;
+
+            // Update project risk handling
+            project.SubcontractorRisk = await LossPercentAsync(revision.Id);
+            // Zero risk is stored as null so that the project shows no subcontractor risk rather
+            // than a risk of 0.
+            if (project.SubcontractorRisk == 0)
+            {
+                project.SubcontractorRisk = null;
+            }
+
+            // Update project resources
+            var resourceIds = await _db.Offer.Where(p => p.OfferRevisionId == revision.Id && p.UnitCost != 0 && p.TenderBudget.ResourceId.HasValue).Select(p => p.TenderBudget.ResourceId.Value).ToArrayAsync(cancel);
+
+            var resources = await GetUnitCostOffersAsync(revision.Id);
+            foreach (var budget in project.Budget)
+            {
+                decimal riskProvision = 0;
+                decimal investigationProvision = 0;
+                foreach (var resourceGroup in budget.ResourceGroup)
+                {
+                    foreach (var tenderBudget in resources.Select(p => p.TenderBudget))
+                    {
+                        // Only lines with a nonzero offered unit cost are moved onto a project
+                        // resource.
+                        if (tenderBudget.ResourceId.HasValue && resourceIds.Contains(tenderBudget.ResourceId.Value))
+                        {
+                            // Get new priceUnitName and create new resource within project
+                            var offer = resources.First(p => p.TenderBudgetId == tenderBudget.Id);
+                            var newProjectResource = await GetOrCreateProjectResourceAsync(tenderBudget.Resource, project.Id).ConfigureAwait(false);
+                            newProjectResource.Cost = offer.UnitCost;
+                            newProjectResource.GenCost = offer.UnitGenCost;
+                            newProjectResource.FreightRate = tenderBudget.Resource.FreightRate;
+                            newProjectResource.RelRisk = offer.SubcontractorLoss;
+
+                            // Update tenderBudget with new projectResource
+                            tenderBudget.Resource = newProjectResource;
+                            tenderBudget.ResourceId = newProjectResource.Id;
+                            tenderBudget.SubcontractorId = subcontractor.Id;
+                            tenderBudget.OfferRevisionId = revision.Id;
+                        }
+                        else
+                        {
+                            // This subcontractor's lines in the current budget that received no
+                            // unit cost are marked unused, so the next check removes them.
+                            if (tenderBudget.SubcontractorId == subcontractor.Id && tenderBudget.BudgetId == budget.Id)
+                            {
+                                tenderBudget.IsUsed = false;
+                            }
+
+                            if (tenderBudget.ResourceGroupId == resourceGroup.Id && !tenderBudget.IsUsed)
+                            {
+                                // Only lines offered in this revision carry provision costs and an
+                                // owned resource to delete.
+                                if (tenderBudget.OfferRevisionId == revision.Id)
+                                {
+                                    var offer = resources.First(p => p.TenderBudgetId == tenderBudget.Id);
+
+                                    investigationProvision += offer.InvestigationProvisionCost;
+                                    riskProvision += offer.InvestigationProvisionCost;
+
+                                    // Mark tenderBudget resource for deletion
+                                    tenderBudget.Resource.MarkAsDeleted();
+                                    _db.Resource.Remove(tenderBudget.Resource);
+                                }
+
+                                // Unused lines in this resource group are removed even when they
+                                // belong to another revision.
+                                _db.TenderBudget.Remove(tenderBudget);
+                            }
+                        }
+                    }
+                }
+
+                // Provisions are replaced, not added to, so a budget with no removed lines is
+                // reset to 0.
+                budget.InvestigationProvision = investigationProvision;
+                budget.RiskProvision = riskProvision;
+            }
+
+            // Recalculate Calculations
+            var resourceIdTenderIds = await _db.TenderCalculationRelation
+                .Where(p => p.ResourceId.HasValue && p.TenderId == tender.Id)
+                .Select(p => p.ResourceId)
+                .ToListAsync(cancel);
+
+            var resourceWithCalculations = project.Budget.SelectMany(p => p.Calculation);
+            // Every calculation in the project is recomputed once for each non-material tender
+            // line in the same budget.
+            foreach (var calc in resourceWithCalculations)
+            {
+                foreach (var tenderBudget in tender.TenderBudget.Where(p => p.ResourceGroup.BudgetId == calc.ResourceGroup.BudgetId && p.ResourceGroup.Type != ResourceConstants.TypeMaterial))
+                {
+                    var calcue = calculator.CalculateCalculations(calc.ResourceGroup, new List<Calculation>() { calc }, calc.ResourceLevelGroup);
+
+                    // Only used tender lines copy their budget unit cost into the registered cost.
+                    if (tenderBudget.IsUsed)
+                    {
+                        foreach (var calculation in calcue)
+                        {
+                            // The copy is limited to resources that are linked to a calculation of
+                            // this tender.
+                            if (resourceIdTenderIds.Contains(calculation.ResourceId))
+                            {
+                                calculation.RegBudgetUnitCost = calculation.BudgetUnitCost;
+                            }
+                        }
+                    }
+                }
+            }
+        }).ConfigureAwait(false);
+    }
+
+    private Task<Subcontractor> GetSubcontractorAsync(Guid subcontractorId)
+    {
+        return _db.Subcontractor.Where(c => c.Id == subcontractorId).Include(e => e.Tender.Project).FirstOrDefaultAsync();
+    }
+
+    private Task<List<Offer>> GetUnitCostOffersAsync(Guid revisionId)
+    {
+        // This uses the same filter as the resource id query, so every offer here has a resource
+        // id that is contained in resourceIds.
+        return _db.Offer.Where(c => c.OfferRevisionId == revisionId && c.UnitCost != 0 && c.TenderBudget.ResourceId.HasValue).Include(e => e.TenderBudget.Resource).ToListAsync();
+    }
+
+    private async Task<decimal> LossPercentAsync(Guid revisionId)
+    {
+        var budgetPostCostSum = await _db.Offer.Where(c => c.TenderBudget.BudgetId.HasValue && c.OfferRevisionId == revisionId).SumAsync(c => c.PostCost).ConfigureAwait(false);
+        // A zero budget sum would divide by zero, so zero is returned instead.
+        if (budgetPostCostSum != 0)
+        {
+            var riskPostCostSum = await _db.Offer.Where(c => c.TenderBudget.RiskId.HasValue && c.OfferRevisionId == revisionId).SumAsync(c => c.PostCost).ConfigureAwait(false);
+            // The risk share is a percentage of the budget-bound post cost. For example, a risk
+            // post cost of 50 against a budget post cost of 400 gives 12.5.
+            return riskPostCostSum / budgetPostCostSum * 100.0m;
+        }
+
+        return 0;
+    }
+
+    private async Task<Resource> GetOrCreateProjectResourceAsync(Resource resource, Guid projectId)
+    {
+        // At most one project resource per catalog resource is expected, and an existing match is
+        // reused with its costs overwritten by the offer.
+        var match = await _db.Resource.FirstOrDefaultAsync(p => p.ResourceCatalogId == resource.ResourceCatalogId && p.ProjectId == projectId).ConfigureAwait(false);
+        if (match != null)
+        {
+            return match;
+        }
+
+        var projectResource = CreateProjectResource(resource, projectId);
+        _db.Resource.Add(projectResource);
+        // The new resource is saved at once inside the transaction, so a later lookup for the same
+        // catalog resource in this project finds it and reuses it instead of creating a duplicate.
+        await _db.SaveChangesAsync().ConfigureAwait(false);
+        return projectResource;
+    }
+
+    private static Resource CreateProjectResource(Resource resource, Guid projectId)
+    {
+        var projectResource = resource.Clone();
+        // A fresh id is needed because the clone would otherwise share the source resource's id.
+        projectResource.Id = Guid.CreateVersion7();
+        projectResource.MarkAsAdded();
+        projectResource.ProjectId = projectId;
+        return projectResource;
+    }
+
+    private async Task<string> GetNewSubcontractorOrderNrAsync()
+    {
+        var orderNrs =
+            (await _db.Subcontractor.Where(p => !string.IsNullOrEmpty(p.OrderNr)).Select(p => p.OrderNr).ToListAsync().ConfigureAwait(false))
+            .Select(p => new { OrderNr = p, OrderNrInt = int.TryParse(p, out var i) ? i : 0 }
+            ).OrderByDescending(p => p.OrderNrInt).ToList();
+
+        // The highest numeric order number across all subcontractors is incremented and
+        // zero-padded to the length of that number's own text. For example, "0041" becomes "0042",
+        // and "999" becomes "1000", since the padding only sets a minimum width. Order numbers
+        // that are not integers count as 0, and with no order numbers at all the result is "1".
+        return orderNrs.Count <= 0 ? "1" : (orderNrs.First().OrderNrInt + 1).ToString("D" + orderNrs.First().OrderNr.Length);
+    }
+
+    private static string ShortName(Customer customer, string descriptionPlain)
+    {
+        string[] parts = [customer != null ? Left(customer.Name, 5) : string.Empty, Left(descriptionPlain, 5)];
+        return string.Join(" ", parts.Where(c => !string.IsNullOrEmpty(c)));
+    }
+
+    private static string ResourceName(Customer customer, string tenderBudgetPostNr)
+    {
+        string[] parts = [customer != null ? customer.Name : "", "leverer", tenderBudgetPostNr];
+        return string.Join(" ", parts.Where(c => !string.IsNullOrEmpty(c)));
+    }
+
+    private static string Left(string str, int count) =>
+        string.IsNullOrEmpty(str) || count < 1 ? string.Empty : str.Substring(0, Math.Min(count, str.Length));
+}

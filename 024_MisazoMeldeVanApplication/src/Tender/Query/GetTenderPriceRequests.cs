@@ -1,0 +1,160 @@
+using Microsoft.EntityFrameworkCore;
+
+using MediatR;
+
+using Misazo.MeldeVan.Abstractions.Data;
+
+namespace Misazo.MeldeVan.Application.Tender.Query;
+
+public class TenderPriceRequest
+{
+    public Guid ProjectId { get; set; }
+    public Guid TenderId { get; set; }
+    public Guid? AdditionId { get; set; }
+    public string? TenderName { get; set; }
+    public int TenderNr { get; set; }
+    /// <summary>
+    /// The number always shows first, and Trim drops the trailing space when the name is null, so 3
+    /// with no name gives "3".
+    /// </summary>
+    public string Name => (TenderNr + " " + TenderName).Trim();
+    public string? OrderNr { get; set; }
+    public string? ProjectNr { get; set; }
+    public string? ProjectName { get; set; }
+} // TenderPriceRequest
+
+
+public record GetTenderPriceRequests(
+    Guid IncomingInvoiceId,
+    bool IncludeFromItems
+) : IRequest<List<TenderPriceRequest>>;
+
+public class GetTenderPriceRequestHandler : IRequestHandler<GetTenderPriceRequests, List<TenderPriceRequest>>
+{
+    private IApplicationDbContext db;
+
+    public GetTenderPriceRequestHandler(IApplicationDbContext db) =>
+        this.db = db;
+
+    public async Task<List<TenderPriceRequest>> Handle(GetTenderPriceRequests request, CancellationToken cancel)
+    {
+        // Casting to Guid? lets a missing invoice come back as null rather than an empty Guid, and
+        // that returns an empty list.
+        var customerId = await db.IncomingInvoice
+            .Where(c => c.Id == request.IncomingInvoiceId)
+            .Select(c => (Guid?)c.CustomerId)
+            .SingleOrDefaultAsync(cancel)
+            .ConfigureAwait(false);
+
+        if (customerId == null)
+            return [];
+
+        //
+        // Get already confirmed prices from this invoice
+        //
+
+        var result = await
+        (from row in db.TenderPriceRequest
+         join ta in db.ProjectCustomer on row.Tender!.Project!.DefaultBillingReferenceId equals ta.Id
+         where ta.CustomerId == customerId && row.CreatedOnInvoiceId == request.IncomingInvoiceId
+         join item in db.AdditionItem on row.AdditionItemId equals item.Id into _item
+         from item in _item.DefaultIfEmpty()
+         orderby row.Tender!.Project!.Name, row.Tender!.Name
+         select new TenderPriceRequest
+         {
+             // Only tenders whose project's default billing reference belongs to the invoice's
+             // customer get through the join. AdditionId stays null when the price request has no
+             // addition item, because of the left join.
+             TenderId = row.TenderId,
+             TenderName = row.Tender!.Name,
+             TenderNr = row.Tender!.SequenceNr,
+             AdditionId = item != null ? (Guid?)item.AdditionId : null,
+             ProjectId = row.Tender.ProjectId,
+             ProjectNr = row.Tender!.Project!.AccessCode,
+             ProjectName = row.Tender!.Project!.Name
+         }
+        )
+        .ToListAsync(cancel)
+        .ConfigureAwait(false);
+
+        if (request.IncludeFromItems)
+        {
+            //
+            // Get from ivoice items
+            //
+
+            var fromItems = await
+            (from item in db.IncomingInvoiceItem
+             where item.IncomingInvoiceId == request.IncomingInvoiceId
+             join m in db.Material on item.MaterialId equals m.Id into _jt
+             from m in _jt.DefaultIfEmpty()
+             join w in db.Work on item.WorkId equals w.Id into _jw
+             from w in _jw.DefaultIfEmpty()
+             let entity = m != null ? (IHasTenderIdOrNull)m : w
+             where entity.TenderId != null &&
+                   !result.Any(r => r.TenderId == entity.TenderId) &&
+                   request.IncludeFromItems
+             join ta in db.ProjectCustomer on entity.Tender!.Project!.DefaultBillingReferenceId equals ta.Id
+             where ta.CustomerId == customerId
+             orderby entity.Tender!.Project!.Name, entity.Tender.Name
+             select new TenderPriceRequest
+             {
+                 // The where clause has already excluded null TenderId, so Value cannot throw
+                 // here.
+                 TenderId = entity.TenderId!.Value,
+                 TenderName = entity.Tender!.Name,
+                 TenderNr = entity.Tender!.SequenceNr,
+                 AdditionId = null,
+                 ProjectId = entity.Tender.ProjectId,
+                 ProjectNr = entity.Tender!.Project!.AccessCode,
+                 ProjectName = entity.Tender!.Project!.Name,
+                 OrderNr = null
+             }
+            )
+            .Distinct()
+            .ToListAsync(cancel)
+            .ConfigureAwait(false);
+
+            // Confirmed rows come first and item-derived rows follow, each sorted on its own by
+            // project name and then tender name.
+            result = result.Concat(fromItems).ToList();
+        }
+
+
+        //
+        // Check if any tender ids are missing, and inform user
+        //
+
+        var tenderIds = result.Select(c => c.TenderId).ToArray();
+        var missingTenderIds = tenderIds
+            .Where(id => result.All(w => w.TenderId != id))
+            .ToArray();
+
+        if (missingTenderIds.Length > 0)
+        {
+            var missingTenders = await db.Tender
+                .Where(c => missingTenderIds.Contains(c.Id))
+                .Select(c => new
+                {
+                    c.Id,
+                    ProjectNr = c.Project!.AccessCode,
+                    ProjectName = c.Project!.Name
+                }
+                )
+                .ToListAsync(cancel)
+                .ConfigureAwait(false);
+
+            if (missingTenderIds.Length == missingTenders.Count)
+            {
+                SimpleWarningException.Throw(string
+                    .Join(Environment.NewLine,
+                    missingTenders
+                        .Select(c => $"{Texts.missingTenderForBillingProject} {c.ProjectNr} {c.ProjectName}")
+                    )
+                );
+            }
+        }
+
+        return result;
+    } // Handle()
+} // class GetTenderPriceRequestHandler

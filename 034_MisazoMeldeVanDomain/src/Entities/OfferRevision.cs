@@ -1,0 +1,98 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using Misazo.MeldeVan.Common;
+using Misazo.MeldeVan.Domain.Interfaces;
+
+namespace Misazo.MeldeVan.Domain.Entities;
+
+/// <summary>
+/// One round of offers from a subcontractor, holding its Offer rows.
+/// </summary>
+public class OfferRevision : ChangeTrackingEntity, IEntity
+{
+    private Guid _id;
+    private Guid _subcontractorId;
+    private string _notes;
+    private bool _isWinner;
+    private bool _isDeleted;
+    private DateTime _created;
+    private DateTime _modified;
+    private byte[] _rowVersion;
+    private bool _isActive;
+    private DateTime? _date;
+    /// <summary>
+    /// Unmapped and never stored, so it must be worked out again after every load.
+    /// </summary>
+    [NotMapped] public int Nr { get; set; }
+
+    public Guid Id
+    {
+        get => _id;
+        set => SetField(ref _id, value, nameof(Id));
+    }
+
+    public Guid SubcontractorId
+    {
+        get => _subcontractorId;
+        set => SetField(ref _subcontractorId, value, nameof(SubcontractorId));
+    }
+
+    public string Notes
+    {
+        get => _notes;
+        set => SetField(ref _notes, value, nameof(Notes));
+    }
+
+    /// <summary>
+    /// Plain flag; nothing in this class keeps it unique across revisions.
+    /// </summary>
+    public bool IsWinner
+    {
+        get => _isWinner;
+        set => SetField(ref _isWinner, value, nameof(IsWinner));
+    }
+
+    public bool IsDeleted
+    {
+        get => _isDeleted;
+        set => SetField(ref _isDeleted, value, nameof(IsDeleted));
+    }
+
+    public DateTime Created
+    {
+        get => _created;
+        set => SetField(ref _created, value, nameof(Created));
+    }
+
+    public DateTime Modified
+    {
+        get => _modified;
+        set => SetField(ref _modified, value, nameof(Modified));
+    }
+
+    public byte[] RowVersion
+    {
+        get => _rowVersion;
+        set => SetField(ref _rowVersion, value, nameof(RowVersion));
+    }
+
+    /// <summary>
+    /// Set independently of IsWinner and IsDeleted; no combination is enforced here.
+    /// </summary>
+    public bool IsActive
+    {
+        get => _isActive;
+        set => SetField(ref _isActive, value, nameof(IsActive));
+    }
+
+    public DateTime? Date
+    {
+        get => _date;
+        set => SetField(ref _date, value, nameof(Date));
+    }
+
+    public Subcontractor Subcontractor { get; set; }
+    /// <summary>
+    /// Offers pointing here through OfferRevisionId. Starts empty, never null on a new instance.
+    /// </summary>
+    public List<Offer> Offer { get; set; } = new();
+}

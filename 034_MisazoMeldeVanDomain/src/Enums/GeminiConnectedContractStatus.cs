@@ -1,0 +1,17 @@
+using System.ComponentModel;
+
+
+namespace Misazo.MeldeVan.Domain.Enums;
+
+
+/// <summary>
+/// NotConnected is 0, so new records count as unconnected.
+/// </summary>
+[DefaultValue(NotConnected)]
+public enum GeminiConnectedContractStatus : byte
+{
+    NotConnected = 0,
+    Active = 1,
+    Closed = 2,
+    Deleted = 3
+}

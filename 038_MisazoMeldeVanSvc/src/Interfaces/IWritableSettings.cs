@@ -1,0 +1,10 @@
+namespace Misazo.MeldeVan.Svc.Interfaces
+{
+    public interface IWritableSettings
+    {
+        /// <summary>
+        /// Called to persist changed settings values.
+        /// </summary>
+        void Write();
+    }
+}

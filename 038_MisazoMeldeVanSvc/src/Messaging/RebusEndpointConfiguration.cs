@@ -1,0 +1,9 @@
+using System;
+using Rebus.Config;
+
+namespace Misazo.MeldeVan.Svc.Messaging;
+
+/// <summary>
+/// Activator is disposed together with the bus by BusStarter.
+/// </summary>
+public sealed record RebusEndpointConfiguration(RebusConfigurer Configurer, IDisposable Activator);

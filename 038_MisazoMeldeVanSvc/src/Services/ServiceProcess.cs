@@ -1,0 +1,31 @@
+using System.ServiceProcess;
+
+namespace Misazo.MeldeVan.Svc.Services;
+
+public class ServiceProcess
+{
+    /// <summary>
+    /// Stops the service if it is running or starting, then starts it and waits until it runs.
+    /// </summary>
+    public static void Restart(string serviceName)
+    {
+        using var service = new ServiceController(serviceName);
+
+        switch (service.Status)
+        {
+            case ServiceControllerStatus.StartPending:
+            case ServiceControllerStatus.Running:
+            {
+                service.Stop();
+                // Waiting for Stopped first avoids calling Start on a service that is still
+                // stopping.
+                service.WaitForStatus(ServiceControllerStatus.Stopped);
+                break;
+            }
+        }
+
+        service.Start();
+        // With no timeout, this waits until the service reaches Running, however long that takes.
+        service.WaitForStatus(ServiceControllerStatus.Running);
+    }
+}
