@@ -4,7 +4,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition {
     using System.Linq;
     using System.Threading.Tasks;
     using MediatR;
-    using Microsoft.OpenApi.Models.Interfaces;
+    using Microsoft.OpenApi;
     using Misazo.MeldeVan.Application.Addition.Command;
     using Misazo.MeldeVan.Application.Addition.Models;
     using Misazo.MeldeVan.Application.Addition.Query;

@@ -1,4 +1,4 @@
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Addition.Models;
 using Misazo.MeldeVan.Budgeting.Views.Measurement;
 using Misazo.MeldeVan.CompositeUI.Presentation;

@@ -1,5 +1,4 @@
-using Microsoft.OpenApi.Models;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Addition.Models;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls.Services;

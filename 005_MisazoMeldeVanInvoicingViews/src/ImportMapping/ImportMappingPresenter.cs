@@ -1,5 +1,5 @@
 using MediatR;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Shared;
 using Misazo.MeldeVan.Application.UserDefinedSchema;
 using Misazo.MeldeVan.CompositeUI.Presentation;

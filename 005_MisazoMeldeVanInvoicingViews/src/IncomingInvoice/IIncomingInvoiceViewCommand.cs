@@ -38,11 +38,11 @@ namespace Misazo.MeldeVan.Invoicing.Views.IncomingInvoice
         /// The default is a new empty schema rather than null, so callers can read it without a
         /// null check.
         /// </summary>
-        Task<Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema> GetIncomingInvoiceSchemaAsync()
-            => Task.FromResult((Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema)new Microsoft.OpenApi.Models.OpenApiSchema());
+        Task<Microsoft.OpenApi.IOpenApiSchema> GetIncomingInvoiceSchemaAsync()
+            => Task.FromResult((Microsoft.OpenApi.IOpenApiSchema)new Microsoft.OpenApi.OpenApiSchema());
 
-        Task<Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema> GetIncomingInvoiceItemSchemaAsync()
-            => Task.FromResult((Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema)new Microsoft.OpenApi.Models.OpenApiSchema());
+        Task<Microsoft.OpenApi.IOpenApiSchema> GetIncomingInvoiceItemSchemaAsync()
+            => Task.FromResult((Microsoft.OpenApi.IOpenApiSchema)new Microsoft.OpenApi.OpenApiSchema());
 
         /// <summary>
         /// Lookups and queries return a new empty list on each call; callers get no items but never

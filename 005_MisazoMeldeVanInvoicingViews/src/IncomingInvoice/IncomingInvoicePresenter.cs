@@ -75,12 +75,12 @@ public partial class IncomingInvoicePresenter : Presenter<IIncomingInvoiceView>
         return rights.HasWriteRight(Right.Archive_Update);
     }
 
-    private Task<Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema> GetIncomingInvoiceSchemaAsync()
+    private Task<Microsoft.OpenApi.IOpenApiSchema> GetIncomingInvoiceSchemaAsync()
     {
         return _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.IncomingInvoiceHeader));
     }
 
-    private Task<Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema> GetIncomingInvoiceItemSchemaAsync()
+    private Task<Microsoft.OpenApi.IOpenApiSchema> GetIncomingInvoiceItemSchemaAsync()
     {
         return _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.IncomingInvoiceLine));
     }

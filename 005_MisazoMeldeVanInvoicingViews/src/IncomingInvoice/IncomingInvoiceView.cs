@@ -28,7 +28,7 @@ using Misazo.MeldeVan.Domain.Custom;
 using DevExpress.Data;
 using System.ComponentModel;
 using DevExpress.XtraGrid.Columns;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.IncomingInvoice.Command;
 using Misazo.MeldeVan.Application.Project.Query;
 using Misazo.MeldeVan.Common.Extensions;

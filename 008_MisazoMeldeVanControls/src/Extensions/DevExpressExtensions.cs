@@ -28,7 +28,7 @@ using DevExpress.XtraTab;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using EnumsNET;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Common.Interfaces;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Infrastructure.Reporting;
@@ -221,17 +221,17 @@ namespace Misazo.MeldeVan.Controls.Extensions
                         // Nullable schema types carry the Null flag in addition to their base
                         // type. Removing it lets, for example, "integer | null" match the Integer
                         // case.
-                        switch (property.Type.Value.RemoveFlags(Microsoft.OpenApi.Models.JsonSchemaType.Null)) {
-                            case Microsoft.OpenApi.Models.JsonSchemaType.Boolean:
+                        switch (property.Type.Value.RemoveFlags(Microsoft.OpenApi.JsonSchemaType.Null)) {
+                            case Microsoft.OpenApi.JsonSchemaType.Boolean:
                                 column.UnboundType = UnboundColumnType.Boolean;
                                 break;
                             
-                            case Microsoft.OpenApi.Models.JsonSchemaType.Integer:
+                            case Microsoft.OpenApi.JsonSchemaType.Integer:
                                 column.DisplayFormat.FormatType = FormatType.Numeric;
                                 column.UnboundType = UnboundColumnType.Integer;
                                 break;
                             
-                            case Microsoft.OpenApi.Models.JsonSchemaType.Number:
+                            case Microsoft.OpenApi.JsonSchemaType.Number:
                                 column.DisplayFormat.FormatType = FormatType.Numeric;
                                 column.UnboundType = UnboundColumnType.Decimal;
                                 if (property.MultipleOf is > 0) {
@@ -242,7 +242,7 @@ namespace Misazo.MeldeVan.Controls.Extensions
                                 }
                                 break;
                             
-                            case Microsoft.OpenApi.Models.JsonSchemaType.String:
+                            case Microsoft.OpenApi.JsonSchemaType.String:
                                 // Date-time strings are shown with the short date pattern "d".
                                 // Together with the getter below, which takes only the date, the
                                 // time part is not displayed.
@@ -327,19 +327,19 @@ namespace Misazo.MeldeVan.Controls.Extensions
                             }
                         };
 
-                        switch (property.Type.Value.RemoveFlags(Microsoft.OpenApi.Models.JsonSchemaType.Null)) {
-                            case Microsoft.OpenApi.Models.JsonSchemaType.Integer:
+                        switch (property.Type.Value.RemoveFlags(Microsoft.OpenApi.JsonSchemaType.Null)) {
+                            case Microsoft.OpenApi.JsonSchemaType.Integer:
                                 row.Properties.DisplayFormat.FormatType = FormatType.Numeric;
                                 break;
                             
-                            case Microsoft.OpenApi.Models.JsonSchemaType.Number:
+                            case Microsoft.OpenApi.JsonSchemaType.Number:
                                 row.Properties.DisplayFormat.FormatType = FormatType.Numeric;
                                 if (property.MultipleOf is > 0) {
                                     row.Properties.DisplayFormat.FormatString = "n" + decimal.ToInt32(property.MultipleOf.Value);
                                 }
                                 break;
                             
-                            case Microsoft.OpenApi.Models.JsonSchemaType.String:
+                            case Microsoft.OpenApi.JsonSchemaType.String:
                                 if (property.Format == "date-time") {
                                     row.Properties.DisplayFormat.FormatType = FormatType.DateTime;
                                     row.Properties.DisplayFormat.FormatString = "g";

@@ -1,4 +1,4 @@
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -174,7 +174,7 @@ public interface IMeasurementViewCommand : ICommand
     /// <summary>
     /// The default is an empty schema with no properties.
     /// </summary>
-    Task<IOpenApiSchema> GetBudgetSchemaAsync() => Task.FromResult<IOpenApiSchema>(new Microsoft.OpenApi.Models.OpenApiSchema());
+    Task<IOpenApiSchema> GetBudgetSchemaAsync() => Task.FromResult<IOpenApiSchema>(new Microsoft.OpenApi.OpenApiSchema());
 
     /// <summary>
     /// Defaults to false, so the screen stays read-only unless an implementer grants write access.

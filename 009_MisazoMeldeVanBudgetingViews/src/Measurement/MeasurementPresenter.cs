@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using MediatR;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.GeminiConnected.Query;

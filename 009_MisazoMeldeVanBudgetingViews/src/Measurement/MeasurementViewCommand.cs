@@ -68,7 +68,7 @@ public class MeasurementViewCommand : IMeasurementViewCommand
    /// The schema type is written fully qualified, so this file needs no using directive for the
    /// OpenApi namespace.
    /// </summary>
-   private readonly Func<Task<Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema>> _getBudgetSchemaAsync;
+   private readonly Func<Task<Microsoft.OpenApi.IOpenApiSchema>> _getBudgetSchemaAsync;
    private readonly Func<Task<bool>> _hasWriteAccessAsync;
    private readonly Func<Task<List<MeasurementObject>>> _getMeasurementObjectsAsync;
    private readonly Func<Task<List<Budget>>> _getBudgetsAsync;
@@ -108,7 +108,7 @@ public class MeasurementViewCommand : IMeasurementViewCommand
       Func<Budget, Task>? tryRestoreBudgetSourceWorkCodeAsync = null,
       Func<string>? getMessagePrefix = null,
       Func<Task<List<ListItem>>>? getInvoicesAsync = null,
-      Func<Task<Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema>>? getBudgetSchemaAsync = null,
+      Func<Task<Microsoft.OpenApi.IOpenApiSchema>>? getBudgetSchemaAsync = null,
       Func<Task<bool>>? hasWriteAccessAsync = null,
       Func<Task<List<MeasurementObject>>>? getMeasurementObjectsAsync = null,
       Func<Task<List<Budget>>>? getBudgetsAsync = null,
@@ -223,7 +223,7 @@ public class MeasurementViewCommand : IMeasurementViewCommand
 
    public Task<List<ListItem>> GetInvoicesAsync() => _getInvoicesAsync();
 
-   public Task<Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema> GetBudgetSchemaAsync() => _getBudgetSchemaAsync();
+   public Task<Microsoft.OpenApi.IOpenApiSchema> GetBudgetSchemaAsync() => _getBudgetSchemaAsync();
 
    public Task<bool> HasWriteAccessAsync() => _hasWriteAccessAsync();
 

@@ -13,8 +13,7 @@ using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Generator;
 using Misazo.MeldeVan.Json;
 using Misazo.MeldeVan.Module.Views.CreateCustomer;
-using Microsoft.OpenApi.Models.Interfaces;
-using Microsoft.OpenApi.Models;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Infrastructure.Reporting;
 using Misazo.MeldeVan.Module.Views.Documents.Tender;
 

@@ -1,5 +1,5 @@
 using MediatR;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -37,7 +37,7 @@ using Markup = DevExpress.XtraRichEdit.Model.Markup;
 using Misazo.MeldeVan.Budgeting.Extensions.Structure;
 using Misazo.MeldeVan.Domain.Entities.Projections;
 using DevExpress.XtraBars.Docking;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using DevExpress.Data;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Helpers;

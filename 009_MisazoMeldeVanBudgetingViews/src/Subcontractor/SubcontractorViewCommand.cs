@@ -10,7 +10,7 @@ using Misazo.MeldeVan.Module.Views.CreateCustomer;
 using Misazo.MeldeVan.Module.Views.Documents.Tender;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 
 namespace Misazo.MeldeVan.Budgeting.Views.Subcontractor;
 

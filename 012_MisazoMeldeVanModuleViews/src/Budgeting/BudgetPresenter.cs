@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using Autofac.Features.AttributeFilters;
 using DevExpress.Spreadsheet;
 using MediatR;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Microsoft.VisualStudio.Threading;
 using Misazo.MeldeVan.Annotations;
 using Misazo.MeldeVan.Application.Budget.Command;

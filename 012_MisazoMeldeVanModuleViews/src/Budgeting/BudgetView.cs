@@ -246,7 +246,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
             get { return _allBudgets; }
         }
 
-        public Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema UserDefinedSchema
+        public Microsoft.OpenApi.IOpenApiSchema UserDefinedSchema
         {
             set
             {

@@ -145,7 +145,7 @@ public class MetadataPresenter : Presenter<IMetadataView>
 
     private Task<Dictionary<ContractType, string>> GetContractTypesAsync() => _mediator.Send(new GetProjectContractTypes(_projectId));
 
-    private Task<Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema> GetUserDefinedSchemaAsync() => _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.Project));
+    private Task<Microsoft.OpenApi.IOpenApiSchema> GetUserDefinedSchemaAsync() => _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.Project));
 
     private async Task<bool> HasMetadataWriteAccessAsync() => (await GetUserPermissionAsync()).HasWriteRight(Right.Metadata);
 

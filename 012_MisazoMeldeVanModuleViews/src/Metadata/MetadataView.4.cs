@@ -71,7 +71,7 @@ using Misazo.MeldeVan.Module.Views.WorkProgress;
 using Misazo.MeldeVan.Module.Wizards;
 using Misazo.MeldeVan.Shared.Extensions;
 using Misazo.MeldeVan.Shared.Services;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using DevExpress.XtraEditors.Repository;
 using Microsoft.VisualStudio.Threading;
 using OneOf;

@@ -1,5 +1,5 @@
 using MediatR;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.GeminiConnected.Query;
 using Misazo.MeldeVan.Application.Project.Command;

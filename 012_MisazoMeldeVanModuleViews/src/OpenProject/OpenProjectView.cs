@@ -25,8 +25,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraWizard;
 using Microsoft.OpenApi;
-using Microsoft.OpenApi.Models;
-using Microsoft.OpenApi.Models.Interfaces;
 using Misazo.MeldeVan.Abstractions.OpenApi;
 using Misazo.MeldeVan.Connected.Download.Services;
 using Misazo.MeldeVan.Domain.Extensions;

@@ -1,4 +1,4 @@
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using OpenApi.Extensions;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Common.Models;

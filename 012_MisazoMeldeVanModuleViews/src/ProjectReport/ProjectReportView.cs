@@ -20,7 +20,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.Common.Projects.Queries.GetDefaultProjectSettings;
 using Misazo.MeldeVan.CompositeUI.Presentation;

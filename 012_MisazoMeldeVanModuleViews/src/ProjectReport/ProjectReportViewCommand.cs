@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Project.Query;
 using Misazo.MeldeVan.Infrastructure.Constants;
 using Misazo.MeldeVan.Infrastructure.Reporting;

@@ -1,4 +1,4 @@
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -63,7 +63,7 @@ public static class DynamicPropertiesExtensions
 
 	public static List<JsonPropertyInfo> GetTypedProperties(this IOpenApiSchema schema)
 	{
-		if (schema.Type != Microsoft.OpenApi.Models.JsonSchemaType.Object)
+		if (schema.Type != Microsoft.OpenApi.JsonSchemaType.Object)
 			return new List<JsonPropertyInfo>();
 
 		var properties = new List<JsonPropertyInfo>();

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using MediatR;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.UserDefinedSchema.Query;
 using Misazo.MeldeVan.CompositeUI.Presentation;

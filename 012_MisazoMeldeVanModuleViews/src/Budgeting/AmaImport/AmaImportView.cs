@@ -12,7 +12,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Controls.Excel;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Module.Views.Budgeting.AmaImportMapping;
 using Misazo.MeldeVan.Text;

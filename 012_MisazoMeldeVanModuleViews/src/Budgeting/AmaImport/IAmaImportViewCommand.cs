@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Generator;
@@ -24,7 +24,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.AmaImport
         {
         }
 
-        Task<IOpenApiSchema> GetBudgetSchemaAsync() => Task.FromResult<IOpenApiSchema>(new Microsoft.OpenApi.Models.OpenApiSchema());
+        Task<IOpenApiSchema> GetBudgetSchemaAsync() => Task.FromResult<IOpenApiSchema>(new Microsoft.OpenApi.OpenApiSchema());
 
         /// <summary>
         /// Callers must handle a null factory when no override is supplied.

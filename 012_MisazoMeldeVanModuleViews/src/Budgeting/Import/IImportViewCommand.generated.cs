@@ -24,6 +24,6 @@ public interface IImportViewCommand : global::Misazo.MeldeVan.CompositeUI.Presen
     /// <summary>
     /// Default schema is a new, empty OpenApiSchema rather than null.
     /// </summary>
-    public global::System.Threading.Tasks.Task<global::Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema> GetBudgetSchemaAsync()
-        => global::System.Threading.Tasks.Task.FromResult<global::Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema>(new global::Microsoft.OpenApi.Models.OpenApiSchema());
+    public global::System.Threading.Tasks.Task<global::Microsoft.OpenApi.IOpenApiSchema> GetBudgetSchemaAsync()
+        => global::System.Threading.Tasks.Task.FromResult<global::Microsoft.OpenApi.IOpenApiSchema>(new global::Microsoft.OpenApi.OpenApiSchema());
 }

@@ -62,6 +62,6 @@ public class ImportPresenter : Presenter<IImportView>
     /// <summary>
     /// Requests the cached user-defined schema for budget fields, not one built per call.
     /// </summary>
-    private Task<Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema> GetBudgetSchemaAsync()
-        => _mediator.Send<Microsoft.OpenApi.Models.Interfaces.IOpenApiSchema>(new GetCachedUserDefinedSchema(UserDefinedFieldType.Budget));
+    private Task<Microsoft.OpenApi.IOpenApiSchema> GetBudgetSchemaAsync()
+        => _mediator.Send<Microsoft.OpenApi.IOpenApiSchema>(new GetCachedUserDefinedSchema(UserDefinedFieldType.Budget));
 }

@@ -1,6 +1,6 @@
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Module.Views.Budgeting.ImportMapping;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 
 namespace Misazo.MeldeVan.Module.Views.Budgeting.Import;
 

@@ -12,7 +12,7 @@ using Misazo.MeldeVan.Module.Properties;
 using Misazo.MeldeVan.Json;
 using System.Linq.Expressions;
 using MediatR;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Generator;
 
 namespace Misazo.MeldeVan.Module.Views.Budgeting.ImportMapping;

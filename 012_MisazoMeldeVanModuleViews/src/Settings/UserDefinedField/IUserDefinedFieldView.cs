@@ -1,5 +1,5 @@
 using Misazo.MeldeVan.Generator;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Infrastructure.Constants;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Custom;

@@ -1,6 +1,5 @@
 using MediatR;
-using Microsoft.OpenApi.Models;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.UserDefinedSchema.Command;
 using Misazo.MeldeVan.Application.UserDefinedSchema.Query;

@@ -8,8 +8,7 @@ using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Module.Properties;
 using Misazo.MeldeVan.Module.Views.ListManager;
 using System.Drawing;
-using Microsoft.OpenApi.Models.Interfaces;
-using Microsoft.OpenApi.Models;
+using Microsoft.OpenApi;
 using System.Text.Json.Nodes;
 
 namespace Misazo.MeldeVan.Module.Views.Settings.UserDefinedField;

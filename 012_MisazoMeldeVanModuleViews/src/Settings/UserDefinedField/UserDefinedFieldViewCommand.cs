@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Infrastructure.Constants;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 
 namespace Misazo.MeldeVan.Module.Views.Settings.UserDefinedField;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Resource.Command;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls.Excel;
@@ -48,6 +48,6 @@ public interface IImportViewCommand : ICommand
     public Task<IOpenApiSchema> GetResourceSchemaAsync()
     {
         // An empty schema, so callers see no user-defined properties.
-        return Task.FromResult<IOpenApiSchema>(new Microsoft.OpenApi.Models.OpenApiSchema());
+        return Task.FromResult<IOpenApiSchema>(new Microsoft.OpenApi.OpenApiSchema());
     }
 }

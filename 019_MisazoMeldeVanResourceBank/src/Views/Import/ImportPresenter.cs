@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using MediatR;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Resource.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
 using Misazo.MeldeVan.Application.UserDefinedSchema.Query;

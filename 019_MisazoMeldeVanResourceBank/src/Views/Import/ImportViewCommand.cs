@@ -1,7 +1,7 @@
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls.Excel;
 using Misazo.MeldeVan.Domain.Entities;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 
 namespace Misazo.MeldeVan.ResourceBank.Views.Import;
 

@@ -1,5 +1,5 @@
 using MediatR;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Resource.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.UserDefinedSchema.Query;

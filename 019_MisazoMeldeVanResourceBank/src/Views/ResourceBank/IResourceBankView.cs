@@ -1,4 +1,4 @@
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using System;
 using System.Collections.Generic;
 using Misazo.MeldeVan.CompositeUI.Presentation;

@@ -1,5 +1,5 @@
 using Autofac.Features.AttributeFilters;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Microsoft.VisualStudio.Threading;
 using System;
 using System.Collections.Generic;

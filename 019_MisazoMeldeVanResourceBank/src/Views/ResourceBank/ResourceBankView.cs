@@ -49,7 +49,7 @@ using Misazo.MeldeVan.ResourceBank.Views.ResourcePackage;
 using Misazo.MeldeVan.ResourceBank.Views.ResourceSelector;
 using Misazo.MeldeVan.Shared.Helpers;
 using Misazo.MeldeVan.Domain.Custom;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using DevExpress.Utils.Menu;
 using DR = Misazo.MeldeVan.ResourceBank.Properties.Resources;
 using GridView = DevExpress.XtraGrid.Views.Grid.GridView;

@@ -12,7 +12,7 @@ using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Infrastructure.Events;
 using Misazo.MeldeVan.Infrastructure.Interfaces;
 using Misazo.MeldeVan.Json;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 
 namespace Misazo.MeldeVan.Module.Binding;
 /// <summary>

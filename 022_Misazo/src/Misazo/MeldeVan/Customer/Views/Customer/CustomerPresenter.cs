@@ -1,6 +1,6 @@
 using MediatR;
 
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Resource.Query;

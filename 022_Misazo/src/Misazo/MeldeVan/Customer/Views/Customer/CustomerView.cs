@@ -32,7 +32,7 @@ using Misazo.MeldeVan.Shared.Extensions;
 using System.ComponentModel;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Common.Extensions;
-using Microsoft.OpenApi.Models.Interfaces;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Common.Models;
 using DevExpress.XtraGrid;
 using System.Windows.Forms;

@@ -9,8 +9,7 @@ namespace Misazo.MeldeVan.Customer.Views.Customer
 {
     using Misazo.MeldeVan.Domain.Entities;
     using Misazo.MeldeVan.Generator;
-    using Microsoft.OpenApi.Models;
-    using Microsoft.OpenApi.Models.Interfaces;
+    using Microsoft.OpenApi;
 
     [DelegatingContractImplementation]
     public interface ICustomerViewCommand : CompositeUI.Presentation.ICommand
