@@ -9,5 +9,6 @@ public enum SyncDirection
 {
     SourceTarget = 1,
     TargetSource = 1 << 1,
-    Bidirectional = SourceTarget | TargetSource
+    Bidirectional = SourceTarget | TargetSource,
+    SourceToTarget = SourceTarget
 }

@@ -134,7 +134,7 @@ namespace Misazo.MeldeVan.Xml
                     if (withDescription)
                     {
                         // A rich text controller is created and disposed for each budget.
-                        await using (var richTextController = _richTextControllerFactory.Create())
+                        using (var richTextController = _richTextControllerFactory.Create())
                         {
                             b.DescriptionText = richTextController.GetText(b.Description);
                         }

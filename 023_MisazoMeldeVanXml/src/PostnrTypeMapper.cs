@@ -4,17 +4,6 @@ using Misazo.MeldeVan.XmlSchemas.Ns34592009;
 
 namespace Misazo.MeldeVan.Xml
 {
-    /// <summary>
-    /// Maps item-number part types between the domain enum and the generated enums of the 2009 and
-    /// 2012 schema editions, which share member names.
-    /// </summary>
-    public interface IPostnrTypeMapper
-    {
-        PostnrType Convert(nsePostnrdeltype type);
-        PostnrType Convert(Misazo.MeldeVan.XmlSchemas.Ns34592012.nsePostnrdeltype type);
-        Misazo.MeldeVan.XmlSchemas.Ns34592012.nsePostnrdeltype ToNs3459V2012(PostnrType type);
-        nsePostnrdeltype ToNs3459V2009(PostnrType type);
-    }
     public class PostnrTypeMapper : IPostnrTypeMapper
     {
         /// <summary>

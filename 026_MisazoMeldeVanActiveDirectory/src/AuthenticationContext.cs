@@ -89,7 +89,7 @@ public sealed class AuthenticationContext(
         var app = PublicClientApplicationBuilder
             .Create(clientId)
             .WithDefaultRedirectUri()
-            .WithLogging(_logCallback, LogLevel.Verbose, piiLoggingEnabled: true)
+            .WithLogging(_logCallback, LogLevel.Verbose, enablePiiLogging: true)
             .WithHttpClientFactory(new MsalHttpClientFactory())
             .WithAuthority(AzureCloudInstance.AzurePublic, _id.HasValue ? AadAuthorityAudience.AzureAdMyOrg : AadAuthorityAudience.AzureAdAndPersonalMicrosoftAccount, false)
             .WithTenantId(_id?.ToString())

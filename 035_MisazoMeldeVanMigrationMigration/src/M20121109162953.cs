@@ -8,7 +8,7 @@ namespace Misazo.MeldeVan.Migration.Migrations;
 /// database that already lost a column or table skips that step instead of failing.
 /// </summary>
 [Migration(20121109162953)]
-public class M20121109162953 : Migration
+public class M20121109162953 : FluentMigrator.Migration
 {
     public override void Up()
     {

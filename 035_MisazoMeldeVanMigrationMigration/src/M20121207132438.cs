@@ -6,7 +6,7 @@ namespace Misazo.MeldeVan.Migration.Migrations;
 /// Sets a display order on the standard units identified by fixed IDs.
 /// </summary>
 [Migration(20121207132438)]
-public class M20121207132438 : Migration
+public class M20121207132438 : FluentMigrator.Migration
 {
     public override void Up()
     {

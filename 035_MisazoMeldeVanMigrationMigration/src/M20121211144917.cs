@@ -4,7 +4,7 @@ using FluentMigrator;
 namespace Misazo.MeldeVan.Migration.Migrations;
 
 [Migration(20121211144917)]
-public class M20121211144917 : Migration
+public class M20121211144917 : FluentMigrator.Migration
 {
     public override void Up()
     {

@@ -3,7 +3,7 @@ using FluentMigrator;
 namespace Misazo.MeldeVan.Migration.Migrations;
 
 [Migration(20121213105903)]
-public class M20121213105903 : Migration
+public class M20121213105903 : FluentMigrator.Migration
 {
     public override void Up()
     {

@@ -3,7 +3,7 @@ using FluentMigrator;
 namespace Misazo.MeldeVan.Migration.Migrations;
 
 [Migration(20130103162246L)]
-public class M20130103162246 : Migration
+public class M20130103162246 : FluentMigrator.Migration
 {
     public override void Up()
     {

@@ -3,7 +3,7 @@ using FluentMigrator;
 namespace Misazo.MeldeVan.Migration.Migrations;
 
 [Migration(20130115133048L)]
-public class M20130115133048 : Migration
+public class M20130115133048 : FluentMigrator.Migration
 {
     public override void Up()
     {

@@ -3,7 +3,7 @@ using FluentMigrator;
 namespace Misazo.MeldeVan.Migration.Migrations;
 
 [Migration(20130221150000)]
-public class M20130221150000 : Migration
+public class M20130221150000 : FluentMigrator.Migration
 {
     public override void Up()
     {

@@ -3,7 +3,7 @@ using FluentMigrator;
 namespace Misazo.MeldeVan.Migration.Migrations;
 
 [Migration(20130226103709)]
-public class M20130226103709 : Migration
+public class M20130226103709 : FluentMigrator.Migration
 {
     public override void Up()
     {

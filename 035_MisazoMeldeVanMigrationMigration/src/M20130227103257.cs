@@ -4,7 +4,7 @@ using FluentMigrator;
 namespace Misazo.MeldeVan.Migration.Migrations;
 
 [Migration(20130227103257L)]
-public class M20130227103257 : Migration
+public class M20130227103257 : FluentMigrator.Migration
 {
     public override void Up()
     {

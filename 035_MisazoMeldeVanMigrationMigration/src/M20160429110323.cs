@@ -8,7 +8,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Set initial settings
 	/// </summary>
 	[Migration(20160429110323)]
-	public class M20160429110323 : Migration
+	public class M20160429110323 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

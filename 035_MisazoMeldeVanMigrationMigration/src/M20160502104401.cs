@@ -5,7 +5,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Measurement status should not be set to approved just due to a budget being sent to Gemini. This change adds in the DefaultProjectSettings and project table.
 	/// </summary>
 	[Migration(20160502104401)]
-	public class M20160502104401 : Migration
+	public class M20160502104401 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

@@ -6,7 +6,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Alter BudgetMeasurementItemDocument.SourceID and BudgetMeasurementItemPicture.SourceID columns to be nullable
 	/// </summary>
 	[Migration(20160502150922)]
-	public class M20160502150922 : Migration
+	public class M20160502150922 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

@@ -7,7 +7,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Optional logging
 	/// </summary>
 	[Migration(20160511163915)]
-	public class M20160511163915 : Migration
+	public class M20160511163915 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

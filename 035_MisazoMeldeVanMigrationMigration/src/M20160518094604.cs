@@ -6,7 +6,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Update [ZipCode] table with (new) regional data
 	/// </summary>
 	[Migration(20160518094604)]
-	public class M20160518094604 : Migration
+	public class M20160518094604 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

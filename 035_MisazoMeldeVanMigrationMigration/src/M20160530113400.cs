@@ -5,7 +5,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Add the COPY type for Additions
 	/// </summary>
 	[Migration(20160530113400)]
-	public class M20160530113400 : Migration
+	public class M20160530113400 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

@@ -5,7 +5,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Installs new trigger
 	/// </summary>
 	[Migration(20160608103245)]
-	public class M20160608103245 : Migration
+	public class M20160608103245 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

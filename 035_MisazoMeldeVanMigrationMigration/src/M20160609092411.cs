@@ -5,7 +5,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Truncates the CollaborationLogging table
 	/// </summary>
 	[Migration(20160609092411)]
-	public class M20160609092411 : Migration
+	public class M20160609092411 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

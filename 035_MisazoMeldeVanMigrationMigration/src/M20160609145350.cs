@@ -5,7 +5,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Remove Pages column from AdditionNS8405, AdditionNS8407, AdditionNS8415
 	/// </summary>
 	[Migration(20160609145350)]
-	public class M20160609145350 : Migration
+	public class M20160609145350 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

@@ -5,7 +5,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Update old connection URL
 	/// </summary>
 	[Migration(20160610152754)]
-	public class M20160610152754 : Migration
+	public class M20160610152754 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

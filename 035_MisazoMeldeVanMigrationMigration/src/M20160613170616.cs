@@ -8,7 +8,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Remove the table
 	/// </summary>
 	[Migration(20160613170616)]
-	public class M20160613170616 : Migration
+	public class M20160613170616 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

@@ -6,7 +6,7 @@ namespace Misazo.MeldeVan.Migration.Migrations
 	/// Add "gemini connected" flag to project
 	/// </summary>
 	[Migration(20160701110825)]
-	public class M20160701110825 : Migration
+	public class M20160701110825 : FluentMigrator.Migration
 	{
 		public override void Up()
 		{

@@ -1,7 +1,6 @@
 using FluentMigrator;
 using Dapper;
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Migration.Conventions;
 
 namespace Misazo.MeldeVan.Migration.Migrations
 {

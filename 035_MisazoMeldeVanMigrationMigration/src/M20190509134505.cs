@@ -1,7 +1,6 @@
 using FluentMigrator;
 using System;
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Domain.Enum;
 
 namespace Misazo.MeldeVan.Migration.Migrations
 {

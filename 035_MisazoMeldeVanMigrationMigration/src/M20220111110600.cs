@@ -1,7 +1,5 @@
 using System;
 using FluentMigrator;
-using Misazo.MeldeVan.Database.Migration;
-using Misazo.MeldeVan.Database.Sql;
 
 namespace Misazo.MeldeVan.Migration.Migrations
 {

@@ -1,6 +1,5 @@
 using FluentMigrator;
 using System.Data;
-using Misazo.MeldeVan.Database.Sql;
 
 namespace Misazo.MeldeVan.Migration.Migrations
 {

@@ -1,6 +1,5 @@
 using FluentMigrator;
 using System;
-using Misazo.MeldeVan.Database.Sql;
 
 namespace Misazo.MeldeVan.Migration.Migrations
 {

@@ -84,8 +84,8 @@ namespace OneOf
             if (ns != null && !ns.IsGlobalNamespace)
                 source.AppendLine("}");
 
-            var hint = type.ToDisplayString(SymbolDisplayFormat.FullyQualifiedFormat).Replace("global::", "")
-                .Replace('<', '[').Replace('>', ']') + ".g.cs";
+            var hint = new string(type.ToDisplayString(SymbolDisplayFormat.FullyQualifiedFormat).Replace("global::", "")
+                .Select(c => char.IsLetterOrDigit(c) || c == '.' ? c : '_').ToArray()) + ".g.cs";
             return new Output(hint, source.ToString());
         }
 

@@ -13,37 +13,6 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
     [XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
-    public partial class nstPristilbud {
-        private nstGenerelt genereltField;
-
-        private nstProsjekt itemField;
-
-        public nstGenerelt Generelt {
-            get {
-                return this.genereltField;
-            }
-            set {
-                this.genereltField = value;
-            }
-        }
-
-        [XmlElementAttribute("ProsjektNS", typeof(nstProsjektNSPistilbud))]
-        [XmlElementAttribute("ProsjektProsess", typeof(nstProsjektProsessPistilbud))]
-        public nstProsjekt Item {
-            get {
-                return this.itemField;
-            }
-            set {
-                this.itemField = value;
-            }
-        }
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.0.30319.18053")]
-    [SerializableAttribute()]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    [XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
     public partial class nstProsjektProsessPistilbud : nstProsjekt {
         private string navnField;
         private string beskrivelseField;

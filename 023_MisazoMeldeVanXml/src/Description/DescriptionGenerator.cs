@@ -10,6 +10,8 @@ using Misazo.MeldeVan.XmlSchemas.Ns34592012;
 
 namespace Misazo.MeldeVan.Xml.Description;
 
+using Document = DevExpress.XtraRichEdit.API.Native.Document;
+
 /// <summary>
 /// Builds a rich-text work description from a template and can append quantity tables to an
 /// existing RTF.

@@ -13,6 +13,8 @@ using static Misazo.MeldeVan.Domain.Properties.Resources;
 
 namespace Misazo.MeldeVan.Xml.Description;
 
+using Text = Misazo.MeldeVan.Xml.Description.Models.Text;
+
 public partial class DescriptionTemplate : DescriptionTemplateModel, IDescriptionTemplate
 {
     private readonly IJsonSerializer _jsonSerializer;

@@ -4,6 +4,8 @@ using Misazo.MeldeVan.Xml.Description.Models;
 
 namespace Misazo.MeldeVan.Xml.Description;
 
+using Text = Misazo.MeldeVan.Xml.Description.Models.Text;
+
 /// <summary>
 /// Produces description text from templates and appends quantity information to RTF.
 /// </summary>

@@ -296,15 +296,15 @@ public class ExportNs3459 : Export, IExportNs3459
             switch (version)
             {
                 case Ns3420Version.NS340_30:
-                    xmlNs3459.Versjon = nseVersjon.NS340_30;
+                    xmlNs3459.Versjon = nseVersjon.NS3459v30;
 
                     break;
                 case Ns3420Version.NS340_40:
-                    xmlNs3459.Versjon = nseVersjon.NS340_40;
+                    xmlNs3459.Versjon = nseVersjon.NS3459v40;
 
                     break;
                 case Ns3420Version.NS3459_2009:
-                    xmlNs3459.Versjon = nseVersjon.NS3459_2009;
+                    xmlNs3459.Versjon = nseVersjon.NS3459v2009;
 
                     break;
                 default:
@@ -315,7 +315,7 @@ public class ExportNs3459 : Export, IExportNs3459
                         continue;
                     }
 
-                    xmlNs3459.Versjon = nseVersjon.NS3459_2009;
+                    xmlNs3459.Versjon = nseVersjon.NS3459v2009;
 
                     break;
             }

@@ -11,7 +11,7 @@ using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Json;
 using Misazo.MeldeVan.Text;
-using Misazo.MeldeVan.Xml.Description.WorkCodeText;
+using static Misazo.MeldeVan.Xml.Description.WorkCodeText;
 using Misazo.MeldeVan.Xml.Models;
 using Misazo.MeldeVan.Xml.Ns34592023.Models;
 using Misazo.MeldeVan.XmlSchemas.Ns34592023;

@@ -35,6 +35,37 @@ public static class Terminal
 		public static extern uint WTSGetActiveConsoleSessionId();
 	}
 
+	private static class XenAppXenDesktop
+	{
+		[DllImport("wfapi.dll")]
+		private static extern bool WFQuerySessionInformation(nint hServer, int sessionId, WTS_INFO_CLASS wfInfoClass, out nint output, out uint pBytesReturned);
+
+		[DllImport("wfapi.dll")]
+		private static extern void WFFreeMemory(nint memory);
+
+		/// <summary>
+		/// True when the session runs over Citrix ICA. Without the Citrix API (wfapi.dll) it is not.
+		/// </summary>
+		public static bool ActiveConsoleSession(uint sessionId)
+		{
+			try
+			{
+				if (!WFQuerySessionInformation(IntPtr.Zero, (int)sessionId, WTS_INFO_CLASS.WTSClientProtocolType, out var buffer, out var length))
+				{
+					return false;
+				}
+
+				var protocol = length == 2 ? (WF_PROTOCOL)Marshal.ReadInt16(buffer) : WF_PROTOCOL.WFProtocolNone;
+				WFFreeMemory(buffer);
+				return protocol == WF_PROTOCOL.WFProtocolICA;
+			}
+			catch (DllNotFoundException)
+			{
+				return false;
+			}
+		}
+	}
+
 	private enum WF_PROTOCOL
 	{
 		WFProtocolNone = 0,

@@ -111,11 +111,11 @@ public static class DocumentExtensions
             if (constrain)
             {
                 // Only the native image passed in is recompressed, into a JPEG at quality 80.
-                var newImg = ImageExtensions.ConstrainImage(documentImg, size.Width, size.Height);
+                var newImg = ImageExtensions.ConstrainImage(documentImage.Image.GetImageBytesSafe(OfficeImageFormat.Png), size.Width, size.Height);
                 var startPosition = documentImage.Range.Start;
 
                 doc.Delete(documentImage.Range);
-                doc.Images.Insert(startPosition, newImg);
+                doc.Images.Insert(startPosition, DocumentImageSource.FromStream(new MemoryStream(newImg)));
             }
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Misazo.MeldeVan.Localization.Extensions;
 
 namespace Misazo.MeldeVan.Domain.Custom
 {

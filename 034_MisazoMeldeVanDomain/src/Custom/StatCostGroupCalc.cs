@@ -1,6 +1,5 @@
 using System;
 
-using Misazo.MeldeVan.Localization.Extensions;
 
 namespace Misazo.MeldeVan.Domain.Custom
 {

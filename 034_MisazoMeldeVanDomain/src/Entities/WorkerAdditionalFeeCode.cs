@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.CompilerServices;
-using Misazo.Localization;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
-using Misazo.MeldeVan.Domain.Resources;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 

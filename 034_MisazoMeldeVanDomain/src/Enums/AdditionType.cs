@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -33,5 +33,12 @@ public enum AdditionType : byte
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.AdditionType_OFFER))]
         Offer = 7,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.AdditionType_NOTE))]
-        Note = 8
+        Note = 8,
+        ScheduleMinor = 9,
+        ScheduleMajor = 10,
+        CostMinor = 11,
+        CostMajor = 12,
+        Order = 13,
+        Invoice = 14,
+        Variation = 15
 }

@@ -51,7 +51,7 @@ public static class DynamicPropertiesExtensions
 		// This overwrites existing dynamic values with the same key. Keys that are not in the
 		// result stay untouched.
 		foreach (var (key, value) in tz)
-			target.DynamicProperties[key] = value;
+			((IDictionary<string, object>)target.DynamicProperties)[key] = value;
 
 		// The JSON is written back only when there was none, so stored text is never rewritten
 		// here.

@@ -1,4 +1,4 @@
-namespace Misazo.MeldeVan.Domain.Properties {
+﻿namespace Misazo.MeldeVan.Domain.Properties {
     /// <summary>
     ///   En sterkt typet ressursklasse, for å slå opp strengte osv.
     /// </summary>
@@ -1611,6 +1611,11 @@ namespace Misazo.MeldeVan.Domain.Properties {
         public static string WorkUnitType_Worker {
             get {
                 return ResourceManager.GetString("WorkUnitType_Worker", resourceCulture);
+            }
+        }
+        public static string TimeworkExport_HULT_LILLEVIK {
+            get {
+                return ResourceManager.GetString("TimeworkExport_HULT_LILLEVIK", resourceCulture);
             }
         }
     }

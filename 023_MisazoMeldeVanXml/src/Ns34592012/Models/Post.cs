@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using nstEgenskap = Misazo.MeldeVan.XmlSchemas.Ns34592012.nstEgenskap;
-using nstElementer = Misazo.MeldeVan.XmlSchemas.Ns34592012.nstElementer;
 using nstTekst = Misazo.MeldeVan.XmlSchemas.Ns34592012.nstTekst;
 using nstTilleggskode = Misazo.MeldeVan.XmlSchemas.Ns34592012.nstTilleggskode;
 

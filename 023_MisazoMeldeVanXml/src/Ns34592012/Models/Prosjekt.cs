@@ -1,10 +1,8 @@
-using nstElement = Misazo.MeldeVan.XmlSchemas.Ns34592012.nstElement;
 using nstAnbyderListe = Misazo.MeldeVan.XmlSchemas.Ns34592012.nstAnbyderListe;
 using nstEgenskapListe = Misazo.MeldeVan.XmlSchemas.Ns34592012.nstEgenskapListe;
 using nstPostnrplan = Misazo.MeldeVan.XmlSchemas.Ns34592012.nstPostnrplan;
 using nstProsjekt = Misazo.MeldeVan.XmlSchemas.Ns34592012.nstProsjekt;
 using nstProsjektdeltakerListe = Misazo.MeldeVan.XmlSchemas.Ns34592012.nstProsjektdeltakerListe;
-using nstPoster = Misazo.MeldeVan.XmlSchemas.Ns34592012.nstPoster;
 
 namespace Misazo.MeldeVan.Xml.Ns34592012.Models;
 

@@ -6,7 +6,6 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Shared.Exceptions;
 
 namespace Misazo.MeldeVan.Application.AccompanyLetter.Query;
 

@@ -2,11 +2,9 @@ using System.ComponentModel;
 using MediatR;
 using Misazo.MeldeVan.Abstractions;
 using Misazo.MeldeVan.Application.Addition.Models;
-using Misazo.MeldeVan.Common.Command;
 using Misazo.MeldeVan.Domain;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.EntityFramework;
-using Misazo.MeldeVan.Messaging.Bus;
 
 namespace Misazo.MeldeVan.Application.Addition.Command;
 

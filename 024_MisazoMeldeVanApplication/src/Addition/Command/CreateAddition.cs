@@ -2,12 +2,13 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Interfaces;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Json;
 
 namespace Misazo.MeldeVan.Application.Addition.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public record CreateAdditionResult(Domain.Entities.Addition Addition, bool ProjectChanged);
 

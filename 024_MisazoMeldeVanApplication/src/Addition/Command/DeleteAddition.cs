@@ -2,7 +2,6 @@ using MediatR;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Addition.Models;
 using Misazo.MeldeVan.Application.Common.Interfaces;
-using Misazo.MeldeVan.Application.Services;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Shared;

@@ -8,10 +8,10 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Addition.Models;
-using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Addition.Command
 {
+	using Misazo.MeldeVan.Domain.Entities;
 	public class DeleteAdditionHandler : IRequestHandler<DeleteAddition, DeleteResult>
 	{
 		private readonly IApplicationDbContext Db;

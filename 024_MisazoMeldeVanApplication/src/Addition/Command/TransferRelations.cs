@@ -10,9 +10,7 @@ using Microsoft.EntityFrameworkCore;
 
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Addition.Models;
-using Misazo.MeldeVan.Application.Common.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Shared.Constants;
 
 namespace Misazo.MeldeVan.Application.Addition.Command;
 

@@ -1,13 +1,14 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Addition.Query;
 
+using Misazo.MeldeVan.Domain.Entities;
+
 /// <summary>
-/// Lists a project's current budget lines: those not tied to an addition and not expired by a
-/// revision.
+/// Requests a project's budgets as a list: its current budget lines, those not tied to an
+/// addition and not expired by a revision.
 /// </summary>
 public record GetBudgets(Guid ProjectId)
     : IRequest<List<Budget>>;

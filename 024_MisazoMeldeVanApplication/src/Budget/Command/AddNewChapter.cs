@@ -1,4 +1,7 @@
-using Misazo.MeldeVan.Abstractions.Bus;
+using Misazo.MeldeVan.Domain.Custom;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Application.Budget.Command;
 

@@ -1,4 +1,5 @@
-using Misazo.MeldeVan.Abstractions.Bus;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Domain;
 

@@ -1,9 +1,10 @@
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Services;
 
 namespace Misazo.MeldeVan.Application.Budget.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public class AdjustPriceHandler(IApplicationDbContext db) : IRequestHandler<AdjustPrice, bool>
 {

@@ -3,7 +3,6 @@ using Microsoft.EntityFrameworkCore;
 
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Budget.Query;
-using Misazo.MeldeVan.Domain.Constants;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using System.Linq.Expressions;

@@ -2,12 +2,12 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Constants;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Services;
 
 namespace Misazo.MeldeVan.Application.Budget.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Sets one of three cover percents on several budgets and recalculates each budget's costs.

@@ -11,15 +11,6 @@ using Misazo.MeldeVan.Domain.Services;
 namespace Misazo.MeldeVan.Application.Budget.Command
 {
 	/// <summary>
-	/// Represents the necessary information for the budget to change the type of rounding.
-	/// </summary>
-	/// <param name="BudgetIds">Unique identifiers of the budgets.</param>
-	/// <param name="Project">The project in which the budgets are.</param>
-	/// <param name="Rounding">The new rounding.</param>
-	/// <param name="Precision">The new precision.</param>
-	public record ChangeRounding(Guid[] BudgetIds, IReadonlyProject Project, AppliedTo Rounding, Precision Precision) : IRequest<bool>;
-
-	/// <summary>
 	/// Represents a command handler containing business logic which is responsible for changing the rounding type for the budget.
 	/// </summary>
 	public class ChangeRoundingHandler : IRequestHandler<ChangeRounding, bool>

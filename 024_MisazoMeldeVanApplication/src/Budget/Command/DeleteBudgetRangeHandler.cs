@@ -5,7 +5,6 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Common.ValueObjects;
 
 #nullable enable
 

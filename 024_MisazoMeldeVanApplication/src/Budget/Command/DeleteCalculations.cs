@@ -4,7 +4,6 @@ using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.Domain.Services;
-using Misazo.MeldeVan.Domain.SqlHelpers;
 
 namespace Misazo.MeldeVan.Application.Budget.Command;
 

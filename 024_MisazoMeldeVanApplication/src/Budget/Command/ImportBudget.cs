@@ -115,7 +115,7 @@ public class ImportBudgetHandler : IRequestHandler<ImportBudget>
                     BudgetId = entity.Id,
                     ResourceId = Resource.DirectCostId,
                     ResourceName = directCostName,
-                    UnitName = Unit.KrName,
+                    UnitName = Domain.Custom.Unit.KrName,
                     ResourceSelfCost = 1,
                     ResourceQuantity = entity.Quantity == 0 ? entity.UnitCost : entity.PostCost,
                     Formula = entity.UnitCost.ToString(System.Globalization.CultureInfo.InvariantCulture),

@@ -3,10 +3,11 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Services;
 
 namespace Misazo.MeldeVan.Application.Budget.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Imports priced bill-of-quantities items into one project addition, creating missing chapters and

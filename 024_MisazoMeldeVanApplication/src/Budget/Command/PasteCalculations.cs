@@ -3,7 +3,6 @@ using MediatR;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Custom;
-using Misazo .MeldeVan.Domain.Entities.Extensions;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 

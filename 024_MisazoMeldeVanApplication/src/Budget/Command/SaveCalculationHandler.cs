@@ -1,10 +1,10 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Budget.Command
 {
+    using Misazo.MeldeVan.Domain.Entities;
     /// <summary>
     /// Renames the resource behind a calculation and reports whether that calculation has any child
     /// calculations.

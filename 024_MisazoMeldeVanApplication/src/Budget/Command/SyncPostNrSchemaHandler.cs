@@ -5,7 +5,6 @@ using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
-using static Misazo.MeldeVan.Domain.Response;
 
 namespace Misazo.MeldeVan.Application.Budget.Command {
 

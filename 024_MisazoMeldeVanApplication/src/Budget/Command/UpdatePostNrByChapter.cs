@@ -7,13 +7,9 @@ using System.Text.Json;
 using Misazo.MeldeVan.Abstractions;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Budget.Query;
-using Misazo.MeldeVan.Application.Handlers;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
-using Misazo.MeldeVan.Domain.Helpers;
-using Misazo.MeldeVan.Expressions.Contexts;
-using static Misazo.MeldeVan.Domain.Response;
 
 namespace Misazo.MeldeVan.Application.Budget.Command {
 	/// <summary>

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Application.CawProjects.Queries;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;

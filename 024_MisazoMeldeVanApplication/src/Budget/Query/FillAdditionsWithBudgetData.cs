@@ -1,7 +1,8 @@
 using MediatR;
-using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Budget.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// MediatR request with no response; IncludeInvoiced defaults to false when omitted.

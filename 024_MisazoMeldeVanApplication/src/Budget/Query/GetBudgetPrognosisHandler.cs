@@ -1,11 +1,12 @@
 using MediatR;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Entities;
 using static Misazo.MeldeVan.Domain.Entities.Budget;
 using Microsoft.EntityFrameworkCore;
 
 namespace Misazo.MeldeVan.Application.Budget.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Builds forecast lines for one project: original contract posts plus posts of current change

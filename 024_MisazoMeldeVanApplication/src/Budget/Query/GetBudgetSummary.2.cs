@@ -6,8 +6,6 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Budget.Query;
 
-public record GetBudgetSummary(Guid ProjectId) : IRequest<BudgetSummary>;
-
 public class GetBudgetSummaryHandler(IApplicationDbContext db) : IRequestHandler<GetBudgetSummary, BudgetSummary>
 {
     public async Task<BudgetSummary> Handle(GetBudgetSummary request, CancellationToken cancel)

@@ -2,7 +2,6 @@ using System.Linq.Dynamic.Core;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Application.BudgetComparers;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 

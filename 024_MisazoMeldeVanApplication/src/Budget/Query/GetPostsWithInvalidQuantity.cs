@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 using Microsoft.EntityFrameworkCore;
 using MediatR;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Shared.Interface;
 using Misazo.MeldeVan.Expressions;
 using Misazo.MeldeVan.Domain.Comparers;
 

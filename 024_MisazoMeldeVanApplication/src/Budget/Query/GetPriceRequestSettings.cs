@@ -6,7 +6,6 @@ using Misazo.MeldeVan.Abstractions.Fusion;
 using Misazo.MeldeVan.Abstractions.Messaging;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Expressions;
-using Misazo.MeldeVan.Shared.Interface;
 
 namespace Misazo.MeldeVan.Application.Budget.Query;
 

@@ -1,6 +1,5 @@
 using Misazo.MeldeVan.Abstractions.Data;
 using MediatR;
-using Misazo.MeldeVan.Shared.Interface;
 using Misazo.MeldeVan.Application.Budget.Models;
 
 namespace Misazo.MeldeVan.Application.Budget.Query;

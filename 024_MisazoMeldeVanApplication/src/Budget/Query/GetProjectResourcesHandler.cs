@@ -8,10 +8,10 @@ using System.Threading.Tasks;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Budget.Models;
 using Misazo.MeldeVan.Application.Resource.Query;
-using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Budget.Query
 {
+    using Misazo.MeldeVan.Domain.Entities;
     /// <summary>
     /// Lists a project's budget resources with summed, ratio-scaled quantities and adds the
     /// component resources of composite ones as separate lines.

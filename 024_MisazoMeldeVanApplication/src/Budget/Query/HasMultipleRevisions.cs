@@ -6,12 +6,10 @@ namespace Misazo.MeldeVan.Application.Budget.Query
     using System.Threading;
     using Abstractions;
     using Abstractions.Data;
-    using Common.Account;
     using Domain.Entities;
     using LazyCache;
     using MediatR;
     using Microsoft.EntityFrameworkCore;
-    using Shared.Models;
     using static Expressions.PredicateBuilder;
 
 

@@ -5,10 +5,8 @@ namespace Misazo.MeldeVan.Application.Budget.Query
     using Domain.Entities;
     using Abstractions.Data;
     using Microsoft.EntityFrameworkCore;
-    using Common.Account;
     using LazyCache;
     using Abstractions;
-    using Shared.Models;
     using static Expressions.PredicateBuilder;
 
     /// <summary>

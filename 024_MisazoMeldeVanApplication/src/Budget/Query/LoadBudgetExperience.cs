@@ -5,11 +5,12 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Application.Budget.Models;
 
 namespace Misazo.MeldeVan.Application.Budget.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public record LoadBudgetExperience(BudgetExperience BudgetExperience):IRequest;
 

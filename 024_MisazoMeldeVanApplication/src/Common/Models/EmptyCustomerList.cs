@@ -1,9 +1,10 @@
 using System.ComponentModel;
 
 using Misazo.MeldeVan.Application.Common.Interfaces;
-using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Common.Models;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Null-object customer list: loads and adds do nothing, every Try and bool method reports false,

@@ -7,7 +7,6 @@ using Misazo.MeldeVan.Application;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Customer.Query;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Common.Constants;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 

@@ -6,12 +6,6 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
-/// <summary>
-/// Names the record whose document is set; a Document with a null FileName clears the link instead
-/// of attaching a file.
-/// </summary>
-public record SaveAccompanyLetterDocument(Guid AccompanyLetterId, Domain.Entities.Document Document) : IRequest;
-
 public class SaveAccompanyLetterDocumentHandler(
     IApplicationDbContext db,
     IRequestHandler<UploadDocumentStream> uploadDocumentStream)

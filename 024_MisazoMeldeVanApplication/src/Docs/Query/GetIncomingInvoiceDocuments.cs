@@ -1,3 +1,4 @@
+using Misazo.MeldeVan.Domain.Entities;
 using Microsoft.EntityFrameworkCore;
 
 namespace Misazo.MeldeVan.Application.Docs.Query;

@@ -19,4 +19,12 @@ public class ClearBudgetSyncMetadataConflictHandler : IRequestHandler<ClearProje
     {
         this.db = db;
     }
+
+    public async Task Handle(ClearProjectSyncInfoConflict request, CancellationToken cancel)
+    {
+        await db.ProjectSyncInfo
+            .Where(c => request.ProjectSyncInfoIds.Contains(c.Id))
+            .ExecuteUpdateAsync(s => s.SetProperty(c => c.Conflict, (string?)null), cancel)
+            .ConfigureAwait(false);
+    }
 }

@@ -20,6 +20,21 @@ public class TryChangeOrganizationHandler : IRequestHandler<TryChangeOrganizatio
         this.db = db;
     }
 
+    /// <summary>
+    /// Sets the organization id on the tenant when <see cref="CanChangeOrganizationAsync"/> allows
+    /// it; false when it does not.
+    /// </summary>
+    public async Task<bool> Handle(TryChangeOrganization request, CancellationToken cancel)
+    {
+        if (!await CanChangeOrganizationAsync(cancel).ConfigureAwait(false))
+            return false;
+
+        await db.Tenant
+            .ExecuteUpdateAsync(s => s.SetProperty(c => c.OrganizationId, request.OrganizationId), cancel)
+            .ConfigureAwait(false);
+        return true;
+    }
+
     private async Task<bool> CanChangeOrganizationAsync(CancellationToken cancel)
     {
         // Once any project is linked, the organization may change only while the tenant has none

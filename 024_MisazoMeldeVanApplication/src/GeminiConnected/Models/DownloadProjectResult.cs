@@ -1,7 +1,6 @@
-using Misazo.MeldeVan.Domain.Entities;
-
 namespace Misazo.MeldeVan.Application.GeminiConnected.Models
 {
+    using Misazo.MeldeVan.Domain.Entities;
     /// <summary>
     /// Project and ErrorCode are meaningful according to Success.
     /// </summary>

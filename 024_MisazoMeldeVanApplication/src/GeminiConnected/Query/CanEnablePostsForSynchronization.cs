@@ -6,12 +6,11 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Common.Extensions;
-using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Shared.Base;
 
 #nullable enable
 
 namespace Misazo.MeldeVan.Application.GeminiConnected.Query {
+    using Misazo.MeldeVan.Domain.Entities;
     /// <summary>
     /// Flag denoting if post for project with given id can be added
     /// </summary>

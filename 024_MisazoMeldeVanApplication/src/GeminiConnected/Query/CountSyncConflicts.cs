@@ -5,7 +5,6 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Shared.Base;
 
 #nullable enable
 

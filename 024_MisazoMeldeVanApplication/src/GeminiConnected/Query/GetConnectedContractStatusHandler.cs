@@ -6,7 +6,6 @@ using Mapster;
 using Microsoft.EntityFrameworkCore;
 using Domain.Entities;
 using Domain.Enums;
-using Domain.Utils;
 using MediatR;
 
 /// <summary>

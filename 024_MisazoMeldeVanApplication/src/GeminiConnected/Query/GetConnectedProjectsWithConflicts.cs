@@ -3,10 +3,11 @@ using System.Threading;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Application.GeminiConnected.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Lists open connected projects that have at least one sync record with a conflict.

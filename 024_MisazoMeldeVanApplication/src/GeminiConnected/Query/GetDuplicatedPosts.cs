@@ -1,10 +1,11 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Application.GeminiConnected.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Returns each budget post number that occurs more than once in the project, once per number.

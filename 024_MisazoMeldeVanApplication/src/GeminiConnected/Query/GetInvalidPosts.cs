@@ -5,11 +5,11 @@ using System.Threading.Tasks;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Application.GeminiConnected.Query
 {
+    using Misazo.MeldeVan.Domain.Entities;
     /// <summary>
     /// Lists the post numbers of a project's budget posts that have neither a first sequence number
     /// nor a chapter.

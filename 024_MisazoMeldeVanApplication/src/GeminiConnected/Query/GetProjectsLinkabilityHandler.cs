@@ -3,10 +3,11 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.GeminiConnected.Models;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.GeminiConnected.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public record GetProjectsLinkability : IRequest<IList<ProjectLinkability>>;
 

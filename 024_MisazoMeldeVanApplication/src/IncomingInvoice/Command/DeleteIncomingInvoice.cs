@@ -1,6 +1,5 @@
 using MediatR;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Common.ExtensionMethods;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 

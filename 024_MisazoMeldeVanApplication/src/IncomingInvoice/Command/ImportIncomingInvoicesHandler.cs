@@ -1,5 +1,4 @@
 using MediatR;
-using Misazo.MeldeVan.Application.Models;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;

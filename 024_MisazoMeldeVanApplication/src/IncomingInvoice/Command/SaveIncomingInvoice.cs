@@ -1,6 +1,5 @@
 using MediatR;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Application.Helpers;
 using Misazo.MeldeVan.Application.Tender.Query;
 using Misazo.MeldeVan.Domain.Entities;
 

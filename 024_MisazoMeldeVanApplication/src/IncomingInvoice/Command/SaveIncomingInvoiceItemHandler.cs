@@ -12,7 +12,6 @@ using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Interfaces;
-using Misazo.MeldeVan.Shared.Base;
 
 #nullable enable
 

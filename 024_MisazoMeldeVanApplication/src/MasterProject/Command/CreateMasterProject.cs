@@ -1,10 +1,11 @@
 using MediatR;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Shared.Extensions;
 
 namespace Misazo.MeldeVan.Application.MasterProject.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public record CreateMasterProject
 (

@@ -1,6 +1,6 @@
-using Misazo.MeldeVan.Domain.Entities;
-
 namespace Misazo.MeldeVan.Application.MasterProject.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Result of GetMasterProjectById: the master project and the projects linked to it.

@@ -21,4 +21,12 @@ public class ChangeMeasurementItemPictureDescriptionHandler : IRequestHandler<Ch
     {
         this.db = db;
     }
+
+    public async Task Handle(ChangeMeasurementItemPictureDescription request, CancellationToken cancel)
+    {
+        await db.MeasurementItemPicture
+            .Where(c => c.PictureId == request.PictureId)
+            .ExecuteUpdateAsync(s => s.SetProperty(c => c.Description, request.Description), cancel)
+            .ConfigureAwait(false);
+    }
 }

@@ -1,8 +1,9 @@
 using MediatR;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Measurement.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public record CompleteMeasurement(Budget Budget, bool Complete, DateTime? Date) : IRequest;
 

@@ -1,9 +1,10 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Measurement.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public record DeleteMeasurementItem(MeasurementItem MeasurementItem, Budget Budget) : IRequest;
 

@@ -2,10 +2,11 @@ using System.Linq.Expressions;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Application.Measurement.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Get Budgets.

@@ -8,7 +8,6 @@ using Misazo.MeldeVan.Application.Measurement.Query;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Measurement;
-using Misazo.MeldeVan.Shared.Exceptions;
 
 namespace Misazo.MeldeVan.Application.Measurement.Query;
 

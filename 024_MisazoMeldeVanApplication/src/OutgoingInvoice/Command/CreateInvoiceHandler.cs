@@ -8,7 +8,6 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.OutgoingInvoice.Query;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Services;
 using Misazo.MeldeVan.Expressions;
@@ -19,6 +18,8 @@ using Misazo.MeldeVan.Shared;
 // ReSharper disable PossibleInvalidOperationException
 
 namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public class CreateInvoiceHandler : IRequestHandler<CreateInvoice, CreateInvoiceResult>
 {

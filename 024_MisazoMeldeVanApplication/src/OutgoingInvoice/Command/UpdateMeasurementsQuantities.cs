@@ -8,11 +8,12 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Abstractions.Exceptions;
 using Misazo.MeldeVan.Application.OutgoingInvoice.Query;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Command requesting that the current MeasurementQuantities for an outgoing invoice's

@@ -1,9 +1,10 @@
 using MediatR;
 using System.ComponentModel.DataAnnotations;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.OutgoingInvoice.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Returnerer kunden eller baseinformasjon for en rekke tilleggsarbeider

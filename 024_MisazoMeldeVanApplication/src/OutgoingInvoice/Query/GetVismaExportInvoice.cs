@@ -1,5 +1,7 @@
 namespace Misazo.MeldeVan.Application.OutgoingInvoice.Query;
 
+using Misazo.MeldeVan.Domain.Entities;
+
 public record GetVismaExportInvoice(Guid InvoiceId) : IRequest<VismaExportInvoice>;
 
 public class GetVismaExportInvoiceHandler(IApplicationDbContext db) : IRequestHandler<GetVismaExportInvoice, VismaExportInvoice>

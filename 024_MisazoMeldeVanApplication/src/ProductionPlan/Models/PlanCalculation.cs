@@ -1,4 +1,3 @@
-using Misazo.MeldeVan.Domain.Common;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 

@@ -1,6 +1,6 @@
-using Misazo.MeldeVan.Domain.Entities;
-
 namespace Misazo.MeldeVan.Application.ProductionPlan.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public class GetBudgetsHandler(Abstractions.Data.IApplicationDbContext db)
     : IRequestHandler<GetBudgets, List<Budget>> {

@@ -1,11 +1,11 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.ProductionPlan.Models;
 
 namespace Misazo.MeldeVan.Application.ProductionPlan.Query
 {
+    using Misazo.MeldeVan.Domain.Entities;
     /// <summary>
     /// Handles GetPlanCalculations by returning one labelled line per calculation row of the
     /// requested budgets, always excluding the untaxed resource.

@@ -19,4 +19,16 @@ public record GetProductionPlans(Guid ProjectId, Guid? ProductionPlanId = null) 
 public partial class GetProductionPlansHandler(IApplicationDbContext db)
     : IRequestHandler<GetProductionPlans, List<Domain.Entities.ProductionPlan>>
 {
+    public async Task<List<Domain.Entities.ProductionPlan>> Handle(GetProductionPlans request, CancellationToken cancel)
+    {
+        var query = db.ProductionPlan.Where(p => p.ProjectId == request.ProjectId);
+        if (request.ProductionPlanId is { } productionPlanId)
+            query = query.Where(p => p.Id == productionPlanId);
+
+        return await query
+            .Include(p => p.ProductionPlanItem)
+            .OrderBy(p => p.SequenceNr)
+            .ToListAsync(cancel)
+            .ConfigureAwait(false);
+    }
 }

@@ -1,7 +1,6 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 using Project = Misazo.MeldeVan.Domain.Entities.Project;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Custom;
@@ -18,6 +17,8 @@ using Document = Misazo.MeldeVan.Domain.Entities.Document;
 // ReSharper disable PossibleMultipleEnumeration
 
 namespace Misazo.MeldeVan.Application.Project.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public class CopyProjectHandler : IRequestHandler<CopyProject, Guid>
 {

@@ -5,11 +5,12 @@ using Microsoft.EntityFrameworkCore;
 using System.Linq.Expressions;
 
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Application.Project.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 
 public class GetLastOpenedProjectsHandler : IRequestHandler<GetLastOpenedProjects, List<ProjectRecentOpen>>

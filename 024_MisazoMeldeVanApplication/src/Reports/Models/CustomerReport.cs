@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Misazo.MeldeVan.Domain.Contexts;
 
 namespace Misazo.MeldeVan.Application.Reports.Models
 {

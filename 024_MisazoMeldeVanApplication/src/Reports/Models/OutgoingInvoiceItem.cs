@@ -1,5 +1,4 @@
 using System;
-using Misazo.MeldeVan.Domain.Contexts;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;

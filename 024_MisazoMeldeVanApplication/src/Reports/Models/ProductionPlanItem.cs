@@ -1,4 +1,3 @@
-using Misazo.MeldeVan.Domain.Contexts;
 using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Reports.Models

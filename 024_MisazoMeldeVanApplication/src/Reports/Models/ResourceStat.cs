@@ -1,5 +1,4 @@
 using System;
-using Misazo.MeldeVan.Domain.Contexts;
 
 namespace Misazo.MeldeVan.Application.Reports.Models
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Misazo.MeldeVan.Domain.Contexts;
 
 namespace Misazo.MeldeVan.Application.Reports.Models
 {

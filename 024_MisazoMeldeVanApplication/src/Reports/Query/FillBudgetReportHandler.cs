@@ -5,7 +5,6 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Reports.Models;
-using Misazo.MeldeVan.Application.Shared.Services.ReportTemplateProvider;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Domain.Interfaces;

@@ -7,15 +7,15 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Customer.Query;
-using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Domain.Comparers;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.Shared;
-using static Misazo.MeldeVan.Abstractions.Model.CreateCommandHelpers;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
+
+using Misazo.MeldeVan.Application.Reports.Models;
 
 public class FillOutgoingInvoiceReportHandler(
     IApplicationDbContext db,

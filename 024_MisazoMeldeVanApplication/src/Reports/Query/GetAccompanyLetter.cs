@@ -6,12 +6,12 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Common.Interfaces;
-using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.Abstractions.Mappings;
 
 namespace Misazo.MeldeVan.Application.Reports.Query
 {
+    using Misazo.MeldeVan.Application.Reports.Models;
     public record GetAccompanyLetter(
         IReadonlyAccompanyLetter Letter,
         IReadonlyProject Project

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using MediatR;
 using System.Collections.Generic;
-using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Abstractions.Data;
 using System.Linq;
 using Microsoft.EntityFrameworkCore;
@@ -12,6 +11,7 @@ using Misazo.MeldeVan.Application.Budget.Query;
 
 namespace Misazo.MeldeVan.Application.Reports.Query
 {
+    using Misazo.MeldeVan.Application.Reports.Models;
     /// <summary>
     /// Request for the current budget lines of one addition, ordered by the project's budget
     /// comparer.

@@ -1,6 +1,5 @@
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Budget.Query;
-using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Domain;
 using Misazo.MeldeVan.Domain.Comparers;
 using Misazo.MeldeVan.Expressions;
@@ -12,6 +11,8 @@ using System.Threading;
 using System.Threading.Tasks;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
+
+using Misazo.MeldeVan.Application.Reports.Models;
 
 /// <summary>
 /// Builds the cost-calculation report for one change order. Posts are sorted and numbered, and

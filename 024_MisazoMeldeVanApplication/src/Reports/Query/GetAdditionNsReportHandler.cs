@@ -8,11 +8,10 @@ using Mapster;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Application.Reports.Models;
-using Misazo.MeldeVan.Common.Exceptions;
 
 namespace Misazo.MeldeVan.Application.Reports.Query
 {
+    using Misazo.MeldeVan.Application.Reports.Models;
     public class GetAdditionNsReportHandler : IRequestHandler<GetAdditionNsReport, AdditionReport>
     {
         private IApplicationDbContext db;

@@ -3,7 +3,6 @@ using Microsoft.EntityFrameworkCore;
 using System.Text.RegularExpressions;
 using Misazo.MeldeVan.Application.Common.Caching;
 using Misazo.MeldeVan.Application.Common.Interfaces;
-using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain;
 using Misazo.MeldeVan.Domain.Enums;
@@ -11,6 +10,7 @@ using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Application.Reports.Query
 {
+	using Misazo.MeldeVan.Application.Reports.Models;
 	public class GetAdditionReportHandler : IRequestHandler<GetAdditionReport, AdditionReport>
 	{
 		// Dependencies

@@ -11,6 +11,8 @@ using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
 
+using Budget = Misazo.MeldeVan.Domain.Entities.Budget;
+
 public record GetAdditionsReport(List<IReadonlyAddition> Additions, Guid ProjectId, AdditionStatus[]? AdditionStatuses, DateTime? DateFrom, DateTime? DateTo, bool? HasAddress)
     : IRequest<AdditionReport>;
 

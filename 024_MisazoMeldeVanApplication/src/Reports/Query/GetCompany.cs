@@ -8,7 +8,6 @@ using Microsoft.Extensions.Caching.Memory;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Common.Models;
-using Misazo.MeldeVan.Application.Invoicing.Models;
 using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Entities;

@@ -3,21 +3,18 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Customer.Query;
-using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Domain.Enums;
 using OneOf;
-using Misazo.MeldeVan.Application.Abstractions.Member.Features;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.Expressions;
 using Company = Misazo.MeldeVan.Application.Reports.Models.Company;
 using Project = Misazo.MeldeVan.Application.Reports.Models.Project;
-using MemberOrCustomer = Misazo.MeldeVan.Application.Reports.Models.MemberOrCustomer;
 using InvoicingPlan = Misazo.MeldeVan.Application.Reports.Models.InvoicingPlan;
-using Misazo.MeldeVan.Application.Abstractions.Member.Query;
-using Misazo.MeldeVan.Application.Member.Commands;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
+
+using Misazo.MeldeVan.Application.Reports.Models;
 
 public class GetInvoicingPlanReportHandler(
     IApplicationDbContext db,

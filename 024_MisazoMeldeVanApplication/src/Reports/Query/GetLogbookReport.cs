@@ -3,9 +3,10 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Application.Reports.Models;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
+
+using Misazo.MeldeVan.Application.Reports.Models;
 
 /// <summary>
 /// Query for one project's site logbook report; the handler returns every logbook entry stored for

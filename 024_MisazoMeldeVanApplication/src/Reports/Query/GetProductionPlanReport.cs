@@ -1,9 +1,10 @@
 using MediatR;
 
 using Misazo.MeldeVan.Application.Reports.Models;
-using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// MediatR query; its handler returns ProductionPlanReport built from Plans, optionally only each

@@ -5,9 +5,10 @@ using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Domain.Comparers;
 using BudgetModel = Misazo.MeldeVan.Application.Reports.Models.Budget;
-using ProductionPlan = Misazo.MeldeVan.Application.Reports.Models.ProductionPlan;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
+
+using ProductionPlan = Misazo.MeldeVan.Application.Reports.Models.ProductionPlan;
 
 /// <summary>
 /// Turns the given plans into report rows: one row per plan item, with addition data, optional rich

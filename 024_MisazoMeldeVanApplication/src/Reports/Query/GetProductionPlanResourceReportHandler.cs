@@ -1,10 +1,11 @@
 using System.Linq.Expressions;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
+
+using Misazo.MeldeVan.Application.Reports.Models;
 
 /// <summary>
 /// Builds the resource report for the requested production plans. Each resource is totalled per

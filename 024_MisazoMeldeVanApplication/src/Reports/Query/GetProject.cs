@@ -1,9 +1,9 @@
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Application.Reports.Models;
-using Misazo.MeldeVan.Common.Helpers;
 using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
+
+using Misazo.MeldeVan.Application.Reports.Models;
 
 public record GetProject(Guid ProjectId, bool IncludePerson = false) : IRequest<Project>;
 

@@ -10,6 +10,8 @@ using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
 
+using Resource = Misazo.MeldeVan.Domain.Entities.Resource;
+
 public class GetResourceStatsReportHandler(IApplicationDbContext db,
     IRequestHandler<GetCompany, Models.Company> companyHandler,
     IRequestHandler<GetBudgetComparer, BudgetComparer> budgetComparerHandler) 

@@ -4,16 +4,16 @@ using System.Threading;
 using System.Threading.Tasks;
 using MediatR;
 using Misazo.MeldeVan.Domain.Interfaces;
-using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Application.Resource.Query;
-using Misazo.MeldeVan.Domain.Entities.Custom.Reports;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
+
+using Misazo.MeldeVan.Application.Reports.Models;
 
 public record GetSubResourceStatsReport(Guid ProjectId, bool PrintDate) : IRequest<ResourceStatsReport>;
 

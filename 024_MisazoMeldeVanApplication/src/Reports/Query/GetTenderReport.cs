@@ -1,13 +1,12 @@
 using System;
 using MediatR;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Application.Reports.Models;
 using Microsoft.EntityFrameworkCore;
-using Misazo.MeldeVan.Common.Misc;
 using Misazo.MeldeVan.Domain.Interfaces;
-using Misazo.MeldeVan.Application.Exceptions;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Describes which subcontractor and tender to report on; CurrentOrder and the init flags select

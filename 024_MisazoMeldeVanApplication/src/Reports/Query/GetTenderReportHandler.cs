@@ -2,11 +2,13 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Interfaces;
-using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Domain.Comparers;
+using Misazo.MeldeVan.Application.Reports.Models;
 using Offer = Misazo.MeldeVan.Application.Reports.Models.Offer;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
+
+using Project = Misazo.MeldeVan.Application.Reports.Models.Project;
 
 public class GetTenderReportHandler(IApplicationDbContext db, IRequestHandler<GetCompany, Company> getCompany, IRequestHandler<GetProject, Project> getProject, 
     IRequestHandler<Budget.Query.GetBudgetComparer, BudgetComparer> budgetComparerHandler, ICustomerList customerList) : IRequestHandler<GetTenderReport, TenderReport>

@@ -1,10 +1,9 @@
 using MediatR;
 
-using Misazo.MeldeVan.Application.Common.Repositories;
-using Misazo.MeldeVan.Application.Reports.Models;
 
 namespace Misazo.MeldeVan.Application.Reports.Query
 {
+    using Misazo.MeldeVan.Application.Reports.Models;
     /// <summary>
     /// Works on an already loaded list of time entries and never queries them itself, so any
     /// navigation a row lacks (cost group, fee code, project, worker, machine, addition) shows up

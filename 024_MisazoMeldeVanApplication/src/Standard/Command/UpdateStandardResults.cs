@@ -5,7 +5,6 @@ using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Domain.EntityTypeConfigurations;
 
 namespace Misazo.MeldeVan.Application.Standard.Command;
 

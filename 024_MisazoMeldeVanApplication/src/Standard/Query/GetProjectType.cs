@@ -1,11 +1,12 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Application.Standard.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public record GetProjectType(Guid ProjectId, Guid? AdditionId) : IRequest<ProjectType>;
 

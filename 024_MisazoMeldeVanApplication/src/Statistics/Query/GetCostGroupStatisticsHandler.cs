@@ -7,13 +7,13 @@ using System.Threading;
 using System.Threading.Tasks;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.EntityFramework.Extensions;
-using Misazo.MeldeVan.Expressions.Extensions;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : StatisticsBase(db), IRequestHandler<GetCostGroupStatistics, List<StatCostGroup>>
 {

@@ -3,12 +3,12 @@ using Microsoft.EntityFrameworkCore;
 using System.Linq.Expressions;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Statistics.Models;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query
 {
+    using Misazo.MeldeVan.Domain.Entities;
     public class GetInvoiceStatisticsHandler : IRequestHandler<GetInvoiceStatistics, List<InvoiceStatisticsItem>>
     {
         private IApplicationDbContext db;

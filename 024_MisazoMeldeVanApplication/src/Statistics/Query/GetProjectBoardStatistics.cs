@@ -1,8 +1,9 @@
 using MediatR;
 using Misazo.MeldeVan.Application.Common.Models;
-using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// MediatR request taking the full Project entity, answered with ProjectBoardStatistics.

@@ -4,10 +4,11 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler<GetResourceGroupStatistics, List<StatResource>>
 {

@@ -2,10 +2,11 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Query for one project's per-resource, per-cost-group totals. The two unspecified-hours strings

@@ -5,11 +5,12 @@ using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Services;
 using Misazo.MeldeVan.Shared.Extensions;
 
 namespace Misazo.MeldeVan.Application.Tender.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICustomerList customerList) : IRequestHandler<AcceptSubcontractorProposal>
 {

@@ -4,10 +4,11 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Extensions;
 
 namespace Misazo.MeldeVan.Application.Tender.Command;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public record AddTenderBudgets(
     Resource[] Resources,

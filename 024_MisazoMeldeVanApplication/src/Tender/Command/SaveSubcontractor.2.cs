@@ -5,8 +5,6 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Tender.Command;
 
-public record SaveSubcontractor(Subcontractor Subcontractor) : IRequest;
-
 public class SaveSubcontractorHandler(IApplicationDbContext db) : IRequestHandler<SaveSubcontractor>
 {
     private readonly IApplicationDbContext _db = db;

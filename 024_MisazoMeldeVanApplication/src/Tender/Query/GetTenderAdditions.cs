@@ -1,9 +1,10 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
-using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Abstractions.Data;
 
 namespace Misazo.MeldeVan.Application.Tender.Query;
+
+using Misazo.MeldeVan.Domain.Entities;
 
 public record GetTenderAdditions(Guid ProjectId) : IRequest<List<Addition>>;
 

@@ -4,24 +4,11 @@ using OneOf;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Expressions;
-using Misazo.MeldeVan.Common.Exceptions;
 using Misazo.MeldeVan.Common.Extensions;
-using Misazo.MeldeVan.Common.Models;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.User.Query;
-
-/// <summary>
-/// Get the accumulated user permissions for the specified project.
-/// </summary>
-/// <param name="UserId">User identifier.</param>
-/// <param name="ProjectId">Project identifier.</param>
-/// <param name="ProjectPermission">Search project specific roles.</param>
-public record GetUserPermission(
-    long UserId,
-    Guid? ProjectId,
-    bool ProjectPermission = true) : IRequest<UserPermission>;
 
 /// <summary>
 /// Get the accumulated user permissions for the specified project.

@@ -2,6 +2,9 @@ using Misazo.MeldeVan.Domain.Custom;
 
 namespace Misazo.MeldeVan.Application.User.Query;
 
+/// <summary>
+/// Get the accumulated user permissions for the specified project.
+/// </summary>
 public class GetUserPermission : IRequest<UserPermission>
 {
     /// <summary>

@@ -1,0 +1,6 @@
+
+namespace Misazo.MeldeVan.Connected.Projects.Models;
+
+public class RelatedContract
+{
+}

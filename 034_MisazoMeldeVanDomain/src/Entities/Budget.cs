@@ -1,0 +1,564 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Linq.Expressions;
+using Misazo.MeldeVan.Common;
+using Misazo.MeldeVan.Domain.Custom;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Interfaces;
+
+namespace Misazo.MeldeVan.Domain.Entities;
+
+public partial class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget
+{
+    private Guid _id;
+    private DateTime _created;
+    private DateTime _modified;
+    private bool _isDeleted;
+    private byte[] _rowVersion;
+    private string _postNr;
+    private string _postId;
+    private string _workCode;
+    private string _workCodeDescription;
+    private decimal _quantity;
+    private decimal _unitCost;
+    private decimal _roundingPrecision;
+    private decimal _postCost;
+    private decimal _markupPercent;
+    private decimal _vatRate;
+    private bool _isCompleted;
+    private bool _isPriceLocked;
+    private bool _isAlternative;
+    private decimal _postPrice;
+    private decimal _unitPrice;
+    private Guid? _costGroupId;
+    private decimal _fixedPostCost;
+    private decimal _fixedPostPrice;
+    private bool _isInvoiced;
+    private decimal _vatAmount;
+    private Guid _projectId;
+    private decimal _postPriceUnrounded;
+    private bool _canBePriced;
+    private Guid? _descriptionTextId;
+    private Guid? _externalNoteTextId;
+    private Guid? _additionId;
+    private bool _isMeasurementCompleted;
+    private int? _expiredRevNr;
+    private bool _isOptional;
+    private string _sequenceNr1;
+    private string _sequenceNr2;
+    private Guid? _postnrChapterId;
+    private int? _addedRevNr;
+    private Guid? _parentId;
+    private RoundingAppliedTo _roundingAppliedTo;
+    private string _xmlProjectId;
+    private string _alternativeId;
+    private string _unitName;
+    private Guid? _createdByUserId;
+    private string _chapterPath;
+    private bool _hasExternalNotes;
+    private string _sourceWorkCode;
+    private string _standard;
+    private decimal _prognosedQuantity;
+    private decimal _prognosedPercent;
+    private string _notes;
+    private string _jsonProperties;
+    private bool _isCostLocked;
+    private decimal _risk1Percent;
+    private decimal _risk2Percent;
+    private string _priceInfoQuantities;
+    private Text _descriptionText;
+    private Text _externalNoteText;
+    private bool _hasCalculations;
+    private Guid? _riskId;
+    private bool _isActive;
+    private decimal _newTaskPercent;
+    private Guid? _prevProjectId;
+    private Guid? _prevAdditionId;
+    private bool _hasMeasurementAfterClosing;
+    private bool _vatIncluded;
+    private decimal _markupAmount;
+
+    [NotMapped] public bool NeglectDescriptionChanges { get; set; }
+    [NotMapped] public bool IsProcess { get; set; }
+    [NotMapped] public decimal Cost { get; set; }
+    [NotMapped] public decimal ContributionMargin { get; set; }
+    [NotMapped] public decimal Risk1Amount { get; set; }
+    [NotMapped] public decimal Risk2Amount { get; set; }
+    [NotMapped] public bool CanAddMeasurementItem { get; set; }
+    [NotMapped] public string Description { get; set; }
+    [NotMapped] public bool CalculationsLoaded { get; set; }
+    [NotMapped] public bool CopyWithChapter { get; set; }
+    [NotMapped] public bool Selected { get; set; }
+    [NotMapped] public decimal OtherTaskPercent { get; set; }
+    [NotMapped] public Guid? PrevId { get; set; }
+    [NotMapped] public bool HasInvoiceRows { get; set; }
+
+    public Guid Id
+    {
+        get => _id;
+        set => SetField(ref _id, value);
+    }
+
+    public DateTime Created
+    {
+        get => _created;
+        set => SetField(ref _created, value);
+    }
+
+    public DateTime Modified
+    {
+        get => _modified;
+        set => SetField(ref _modified, value);
+    }
+
+    public bool IsDeleted
+    {
+        get => _isDeleted;
+        set => SetField(ref _isDeleted, value);
+    }
+
+    public byte[] RowVersion
+    {
+        get => _rowVersion;
+        set => SetField(ref _rowVersion, value);
+    }
+
+    public string PostNr
+    {
+        get => _postNr;
+        set => SetField(ref _postNr, value);
+    }
+
+    public string PostId
+    {
+        get => _postId;
+        set => SetField(ref _postId, value);
+    }
+
+    public string WorkCode
+    {
+        get => _workCode;
+        set => SetField(ref _workCode, value);
+    }
+
+    public string WorkCodeDescription
+    {
+        get => _workCodeDescription;
+        set => SetField(ref _workCodeDescription, value);
+    }
+
+    public decimal Quantity
+    {
+        get => _quantity;
+        set => SetField(ref _quantity, value);
+    }
+
+    public decimal UnitCost
+    {
+        get => _unitCost;
+        set => SetField(ref _unitCost, value);
+    }
+
+    public decimal RoundingPrecision
+    {
+        get => _roundingPrecision;
+        set => SetField(ref _roundingPrecision, value);
+    }
+
+    public decimal PostCost
+    {
+        get => _postCost;
+        set => SetField(ref _postCost, value);
+    }
+
+    public decimal MarkupPercent
+    {
+        get => _markupPercent;
+        set => SetField(ref _markupPercent, value);
+    }
+
+    public decimal VatRate
+    {
+        get => _vatRate;
+        set => SetField(ref _vatRate, value);
+    }
+
+    public bool IsCompleted
+    {
+        get => _isCompleted;
+        set => SetField(ref _isCompleted, value);
+    }
+
+    public bool IsPriceLocked
+    {
+        get => _isPriceLocked;
+        set => SetField(ref _isPriceLocked, value);
+    }
+
+    public bool IsAlternative
+    {
+        get => _isAlternative;
+        set => SetField(ref _isAlternative, value);
+    }
+
+    public decimal PostPrice
+    {
+        get => _postPrice;
+        set => SetField(ref _postPrice, value);
+    }
+
+    public decimal UnitPrice
+    {
+        get => _unitPrice;
+        set => SetField(ref _unitPrice, value);
+    }
+
+    public Guid? CostGroupId
+    {
+        get => _costGroupId;
+        set => SetField(ref _costGroupId, value);
+    }
+
+    public decimal FixedPostCost
+    {
+        get => _fixedPostCost;
+        set => SetField(ref _fixedPostCost, value);
+    }
+
+    public decimal FixedPostPrice
+    {
+        get => _fixedPostPrice;
+        set => SetField(ref _fixedPostPrice, value);
+    }
+
+    public bool IsInvoiced
+    {
+        get => _isInvoiced;
+        set => SetField(ref _isInvoiced, value);
+    }
+
+    public decimal VatAmount
+    {
+        get => _vatAmount;
+        set => SetField(ref _vatAmount, value);
+    }
+
+    public Guid ProjectId
+    {
+        get => _projectId;
+        set => SetField(ref _projectId, value);
+    }
+
+    public decimal PostPriceUnrounded
+    {
+        get => _postPriceUnrounded;
+        set => SetField(ref _postPriceUnrounded, value);
+    }
+
+    public bool CanBePriced
+    {
+        get => _canBePriced;
+        set => SetField(ref _canBePriced, value);
+    }
+
+    public Guid? DescriptionTextId
+    {
+        get => _descriptionTextId;
+        set => SetField(ref _descriptionTextId, value);
+    }
+
+    public Guid? ExternalNoteTextId
+    {
+        get => _externalNoteTextId;
+        set => SetField(ref _externalNoteTextId, value);
+    }
+
+    public Guid? AdditionId
+    {
+        get => _additionId;
+        set => SetField(ref _additionId, value);
+    }
+
+    public bool IsMeasurementCompleted
+    {
+        get => _isMeasurementCompleted;
+        set => SetField(ref _isMeasurementCompleted, value);
+    }
+
+    public int? ExpiredRevNr
+    {
+        get => _expiredRevNr;
+        set => SetField(ref _expiredRevNr, value);
+    }
+
+    public bool IsOptional
+    {
+        get => _isOptional;
+        set => SetField(ref _isOptional, value);
+    }
+
+    public string SequenceNr1
+    {
+        get => _sequenceNr1;
+        set => SetField(ref _sequenceNr1, value);
+    }
+
+    public string SequenceNr2
+    {
+        get => _sequenceNr2;
+        set => SetField(ref _sequenceNr2, value);
+    }
+
+    public Guid? PostnrChapterId
+    {
+        get => _postnrChapterId;
+        set => SetField(ref _postnrChapterId, value);
+    }
+
+    public int? AddedRevNr
+    {
+        get => _addedRevNr;
+        set => SetField(ref _addedRevNr, value);
+    }
+
+    public Guid? ParentId
+    {
+        get => _parentId;
+        set => SetField(ref _parentId, value);
+    }
+
+    public RoundingAppliedTo RoundingAppliedTo
+    {
+        get => _roundingAppliedTo;
+        set => SetField(ref _roundingAppliedTo, value);
+    }
+
+    public string XmlProjectId
+    {
+        get => _xmlProjectId;
+        set => SetField(ref _xmlProjectId, value);
+    }
+
+    public string AlternativeId
+    {
+        get => _alternativeId;
+        set => SetField(ref _alternativeId, value);
+    }
+
+    public string UnitName
+    {
+        get => _unitName;
+        set => SetField(ref _unitName, value);
+    }
+
+    public Guid? CreatedByUserId
+    {
+        get => _createdByUserId;
+        set => SetField(ref _createdByUserId, value);
+    }
+
+    public string ChapterPath
+    {
+        get => _chapterPath;
+        set => SetField(ref _chapterPath, value);
+    }
+
+    public bool HasExternalNotes
+    {
+        get => _hasExternalNotes;
+        set => SetField(ref _hasExternalNotes, value);
+    }
+
+    public string SourceWorkCode
+    {
+        get => _sourceWorkCode;
+        set => SetField(ref _sourceWorkCode, value);
+    }
+
+    public string Standard
+    {
+        get => _standard;
+        set => SetField(ref _standard, value);
+    }
+
+    public decimal PrognosedQuantity
+    {
+        get => _prognosedQuantity;
+        set => SetField(ref _prognosedQuantity, value);
+    }
+
+    public decimal PrognosedPercent
+    {
+        get => _prognosedPercent;
+        set => SetField(ref _prognosedPercent, value);
+    }
+
+    public string Notes
+    {
+        get => _notes;
+        set => SetField(ref _notes, value);
+    }
+
+    public string JsonProperties
+    {
+        get => _jsonProperties;
+        set => SetField(ref _jsonProperties, value);
+    }
+
+    public bool IsCostLocked
+    {
+        get => _isCostLocked;
+        set => SetField(ref _isCostLocked, value);
+    }
+
+    public decimal Risk1Percent
+    {
+        get => _risk1Percent;
+        set => SetField(ref _risk1Percent, value);
+    }
+
+    public decimal Risk2Percent
+    {
+        get => _risk2Percent;
+        set => SetField(ref _risk2Percent, value);
+    }
+
+    public string PriceInfoQuantities
+    {
+        get => _priceInfoQuantities;
+        set => SetField(ref _priceInfoQuantities, value);
+    }
+
+    public Text DescriptionText
+    {
+        get => _descriptionText;
+        set => SetField(ref _descriptionText, value);
+    }
+
+    public Text ExternalNoteText
+    {
+        get => _externalNoteText;
+        set => SetField(ref _externalNoteText, value);
+    }
+
+    public bool HasCalculations
+    {
+        get => _hasCalculations;
+        set => SetField(ref _hasCalculations, value);
+    }
+
+    public Guid? RiskId
+    {
+        get => _riskId;
+        set => SetField(ref _riskId, value);
+    }
+
+    public bool IsActive
+    {
+        get => _isActive;
+        set => SetField(ref _isActive, value);
+    }
+
+    public decimal NewTaskPercent
+    {
+        get => _newTaskPercent;
+        set => SetField(ref _newTaskPercent, value);
+    }
+
+    public Guid? PrevProjectId
+    {
+        get => _prevProjectId;
+        set => SetField(ref _prevProjectId, value);
+    }
+
+    public Guid? PrevAdditionId
+    {
+        get => _prevAdditionId;
+        set => SetField(ref _prevAdditionId, value);
+    }
+
+    public bool HasMeasurementAfterClosing
+    {
+        get => _hasMeasurementAfterClosing;
+        set => SetField(ref _hasMeasurementAfterClosing, value);
+    }
+
+    public bool VatIncluded
+    {
+        get => _vatIncluded;
+        set => SetField(ref _vatIncluded, value);
+    }
+
+    public decimal MarkupAmount
+    {
+        get => _markupAmount;
+        set => SetField(ref _markupAmount, value);
+    }
+
+    public List<Calculation> Calculation { get; set; } = [];
+    public List<BudgetXml> BudgetXml { get; set; } = [];
+    public List<TenderBudget> TenderBudgetBudget { get; set; } = [];
+    public List<BudgetDescription> BudgetDescription { get; set; } = [];
+    public List<MeasurementItem> MeasurementItem { get; set; } = [];
+    public Addition Addition { get; set; }
+    public Project Project { get; set; }
+    public List<OutgoingInvoiceItem> OutgoingInvoiceItem { get; set; } = [];
+    public List<ProductionPlanItem> ProductionPlanItem { get; set; } = [];
+    public CostGroup CostGroup { get; set; }
+
+    /// <summary>
+    /// Lines that are neither optional, alternative nor expired.
+    /// </summary>
+    public static Expression<Func<Budget, bool>> IsNotOptAltExpExpr { get; } = c => !c.IsOptional && !c.IsAlternative && !c.ExpiredRevNr.HasValue;
+
+    /// <summary>
+    /// As IsNotOptAltExpExpr, and the line belongs to no addition.
+    /// </summary>
+    public static Expression<Func<Budget, bool>> IsNotOptAltExpAddExpr { get; } = c => !c.IsOptional && !c.IsAlternative && !c.ExpiredRevNr.HasValue && !c.AdditionId.HasValue;
+
+    /// <summary>
+    /// Keeps PrognosedPercent and PrognosedQuantity in step: the percent of the budget quantity.
+    /// </summary>
+    public void CalculatePrognosis()
+    {
+        PrognosedPercent = Quantity == 0M ? 0M : PrognosedQuantity / Quantity * 100M;
+    }
+
+    /// <summary>
+    /// Takes over the requested quantity and unit of a tender line.
+    /// </summary>
+    public void AdaptTo(TenderBudget tenderBudget)
+    {
+        Quantity = tenderBudget.RequestedQuantity;
+        UnitName = tenderBudget.RequestedUnitName;
+    }
+
+    /// <summary>
+    /// The description may not be edited when the project forbids text redigation of imported lines.
+    /// </summary>
+    public bool IsTextLocked(IReadonlyProject project) => IsTextLockedByProject(project) || IsPriceLocked;
+
+    /// <summary>
+    /// Calculations may not be edited on invoiced, locked or cost-locked lines.
+    /// </summary>
+    public bool IsForbidden(IReadonlyProject project) => IsInvoiced || IsCostLocked || IsPriceLocked || (project?.IsBudgetLocked ?? false);
+
+    private bool IsTextLockedByProject(IReadonlyProject project) => project is { IsTextRedigationAllowed: false } && !string.IsNullOrEmpty(XmlProjectId);
+
+    /// <summary>
+    /// The post number after this one: its last numeric part counted up by one.
+    /// </summary>
+    public string GetNextPostNr()
+    {
+        if (string.IsNullOrEmpty(PostNr))
+            return "1";
+        var digits = new string(PostNr.Reverse().TakeWhile(char.IsDigit).Reverse().ToArray());
+        return digits.Length == 0
+            ? PostNr + "1"
+            : PostNr[..^digits.Length] + (long.Parse(digits) + 1).ToString().PadLeft(digits.Length, '0');
+    }
+
+    /// <summary>
+    /// The AMA code of the line: its work code, else its post number.
+    /// </summary>
+    public string GetAmaCode() => string.IsNullOrEmpty(WorkCode) ? PostNr : WorkCode;
+}

@@ -1,0 +1,125 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Linq.Expressions;
+using Misazo.MeldeVan.Common;
+using Misazo.MeldeVan.Domain.Custom;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Interfaces;
+
+namespace Misazo.MeldeVan.Domain.Entities;
+
+public partial class Company : ChangeTrackingEntity, IEntity
+{
+    private Guid _id;
+    private DateTime _created;
+    private DateTime _modified;
+    private bool _isDeleted;
+    private byte[] _rowVersion;
+    private string _name;
+    private string _address;
+    private string _zip;
+    private string _place;
+    private string _phone;
+    private string _email;
+    private string _url;
+    private byte[] _logo;
+    private string _registryNumber;
+    private byte[] _footer;
+    private byte _logoAlignment;
+
+    public Guid Id
+    {
+        get => _id;
+        set => SetField(ref _id, value);
+    }
+
+    public DateTime Created
+    {
+        get => _created;
+        set => SetField(ref _created, value);
+    }
+
+    public DateTime Modified
+    {
+        get => _modified;
+        set => SetField(ref _modified, value);
+    }
+
+    public bool IsDeleted
+    {
+        get => _isDeleted;
+        set => SetField(ref _isDeleted, value);
+    }
+
+    public byte[] RowVersion
+    {
+        get => _rowVersion;
+        set => SetField(ref _rowVersion, value);
+    }
+
+    public string Name
+    {
+        get => _name;
+        set => SetField(ref _name, value);
+    }
+
+    public string Address
+    {
+        get => _address;
+        set => SetField(ref _address, value);
+    }
+
+    public string Zip
+    {
+        get => _zip;
+        set => SetField(ref _zip, value);
+    }
+
+    public string Place
+    {
+        get => _place;
+        set => SetField(ref _place, value);
+    }
+
+    public string Phone
+    {
+        get => _phone;
+        set => SetField(ref _phone, value);
+    }
+
+    public string Email
+    {
+        get => _email;
+        set => SetField(ref _email, value);
+    }
+
+    public string Url
+    {
+        get => _url;
+        set => SetField(ref _url, value);
+    }
+
+    public byte[] Logo
+    {
+        get => _logo;
+        set => SetField(ref _logo, value);
+    }
+
+    public string RegistryNumber
+    {
+        get => _registryNumber;
+        set => SetField(ref _registryNumber, value);
+    }
+
+    public byte[] Footer
+    {
+        get => _footer;
+        set => SetField(ref _footer, value);
+    }
+
+    public byte LogoAlignment
+    {
+        get => _logoAlignment;
+        set => SetField(ref _logoAlignment, value);
+    }
+
+}

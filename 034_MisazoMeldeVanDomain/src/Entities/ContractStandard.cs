@@ -1,0 +1,64 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Linq.Expressions;
+using Misazo.MeldeVan.Common;
+using Misazo.MeldeVan.Domain.Custom;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Interfaces;
+
+namespace Misazo.MeldeVan.Domain.Entities;
+
+public partial class ContractStandard : ChangeTrackingEntity, IEntity
+{
+    private Guid _id;
+    private DateTime _created;
+    private DateTime _modified;
+    private bool _isDeleted;
+    private byte[] _rowVersion;
+    private string _name;
+
+    public Guid Id
+    {
+        get => _id;
+        set => SetField(ref _id, value);
+    }
+
+    public DateTime Created
+    {
+        get => _created;
+        set => SetField(ref _created, value);
+    }
+
+    public DateTime Modified
+    {
+        get => _modified;
+        set => SetField(ref _modified, value);
+    }
+
+    public bool IsDeleted
+    {
+        get => _isDeleted;
+        set => SetField(ref _isDeleted, value);
+    }
+
+    public byte[] RowVersion
+    {
+        get => _rowVersion;
+        set => SetField(ref _rowVersion, value);
+    }
+
+    public string Name
+    {
+        get => _name;
+        set => SetField(ref _name, value);
+    }
+
+
+    public static readonly Guid Ns3430Id = new("00000000-0000-0000-0000-000000003430");
+    public static readonly Guid Ns8405Id = new("00000000-0000-0000-0000-000000008405");
+    public static readonly Guid Ns8406Id = new("00000000-0000-0000-0000-000000008406");
+    public static readonly Guid Ns8407Id = new("00000000-0000-0000-0000-000000008407");
+    public static readonly Guid Ns8415Id = new("00000000-0000-0000-0000-000000008415");
+    public static readonly Guid Ns8416Id = new("00000000-0000-0000-0000-000000008416");
+    public static readonly Guid Ns8417Id = new("00000000-0000-0000-0000-000000008417");
+    public static readonly Guid HousingActId = new("00000000-0000-0000-0000-00000000b01a");
+}

@@ -1,0 +1,119 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Linq.Expressions;
+using Misazo.MeldeVan.Common;
+using Misazo.MeldeVan.Domain.Custom;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Interfaces;
+
+namespace Misazo.MeldeVan.Domain.Entities;
+
+public partial class CustomerContactPerson : ChangeTrackingEntity, IEntity
+{
+    private Guid _id;
+    private DateTime _created;
+    private DateTime _modified;
+    private bool _isDeleted;
+    private byte[] _rowVersion;
+    private Guid _customerId;
+    private Guid? _customerSpecialityId;
+    private string _firstname;
+    private string _lastname;
+    private string _email;
+    private string _phone;
+    private string _notes;
+    private string _fullName;
+    private string _position;
+    private string _address;
+
+    public Guid Id
+    {
+        get => _id;
+        set => SetField(ref _id, value);
+    }
+
+    public DateTime Created
+    {
+        get => _created;
+        set => SetField(ref _created, value);
+    }
+
+    public DateTime Modified
+    {
+        get => _modified;
+        set => SetField(ref _modified, value);
+    }
+
+    public bool IsDeleted
+    {
+        get => _isDeleted;
+        set => SetField(ref _isDeleted, value);
+    }
+
+    public byte[] RowVersion
+    {
+        get => _rowVersion;
+        set => SetField(ref _rowVersion, value);
+    }
+
+    public Guid CustomerId
+    {
+        get => _customerId;
+        set => SetField(ref _customerId, value);
+    }
+
+    public Guid? CustomerSpecialityId
+    {
+        get => _customerSpecialityId;
+        set => SetField(ref _customerSpecialityId, value);
+    }
+
+    public string Firstname
+    {
+        get => _firstname;
+        set => SetField(ref _firstname, value);
+    }
+
+    public string Lastname
+    {
+        get => _lastname;
+        set => SetField(ref _lastname, value);
+    }
+
+    public string Email
+    {
+        get => _email;
+        set => SetField(ref _email, value);
+    }
+
+    public string Phone
+    {
+        get => _phone;
+        set => SetField(ref _phone, value);
+    }
+
+    public string Notes
+    {
+        get => _notes;
+        set => SetField(ref _notes, value);
+    }
+
+    public string FullName
+    {
+        get => _fullName;
+        set => SetField(ref _fullName, value);
+    }
+
+    public string Position
+    {
+        get => _position;
+        set => SetField(ref _position, value);
+    }
+
+    public string Address
+    {
+        get => _address;
+        set => SetField(ref _address, value);
+    }
+
+    public List<Subcontractor> Subcontractor { get; set; } = [];
+}

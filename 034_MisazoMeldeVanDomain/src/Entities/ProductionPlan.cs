@@ -1,0 +1,98 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Linq.Expressions;
+using Misazo.MeldeVan.Common;
+using Misazo.MeldeVan.Domain.Custom;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Interfaces;
+
+namespace Misazo.MeldeVan.Domain.Entities;
+
+public partial class ProductionPlan : ChangeTrackingEntity, IEntity, IReadonlyProductionPlan
+{
+    private Guid _id;
+    private DateTime _created;
+    private DateTime _modified;
+    private bool _isDeleted;
+    private byte[] _rowVersion;
+    private string _taskDescription;
+    private DateTime? _startDate;
+    private DateTime? _deadlineDate;
+    private Guid _projectId;
+    private int _sequenceNr;
+    private decimal _completedPercent;
+    private decimal _correctedPostCost;
+
+    public Guid Id
+    {
+        get => _id;
+        set => SetField(ref _id, value);
+    }
+
+    public DateTime Created
+    {
+        get => _created;
+        set => SetField(ref _created, value);
+    }
+
+    public DateTime Modified
+    {
+        get => _modified;
+        set => SetField(ref _modified, value);
+    }
+
+    public bool IsDeleted
+    {
+        get => _isDeleted;
+        set => SetField(ref _isDeleted, value);
+    }
+
+    public byte[] RowVersion
+    {
+        get => _rowVersion;
+        set => SetField(ref _rowVersion, value);
+    }
+
+    public string TaskDescription
+    {
+        get => _taskDescription;
+        set => SetField(ref _taskDescription, value);
+    }
+
+    public DateTime? StartDate
+    {
+        get => _startDate;
+        set => SetField(ref _startDate, value);
+    }
+
+    public DateTime? DeadlineDate
+    {
+        get => _deadlineDate;
+        set => SetField(ref _deadlineDate, value);
+    }
+
+    public Guid ProjectId
+    {
+        get => _projectId;
+        set => SetField(ref _projectId, value);
+    }
+
+    public int SequenceNr
+    {
+        get => _sequenceNr;
+        set => SetField(ref _sequenceNr, value);
+    }
+
+    public decimal CompletedPercent
+    {
+        get => _completedPercent;
+        set => SetField(ref _completedPercent, value);
+    }
+
+    public decimal CorrectedPostCost
+    {
+        get => _correctedPostCost;
+        set => SetField(ref _correctedPostCost, value);
+    }
+
+    public List<ProductionPlanItem> ProductionPlanItem { get; set; } = [];
+}

@@ -1,0 +1,65 @@
+using System.Reflection;
+using Autofac;
+using Autofac.Core;
+using Misazo.MeldeVan.CompositeUI.Presentation;
+
+namespace Misazo.MeldeVan.CompositeUI.Extensions;
+
+public static class ContainerBuilderExtensions
+{
+    /// <summary>
+    /// Registers the assembly's views (as themselves and as their view interfaces) and presenters
+    /// (as IPresenter&lt;TView&gt;), a new instance per resolve. The assembly's
+    /// <c>delegate IPresenter&lt;IXView&gt; XxxFactory(...)</c> types then resolve as Autofac
+    /// delegate factories, their arguments matched to the presenter's constructor by name.
+    /// <paramref name="onActivated"/> runs for each view created. Views are owned by whoever shows
+    /// them: disposing a view ends its scope (see LifetimeScopeExtensions.View).
+    /// </summary>
+    public static void RegisterViews(this ContainerBuilder builder, Assembly assembly, Action<IActivatedEventArgs<object>> onActivated)
+    {
+        Type[] types = assembly.GetTypes()
+            .Where(t => t is { IsClass: true, IsAbstract: false, IsGenericTypeDefinition: false })
+            .ToArray();
+
+        foreach (Type viewType in types.Where(t => typeof(IView).IsAssignableFrom(t)))
+        {
+            builder.RegisterType(viewType)
+                .AsSelf()
+                .As(ViewInterfaces(viewType))
+                .InstancePerDependency()
+                .ExternallyOwned()
+                .OnActivated(onActivated);
+        }
+
+        foreach (Type presenterType in types)
+        {
+            if (PresentedView(presenterType) is { } viewType)
+            {
+                builder.RegisterType(presenterType)
+                    .AsSelf()
+                    .As(typeof(IPresenter<>).MakeGenericType(viewType))
+                    .InstancePerDependency();
+            }
+        }
+    }
+
+    private static Type[] ViewInterfaces(Type viewType)
+    {
+        return viewType.GetInterfaces()
+            .Where(i => typeof(IView).IsAssignableFrom(i) && i.Assembly != typeof(IView).Assembly)
+            .ToArray();
+    }
+
+    private static Type? PresentedView(Type type)
+    {
+        for (Type? t = type.BaseType; t is not null; t = t.BaseType)
+        {
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(Presenter<>))
+            {
+                return t.GetGenericArguments()[0];
+            }
+        }
+
+        return null;
+    }
+}

@@ -1,0 +1,372 @@
+// Stand-in for DevExpress (no registry serves it), written from the project's callers.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Xml.Linq;
+using DevExpress.Drawing;
+using DevExpress.Drawing.Printing;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.Parameters;
+
+namespace DevExpress.XtraReports.UI
+{
+    public enum BandKind { None, TopMargin, ReportHeader, PageHeader, GroupHeader, Detail, DetailReport, GroupFooter, ReportFooter, PageFooter, BottomMargin, SubBand }
+
+    public abstract partial class Band : XRControl
+    {
+        protected Band() { SizeF = new SizeF(650, 100); }
+        public abstract BandKind BandKind { get; }
+        public PageBreak PageBreak { get; set; }
+        public bool KeepTogetherWithDetailReports { get; set; }
+        public bool Expanded { get; set; } = true;
+        public SubBandCollection SubBands { get; } = new SubBandCollection();
+        public override XtraReportBase Report => Parent as XtraReportBase ?? Parent?.Report;
+    }
+
+    public partial class SubBand : Band { public override BandKind BandKind => BandKind.SubBand; }
+    public partial class SubBandCollection : Collection<SubBand> { public void AddRange(SubBand[] bands) { foreach (var b in bands) Add(b); } }
+
+    public partial class DetailBand : Band
+    {
+        public override BandKind BandKind => BandKind.Detail;
+        public GroupFieldCollection SortFields { get; } = new GroupFieldCollection();
+        public MultiColumn MultiColumn { get; } = new MultiColumn();
+    }
+    public partial class TopMarginBand : Band { public override BandKind BandKind => BandKind.TopMargin; }
+    public partial class BottomMarginBand : Band { public override BandKind BandKind => BandKind.BottomMargin; }
+    public partial class ReportHeaderBand : Band { public override BandKind BandKind => BandKind.ReportHeader; }
+    public partial class ReportFooterBand : Band { public override BandKind BandKind => BandKind.ReportFooter; public bool PrintAtBottom { get; set; } }
+    public partial class PageBand : Band { public override BandKind BandKind => BandKind.PageHeader; public PrintOnPages PrintOn { get; set; } }
+    public partial class PageHeaderBand : PageBand { public override BandKind BandKind => BandKind.PageHeader; }
+    public partial class PageFooterBand : PageBand { public override BandKind BandKind => BandKind.PageFooter; }
+    [Flags] public enum PrintOnPages { AllPages = 0, NotWithReportHeader = 1, NotWithReportFooter = 2 }
+
+    public abstract partial class GroupBand : Band
+    {
+        public bool RepeatEveryPage { get; set; }
+        public int Level { get; set; }
+    }
+    public partial class GroupHeaderBand : GroupBand
+    {
+        public override BandKind BandKind => BandKind.GroupHeader;
+        public GroupFieldCollection GroupFields { get; } = new GroupFieldCollection();
+        public GroupUnion GroupUnion { get; set; }
+    }
+    public partial class GroupFooterBand : GroupBand
+    {
+        public override BandKind BandKind => BandKind.GroupFooter;
+        public GroupFooterUnion GroupUnion { get; set; }
+        public bool PrintAtBottom { get; set; }
+    }
+
+    public partial class MultiColumn
+    {
+        public MultiColumnMode Mode { get; set; }
+        public int ColumnCount { get; set; } = 1;
+        public float ColumnWidth { get; set; }
+        public float ColumnSpacing { get; set; }
+        public ColumnDirection Layout { get; set; }
+    }
+
+    public partial class BandCollection : XRControlCollection, IEnumerable<Band>
+    {
+        public BandCollection(XtraReportBase owner) : base(owner) { }
+        public new Band this[int index] => (Band)List[index];
+        public Band this[BandKind kind] => this.OfType<Band>().FirstOrDefault(b => b.BandKind == kind);
+        public new Band this[string name] => this.OfType<Band>().FirstOrDefault(b => b.Name == name);
+        public int Add(Band band) => base.Add(band);
+        public void AddRange(Band[] bands) { foreach (var b in bands) Add(b); }
+        public Band GetBandByType(Type bandType) => this.OfType<Band>().FirstOrDefault(bandType.IsInstanceOfType);
+        public new IEnumerator<Band> GetEnumerator() => InnerList.Cast<Band>().ToList().GetEnumerator();
+    }
+
+    public partial class ReportPrintOptions
+    {
+        public int DetailCountOnEmptyDataSource { get; set; } = 1;
+        public bool PrintOnEmptyDataSource { get; set; } = true;
+        public int DetailCount { get; set; }
+    }
+
+    /// <summary>Base of reports and detail reports: bands plus a data source.</summary>
+    public abstract partial class XtraReportBase : Band
+    {
+        protected XtraReportBase() { Bands = new BandCollection(this); }
+        public BandCollection Bands { get; }
+        public override XRControlCollection Controls => Bands;
+        public object DataSource { get; set; }
+        public string DataMember { get; set; } = string.Empty;
+        public object DataAdapter { get; set; }
+        public string FilterString { get; set; } = string.Empty;
+        public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
+        public int CurrentRowIndex { get; protected set; } = -1;
+        public int RowCount => DataRows().Count;
+
+        /// <summary>The rows of the data source (a list, an enumerable or a single object).</summary>
+        protected internal IList DataRows() => DataSource switch
+        {
+            null => Array.Empty<object>(),
+            string s => new object[] { s },
+            IListSource ls => ls.GetList(),
+            IList list => list,
+            IEnumerable e => e.Cast<object>().ToList(),
+            var o => new[] { o },
+        };
+
+        public object GetCurrentRow() { var rows = DataRows(); return CurrentRowIndex >= 0 && CurrentRowIndex < rows.Count ? rows[CurrentRowIndex] : null; }
+        public object GetCurrentColumnValue(string columnName)
+        {
+            var row = GetCurrentRow();
+            if (row == null || string.IsNullOrEmpty(columnName)) return null;
+            object value = row;
+            foreach (var part in columnName.Split('.'))
+            {
+                if (value == null) return null;
+                var prop = TypeDescriptor.GetProperties(value)[part];
+                value = prop?.GetValue(value);
+            }
+            return value;
+        }
+        public T GetCurrentColumnValue<T>(string columnName) => GetCurrentColumnValue(columnName) is T t ? t : default;
+        public object GetPreviousColumnValue(string columnName) => null;
+        public object GetNextColumnValue(string columnName) => null;
+    }
+
+    public partial class DetailReportBand : XtraReportBase
+    {
+        public override BandKind BandKind => BandKind.DetailReport;
+        public int Level { get; set; }
+    }
+
+    public partial class XtraReportScripts : XRControlScripts
+    {
+        public string OnDataSourceDemanded { get; set; } = string.Empty;
+        public string OnParametersRequestSubmit { get; set; } = string.Empty;
+    }
+
+    /// <summary>A report: bands, parameters, page settings and data; CreateDocument makes no pages (no report engine).</summary>
+    public partial class XtraReport : XtraReportBase, IDisposable
+    {
+        PrintingSystemBase _ps;
+
+        public XtraReport() { }
+        public XtraReport(IContainer container) : this() { container?.Add(this); }
+
+        public override BandKind BandKind => BandKind.None;
+        public override XtraReport RootReport => MasterReport?.RootReport ?? this;
+        public XtraReport MasterReport { get; set; }
+        public ParameterCollection Parameters { get; } = new ParameterCollection();
+        public bool RequestParameters { get; set; } = true;
+        public CalculatedFieldCollection CalculatedFields { get; } = new CalculatedFieldCollection();
+        public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
+        public string StyleSheetPath { get; set; } = string.Empty;
+        public FormattingRuleSheet FormattingRuleSheet { get; } = new FormattingRuleSheet();
+        public ComponentStorageCollection ComponentStorage { get; } = new ComponentStorageCollection();
+        public ObservableCollection<object> ObjectStorage { get; } = new ObservableCollection<object>();
+        public string DisplayName { get; set; } = string.Empty;
+        public string Version { get; set; } = string.Empty;
+        public string ScriptsSource { get; set; } = string.Empty;
+        public string ScriptReferencesString { get; set; } = string.Empty;
+        public ReportUnit ReportUnit { get; set; } = ReportUnit.HundredthsOfAnInch;
+        public DXPaperKind PaperKind { get; set; } = DXPaperKind.Letter;
+        public string PaperName { get; set; } = string.Empty;
+        public bool Landscape { get; set; }
+        public DXMargins Margins { get; set; } = new DXMargins(100, 100, 100, 100);
+        public int PageWidth { get; set; } = 850;
+        public int PageHeight { get; set; } = 1100;
+        public float PageWidthF { get => PageWidth; set => PageWidth = (int)value; }
+        public float PageHeightF { get => PageHeight; set => PageHeight = (int)value; }
+        public Size PageSize { get => new Size(PageWidth, PageHeight); set { PageWidth = value.Width; PageHeight = value.Height; } }
+        public bool RollPaper { get; set; }
+        public bool ShowPrintMarginsWarning { get; set; } = true;
+        public bool ShowPrintStatusDialog { get; set; } = true;
+        public bool ShowPreviewMarginLines { get; set; } = true;
+        public bool DrawGrid { get; set; } = true;
+        public bool DrawWatermark { get; set; }
+        public float SnapGridSize { get; set; } = 12.5f;
+        public Watermark Watermark => PrintingSystem.Watermark;
+        public ExportOptions ExportOptions => PrintingSystem.ExportOptions;
+        public PrintingSystemBase PrintingSystem => _ps ??= new PrintingSystem();
+        public PageList Pages => PrintingSystem.Pages;
+        public IDictionary<string, string> Extensions { get; } = new Dictionary<string, string>();
+
+        public event EventHandler DataSourceDemanded;
+        public event EventHandler<ParametersRequestEventArgs> ParametersRequestBeforeShow;
+        public event EventHandler<ParametersRequestEventArgs> ParametersRequestSubmit;
+        public event EventHandler<ParametersRequestValueChangedEventArgs> ParametersRequestValueChanged;
+
+        /// <summary>Runs the report's events in order (data source, BeforePrint on each control); no pages are laid out.</summary>
+        public void CreateDocument() => CreateDocument(false);
+        public void CreateDocument(bool buildPagesInBackground)
+        {
+            DataSourceDemanded?.Invoke(this, EventArgs.Empty);
+            PrintingSystem.RaiseStartPrint();
+            OnBeforePrint(new CancelEventArgs());
+            PrintingSystem.Document.Name = string.IsNullOrEmpty(DisplayName) ? Name ?? "Document" : DisplayName;
+            PrintingSystem.RaiseAfterBuildPages();
+        }
+        public Task CreateDocumentAsync(CancellationToken token = default) { CreateDocument(); return Task.CompletedTask; }
+
+        public void ModifyDocument(Action<IDocumentModifier> callback) => callback(PrintingSystem);
+
+        public void ExportToPdf(string path) { EnsureDocument(); PrintingSystem.ExportToPdf(path, ExportOptions.Pdf); }
+        public void ExportToPdf(string path, PdfExportOptions options) { EnsureDocument(); PrintingSystem.ExportToPdf(path, options); }
+        public void ExportToPdf(Stream stream) { EnsureDocument(); PrintingSystem.ExportToPdf(stream, ExportOptions.Pdf); }
+        public void ExportToPdf(Stream stream, PdfExportOptions options) { EnsureDocument(); PrintingSystem.ExportToPdf(stream, options); }
+        public Task ExportToPdfAsync(string path, PdfExportOptions options = null, CancellationToken token = default) { ExportToPdf(path, options ?? ExportOptions.Pdf); return Task.CompletedTask; }
+        public Task ExportToPdfAsync(Stream stream, PdfExportOptions options = null, CancellationToken token = default) { ExportToPdf(stream, options ?? ExportOptions.Pdf); return Task.CompletedTask; }
+        public void ExportToXlsx(string path) { EnsureDocument(); PrintingSystem.ExportToXlsx(path); }
+        public void ExportToXlsx(string path, XlsxExportOptions options) { EnsureDocument(); PrintingSystem.ExportToXlsx(path, options); }
+        public void ExportToXlsx(Stream stream) { EnsureDocument(); PrintingSystem.ExportToXlsx(stream); }
+        public void ExportToXlsx(Stream stream, XlsxExportOptions options) { EnsureDocument(); PrintingSystem.ExportToXlsx(stream, options); }
+        public Task ExportToXlsxAsync(Stream stream, XlsxExportOptions options = null, CancellationToken token = default) { ExportToXlsx(stream, options); return Task.CompletedTask; }
+        public Task ExportToXlsxAsync(string path, XlsxExportOptions options = null, CancellationToken token = default) { ExportToXlsx(path, options); return Task.CompletedTask; }
+
+        bool _created;
+        void EnsureDocument() { if (!_created) { _created = true; CreateDocument(); } }
+
+        /// <summary>Saves the report's name, display name, page settings and parameters as XML (not the bands).</summary>
+        public void SaveLayoutToXml(string fileName) { using var fs = File.Create(fileName); SaveLayoutToXml(fs); }
+        public void SaveLayoutToXml(Stream stream) => LayoutXml().Save(stream);
+        public void SaveLayout(string fileName) => SaveLayoutToXml(fileName);
+        public void SaveLayout(Stream stream) => SaveLayoutToXml(stream);
+
+        public void LoadLayoutFromXml(string fileName) { using var fs = File.OpenRead(fileName); LoadLayoutFromXml(fs); }
+        public void LoadLayoutFromXml(Stream stream) { try { ReadLayout(XDocument.Load(stream)); } catch (System.Xml.XmlException) { } }
+        public void LoadLayout(string fileName) => LoadLayoutFromXml(fileName);
+        public void LoadLayout(Stream stream) => LoadLayoutFromXml(stream);
+
+        public static XtraReport FromStream(Stream stream) => FromStream(stream, true);
+        public static XtraReport FromStream(Stream stream, bool loadState) { var r = new XtraReport(); r.LoadLayoutFromXml(stream); return r; }
+        public static XtraReport FromXmlStream(Stream stream) => FromStream(stream, true);
+        public static XtraReport FromFile(string path) => FromFile(path, true);
+        public static XtraReport FromFile(string path, bool loadState) { using var fs = File.OpenRead(path); return FromStream(fs, loadState); }
+        public static XtraReport FromXmlFile(string path) => FromFile(path, true);
+
+        XDocument LayoutXml() => new XDocument(new XElement("XtraReportsLayoutSerializer",
+            new XAttribute("Name", Name ?? string.Empty), new XAttribute("DisplayName", DisplayName ?? string.Empty),
+            new XAttribute("Landscape", Landscape), new XAttribute("PaperKind", PaperKind), new XAttribute("Version", Version ?? string.Empty),
+            new XElement("Parameters", Parameters.Select(p => new XElement("Item", new XAttribute("Name", p.Name ?? string.Empty),
+                new XAttribute("Description", p.Description ?? string.Empty), new XAttribute("Type", p.Type?.FullName ?? string.Empty),
+                new XAttribute("Visible", p.Visible), new XAttribute("MultiValue", p.MultiValue), new XAttribute("AllowNull", p.AllowNull)))),
+            DataSource is DevExpress.DataAccess.Sql.SqlDataSource sql
+                ? new XElement("SqlDataSource", new XAttribute("Name", sql.Name ?? string.Empty), new XAttribute("ConnectionName", sql.ConnectionName ?? string.Empty))
+                : null));
+
+        void ReadLayout(XDocument doc)
+        {
+            var root = doc.Root;
+            if (root == null) return;
+            Name = (string)root.Attribute("Name") ?? Name;
+            DisplayName = (string)root.Attribute("DisplayName") ?? DisplayName;
+            if (bool.TryParse((string)root.Attribute("Landscape"), out var l)) Landscape = l;
+            if (Enum.TryParse<DXPaperKind>((string)root.Attribute("PaperKind"), out var pk)) PaperKind = pk;
+            if (root.Element("SqlDataSource") is { } sqlElement)
+                DataSource = new DevExpress.DataAccess.Sql.SqlDataSource((string)sqlElement.Attribute("ConnectionName")) { Name = (string)sqlElement.Attribute("Name") };
+            foreach (var item in root.Element("Parameters")?.Elements("Item") ?? Enumerable.Empty<XElement>())
+            {
+                var name = (string)item.Attribute("Name");
+                if (Parameters[name] != null) continue;
+                Parameters.Add(new Parameter
+                {
+                    Name = name,
+                    Description = (string)item.Attribute("Description"),
+                    Type = Type.GetType((string)item.Attribute("Type") ?? string.Empty) ?? typeof(string),
+                    Visible = (bool?)item.Attribute("Visible") ?? true,
+                    MultiValue = (bool?)item.Attribute("MultiValue") ?? false,
+                    AllowNull = (bool?)item.Attribute("AllowNull") ?? false,
+                });
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) _ps?.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+
+    public partial class ParametersRequestEventArgs : EventArgs
+    {
+        public ParametersRequestEventArgs(ParameterInfo[] parametersInformation) { ParametersInformation = parametersInformation; }
+        public ParameterInfo[] ParametersInformation { get; }
+    }
+    public partial class ParametersRequestValueChangedEventArgs : ParametersRequestEventArgs
+    {
+        public ParametersRequestValueChangedEventArgs(ParameterInfo[] info, ParameterInfo changed) : base(info) { ChangedParameterInfo = changed; }
+        public ParameterInfo ChangedParameterInfo { get; }
+    }
+}
+
+namespace DevExpress.XtraReports.Parameters
+{
+    /// <summary>A report parameter: a name, a type and a value.</summary>
+    public partial class Parameter : Component
+    {
+        public Parameter() { }
+        public string Name { get; set; }
+        public string Description { get; set; } = string.Empty;
+        public Type Type { get; set; } = typeof(string);
+        public object Value { get; set; }
+        public bool AllowNull { get; set; }
+        public bool MultiValue { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public bool SelectAllValues { get; set; }
+        public ValueSourceSettings ValueSourceSettings { get; set; }
+        public ValueSourceSettings LookUpSettings { get => ValueSourceSettings; set => ValueSourceSettings = value; }
+        public ExpressionBindingCollectionForParameters ExpressionBindings { get; } = new ExpressionBindingCollectionForParameters();
+        public override string ToString() => Name;
+    }
+    public partial class ExpressionBindingCollectionForParameters : System.Collections.ObjectModel.Collection<DevExpress.XtraReports.UI.ExpressionBinding> { }
+
+    public abstract partial class ValueSourceSettings { }
+    public partial class LookUpValue
+    {
+        public LookUpValue() { }
+        public LookUpValue(object value, string description) { Value = value; Description = description; }
+        public object Value { get; set; }
+        public string Description { get; set; }
+    }
+    public partial class StaticListLookUpSettings : ValueSourceSettings
+    {
+        public System.Collections.ObjectModel.Collection<LookUpValue> LookUpValues { get; } = new System.Collections.ObjectModel.Collection<LookUpValue>();
+    }
+    public partial class DynamicListLookUpSettings : ValueSourceSettings
+    {
+        public object DataSource { get; set; }
+        public string DataMember { get; set; }
+        public string ValueMember { get; set; }
+        public string DisplayMember { get; set; }
+        public string FilterString { get; set; }
+    }
+    public partial class RangeParametersSettings : ValueSourceSettings { }
+
+    public partial class ParameterCollection : System.Collections.ObjectModel.Collection<Parameter>
+    {
+        public Parameter this[string parameterName] => this.FirstOrDefault(p => p.Name == parameterName);
+        public void AddRange(Parameter[] parameters) { foreach (var p in parameters) Add(p); }
+        public Parameter GetByName(string name) => this[name];
+    }
+
+    public partial class ParameterInfo
+    {
+        public ParameterInfo(Parameter parameter) { Parameter = parameter; }
+        public Parameter Parameter { get; }
+        public object Editor { get; set; }
+    }
+}
+
+namespace DevExpress.XtraReports.UI
+{
+    public partial class ComponentStorageCollection : Collection<IComponent>
+    {
+        public void AddRange(IComponent[] components) { foreach (var c in components) Add(c); }
+    }
+}

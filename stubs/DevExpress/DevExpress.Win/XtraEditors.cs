@@ -1,0 +1,774 @@
+// Stand-in for DevExpress (no registry serves it), written from the project's callers.
+// DevExpress.XtraEditors: forms, user controls and editors as plain WinForms controls. Values are kept, events raised; no drawing.
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public interface IStyleController { }
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+    public enum RadioItemHorzAlignment { Near, Center, Far }
+    public enum VistaCalendarViewStyle { Default, MonthView = 1, YearView = 2, QuarterView = 4, YearsGroupView = 8, CenturyView = 16 }
+    public enum NavigatorButtonsTextLocation { None, Begin, Center, End }
+    public enum HorzAlignmentEx { Default, Near, Center, Far }
+    public enum FlyoutPanelAnchorType { Left, Top, Right, Bottom }
+
+    public class StyleController : Component, IStyleController
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class BaseControl : Control, ISupportInitialize
+    {
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public IStyleController StyleController { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public ToolTipIconType ToolTipIconType { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class BaseStyleControl : BaseControl
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public virtual BorderStyles BorderStyle { get; set; }
+    }
+
+    public class XtraUserControl : UserControl
+    {
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class FormIconOptions
+    {
+        public Icon Icon { get; set; }
+        public Image Image { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public bool ShowIcon { get; set; } = true;
+    }
+
+    public class XtraForm : Form
+    {
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
+        public bool ShowMdiChildCaptionInParentTitle { get; set; }
+        public DefaultBoolean AllowFormGlass { get; set; }
+        public FormBorderEffect FormBorderEffect { get; set; }
+        public string HtmlText { get; set; }
+    }
+    public enum FormBorderEffect { Default, None, Shadow, Glow }
+
+    public class XtraScrollableControl : ScrollableControl
+    {
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class XtraPanel : Panel { }
+
+    public static class XtraMessageBox
+    {
+        public static bool AllowHtmlText { get; set; }
+        public static DialogResult Show(string text) => DialogResult.OK;
+        public static DialogResult Show(string text, string caption) => DialogResult.OK;
+        public static DialogResult Show(IWin32Window owner, string text) => DialogResult.OK;
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => DialogResult.OK;
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => Default(buttons, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Default(buttons, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => Default(buttons, defaultButton);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => Default(buttons, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Default(buttons, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => Default(buttons, defaultButton);
+        public static DialogResult Show(XtraMessageBoxArgs args) => args.DefaultButtonIndex >= 0 && args.Buttons != null && args.DefaultButtonIndex < args.Buttons.Length ? args.Buttons[args.DefaultButtonIndex] : DialogResult.OK;
+
+        // No window is shown: the answer is the dialog's default button.
+        private static DialogResult Default(MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton)
+        {
+            DialogResult[] results = buttons switch
+            {
+                MessageBoxButtons.OKCancel => [DialogResult.OK, DialogResult.Cancel],
+                MessageBoxButtons.AbortRetryIgnore => [DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore],
+                MessageBoxButtons.YesNoCancel => [DialogResult.Yes, DialogResult.No, DialogResult.Cancel],
+                MessageBoxButtons.YesNo => [DialogResult.Yes, DialogResult.No],
+                MessageBoxButtons.RetryCancel => [DialogResult.Retry, DialogResult.Cancel],
+                MessageBoxButtons.CancelTryContinue => [DialogResult.Cancel, DialogResult.TryAgain, DialogResult.Continue],
+                _ => [DialogResult.OK],
+            };
+            int index = defaultButton switch { MessageBoxDefaultButton.Button2 => 1, MessageBoxDefaultButton.Button3 => 2, _ => 0 };
+            return results[Math.Min(index, results.Length - 1)];
+        }
+    }
+
+    public class XtraBaseArgs
+    {
+        public IWin32Window Owner { get; set; }
+        public string Caption { get; set; }
+        public string Text { get; set; }
+        public DialogResult[] Buttons { get; set; }
+        public int DefaultButtonIndex { get; set; }
+        public Icon Icon { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
+        public int AutoCloseOptions { get; set; }
+    }
+    public class XtraMessageBoxArgs : XtraBaseArgs
+    {
+        public XtraMessageBoxArgs() { }
+        public XtraMessageBoxArgs(IWin32Window owner, string text, string caption, DialogResult[] buttons, Icon icon, int defaultButtonIndex)
+        { Owner = owner; Text = text; Caption = caption; Buttons = buttons; Icon = icon; DefaultButtonIndex = defaultButtonIndex; }
+    }
+    public class XtraDialogArgs : XtraBaseArgs
+    {
+        public XtraDialogArgs() { }
+        public XtraDialogArgs(IWin32Window owner, Control content, string caption) { Owner = owner; Content = content; Caption = caption; }
+        public XtraDialogArgs(IWin32Window owner, Control content, string caption, DialogResult[] buttons) : this(owner, content, caption) { Buttons = buttons; }
+        public Control Content { get; set; }
+        public bool Showing { get; set; }
+    }
+    public static class XtraDialog
+    {
+        public static DialogResult Show(XtraDialogArgs args) => args.Buttons is { Length: > 0 } b ? b[Math.Clamp(args.DefaultButtonIndex, 0, b.Length - 1)] : DialogResult.OK;
+        public static DialogResult Show(IWin32Window owner, Control content, string caption) => DialogResult.OK;
+        public static DialogResult Show(IWin32Window owner, Control content, string caption, MessageBoxButtons buttons) => buttons is MessageBoxButtons.YesNo or MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+        public static DialogResult Show(Control content, string caption) => DialogResult.OK;
+        public static DialogResult Show(Control content, string caption, MessageBoxButtons buttons) => buttons is MessageBoxButtons.YesNo or MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+    }
+
+    public class LabelControlImageOptions
+    {
+        public Image Image { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public ContentAlignment Alignment { get; set; }
+    }
+
+    public class LabelControl : BaseStyleControl
+    {
+        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        public bool AllowHtmlString { get; set; }
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
+        public LabelLineOrientation LineOrientation { get; set; }
+        public bool LineVisible { get; set; }
+        public LineStyle LineStyle { get; set; }
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public event HyperlinkClickEventHandler HyperlinkClick;
+    }
+    public enum LabelLineOrientation { Default, Horizontal, Vertical }
+    public enum LineStyle { Solid, Dash, Dot }
+
+    public class HyperlinkLabelControl : LabelControl { }
+
+    public class SimpleButtonImageOptions
+    {
+        public Image Image { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public ContentAlignment Location { get; set; }
+        public int ImageToTextIndent { get; set; }
+        public ImageList ImageList { get; set; }
+        public int ImageIndex { get; set; } = -1;
+    }
+
+    public class BaseButton : BaseStyleControl, IButtonControl
+    {
+        public DialogResult DialogResult { get; set; }
+        public bool AllowFocus { get; set; } = true;
+        public bool AutoWidthInLayoutControl { get; set; }
+        public bool AllowHtmlDraw { get; set; }
+        public void NotifyDefault(bool value) { }
+        public void PerformClick() => OnClick(EventArgs.Empty);
+    }
+
+    public class SimpleButton : BaseButton
+    {
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
+        public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
+        public BaseButtonPaintStyle PaintStyle { get; set; }
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public bool ShowFocus { get; set; } = true;
+    }
+    public enum BaseButtonPaintStyle { Default, Light }
+
+    public class CheckButton : SimpleButton
+    {
+        private bool _checked;
+        public bool Checked { get => _checked; set { if (_checked == value) return; _checked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); } }
+        public int GroupIndex { get; set; } = -1;
+        public event EventHandler CheckedChanged;
+    }
+
+    public class DropDownButton : SimpleButton
+    {
+        public object DropDownControl { get; set; }
+        public bool ActAsDropDown { get; set; }
+        public event EventHandler ArrowButtonClick;
+    }
+
+    public class PanelControl : BaseStyleControl
+    {
+        public Image ContentImage { get; set; }
+        public ContentAlignment ContentImageAlignment { get; set; }
+        public bool AutoSize { get; set; }
+    }
+
+    public class GroupControl : PanelControl
+    {
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public bool ShowCaption { get; set; } = true;
+        public Locations CaptionLocation { get; set; }
+        public DevExpress.XtraEditors.ButtonPanel.BaseButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonPanel.BaseButtonCollection();
+        public GroupElementLocation CustomHeaderButtonsLocation { get; set; }
+        public GroupCaptionImageOptions CaptionImageOptions { get; } = new GroupCaptionImageOptions();
+        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
+        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonChecked;
+        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonUnchecked;
+    }
+    public class GroupCaptionImageOptions
+    {
+        public Image Image { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public bool AllowGlyphSkinning { get; set; }
+    }
+
+    public class SplitGroupPanel : PanelControl
+    {
+        public bool ShowCaption { get; set; }
+        public string Caption { get; set; }
+    }
+
+    public class SplitContainerControl : BaseStyleControl
+    {
+        private bool _collapsed;
+        public SplitContainerControl()
+        {
+            Panel1 = new SplitGroupPanel { Name = "Panel1" };
+            Panel2 = new SplitGroupPanel { Name = "Panel2" };
+            Controls.Add(Panel1);
+            Controls.Add(Panel2);
+        }
+        public SplitGroupPanel Panel1 { get; }
+        public SplitGroupPanel Panel2 { get; }
+        public bool Horizontal { get; set; } = true;
+        public SplitFixedPanel FixedPanel { get; set; } = SplitFixedPanel.Panel1;
+        public int SplitterPosition { get; set; } = 100;
+        public SplitPanelVisibility PanelVisibility { get; set; }
+        public SplitCollapsePanel CollapsePanel { get; set; }
+        public bool Collapsed { get => _collapsed; set => _collapsed = value; }
+        public bool IsSplitterFixed { get; set; }
+        public DefaultBoolean ShowSplitGlyph { get; set; }
+        public bool AlwaysScrollActiveControlIntoView { get; set; }
+        public event EventHandler SplitterPositionChanged;
+        public event EventHandler SplitGroupPanelCollapsed;
+        public SplitGroupPanel GetPanelByFixedPanel() => FixedPanel == SplitFixedPanel.Panel2 ? Panel2 : Panel1;
+    }
+    public enum SplitCollapsePanel { None, Panel1, Panel2 }
+
+    public class SeparatorControl : BaseControl
+    {
+        public int LineThickness { get; set; }
+        public Color LineColor { get; set; }
+        public Orientation LineOrientation { get; set; }
+    }
+
+    // Editors: the value lives in EditValue; the editor's events are the Properties' events, as in the original.
+    public class BaseEdit : BaseControl
+    {
+        private object _editValue;
+        private readonly RepositoryItem _properties;
+        public BaseEdit() { _properties = CreateRepositoryItem(); _properties.OwnerEdit = this; }
+        protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
+        public RepositoryItem Properties => _properties;
+        public virtual string EditorTypeName => GetType().Name;
+        public virtual object EditValue
+        {
+            get => _editValue;
+            set
+            {
+                if (Equals(_editValue, value)) return;
+                var args = new ChangingEventArgs(_editValue, value);
+                Properties.RaiseEditValueChanging(this, args);
+                if (args.Cancel) return;
+                OldEditValue = _editValue;
+                _editValue = args.NewValue;
+                IsModified = true;
+                OnEditValueChanged();
+            }
+        }
+        protected virtual void OnEditValueChanged()
+        {
+            base.Text = _editValue?.ToString() ?? string.Empty;
+            Properties.RaiseEditValueChanged(this, EventArgs.Empty);
+        }
+        public object OldEditValue { get; private set; }
+        public bool IsModified { get; set; }
+        public virtual bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
+        public IDXMenuManager MenuManager { get; set; }
+        public string ErrorText { get; set; }
+        public Image ErrorImage { get; set; }
+        public ErrorIconAlignment ErrorIconAlignment { get; set; }
+        public bool InplaceType { get; set; }
+        public bool EnterMoveNextControl { get; set; }
+        public virtual bool DoValidate() => true;
+        public virtual void Reset() => EditValue = null;
+        public virtual void SelectAll() { }
+        public virtual void Refresh() => base.Refresh();
+        public bool IsEditorActive => Focused;
+        public event EventHandler EditValueChanged { add => Properties.EditValueChanged += value; remove => Properties.EditValueChanged -= value; }
+        public event ChangingEventHandler EditValueChanging { add => Properties.EditValueChanging += value; remove => Properties.EditValueChanging -= value; }
+        public event ConvertEditValueEventHandler FormatEditValue { add => Properties.FormatEditValue += value; remove => Properties.FormatEditValue -= value; }
+        public event ConvertEditValueEventHandler ParseEditValue { add => Properties.ParseEditValue += value; remove => Properties.ParseEditValue -= value; }
+        public event CustomDisplayTextEventHandler CustomDisplayText { add => Properties.CustomDisplayText += value; remove => Properties.CustomDisplayText -= value; }
+        public event EventHandler Modified;
+        public event InvalidValueExceptionEventHandler InvalidValue;
+    }
+
+    public class TextEdit : BaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
+        public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
+        public override string Text { get => EditValue?.ToString() ?? string.Empty; set => EditValue = value; }
+        public int SelectionStart { get; set; }
+        public int SelectionLength { get; set; }
+        public string SelectedText { get; set; }
+        public bool CanUndo => false;
+        public object MaskBox => null;
+        public void ScrollToCaret() { }
+        public void DeselectAll() { }
+        public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
+        public void Paste() { }
+        public void Copy() { }
+        public void Cut() { }
+        public void Undo() { }
+    }
+
+    public class ButtonEdit : TextEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemButtonEdit();
+        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
+        public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
+        public event ButtonPressedEventHandler ButtonPressed { add => Properties.ButtonPressed += value; remove => Properties.ButtonPressed -= value; }
+        public void PerformClick(EditorButton button) => Properties.RaiseButtonClick(this, new ButtonPressedEventArgs(button));
+    }
+
+    public class PopupBaseEdit : ButtonEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupBase();
+        public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
+        public bool IsPopupOpen { get; private set; }
+        public virtual void ShowPopup() { IsPopupOpen = true; Properties.RaisePopup(this); }
+        public virtual void ClosePopup() { if (!IsPopupOpen) return; IsPopupOpen = false; Properties.RaiseClosed(this); }
+        public void CancelPopup() => ClosePopup();
+        public event EventHandler Popup { add => Properties.Popup += value; remove => Properties.Popup -= value; }
+        public event CancelEventHandler QueryPopUp { add => Properties.QueryPopUp += value; remove => Properties.QueryPopUp -= value; }
+        public event ClosedEventHandler Closed { add => Properties.Closed += value; remove => Properties.Closed -= value; }
+        public event CloseUpEventHandler CloseUp { add => Properties.CloseUp += value; remove => Properties.CloseUp -= value; }
+        public event CancelEventHandler QueryCloseUp { add => Properties.QueryCloseUp += value; remove => Properties.QueryCloseUp -= value; }
+    }
+
+    public class DateEdit : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
+        public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
+        public DateTime DateTime { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
+        public DateTime? DateOnly => EditValue as DateTime?;
+        public event EventHandler DateTimeChanged { add => Properties.EditValueChanged += value; remove => Properties.EditValueChanged -= value; }
+    }
+
+    public class BaseSpinEdit : ButtonEdit { }
+    public class SpinEdit : BaseSpinEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
+        public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
+        public decimal Value { get => EditValue == null ? 0m : Convert.ToDecimal(EditValue); set => EditValue = value; }
+    }
+    public class TimeEdit : BaseSpinEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeEdit();
+        public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)base.Properties;
+        public DateTime Time { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
+    }
+
+    public class ComboBoxEdit : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemComboBox();
+        public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
+        public int SelectedIndex
+        {
+            get => Properties.Items.IndexOf(EditValue);
+            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
+        }
+        public object SelectedItem { get => EditValue; set => EditValue = value; }
+        public event EventHandler SelectedIndexChanged { add => Properties.SelectedIndexChanged += value; remove => Properties.SelectedIndexChanged -= value; }
+        public event EventHandler SelectedValueChanged { add => Properties.SelectedValueChanged += value; remove => Properties.SelectedValueChanged -= value; }
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            Properties.RaiseSelectedIndexChanged(this);
+        }
+    }
+    public class ImageComboBoxEdit : ComboBoxEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemImageComboBox();
+        public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
+    }
+
+    public class LookUpEditBase : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEditBase();
+        public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
+        public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
+        public event ProcessNewValueEventHandler ProcessNewValue { add => Properties.ProcessNewValue += value; remove => Properties.ProcessNewValue -= value; }
+    }
+
+    public class LookUpEdit : LookUpEditBase
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
+        public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
+        public int ItemIndex
+        {
+            get { var list = Properties.GetList(); var row = GetSelectedDataRow(); return row == null ? -1 : list.IndexOf(row); }
+            set { var list = Properties.GetList(); EditValue = value >= 0 && value < list.Count ? Properties.GetKeyValue(list[value]) : null; }
+        }
+        public object GetColumnValue(string fieldName) => RepositoryItemLookUpEditBase.GetMember(GetSelectedDataRow(), fieldName);
+        public object GetColumnValue(LookUpColumnInfo column) => GetColumnValue(column.FieldName);
+    }
+
+    public class GridLookUpEditBase : LookUpEditBase
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemGridLookUpEditBase();
+        public new RepositoryItemGridLookUpEditBase Properties => (RepositoryItemGridLookUpEditBase)base.Properties;
+    }
+    public class GridLookUpEdit : GridLookUpEditBase
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemGridLookUpEdit();
+        public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
+    }
+    public class SearchLookUpEdit : GridLookUpEditBase
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSearchLookUpEdit();
+        public new RepositoryItemSearchLookUpEdit Properties => (RepositoryItemSearchLookUpEdit)base.Properties;
+    }
+
+    public class PopupContainerEdit : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupContainerEdit();
+        public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
+    }
+    public class PopupContainerControl : PanelControl
+    {
+        public PopupContainerEdit OwnerEdit { get; set; }
+    }
+
+    public class CheckedComboBoxEdit : PopupContainerEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
+        public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
+        public void SetEditValue(object value) => EditValue = value;
+        public void CheckAll() { foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = CheckState.Checked; }
+        public void RefreshEditValue() { }
+    }
+
+    public class MemoEdit : TextEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
+        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+        public string[] Lines { get => Text.Split('\n'); set => Text = string.Join(Environment.NewLine, value); }
+    }
+    public class MemoExEdit : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoExEdit();
+        public new RepositoryItemMemoExEdit Properties => (RepositoryItemMemoExEdit)base.Properties;
+    }
+
+    public class HyperLinkEdit : ButtonEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemHyperLinkEdit();
+        public new RepositoryItemHyperLinkEdit Properties => (RepositoryItemHyperLinkEdit)base.Properties;
+        public event OpenLinkEventHandler OpenLink { add => Properties.OpenLink += value; remove => Properties.OpenLink -= value; }
+    }
+
+    public class CheckEdit : BaseEdit
+    {
+        public CheckEdit() { base.EditValue = false; }
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckEdit();
+        public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
+        public bool Checked { get => EditValue is bool b ? b : Equals(EditValue, Properties.ValueChecked); set => EditValue = value; }
+        public CheckState CheckState
+        {
+            get => EditValue == null ? CheckState.Indeterminate : Checked ? CheckState.Checked : CheckState.Unchecked;
+            set => EditValue = value == CheckState.Indeterminate ? null : value == CheckState.Checked;
+        }
+        public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
+        protected override void OnEditValueChanged()
+        {
+            Properties.RaiseEditValueChanged(this, EventArgs.Empty);
+            Properties.RaiseCheckedChanged(this);
+        }
+        public event EventHandler CheckedChanged { add => Properties.CheckedChanged += value; remove => Properties.CheckedChanged -= value; }
+        public event EventHandler CheckStateChanged { add => Properties.CheckStateChanged += value; remove => Properties.CheckStateChanged -= value; }
+    }
+
+    public class ToggleSwitch : BaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemToggleSwitch();
+        public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
+        public bool IsOn { get => EditValue is true; set => EditValue = value; }
+        public event EventHandler Toggled { add => Properties.EditValueChanged += value; remove => Properties.EditValueChanged -= value; }
+    }
+
+    public class RadioGroup : BaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemRadioGroup();
+        public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
+        public int SelectedIndex
+        {
+            get => Properties.Items.GetItemIndexByValue(EditValue);
+            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+        }
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            Properties.RaiseSelectedIndexChanged(this);
+        }
+        public event EventHandler SelectedIndexChanged { add => Properties.SelectedIndexChanged += value; remove => Properties.SelectedIndexChanged -= value; }
+    }
+
+    public class PictureEdit : BaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPictureEdit();
+        public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
+        public Image Image { get => EditValue as Image; set => EditValue = value; }
+        public void LoadImage() { }
+    }
+
+    public class BaseProgressBarControl : BaseEdit { }
+    public class ProgressBarControl : BaseProgressBarControl
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemProgressBar();
+        public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
+        public int Position { get => EditValue is int i ? i : 0; set => EditValue = value; }
+        public void Increment(int value) => Position += value;
+        public void PerformStep() => Position += Properties.Step;
+    }
+    public class MarqueeProgressBarControl : BaseProgressBarControl
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMarqueeProgressBar();
+        public new RepositoryItemMarqueeProgressBar Properties => (RepositoryItemMarqueeProgressBar)base.Properties;
+    }
+
+    public class FontEdit : ComboBoxEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemFontEdit();
+        public new RepositoryItemFontEdit Properties => (RepositoryItemFontEdit)base.Properties;
+    }
+
+    // List boxes keep their items and selection.
+    public class BaseListBoxControl : BaseStyleControl
+    {
+        private object _dataSource;
+        private int _selectedIndex = -1;
+        public object DataSource { get => _dataSource; set { _dataSource = value; DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public bool HorizontalScrollbar { get; set; }
+        public SelectionMode SelectionMode { get; set; } = SelectionMode.One;
+        public int ItemHeight { get; set; }
+        public bool HotTrackItems { get; set; }
+        public bool SortOrder { get; set; }
+        public int ItemCount => GetList().Count;
+        protected virtual IList GetList()
+        {
+            if (_dataSource is IList list) return list;
+            if (_dataSource is IListSource source) return source.GetList();
+            if (_dataSource is IEnumerable e) return e.Cast<object>().ToList();
+            return ItemsList;
+        }
+        protected virtual IList ItemsList => new ArrayList();
+        public int SelectedIndex
+        {
+            get => _selectedIndex;
+            set { if (_selectedIndex == value) return; _selectedIndex = value; SelectedIndexChanged?.Invoke(this, EventArgs.Empty); SelectedValueChanged?.Invoke(this, EventArgs.Empty); }
+        }
+        public object SelectedItem { get => GetItem(SelectedIndex); set => SelectedIndex = GetList().IndexOf(value); }
+        public object SelectedValue
+        {
+            get => GetItemValue(SelectedIndex);
+            set { var list = GetList(); for (int i = 0; i < list.Count; i++) if (Equals(GetItemValue(i), value)) { SelectedIndex = i; return; } SelectedIndex = -1; }
+        }
+        public List<object> SelectedItems => SelectedIndex >= 0 ? [SelectedItem] : [];
+        public int[] SelectedIndices => SelectedIndex >= 0 ? [SelectedIndex] : [];
+        public object GetItem(int index) { var list = GetList(); return index >= 0 && index < list.Count ? list[index] : null; }
+        public object GetItemValue(int index) => Member(GetItem(index), ValueMember);
+        public string GetItemText(int index) => Member(GetItem(index), DisplayMember)?.ToString() ?? string.Empty;
+        public int FindString(string s) { for (int i = 0; i < ItemCount; i++) if (GetItemText(i).StartsWith(s ?? "", StringComparison.CurrentCultureIgnoreCase)) return i; return -1; }
+        public int IndexFromPoint(Point p) => -1;
+        public void SetSelected(int index, bool value) { if (value) SelectedIndex = index; }
+        public void UnSelectAll() => SelectedIndex = -1;
+        public void SelectAll() { }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+        private static object Member(object item, string member)
+        {
+            if (item == null || string.IsNullOrEmpty(member)) return item is ListBoxItem li ? li.Value : item;
+            return TypeDescriptor.GetProperties(item)[member]?.GetValue(item);
+        }
+        public event EventHandler SelectedIndexChanged;
+        public event EventHandler SelectedValueChanged;
+        public event EventHandler DataSourceChanged;
+        public event ListBoxDrawItemEventHandler DrawItem;
+        public event CustomizeItemEventHandler CustomizeItem;
+    }
+    public delegate void CustomizeItemEventHandler(object sender, CustomizeTemplatedItemEventArgs e);
+    public class CustomizeTemplatedItemEventArgs : EventArgs { public object Value { get; set; } public int Index { get; set; } }
+
+    public class ListBoxControl : BaseListBoxControl
+    {
+        public ListBoxItemCollection Items { get; } = new ListBoxItemCollection();
+        protected override IList ItemsList => Items;
+    }
+    public class ImageListBoxControl : ListBoxControl { }
+
+    public class CheckedListBoxControl : BaseListBoxControl
+    {
+        public CheckedListBoxControl() { Items.Owner = this; }
+        public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+        protected override IList ItemsList => Items;
+        public bool CheckOnClick { get; set; }
+        public string CheckMember { get; set; }
+        public IEnumerable<object> CheckedItems => Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value);
+        public int CheckedItemsCount => CheckedItems.Count();
+        public IEnumerable<int> CheckedIndices => Items.Cast<CheckedListBoxItem>().Select((item, index) => (item, index)).Where(t => t.item.CheckState == CheckState.Checked).Select(t => t.index);
+        public void SetItemChecked(int index, bool value) => SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked);
+        public void SetItemCheckState(int index, CheckState state)
+        {
+            if (index < 0 || index >= Items.Count || Items[index].CheckState == state) return;
+            Items[index].CheckState = state;
+            ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(index, state));
+        }
+        public bool GetItemChecked(int index) => index >= 0 && index < Items.Count && Items[index].CheckState == CheckState.Checked;
+        public CheckState GetItemCheckState(int index) => index >= 0 && index < Items.Count ? Items[index].CheckState : CheckState.Unchecked;
+        public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
+        public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
+        public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
+        public event ItemCheckingEventHandler ItemChecking;
+    }
+
+    public class FlyoutPanelOptions
+    {
+        public FlyoutPanelAnchorType AnchorType { get; set; }
+        public bool CloseOnOuterClick { get; set; }
+        public Point Location { get; set; }
+        public bool HorzIndent { get; set; }
+    }
+    public class FlyoutPanel : PanelControl
+    {
+        public Control OwnerControl { get; set; }
+        public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
+        public bool IsPopupOpen { get; private set; }
+        public void ShowPopup() { IsPopupOpen = true; Shown?.Invoke(this, EventArgs.Empty); }
+        public void HidePopup() { IsPopupOpen = false; Hidden?.Invoke(this, EventArgs.Empty); }
+        public void ShowBeakForm() => ShowPopup();
+        public void ShowBeakForm(Point location) => ShowPopup();
+        public void HideBeakForm() => HidePopup();
+        public event EventHandler Shown;
+        public event EventHandler Hidden;
+    }
+
+    public class XtraOpenFileDialog : Component
+    {
+        public string FileName { get; set; }
+        public string[] FileNames { get; set; } = [];
+        public string Filter { get; set; }
+        public string Title { get; set; }
+        public string InitialDirectory { get; set; }
+        public bool Multiselect { get; set; }
+        public DialogResult ShowDialog() => DialogResult.Cancel;
+        public DialogResult ShowDialog(IWin32Window owner) => DialogResult.Cancel;
+    }
+    public class XtraSaveFileDialog : XtraOpenFileDialog { }
+}
+
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    public class BaseEditViewInfo
+    {
+        public Rectangle Bounds { get; set; }
+        public object EditValue { get; set; }
+        public string DisplayText { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+    public class TextEditViewInfo : BaseEditViewInfo { }
+    public class ButtonEditViewInfo : TextEditViewInfo { }
+    public class CheckEditViewInfo : BaseEditViewInfo { }
+    public class EditorButtonObjectInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs
+    {
+        public EditorButton Button { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Drawing
+{
+    public class ControlGraphicsInfoArgs
+    {
+        public DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo ViewInfo { get; set; }
+        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; }
+        public Rectangle Bounds { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Registrator
+{
+    public class EditorClassInfo
+    {
+        public EditorClassInfo(string name, Type editorType, Type repositoryType, Type viewInfoType, object painter, bool designTimeVisible)
+        { Name = name; EditorType = editorType; RepositoryType = repositoryType; }
+        public string Name { get; }
+        public Type EditorType { get; }
+        public Type RepositoryType { get; }
+    }
+    public class EditorRegistrationInfo
+    {
+        public static EditorRegistrationInfo Default { get; } = new EditorRegistrationInfo();
+        public List<EditorClassInfo> Editors { get; } = new List<EditorClassInfo>();
+    }
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan, DateTimeOffset }
+    public enum AutoCompleteType { Default, None, Strong, Optimistic }
+
+    public class MaskProperties
+    {
+        public string EditMask { get; set; } = string.Empty;
+        public MaskType MaskType { get; set; }
+        public bool UseMaskAsDisplayFormat { get; set; }
+        public bool ShowPlaceHolders { get; set; } = true;
+        public char PlaceHolder { get; set; } = '_';
+        public bool SaveLiteral { get; set; } = true;
+        public bool IgnoreMaskBlank { get; set; } = true;
+        public bool BeepOnError { get; set; }
+        public AutoCompleteType AutoComplete { get; set; }
+        public System.Globalization.CultureInfo Culture { get; set; }
+    }
+}
