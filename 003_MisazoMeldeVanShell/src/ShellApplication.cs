@@ -26,6 +26,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.ApplicationInsights;
 using Microsoft.Extensions.Options;
 using Microsoft.Identity.Client;
+using Microsoft.Data.SqlClient;
 using Semver;
 using System.Diagnostics;
 using System.Globalization;
@@ -43,20 +44,24 @@ using Misazo.MeldeVan.Application.Project.Query;
 using Misazo.MeldeVan.Application.Tenant.Command;
 using Misazo.MeldeVan.Application.User.Command;
 using Misazo.MeldeVan.Application.User.Query;
-using Misazo.MeldeVan.Assets;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Controls.Localizations;
 using Misazo.MeldeVan.CompositeUI.WinForms;
 using Misazo.MeldeVan.Infrastructure.App;
 using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Infrastructure.Interfaces;
+using Misazo.MeldeVan.Infrastructure.Lic;
 using Misazo.MeldeVan.Infrastructure.Logging;
 using Misazo.MeldeVan.Infrastructure.Reporting;
 using Misazo.MeldeVan.Infrastructure.Services;
 using Misazo.MeldeVan.Infrastructure.Settings;
 using Misazo.MeldeVan.Json;
+using Misazo.MeldeVan.Migration;
+using Misazo.MeldeVan.Database;
 using Misazo.MeldeVan.Module;
+using Misazo.MeldeVan.Module.Views.License;
 using Misazo.MeldeVan.Module.Views.SqlServerBrowser;
+using Misazo.MeldeVan.Module.Views.SqlServerWizard;
 using Misazo.MeldeVan.Shared.Extensions;
 using Misazo.MeldeVan.Shared.Utilities;
 using Misazo.MeldeVan.Shared.Utilities.Terminal;
@@ -168,6 +173,10 @@ namespace Misazo.MeldeVan.Shell
 
         protected override void AddServices(ContainerBuilder builder)
         {
+            // The shell exists here and the container is not built yet: the start sets the
+            // fields the registrations below hand to the container.
+            Start();
+
             builder.AddLogging(_loggingServices);
             builder.AddJsonSerializer(_serializerOptions);
             builder.AddAuthContext(_authContext);
@@ -296,6 +305,62 @@ namespace Misazo.MeldeVan.Shell
             // Hosted services are started last, after all subscriptions above are in place, so
             // events they publish at once are not missed.
             events.Publish(new StartHostedServices());
+        }
+
+        /// <summary>
+        /// Shows the startup screen, checks the licence, signs the user in and picks the SQL
+        /// Server. A refused licence, a cancelled sign-in or no server stops the program (with no
+        /// message loop yet, StopApplication ends the process).
+        /// </summary>
+        private void Start()
+        {
+            StartupScreen.Create($"{AppName} {_semVersion}");
+
+            var license = new LicenseValidator(_internalSettings, _logger)
+                .Validate(_settings.License ?? new License { Service = _internalSettings.LicenseService });
+            if (license is null)
+            {
+                StopApplication();
+                return;
+            }
+            _settings.License = license;
+
+            var options = _commandLineArgs.Value;
+            _authContext = GetAuthContext(_settings.LastSignedInUsername, options.TenantId ?? _settings.LastSignedInTenantId, _logger);
+            _app = GetMeldeVanApp(_authContext);
+            _user = InvokeSync(() => _app.SignInAsync());
+            if (_user is null)
+            {
+                StopApplication();
+                return;
+            }
+            _settings.LastSignedInUsername = _user.Username;
+            _settings.LastSignedInTenantId = _user.TenantId;
+            _app.SetSqlAuthenticationProvider();
+
+            _server = GetServer(options.ServerId);
+            if (_server is null)
+            {
+                StopApplication();
+                return;
+            }
+            _settings.Write();
+            Shell.SetWindowTitle(_server, _semVersion);
+        }
+
+        /// <summary>
+        /// The server given with -s, else the last one used, else the one chosen in the server
+        /// browser or wizard; it is then checked and its database migrated.
+        /// </summary>
+        private ISqlServerInfo? GetServer(Guid? serverId)
+        {
+            var databaseFacade = new DatabaseFacade(SqlClientFactory.Instance);
+            var migrator = new Migrator(SqlClientFactory.Instance,
+                new CompositeLoggerProvider(_loggingServiceProvider.GetServices<ILoggerProvider>().ToArray()));
+
+            var server = new ConnectionPicker(databaseFacade, migrator, _internalSettings).Pick((IConnectionSettings)_settings, serverId);
+            server = new ConnectionValidator(databaseFacade, migrator, _internalSettings).Validate(server);
+            return new ConnectionMigrator(databaseFacade, migrator, _internalSettings).Migrate(server);
         }
 
         private static IProduct GetProduct()

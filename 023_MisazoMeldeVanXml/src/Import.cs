@@ -20,14 +20,12 @@ using System.Text.RegularExpressions;
 using DiffPlex;
 using DiffPlex.Model;
 using Semver;
-using Misazo.MeldeVan.Domain.DevExpress.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.Domain.Services;
 using Misazo.MeldeVan.Json;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Common.Interfaces;
-using Misazo.MeldeVan.Domain.Entities.Xml;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Expressions;
 using Misazo.MeldeVan.Text;
@@ -446,11 +444,11 @@ namespace Misazo.MeldeVan.Xml
             {
                 if (invoice.HasInvoices)
                 {
-                    add(BudgetRelation.Invoices, invoice.PostNr);
+                    add(BudgetRelation.Invoice, invoice.PostNr);
                 }
                 if (invoice.HasProductionPlans)
                 {
-                    add(BudgetRelation.ProductionPlans, invoice.PostNr);
+                    add(BudgetRelation.ProductionPlan, invoice.PostNr);
                 }
                 if (invoice.HasMeasurements)
                 {
@@ -566,8 +564,8 @@ namespace Misazo.MeldeVan.Xml
             // For any project type other than the two listed, the prefix is null.
             string prefix = standard switch
             {
-                ProjectType.NS3459 => "NS",
-                ProjectType.NS3453 => "Prosess",
+                ProjectType.Ns => "NS",
+                ProjectType.Process => "Prosess",
                 _ => null,
             };
 

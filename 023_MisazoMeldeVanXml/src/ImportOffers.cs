@@ -109,8 +109,8 @@ namespace Misazo.MeldeVan.Xml
                     tenderBudget.Offer.Add(new()
                     {
                         OfferRevisionId = revisionId,
-                        Quantity = post.Quantity,
-                        Price = post.Price ?? throw new ValidationException("Post.Price is required"),
+                        Quantity = post.Quantity.Value,
+                        Price = post.UnitPrice ?? throw new ValidationException("Post.Price is required"),
                         Timestamp = DateTime.UtcNow
                     });
 

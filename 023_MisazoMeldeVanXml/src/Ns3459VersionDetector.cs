@@ -31,7 +31,7 @@ public class Ns3459VersionDetector : INs3459VersionDetector
             }
         }
 
-        return Domain.Enums.Ns3459Version.Unknown;
+        return Domain.Enums.Ns3459Version.None;
     }
 
     /// <inheritdoc/>
@@ -44,16 +44,16 @@ public class Ns3459VersionDetector : INs3459VersionDetector
             case "3.0":
             case "4.0":
             case "2009":
-                return Domain.Enums.Ns3459Version.Ns3459V2009;
+                return Domain.Enums.Ns3459Version.Ns34592009;
             case "2019":
             case "2011":
             case "2021":
             case "2012":
-                return Domain.Enums.Ns3459Version.Ns3459V2019;
+                return Domain.Enums.Ns3459Version.Ns34592012;
             case "2023":
-                return Domain.Enums.Ns3459Version.Ns3459V2024;
+                return Domain.Enums.Ns3459Version.Ns34592023;
             default:
-                return Domain.Enums.Ns3459Version.Unknown;
+                return Domain.Enums.Ns3459Version.None;
         }
     }
 
@@ -61,14 +61,14 @@ public class Ns3459VersionDetector : INs3459VersionDetector
     public Domain.Enums.Ns3459Version GetSchemaVersion(Ns3420Version ns3420Version) =>
         ns3420Version switch
         {
-            Ns3420Version.V3_0 => Domain.Enums.Ns3459Version.Ns3459V2009,
-            Ns3420Version.V4_0 => Domain.Enums.Ns3459Version.Ns3459V2009,
-            Ns3420Version.V2009 => Domain.Enums.Ns3459Version.Ns3459V2009,
-            Ns3420Version.V2011 => Domain.Enums.Ns3459Version.Ns3459V2019,
-            Ns3420Version.V2012 => Domain.Enums.Ns3459Version.Ns3459V2019,
-            Ns3420Version.V2019 => Domain.Enums.Ns3459Version.Ns3459V2019,
-            Ns3420Version.V2021 => Domain.Enums.Ns3459Version.Ns3459V2019,
-            Ns3420Version.V2023 => Domain.Enums.Ns3459Version.Ns3459V2024,
-            _ => Domain.Enums.Ns3459Version.Unknown,
+            Ns3420Version.Ns342030 => Domain.Enums.Ns3459Version.Ns34592009,
+            Ns3420Version.Ns342040 => Domain.Enums.Ns3459Version.Ns34592009,
+            Ns3420Version.Ns34202009 => Domain.Enums.Ns3459Version.Ns34592009,
+            Ns3420Version.Ns34202011 => Domain.Enums.Ns3459Version.Ns34592012,
+            Ns3420Version.Ns34202012 => Domain.Enums.Ns3459Version.Ns34592012,
+            Ns3420Version.Ns34202019 => Domain.Enums.Ns3459Version.Ns34592012,
+            Ns3420Version.Ns34202021 => Domain.Enums.Ns3459Version.Ns34592012,
+            Ns3420Version.Ns34202023 => Domain.Enums.Ns3459Version.Ns34592023,
+            _ => Domain.Enums.Ns3459Version.None,
         };
 }

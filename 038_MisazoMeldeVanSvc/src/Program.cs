@@ -13,6 +13,7 @@ using Microsoft.ApplicationInsights.Extensibility;
 using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.RateLimiting;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.DependencyInjection;
@@ -58,6 +59,8 @@ using Misazo.MeldeVan.WebApplication.Project.Query;
 
 namespace Misazo.MeldeVan.Svc
 {
+    using WebApplication = Microsoft.AspNetCore.Builder.WebApplication;
+
     public class Program
     {
         public static string ServiceName { get; } = typeof(Program).Assembly.GetName().Name;
@@ -161,7 +164,9 @@ namespace Misazo.MeldeVan.Svc
             builder.Services.AddTransient<ILanguageSet, LanguageSet>();
             builder.Services.AddSingleton(
                 new Config.Net.ConfigurationBuilder<IProduct>().Build());
-            builder.Services.AddFastEndpoints(o => { o.IncludeAbstractValidators = true; })
+            // The endpoints live in Misazo.MeldeVan.Endpoints, which nothing else loads before discovery scans the
+            // loaded assemblies, so it is named here.
+            builder.Services.AddFastEndpoints(o => { o.IncludeAbstractValidators = true; o.Assemblies = [Assembly.Load("Misazo.MeldeVan.Endpoints")]; })
                 .SwaggerDocument(o =>
                 {
                     o.EnableJWTBearerAuth = false;

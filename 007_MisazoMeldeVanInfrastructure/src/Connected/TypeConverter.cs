@@ -1,5 +1,6 @@
 using Misazo.MeldeVan.Connected.Projects.Models.Enums;
 using Misazo.MeldeVan.Domain.Enums;
+using ContractType = Misazo.MeldeVan.Domain.Enums.ContractType;
 
 namespace Misazo.MeldeVan.Infrastructure.Connected
 {

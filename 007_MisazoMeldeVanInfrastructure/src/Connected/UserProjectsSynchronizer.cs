@@ -27,6 +27,7 @@ using Misazo.MeldeVan.Shared.Extensions;
 using Misazo.MeldeVan.Text;
 using ConnectedModels = Misazo.MeldeVan.Connected.Projects.Models;
 using Role = Misazo.MeldeVan.Connected.Projects.Models.Enums.Role;
+using MeasurementStatus = Misazo.MeldeVan.Domain.Enums.MeasurementStatus;
 
 namespace Misazo.MeldeVan.Infrastructure.Connected;
 

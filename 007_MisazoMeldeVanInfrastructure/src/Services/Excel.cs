@@ -10,7 +10,6 @@ using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Json;
 using Misazo.MeldeVan.Shared.Extensions;
 using Misazo.MeldeVan.Text;
-using Misazo.MeldeVan.Text.Editing;
 using Misazo.MeldeVan.Text.Extensions;
 using Misazo.MeldeVan.Infrastructure.Interfaces;
 using Misazo.MeldeVan.Infrastructure.Properties;

@@ -1,7 +1,9 @@
+using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using Microsoft.Extensions.Logging;
+using Message = System.ServiceModel.Channels.Message;
 
 namespace Misazo.MeldeVan.Infrastructure.Services;
 

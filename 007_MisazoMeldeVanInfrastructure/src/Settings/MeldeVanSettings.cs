@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Mapster;
-using Misazo.MeldeVan.Abstractions.Settings;
 using Misazo.MeldeVan.Abstractions.Sql;
 using Misazo.MeldeVan.Database;
 using Misazo.MeldeVan.Infrastructure.App;

@@ -20,67 +20,27 @@ using DevExpress.XtraPrinting.Shape.Native;
 using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraTab;
 using Misazo.MeldeVan.Controls.Extensions;
-using Misazo.MeldeVan.Controls.Extensions.DXErrorProvider;
 using Misazo.MeldeVan.CompositeUI.WinForms.Workspaces;
-using Misazo.MeldeVan.Controls.Extensions.DevExpressExtensions;
-using Misazo.MeldeVan.Controls.Extensions.GridView;
-using Misazo.MeldeVan.Controls.GridViewColumns;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
-using Misazo.MeldeVan.Infrastructure.CompositeUi;
-using Misazo.MeldeVan.Integration;
 using Misazo.MeldeVan.ActiveDirectory;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Module.Extensions;
-using Misazo.MeldeVan.Module.Extensions.AsyncEventHandling;
-using Misazo.MeldeVan.Module.Presenters.Budgeting;
 using Misazo.MeldeVan.Module.Properties;
-using Misazo.MeldeVan.Module.Utilities.Routing;
-using Misazo.MeldeVan.Module.Views.Budgeting.AdministrativeItems;
-using Misazo.MeldeVan.Module.Views.Budgeting.Attachments;
-using Misazo.MeldeVan.Module.Views.Budgeting.Attachments.Models;
 using Misazo.MeldeVan.Module.Views.Budgeting.Calculations;
 using Misazo.MeldeVan.Module.Views.Budgeting.Descriptions;
-using Misazo.MeldeVan.Module.Views.Budgeting.Forms;
 using Misazo.MeldeVan.Module.Views.Budgeting.Notes;
 using Misazo.MeldeVan.Module.Views.Budgeting.PriceRequest;
 using Misazo.MeldeVan.Module.Views.Budgeting.ProjectResources;
 using Misazo.MeldeVan.Module.Views.Budgeting.Revision;
-using Misazo.MeldeVan.Module.Views.Common;
 using Misazo.MeldeVan.Module.Views.PostnrEditor;
-using Misazo.MeldeVan.Resources;
-using Misazo.MeldeVan.Resources.Excel;
-using Misazo.MeldeVan.Domain.Utilities;
 
 
 namespace Misazo.MeldeVan.Module.Views.Budgeting
 {
-    [Localization("c9723442-d578-4b08-b0e0-691f5606f07e")]
     public partial class BudgetView : UserControlWithProgressBar, IBudgetView
     {
-        /// <summary>
-        /// This is null if the binding source list is not a List&lt;Budget&gt;.
-        /// </summary>
-        public List<Budget> FilteredBudgets => budgetBindingSource.List as List<Budget>;
-
-        private IBudgetViewCommand _command;
-        private Addition _addition;
-        private Guid? _selectedContractTenderId;
-        private Guid[] _selectedProjectResourceIds;
-        private IPostnrEditorView _postnrEditor;
-        private IPriceRequestView _priceRequestView;
-        private IProjectResourcesView _projectResourcesView;
-        private INotesView _notesView;
-        private List<GridColumn> _budgetNumericColumns;
-        private DockManagerTabbedWorkspace _rightDock;
-        private bool _renumberingRequired;
-        private IRevisionView _revisionView;
-        private ICalculationsView _calculationsView;
-        private IDescriptionsView _descriptionsView;
-        private bool _showUnreadNotes;
-
-        private Project Project => Domain.FocusData.Project;
 
         public Budget GetCurrentBudgetRow()
         {

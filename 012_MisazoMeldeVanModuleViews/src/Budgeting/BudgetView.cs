@@ -26,26 +26,17 @@ using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Module.Views.Budgeting.CheckBudget;
 using Misazo.MeldeVan.Module.Views.Budgeting.PriceRequest;
 using Misazo.MeldeVan.Module.Views.Budgeting.ProjectResources;
-using Misazo.MeldeVan.Module.Views.Costtype;
-using Misazo.MeldeVan.Module.Views.Files;
-using Misazo.MeldeVan.Module.Views.Mail;
 using Misazo.MeldeVan.Module.Views.PostnrEditor;
 using Misazo.MeldeVan.Module.Views.PostnrLevels;
-using Misazo.MeldeVan.Module.Views.ProjectResources;
 using System.ComponentModel;
 using Semver;
 using Misazo.MeldeVan.CompositeUI;
 using Misazo.MeldeVan.CompositeUI.Presentation;
-using Misazo.MeldeVan.Module.Commands.Budgeting;
-using Misazo.MeldeVan.Module.Queries.Budgeting.GetBudgetView;
 using Misazo.MeldeVan.Module.Views.Budgeting.Calculations;
 using Misazo.MeldeVan.Module.Views.Budgeting.Descriptions;
 using Misazo.MeldeVan.Module.Views.Budgeting.ExpAutoSearch;
 using Misazo.MeldeVan.Module.Views.Budgeting.Notes;
 using Misazo.MeldeVan.Module.Views.Budgeting.Revision;
-using Misazo.MeldeVan.Module.Views.DocumentAssignment;
-using Misazo.MeldeVan.Module.Views.Standard;
-using Misazo.MeldeVan.Module.Views.Workcode;
 using Misazo.MeldeVan.CompositeUI.WinForms.Workspaces;
 
 using Misazo.MeldeVan.Infrastructure.EventTopics;
@@ -308,7 +299,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
             set;
         }
 
-        public HashSet<(Guid TenderCalculationGroupId, Guid TenderCalculationId, Guid[] BudgetIds)> BudgetsWithTenderCalculations
+        public HashSet<(Guid BudgetId, Guid ContractTenderId, Guid[] CalculationIds)> BudgetsWithTenderCalculations
         {
             get;
             set;

@@ -41,7 +41,7 @@ public interface IBudgetView : IViewWithCommand<IBudgetViewCommand>
     /// Tuple equality compares the Guid[] by reference, so a lookup only matches when it uses the
     /// same array instance.
     /// </summary>
-    HashSet<(Guid budgetId, Guid projectId, Guid[] addeds)> BudgetsWithTenderCalculations { get; set; }
+    HashSet<(Guid BudgetId, Guid ContractTenderId, Guid[] CalculationIds)> BudgetsWithTenderCalculations { get; set; }
     IOpenApiSchema UserDefinedSchema                { set; }
     /// <summary>
     /// Set-only toggle driven by the presenter.
@@ -61,7 +61,7 @@ public interface IBudgetView : IViewWithCommand<IBudgetViewCommand>
     bool ShowYesNoWarning(string msg, string title = null);
     void ShowError(string msg, string title = null);
     void ShowWarning(string msg, string title = null);
-    (bool hasBudgetDeleted, bool hasWorkCodeChanged) OpenDeleteBudget();
+    (bool Continue, bool Renumber) OpenDeleteBudget();
     Task ReloadPostNrEditorAsync();
     Task SetAdditionAsync(Addition addition, bool loadBudget);
     void ToggleFloatingPanels(bool show = false);

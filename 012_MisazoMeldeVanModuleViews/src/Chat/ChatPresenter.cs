@@ -1,3 +1,4 @@
+using MediatR;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Common.Interfaces;

@@ -18,6 +18,7 @@ using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Module.Views.ExportBudgetToXml.Models;
+using Appearance = Misazo.MeldeVan.Module.Views.ExportBudgetToXml.Models.Appearance;
 
 namespace Misazo.MeldeVan.Module.Views.ExportBudgetToXml;
 

@@ -5,7 +5,6 @@ namespace Misazo.MeldeVan.Module.Views.ListManager;
 
 using ListItem = ListManagerView.ListItem;
 
-[DelegatingContractImplementation]
 public partial class ListManagerViewCommand
 {
     #region Empty implementation

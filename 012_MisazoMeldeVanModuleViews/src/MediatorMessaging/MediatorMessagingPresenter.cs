@@ -1,7 +1,5 @@
 using System.Reactive.Linq;
 using Misazo.MeldeVan.Application.Common.Behavior;
-using Misazo.MeldeVan.Application.Common.Behavior.Exceptions;
-using Misazo.MeldeVan.Infrastructure.Utility;
 using Misazo.MeldeVan.Module.Views.MediatorMessaging.Models;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Json;

@@ -3,7 +3,6 @@ using Misazo.MeldeVan.Module.Views.MediatorMessaging;
 
 namespace Misazo.MeldeVan.Module.Views.MediatorMessaging;
 
-[DelegatingContractImplementation]
 public partial class MediatorMessagingViewCommand
 {
     #region Empty implementation

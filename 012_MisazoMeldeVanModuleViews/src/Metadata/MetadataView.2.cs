@@ -25,11 +25,9 @@ using CompositeUI.Presentation;
 using Domain.Custom;
 using Infrastructure;
 using Localization;
-using Postnr;
 using System.Drawing;
 using CreateCustomer;
 using PostnrLevels;
-using Measurements;
 
 
 public partial class MetadataView : UserControlWithProgressBar, IMetadataView

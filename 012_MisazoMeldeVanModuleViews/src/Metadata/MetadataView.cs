@@ -10,7 +10,6 @@ using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Controls.Extensions;
-using Misazo.MeldeVan.Controls.Interfaces;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Localization;

@@ -8,15 +8,12 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 using Misazo.MeldeVan.Controls;
-using Misazo.MeldeVan.Controls.Constants;
 using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Controls.Services;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Module.Extensions;
-using Misazo.MeldeVan.Module.Services;
-using Misazo.MeldeVan.Module.Views.Create;
 using Misazo.MeldeVan.Module.Views.CreateProject;
 using Misazo.MeldeVan.Module.Views.GeminiConnected.ProjectList;
 using Misazo.MeldeVan.Module.Views.ProjectFilter;
@@ -25,8 +22,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraWizard;
 using Microsoft.OpenApi;
-using Misazo.MeldeVan.Abstractions.OpenApi;
-using Misazo.MeldeVan.Connected.Download.Services;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Infrastructure.Constants;
 

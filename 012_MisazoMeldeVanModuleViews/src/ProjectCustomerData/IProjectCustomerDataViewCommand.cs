@@ -1,3 +1,5 @@
+using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Generator;
 using Misazo.MeldeVan.Module.Views.ProjectFilter;
 
 namespace Misazo.MeldeVan.Module.Views.ProjectCustomerData;

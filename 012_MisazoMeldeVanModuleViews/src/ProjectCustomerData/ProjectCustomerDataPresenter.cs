@@ -1,3 +1,4 @@
+using MediatR;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Module.Views.ProjectFilter;

@@ -14,7 +14,6 @@ using Misazo.MeldeVan.Module.Properties;
 using Misazo.MeldeVan.Module.Views.ProjectFilter;
 using Misazo.MeldeVan.Shared.Extensions;
 using Unit = System.Reactive.Unit;
-using Misazo.MeldeVan.Controls.Buttons;
 
 namespace Misazo.MeldeVan.Module.Views.ProjectsSelector;
 

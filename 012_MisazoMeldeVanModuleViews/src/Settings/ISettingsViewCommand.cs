@@ -10,6 +10,8 @@ using Misazo.MeldeVan.Infrastructure.Lic;
 
 namespace Misazo.MeldeVan.Module.Views.Settings;
 
+using License = Misazo.MeldeVan.Infrastructure.Lic.License;
+
 /// <summary>
 /// Every member has a default body, so a command built from delegates needs to supply only the ones
 /// its view uses; unsupplied queries answer false or null.

@@ -21,7 +21,6 @@ using Misazo.MeldeVan.Module.Views.Settings.Diagnostics;
 using Misazo.MeldeVan.Module.Views.Settings.FeeCode;
 using Misazo.MeldeVan.Module.Views.Settings.GeneralSettings;
 using Misazo.MeldeVan.Module.Views.Settings.GeneralSettings.PersonalInfo;
-using Misazo.MeldeVan.Module.Views.Settings.Models;
 using Misazo.MeldeVan.Module.Views.Settings.PriceRequest;
 using Misazo.MeldeVan.Module.Views.Settings.Risk;
 using Misazo.MeldeVan.Module.Views.Settings.ServerConnection;
@@ -35,6 +34,8 @@ using Misazo.MeldeVan.Module.Views.Settings.WorkCodes;
 
 namespace Misazo.MeldeVan.Module.Views.Settings
 {
+    using License = Misazo.MeldeVan.Infrastructure.Lic.License;
+
     [Localization("69c23d06-998a-4804-a3a5-ef8fd1c3dca2")]
     public class SettingsView : UserControlEx, ISettingsView
     {

@@ -1,5 +1,4 @@
 using Misazo.MeldeVan.Localization;
-using Misazo.MeldeVan.Application.Common.Logging;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Controls;
 using System.Windows.Forms;

@@ -9,7 +9,6 @@ using Misazo.MeldeVan.Abstractions;
 using Misazo.MeldeVan.Abstractions.Sql;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.CompositeUI.Presentation;
-using Misazo.MeldeVan.Connected.Models;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Database.Interfaces;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Misazo.MeldeVan.Application.ViewModelExtensions.Project;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;

@@ -15,7 +15,7 @@ namespace Misazo.MeldeVan.Module.Views.SwitchDirectory;
 /// <summary>
 /// The identity ties this dialog to its localized resources and must stay stable.
 /// </summary>
-[Localization(identity: "1a9fcc00-1183-44e7-9ea9-aafe0a29a6ef")]
+[Localization(id: "1a9fcc00-1183-44e7-9ea9-aafe0a29a6ef")]
 public class SwitchDirectoryView : MeldeVanDialog, ISwitchDirectoryView
 {
     private ISwitchDirectoryViewCommand _command;

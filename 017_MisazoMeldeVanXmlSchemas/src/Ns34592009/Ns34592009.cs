@@ -1,3 +1,6 @@
+// NS 3459 types the code uses and no generated file declared. Enumerations list the values the code uses; where it uses none
+// (nseAvgifttype, nseRolletype, nseKodetypeProsess, nstKrav*Gruppe/Overskrift, nstAndreKrav*Tekst) one value stands in, because
+// XmlSerializer cannot map an enumeration without values. The schema files with the full lists are not in the repository.
 namespace Misazo.MeldeVan.XmlSchemas.Ns34592009 {
     using System.Xml.Serialization;
     
@@ -52,6 +55,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592009 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
     public enum nseAvgifttype {
+        
+        /// <remarks/>
+        MVA,
     }
     
     /// <remarks/>

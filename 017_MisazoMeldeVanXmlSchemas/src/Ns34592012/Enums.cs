@@ -1,3 +1,6 @@
+// NS 3459 types the code uses and no generated file declared. Enumerations list the values the code uses; where it uses none
+// (nseAvgifttype, nseRolletype, nseKodetypeProsess, nstKrav*Gruppe/Overskrift, nstAndreKrav*Tekst) one value stands in, because
+// XmlSerializer cannot map an enumeration without values. The schema files with the full lists are not in the repository.
 #pragma warning disable 1591
 
 namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
@@ -58,6 +61,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
     public enum nseRolletype {
+        
+        /// <remarks/>
+        Byggherre,
     }
     
     /// <remarks/>
@@ -65,6 +71,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
     public enum nseAvgifttype {
+        
+        /// <remarks/>
+        MVA,
     }
     
     /// <remarks/>
@@ -239,6 +248,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravAGruppe {
+        
+        /// <remarks/>
+        A,
     }
     
     /// <remarks/>
@@ -246,6 +258,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravAOverskrift {
+        
+        /// <remarks/>
+        KravA,
     }
     
     /// <remarks/>
@@ -253,6 +268,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravBGruppe {
+        
+        /// <remarks/>
+        B,
     }
     
     /// <remarks/>
@@ -260,6 +278,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravBOverskrift {
+        
+        /// <remarks/>
+        KravB,
     }
     
     /// <remarks/>
@@ -267,6 +288,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravCGruppe {
+        
+        /// <remarks/>
+        C,
     }
     
     /// <remarks/>
@@ -274,6 +298,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravCOverskrift {
+        
+        /// <remarks/>
+        KravC,
     }
     
     /// <remarks/>
@@ -281,6 +308,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravDGruppe {
+        
+        /// <remarks/>
+        D,
     }
     
     /// <remarks/>
@@ -288,6 +318,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravDOverskrift {
+        
+        /// <remarks/>
+        KravD,
     }
     
     /// <remarks/>
@@ -295,6 +328,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravEGruppe {
+        
+        /// <remarks/>
+        E,
     }
     
     /// <remarks/>
@@ -302,6 +338,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravEOverskrift {
+        
+        /// <remarks/>
+        KravE,
     }
     
     /// <remarks/>
@@ -309,6 +348,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravXGruppe {
+        
+        /// <remarks/>
+        X,
     }
     
     /// <remarks/>
@@ -316,6 +358,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravXOverskrift {
+        
+        /// <remarks/>
+        KravX,
     }
     
     /// <remarks/>
@@ -323,6 +368,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstAndreKravJaTekst {
+        
+        /// <remarks/>
+        Ja,
     }
     
     /// <remarks/>
@@ -330,6 +378,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592012
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstAndreKravNeiTekst {
+        
+        /// <remarks/>
+        Nei,
     }
 }
 

@@ -1,3 +1,6 @@
+// NS 3459 types the code uses and no generated file declared. Enumerations list the values the code uses; where it uses none
+// (nseAvgifttype, nseRolletype, nseKodetypeProsess, nstKrav*Gruppe/Overskrift, nstAndreKrav*Tekst) one value stands in, because
+// XmlSerializer cannot map an enumeration without values. The schema files with the full lists are not in the repository.
 #pragma warning disable 1591
 
 namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
@@ -44,6 +47,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
     public enum nseRolletype {
+        
+        /// <remarks/>
+        Byggherre,
     }
     
     /// <remarks/>
@@ -51,6 +57,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
     public enum nseAvgifttype {
+        
+        /// <remarks/>
+        MVA,
     }
     
     /// <remarks/>
@@ -58,6 +67,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
     public enum nseKodetypeProsess {
+        
+        /// <remarks/>
+        Prosesskode,
     }
     
     /// <remarks/>
@@ -184,6 +196,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravAGruppe {
+        
+        /// <remarks/>
+        A,
     }
     
     /// <remarks/>
@@ -191,6 +206,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravAOverskrift {
+        
+        /// <remarks/>
+        KravA,
     }
     
     /// <remarks/>
@@ -198,6 +216,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravBGruppe {
+        
+        /// <remarks/>
+        B,
     }
     
     /// <remarks/>
@@ -205,6 +226,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravBOverskrift {
+        
+        /// <remarks/>
+        KravB,
     }
     
     /// <remarks/>
@@ -212,6 +236,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravCGruppe {
+        
+        /// <remarks/>
+        C,
     }
     
     /// <remarks/>
@@ -219,6 +246,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravCOverskrift {
+        
+        /// <remarks/>
+        KravC,
     }
     
     /// <remarks/>
@@ -226,6 +256,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravDGruppe {
+        
+        /// <remarks/>
+        D,
     }
     
     /// <remarks/>
@@ -233,6 +266,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravDOverskrift {
+        
+        /// <remarks/>
+        KravD,
     }
     
     /// <remarks/>
@@ -240,6 +276,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravEGruppe {
+        
+        /// <remarks/>
+        E,
     }
     
     /// <remarks/>
@@ -247,6 +286,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravEOverskrift {
+        
+        /// <remarks/>
+        KravE,
     }
     
     /// <remarks/>
@@ -254,6 +296,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravXGruppe {
+        
+        /// <remarks/>
+        X,
     }
     
     /// <remarks/>
@@ -261,6 +306,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstKravXOverskrift {
+        
+        /// <remarks/>
+        KravX,
     }
     
     /// <remarks/>
@@ -268,6 +316,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstAndreKravJaTekst {
+        
+        /// <remarks/>
+        Ja,
     }
     
     /// <remarks/>
@@ -275,6 +326,9 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.standard.no/ns3459")]
     public enum nstAndreKravNeiTekst {
+        
+        /// <remarks/>
+        Nei,
     }
 }
 

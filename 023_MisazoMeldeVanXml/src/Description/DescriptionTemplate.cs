@@ -52,7 +52,7 @@ public partial class DescriptionTemplate : DescriptionTemplateModel, IDescriptio
 
         // Every requirement is listed up front, unchecked; saved ones are only ticked and given
         // their text, so the list order never changes.
-        Requirements = Domain.Enums.Requirement.NA.ToListItem()
+        Requirements = Domain.Enums.Requirement.None.ToListItem()
             .Select(p => new Models.Requirement
             {
                 Key = (Domain.Enums.Requirement)p.Value,

@@ -285,25 +285,25 @@ public class ExportNs3459 : Export, IExportNs3459
                 );
             }
 
-            var version = Ns3420Version.NS3459_2009;
+            var version = Ns3420Version.Ns34202009;
 
             // A group with no key or no recorded version falls back to NS3459_2009.
             if (group.Key == null || !ns3420Versions.TryGetValue(group.Key, out version))
             {
-                version = Ns3420Version.NS3459_2009;
+                version = Ns3420Version.Ns34202009;
             }
 
             switch (version)
             {
-                case Ns3420Version.NS340_30:
+                case Ns3420Version.Ns342030:
                     xmlNs3459.Versjon = nseVersjon.NS3459v30;
 
                     break;
-                case Ns3420Version.NS340_40:
+                case Ns3420Version.Ns342040:
                     xmlNs3459.Versjon = nseVersjon.NS3459v40;
 
                     break;
-                case Ns3420Version.NS3459_2009:
+                case Ns3420Version.Ns34202009:
                     xmlNs3459.Versjon = nseVersjon.NS3459v2009;
 
                     break;
@@ -428,7 +428,7 @@ public class ExportNs3459 : Export, IExportNs3459
                             };
 
                             // when exporting SVV files it must be part of Kode
-                            if (projectType == ProjectType.Standard && post.Kode != null && post.Kode.Tekst == null)
+                            if (projectType == ProjectType.Ns && post.Kode != null && post.Kode.Tekst == null)
                             {
                                 post.Kode.Tekst = description;
                             }
@@ -621,7 +621,7 @@ public class ExportNs3459 : Export, IExportNs3459
                         postnrDel.Add(nsPostnrLopenr);
                     }
 
-                    if (projectType == ProjectType.Standard)
+                    if (projectType == ProjectType.Ns)
                     {
                         if (!string.IsNullOrEmpty(budget.SequenceNr1))
                         {
@@ -655,7 +655,7 @@ public class ExportNs3459 : Export, IExportNs3459
 
             // The content type depends on both the project standard and the data format. A format
             // not listed here leaves Item as it was.
-            if (projectType == ProjectType.Standard)
+            if (projectType == ProjectType.Ns)
             {
                 xmlProject.Item = xmlDataFormat switch
                 {

@@ -47,9 +47,9 @@ public partial class ImportNs3459(IApplicationDbContextFactory dbContextFactory,
 
 		_standardVersion = xml.Versjon switch
 		{
-			XmlSchemas.Ns34592009.nseVersjon.NS3459v30 => Ns3420Version.NS3459v30,
-			XmlSchemas.Ns34592009.nseVersjon.NS3459v40 => Ns3420Version.NS3459v40,
-			XmlSchemas.Ns34592009.nseVersjon.NS3459v2009 => Ns3420Version.NS3459v2009,
+			XmlSchemas.Ns34592009.nseVersjon.NS3459v30 => Ns3420Version.Ns342030,
+			XmlSchemas.Ns34592009.nseVersjon.NS3459v40 => Ns3420Version.Ns342040,
+			XmlSchemas.Ns34592009.nseVersjon.NS3459v2009 => Ns3420Version.Ns34202009,
 			_ => Ns3420Version.None,
 		};
 
@@ -59,7 +59,7 @@ public partial class ImportNs3459(IApplicationDbContextFactory dbContextFactory,
 		if (xml.Prosjekter.ProsjektNS is { Count: > 0 })
 		{
 			_xmlProject = xml.Prosjekter.ProsjektNS[0].Adapt<Prosjekt>();
-			_xmlProjectType = ProjectType.Budget;
+			_xmlProjectType = ProjectType.Ns;
 
 			switch (_xmlProject.Item)
 			{
@@ -83,7 +83,7 @@ public partial class ImportNs3459(IApplicationDbContextFactory dbContextFactory,
 		else if (xml.Prosjekter.ProsjektProsess is { Count: > 0 })
 		{
 			_xmlProject = xml.Prosjekter.ProsjektProsess[0].Adapt<Prosjekt>();
-			_xmlProjectType = ProjectType.Tender;
+			_xmlProjectType = ProjectType.Process;
 
 			switch (_xmlProject.Item)
 			{
@@ -171,7 +171,7 @@ public partial class ImportNs3459(IApplicationDbContextFactory dbContextFactory,
 		_xmlProject.Postnrplan ??= new XmlSchemas.Ns34592009.nstPostnrplan();
 
 		//Add sequence- and position types if not found
-		if (_xmlProjectType == ProjectType.Tender && !_xmlProject.Postnrplan.PostnrdelTyper.Exists(c => c.Type == XmlSchemas.Ns34592009.nsePostnrdeltype.Sekvens))
+		if (_xmlProjectType == ProjectType.Process && !_xmlProject.Postnrplan.PostnrdelTyper.Exists(c => c.Type == XmlSchemas.Ns34592009.nsePostnrdeltype.Sekvens))
 		{
 			_xmlProject.Postnrplan.PostnrdelTyper.Add(new XmlSchemas.Ns34592009.nstPostnrdelType
 			{
@@ -180,7 +180,7 @@ public partial class ImportNs3459(IApplicationDbContextFactory dbContextFactory,
 			});
 		}
 
-		if (_xmlProjectType == ProjectType.Tender && !_xmlProject.Postnrplan.PostnrdelTyper.Exists(c => c.Type == XmlSchemas.Ns34592009.nsePostnrdeltype.Posisjon))
+		if (_xmlProjectType == ProjectType.Process && !_xmlProject.Postnrplan.PostnrdelTyper.Exists(c => c.Type == XmlSchemas.Ns34592009.nsePostnrdeltype.Posisjon))
 		{
 			_xmlProject.Postnrplan.PostnrdelTyper.Add(new XmlSchemas.Ns34592009.nstPostnrdelType
 			{
@@ -372,7 +372,7 @@ public partial class ImportNs3459(IApplicationDbContextFactory dbContextFactory,
 
 					foreach (var postnrdel in post.Postnrdeler)
 					{
-						if (_xmlProjectType == ProjectType.Tender && postnrdel.Type == XmlSchemas.Ns34592009.nsePostnrdeltype.MaksNivaer)
+						if (_xmlProjectType == ProjectType.Process && postnrdel.Type == XmlSchemas.Ns34592009.nsePostnrdeltype.MaksNivaer)
 						{
 							//Sequance number for a budget is imported from the max level property in the post
 							if (!string.IsNullOrEmpty(postnrdel.Kode))
@@ -393,7 +393,7 @@ public partial class ImportNs3459(IApplicationDbContextFactory dbContextFactory,
 								}
 							}
 						}
-						else if (_xmlProjectType == ProjectType.Budget && postnrdel.Type == XmlSchemas.Ns34592009.nsePostnrdeltype.Sekvens)
+						else if (_xmlProjectType == ProjectType.Ns && postnrdel.Type == XmlSchemas.Ns34592009.nsePostnrdeltype.Sekvens)
 						{
 							sequenceNr1 = postnrdel.Kode;
 						}

@@ -58,10 +58,10 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
             // A version not listed maps to the enum default.
             _standardVersion = ns3459.Versjon switch
             {
-                XmlSchemas.Ns34592012.nseVersjon.Item2011 => Domain.Enums.Ns3420Version.Ns2011,
-                XmlSchemas.Ns34592012.nseVersjon.Item2012 => Domain.Enums.Ns3420Version.Ns2012,
-                XmlSchemas.Ns34592012.nseVersjon.Item2019 => Domain.Enums.Ns3420Version.Ns2019,
-                XmlSchemas.Ns34592012.nseVersjon.Item2021 => Domain.Enums.Ns3420Version.Ns2021,
+                XmlSchemas.Ns34592012.nseVersjon.Item2011 => Domain.Enums.Ns3420Version.Ns34202011,
+                XmlSchemas.Ns34592012.nseVersjon.Item2012 => Domain.Enums.Ns3420Version.Ns34202012,
+                XmlSchemas.Ns34592012.nseVersjon.Item2019 => Domain.Enums.Ns3420Version.Ns34202019,
+                XmlSchemas.Ns34592012.nseVersjon.Item2021 => Domain.Enums.Ns3420Version.Ns34202021,
                 _ => default,
             };
 
@@ -75,13 +75,13 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                         case XmlSchemas.Ns34592012.nstProsjektNSAvregning nsAvregning:
                             _xmlProject = nsAvregning.Adapt<Models.Prosjekt>();
                             _xmlPosts = nsAvregning.Poster.Post.Adapt<List<Models.Post>>();
-                            _xmlProjectType = Domain.Enums.ProjectType.Budget;
+                            _xmlProjectType = Domain.Enums.ProjectType.Ns;
                             break;
 
                         case XmlSchemas.Ns34592012.nstProsjektProsessAvregning prosessAvregning:
                             _xmlProject = prosessAvregning.Adapt<Models.Prosjekt>();
                             _xmlPosts = prosessAvregning.Poster.Post.Adapt<List<Models.Post>>();
-                            _xmlProjectType = Domain.Enums.ProjectType.Calculation;
+                            _xmlProjectType = Domain.Enums.ProjectType.Process;
                             break;
                     }
                     _general = avregning.Generelt;
@@ -93,13 +93,13 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                         case XmlSchemas.Ns34592012.nstProsjektNSPrisforesporsel nsPrisforesporsel:
                             _xmlProject = nsPrisforesporsel.Adapt<Models.Prosjekt>();
                             _xmlPosts = nsPrisforesporsel.Poster.Adapt<List<Models.Post>>();
-                            _xmlProjectType = Domain.Enums.ProjectType.Budget;
+                            _xmlProjectType = Domain.Enums.ProjectType.Ns;
                             break;
 
                         case XmlSchemas.Ns34592012.nstProsjektProsessPrisforesporsel prosessPrisforesporsel:
                             _xmlProject = prosessPrisforesporsel.Adapt<Models.Prosjekt>();
                             _xmlPosts = prosessPrisforesporsel.Poster.Adapt<List<Models.Post>>();
-                            _xmlProjectType = Domain.Enums.ProjectType.Calculation;
+                            _xmlProjectType = Domain.Enums.ProjectType.Process;
                             break;
                     }
                     _general = prisforesporsel.Generelt;
@@ -111,13 +111,13 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                         case XmlSchemas.Ns34592012.nstProsjektNSPristilbud nsPristilbud:
                             _xmlProject = nsPristilbud.Adapt<Models.Prosjekt>();
                             _xmlPosts = nsPristilbud.Poster.Adapt<List<Models.Post>>();
-                            _xmlProjectType = Domain.Enums.ProjectType.Budget;
+                            _xmlProjectType = Domain.Enums.ProjectType.Ns;
                             break;
 
                         case XmlSchemas.Ns34592012.nstProsjektProsessPristilbud prosessPristilbud:
                             _xmlProject = prosessPristilbud.Adapt<Models.Prosjekt>();
                             _xmlPosts = prosessPristilbud.Poster.Adapt<List<Models.Post>>();
-                            _xmlProjectType = Domain.Enums.ProjectType.Calculation;
+                            _xmlProjectType = Domain.Enums.ProjectType.Process;
                             break;
                     }
                     _general = pristilbud.Generelt;
@@ -129,13 +129,13 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                         case XmlSchemas.Ns34592012.nstProsjektNSProsjektdata nsProsjektdata:
                             _xmlProject = nsProsjektdata.Adapt<Models.Prosjekt>();
                             _xmlPosts = nsProsjektdata.Poster.Adapt<List<Models.Post>>();
-                            _xmlProjectType = Domain.Enums.ProjectType.Budget;
+                            _xmlProjectType = Domain.Enums.ProjectType.Ns;
                             break;
 
                         case XmlSchemas.Ns34592012.nstProsjektProsessProsjektdata prosessProsjektdata:
                             _xmlProject = prosessProsjektdata.Adapt<Models.Prosjekt>();
                             _xmlPosts = prosessProsjektdata.Poster.Adapt<List<Models.Post>>();
-                            _xmlProjectType = Domain.Enums.ProjectType.Calculation;
+                            _xmlProjectType = Domain.Enums.ProjectType.Process;
                             break;
                     }
                     _general = prosjektdata.Generelt;
@@ -150,8 +150,8 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
             // codes must match by type and, if given, by revision.
             var invalidCodes = _xmlProjectType switch
             {
-                Domain.Enums.ProjectType.Budget => _xmlPosts.Where(c => c.Kode != null && !standards.Any(e => e.Revision == c.Kode.Revisjon.ToNullableInt() && (string.IsNullOrEmpty(c.Kode.Type) || e.Type == c.Kode.Type))).Select(c => c.Kode as IKode),
-                Domain.Enums.ProjectType.Calculation => _xmlPosts.Where(c => c.Kode != null && !standards.Any(e => e.Type == c.Kode.Type && (string.IsNullOrEmpty(c.Kode.Revisjon) || e.Revision == c.Kode.Revisjon.ToNullableInt()))).Select(c => c.Kode as IKode),
+                Domain.Enums.ProjectType.Ns => _xmlPosts.Where(c => c.Kode != null && !standards.Any(e => e.Revision == c.Kode.Revisjon.ToNullableInt() && (string.IsNullOrEmpty(c.Kode.Type) || e.Type == c.Kode.Type))).Select(c => c.Kode as IKode),
+                Domain.Enums.ProjectType.Process => _xmlPosts.Where(c => c.Kode != null && !standards.Any(e => e.Type == c.Kode.Type && (string.IsNullOrEmpty(c.Kode.Revisjon) || e.Revision == c.Kode.Revisjon.ToNullableInt()))).Select(c => c.Kode as IKode),
                 _ => new List<IKode>(),
             };
 
@@ -227,14 +227,14 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
             {
                 revision.XmlProgramName = _general.ProgramNavn.Truncate(100);
                 revision.XmlProgramVersion = _general.ProgramVersjon.Truncate(50);
-                revision.SenderName = _general.Avsender?.Person?.Navn.Truncate();
-                revision.CompanyName = _general.Avsender?.Firma?.Navn.Truncate();
+                revision.SenderName = _general.Avsender?.Person?.Navn.Truncate(1000);
+                revision.CompanyName = _general.Avsender?.Firma?.Navn.Truncate(1000);
             }
 
             _xmlProject.Postnrplan ??= new XmlSchemas.Ns34592012.nstPostnrplan();
             // Calculation files may omit these two sequence part types, yet posts are still split
             // on them below, so they are added when absent to keep the schema complete.
-            if (_xmlProjectType == Domain.Enums.ProjectType.Calculation)
+            if (_xmlProjectType == Domain.Enums.ProjectType.Process)
             {
                 if (!_xmlProject.Postnrplan.PostnrdelTyper.Exists(c => c.Type == XmlSchemas.Ns34592012.nsePostnrdeltype.Item0))
                 {
@@ -242,7 +242,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                 }
             }
 
-            if (_xmlProjectType == Domain.Enums.ProjectType.Calculation)
+            if (_xmlProjectType == Domain.Enums.ProjectType.Process)
             {
                 if (!_xmlProject.Postnrplan.PostnrdelTyper.Exists(c => c.Type == XmlSchemas.Ns34592012.nsePostnrdeltype.Item00))
                 {
@@ -277,7 +277,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                 var chapterType = Convert(xmlChapterType.Type);
                 var chapterLevel = new Domain.Custom.PostNrLevel(chapterType)
                 {
-                    Name = xmlChapterType.Navn.Truncate() ?? chapterType.GetName(),
+                    Name = xmlChapterType.Navn.Truncate(1000) ?? chapterType.GetName(),
                     IsNumeric = xmlChapterType.Numerisk,
                     IllegalSymbols = xmlChapterType.UlovligeTegn,
                 };
@@ -398,7 +398,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
 
                         // Budget files are always stored under the NS 3420 standard type, whatever
                         // type the file states.
-                        if (_xmlProjectType == Domain.Enums.ProjectType.Budget)
+                        if (_xmlProjectType == Domain.Enums.ProjectType.Ns)
                         {
                             post.Kode.Type = Domain.Entities.Standard.Ns34204;
                         }
@@ -459,7 +459,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                                     {
                                         workCodeText.Requirements.Add(new Description.WorkCodeText.Requirement
                                         {
-                                            Key = Domain.Enums.Requirement.RequirementA,
+                                            Key = Domain.Enums.Requirement.KravA,
                                             Rtf = !string.IsNullOrEmpty(andreKravJa.KravA.Tekst?.RTF) ? andreKravJa.KravA.Tekst.RTF.Trim() : richTextController.Plain(andreKravJa.KravA.Tekst?.Uformatert).Rtf(),
                                         });
                                     }
@@ -467,7 +467,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                                     {
                                         workCodeText.Requirements.Add(new Description.WorkCodeText.Requirement
                                         {
-                                            Key = Domain.Enums.Requirement.RequirementB,
+                                            Key = Domain.Enums.Requirement.KravB,
                                             Rtf = !string.IsNullOrEmpty(andreKravJa.KravB.Tekst?.RTF) ? andreKravJa.KravB.Tekst.RTF.Trim() : richTextController.Plain(andreKravJa.KravB.Tekst?.Uformatert).Rtf(),
                                         });
                                     }
@@ -475,7 +475,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                                     {
                                         workCodeText.Requirements.Add(new Description.WorkCodeText.Requirement
                                         {
-                                            Key = Domain.Enums.Requirement.RequirementC,
+                                            Key = Domain.Enums.Requirement.KravC,
                                             Rtf = !string.IsNullOrEmpty(andreKravJa.KravC.Tekst?.RTF) ? andreKravJa.KravC.Tekst.RTF.Trim() : richTextController.Plain(andreKravJa.KravC.Tekst?.Uformatert).Rtf(),
                                         });
                                     }
@@ -483,7 +483,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                                     {
                                         workCodeText.Requirements.Add(new Description.WorkCodeText.Requirement
                                         {
-                                            Key = Domain.Enums.Requirement.RequirementD,
+                                            Key = Domain.Enums.Requirement.KravD,
                                             Rtf = !string.IsNullOrEmpty(andreKravJa.KravD.Tekst?.RTF) ? andreKravJa.KravD.Tekst.RTF.Trim() : richTextController.Plain(andreKravJa.KravD.Tekst?.Uformatert).Rtf(),
                                         });
                                     }
@@ -491,7 +491,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                                     {
                                         workCodeText.Requirements.Add(new Description.WorkCodeText.Requirement
                                         {
-                                            Key = Domain.Enums.Requirement.RequirementE,
+                                            Key = Domain.Enums.Requirement.KravE,
                                             Rtf = !string.IsNullOrEmpty(andreKravJa.KravE.Tekst?.RTF) ? andreKravJa.KravE.Tekst.RTF.Trim() : richTextController.Plain(andreKravJa.KravE.Tekst?.Uformatert).Rtf(),
                                         });
                                     }
@@ -499,7 +499,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                                     {
                                         workCodeText.Requirements.Add(new Description.WorkCodeText.Requirement
                                         {
-                                            Key = Domain.Enums.Requirement.RequirementX,
+                                            Key = Domain.Enums.Requirement.KravX,
                                             Rtf = !string.IsNullOrEmpty(andreKravJa.KravX.Tekst?.RTF) ? andreKravJa.KravX.Tekst.RTF.Trim() : richTextController.Plain(andreKravJa.KravX.Tekst?.Uformatert).Rtf(),
                                         });
                                     }
@@ -525,7 +525,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                         // far.
                         foreach (var postnrdel in post.Postnrdeler)
                         {
-                            if (_xmlProjectType == Domain.Enums.ProjectType.Calculation && Equals(postnrdel.Type, XmlSchemas.Ns34592012.nsePostnrdeltype.Item0A0))
+                            if (_xmlProjectType == Domain.Enums.ProjectType.Process && Equals(postnrdel.Type, XmlSchemas.Ns34592012.nsePostnrdeltype.Item0A0))
                             {
                                 if (!string.IsNullOrEmpty(postnrdel.Kode))
                                 {
@@ -544,7 +544,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                                 continue;
                             }
 
-                            if (_xmlProjectType == Domain.Enums.ProjectType.Budget && Equals(postnrdel.Type, XmlSchemas.Ns34592012.nsePostnrdeltype.Item0))
+                            if (_xmlProjectType == Domain.Enums.ProjectType.Ns && Equals(postnrdel.Type, XmlSchemas.Ns34592012.nsePostnrdeltype.Item0))
                             {
                                 sequenceNr1 = postnrdel.Kode;
                                 continue;
@@ -975,7 +975,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                     // nothing is written unless the caller confirms; the revision XML is stored
                     // after the commit.
                     await using var db = await DbContextFactory.CreateDbContextAsync().ConfigureAwait(false);
-                    await db.ExecuteInTransactionAsync(() => SaveImportAsync(db, project, revision, schema, chapterTree, budgets, expiredBudgets, importNewPosts)).ConfigureAwait(false);
+                    await db.ExecuteInTransactionAsync(() => SaveImportAsync(db, project, schema, chapterTree, revision, budgets, expiredBudgets, importNewPosts)).ConfigureAwait(false);
                     await CreateRevisionXmlAsync(revision.Id, _file, _schemaValidationErrors).ConfigureAwait(false);
                 },
             };

@@ -31,6 +31,8 @@ using Misazo.MeldeVan.XmlSchemas.Ns34592023;
 
 namespace Misazo.MeldeVan.Xml.Ns34592023;
 
+using Requirement = Misazo.MeldeVan.Domain.Enums.Requirement;
+
 public class ImportNs3459 : Import, IImportNs3459
 {
     private IRichTextControllerFactory _richTextControllerFactory;
@@ -70,7 +72,7 @@ public class ImportNs3459 : Import, IImportNs3459
         Ns3459 ns = xmlDeserializeResult.Ns3459;
         _schemaValidationErrors.AddRange(xmlDeserializeResult.Errors);
         // Any version other than 2023 is recorded as no version.
-        _standardVersion = ((ns.Versjon == nseVersjon.Item2023) ? Ns3420Version.V2023 : Ns3420Version.None);
+        _standardVersion = ((ns.Versjon == nseVersjon.Item2023) ? Ns3420Version.Ns34202023 : Ns3420Version.None);
         switch (ns.Item)
         {
             case nstAvregning nstAvregning:
@@ -79,12 +81,12 @@ public class ImportNs3459 : Import, IImportNs3459
                     case nstProsjektNSAvregning nstProsjektNSAvregning:
                         _xmlProject = nstProsjektNSAvregning.Adapt<Prosjekt>();
                         _xmlPosts = nstProsjektNSAvregning.Poster.Post.Adapt<List<Post>>();
-                        _xmlProjectType = ProjectType.NsProject;
+                        _xmlProjectType = ProjectType.Ns;
                         break;
                     case nstProsjektProsessAvregning nstProsjektProsessAvregning:
                         _xmlProject = nstProsjektProsessAvregning.Adapt<Prosjekt>();
                         _xmlPosts = nstProsjektProsessAvregning.Poster.Post.Adapt<List<Post>>();
-                        _xmlProjectType = ProjectType.ProcessProject;
+                        _xmlProjectType = ProjectType.Process;
                         break;
                 }
                 _general = nstAvregning.Generelt;
@@ -95,12 +97,12 @@ public class ImportNs3459 : Import, IImportNs3459
                     case nstProsjektNSPrisforesporsel nstProsjektNSPrisforesporsel:
                         _xmlProject = nstProsjektNSPrisforesporsel.Adapt<Prosjekt>();
                         _xmlPosts = nstProsjektNSPrisforesporsel.Poster.Adapt<List<Post>>();
-                        _xmlProjectType = ProjectType.NsProject;
+                        _xmlProjectType = ProjectType.Ns;
                         break;
                     case nstProsjektProsessPrisforesporsel nstProsjektProsessPrisforesporsel:
                         _xmlProject = nstProsjektProsessPrisforesporsel.Adapt<Prosjekt>();
                         _xmlPosts = nstProsjektProsessPrisforesporsel.Poster.Adapt<List<Post>>();
-                        _xmlProjectType = ProjectType.ProcessProject;
+                        _xmlProjectType = ProjectType.Process;
                         break;
                 }
                 _general = nstPrisforesporsel.Generelt;
@@ -111,12 +113,12 @@ public class ImportNs3459 : Import, IImportNs3459
                     case nstProsjektNSPristilbud nstProsjektNSPristilbud:
                         _xmlProject = nstProsjektNSPristilbud.Adapt<Prosjekt>();
                         _xmlPosts = nstProsjektNSPristilbud.Poster.Adapt<List<Post>>();
-                        _xmlProjectType = ProjectType.NsProject;
+                        _xmlProjectType = ProjectType.Ns;
                         break;
                     case nstProsjektProsessPristilbud nstProsjektProsessPristilbud:
                         _xmlProject = nstProsjektProsessPristilbud.Adapt<Prosjekt>();
                         _xmlPosts = nstProsjektProsessPristilbud.Poster.Adapt<List<Post>>();
-                        _xmlProjectType = ProjectType.ProcessProject;
+                        _xmlProjectType = ProjectType.Process;
                         break;
                 }
                 _general = nstPristilbud.Generelt;
@@ -127,12 +129,12 @@ public class ImportNs3459 : Import, IImportNs3459
                     case nstProsjektNSProsjektdata nstProsjektNSProsjektdata:
                         _xmlProject = nstProsjektNSProsjektdata.Adapt<Prosjekt>();
                         _xmlPosts = nstProsjektNSProsjektdata.Poster.Adapt<List<Post>>();
-                        _xmlProjectType = ProjectType.NsProject;
+                        _xmlProjectType = ProjectType.Ns;
                         break;
                     case nstProsjektProsessProsjektdata nstProsjektProsessProsjektdata:
                         _xmlProject = nstProsjektProsessProsjektdata.Adapt<Prosjekt>();
                         _xmlPosts = nstProsjektProsessProsjektdata.Poster.Adapt<List<Post>>();
-                        _xmlProjectType = ProjectType.ProcessProject;
+                        _xmlProjectType = ProjectType.Process;
                         break;
                 }
                 _general = nstProsjektdata.Generelt;
@@ -147,8 +149,8 @@ public class ImportNs3459 : Import, IImportNs3459
         // revision only when the code gives one.
         List<IKode> reducedCodes = _xmlProjectType switch
         {
-            ProjectType.NsProject => _xmlPosts.Where((Post c) => c.Kode != null && !standards.Any((Standard e) => e.Revision == StringExtensions.ToNullableInt(c.Kode.Revisjon?.Value) && (string.IsNullOrEmpty(c.Kode.Type) || e.Type == c.Kode.Type))).Select((Post c) => (IKode)new KodeEx(c.Kode)).ToList(),
-            ProjectType.ProcessProject => _xmlPosts.Where((Post c) => c.Kode != null && !standards.Any((Standard e) => e.Type == c.Kode.Type && (string.IsNullOrEmpty(c.Kode.Revisjon?.Value) || e.Revision == StringExtensions.ToNullableInt(c.Kode.Revisjon?.Value)))).Select((Post c) => (IKode)new KodeEx(c.Kode)).ToList(),
+            ProjectType.Ns => _xmlPosts.Where((Post c) => c.Kode != null && !standards.Any((Standard e) => e.Revision == StringExtensions.ToNullableInt(c.Kode.Revisjon?.Value) && (string.IsNullOrEmpty(c.Kode.Type) || e.Type == c.Kode.Type))).Select((Post c) => (IKode)new KodeEx(c.Kode)).ToList(),
+            ProjectType.Process => _xmlPosts.Where((Post c) => c.Kode != null && !standards.Any((Standard e) => e.Type == c.Kode.Type && (string.IsNullOrEmpty(c.Kode.Revisjon?.Value) || e.Revision == StringExtensions.ToNullableInt(c.Kode.Revisjon?.Value)))).Select((Post c) => (IKode)new KodeEx(c.Kode)).ToList(),
             _ => new List<IKode>(),
         };
         Import.ReduceInvalidCodes(reducedCodes);
@@ -195,7 +197,7 @@ public class ImportNs3459 : Import, IImportNs3459
         _xmlProject.Postnrplan ??= new nstPostnrplan();
         // Process projects split sequence numbers into two parts, so both sequence level types are
         // added when the file omits them.
-        if (_xmlProjectType == ProjectType.ProcessProject && !_xmlProject.Postnrplan.PostnrdelTyper.Exists((nstPostnrdelType c) => c.Type == nsePostnrdeltype.Item2))
+        if (_xmlProjectType == ProjectType.Process && !_xmlProject.Postnrplan.PostnrdelTyper.Exists((nstPostnrdelType c) => c.Type == nsePostnrdeltype.Item2))
         {
             _xmlProject.Postnrplan.PostnrdelTyper.Add(new nstPostnrdelType
             {
@@ -203,7 +205,7 @@ public class ImportNs3459 : Import, IImportNs3459
                 Navn = PostnrType.AnleggsDelPostnr.GetName()
             });
         }
-        if (_xmlProjectType == ProjectType.ProcessProject && !_xmlProject.Postnrplan.PostnrdelTyper.Exists((nstPostnrdelType c) => c.Type == nsePostnrdeltype.Item3))
+        if (_xmlProjectType == ProjectType.Process && !_xmlProject.Postnrplan.PostnrdelTyper.Exists((nstPostnrdelType c) => c.Type == nsePostnrdeltype.Item3))
         {
             _xmlProject.Postnrplan.PostnrdelTyper.Add(new nstPostnrdelType
             {
@@ -346,7 +348,7 @@ public class ImportNs3459 : Import, IImportNs3459
                 }
                 else
                 {
-                    budget.BudgetXml[0].AcceptChanges(cascade: false);
+                    budget.BudgetXml[0].AcceptChanges(navigationProperties: false);
                 }
                 if (post.Kode != null)
                 {
@@ -363,7 +365,7 @@ public class ImportNs3459 : Import, IImportNs3459
                     }
                     // Every code in a standard project is treated as the same standard type
                     // regardless of what the file states.
-                    if (_xmlProjectType == ProjectType.NsProject)
+                    if (_xmlProjectType == ProjectType.Ns)
                     {
                         post.Kode.Type = Standard.Ns34204;
                     }
@@ -422,7 +424,7 @@ public class ImportNs3459 : Import, IImportNs3459
                             {
                                 workCodeText.Requirements.Add(new WorkCodeText.Requirement
                                 {
-                                    Key = Requirement.A,
+                                    Key = Requirement.KravA,
                                     Rtf = (string.IsNullOrEmpty(nstAndreKravJa.KravA.Tekst?.RTF) ? controller.Plain(nstAndreKravJa.KravA.Tekst?.Uformatert).Rtf() : nstAndreKravJa.KravA.Tekst.RTF.Trim())
                                 });
                             }
@@ -430,7 +432,7 @@ public class ImportNs3459 : Import, IImportNs3459
                             {
                                 workCodeText.Requirements.Add(new WorkCodeText.Requirement
                                 {
-                                    Key = Requirement.B,
+                                    Key = Requirement.KravB,
                                     Rtf = (string.IsNullOrEmpty(nstAndreKravJa.KravB.Tekst?.RTF) ? controller.Plain(nstAndreKravJa.KravB.Tekst?.Uformatert).Rtf() : nstAndreKravJa.KravB.Tekst.RTF.Trim())
                                 });
                             }
@@ -438,7 +440,7 @@ public class ImportNs3459 : Import, IImportNs3459
                             {
                                 workCodeText.Requirements.Add(new WorkCodeText.Requirement
                                 {
-                                    Key = Requirement.C,
+                                    Key = Requirement.KravC,
                                     Rtf = (string.IsNullOrEmpty(nstAndreKravJa.KravC.Tekst?.RTF) ? controller.Plain(nstAndreKravJa.KravC.Tekst?.Uformatert).Rtf() : nstAndreKravJa.KravC.Tekst.RTF.Trim())
                                 });
                             }
@@ -446,7 +448,7 @@ public class ImportNs3459 : Import, IImportNs3459
                             {
                                 workCodeText.Requirements.Add(new WorkCodeText.Requirement
                                 {
-                                    Key = Requirement.D,
+                                    Key = Requirement.KravD,
                                     Rtf = (string.IsNullOrEmpty(nstAndreKravJa.KravD.Tekst?.RTF) ? controller.Plain(nstAndreKravJa.KravD.Tekst?.Uformatert).Rtf() : nstAndreKravJa.KravD.Tekst.RTF.Trim())
                                 });
                             }
@@ -454,7 +456,7 @@ public class ImportNs3459 : Import, IImportNs3459
                             {
                                 workCodeText.Requirements.Add(new WorkCodeText.Requirement
                                 {
-                                    Key = Requirement.E,
+                                    Key = Requirement.KravE,
                                     Rtf = (string.IsNullOrEmpty(nstAndreKravJa.KravE.Tekst?.RTF) ? controller.Plain(nstAndreKravJa.KravE.Tekst?.Uformatert).Rtf() : nstAndreKravJa.KravE.Tekst.RTF.Trim())
                                 });
                             }
@@ -462,7 +464,7 @@ public class ImportNs3459 : Import, IImportNs3459
                             {
                                 workCodeText.Requirements.Add(new WorkCodeText.Requirement
                                 {
-                                    Key = Requirement.X,
+                                    Key = Requirement.KravX,
                                     Rtf = (string.IsNullOrEmpty(nstAndreKravJa.KravX.Tekst?.RTF) ? controller.Plain(nstAndreKravJa.KravX.Tekst?.Uformatert).Rtf() : nstAndreKravJa.KravX.Tekst.RTF.Trim())
                                 });
                             }
@@ -470,7 +472,7 @@ public class ImportNs3459 : Import, IImportNs3459
                             {
                                 workCodeText.Requirements.Add(new WorkCodeText.Requirement
                                 {
-                                    Key = Requirement.Zero,
+                                    Key = Requirement.Krav0,
                                     Rtf = (string.IsNullOrEmpty(nstAndreKravJa.Krav0.Tekst?.RTF) ? controller.Plain(nstAndreKravJa.Krav0.Tekst?.Uformatert).Rtf() : nstAndreKravJa.Krav0.Tekst.RTF.Trim())
                                 });
                             }
@@ -488,7 +490,7 @@ public class ImportNs3459 : Import, IImportNs3459
                     // found.
                     foreach (nstPostnrdel postnrdel in post.Postnrdeler)
                     {
-                        if (_xmlProjectType == ProjectType.ProcessProject && postnrdel.Type == nsePostnrdeltype.Item8)
+                        if (_xmlProjectType == ProjectType.Process && postnrdel.Type == nsePostnrdeltype.Item8)
                         {
                             if (!string.IsNullOrEmpty(postnrdel.Kode))
                             {
@@ -506,7 +508,7 @@ public class ImportNs3459 : Import, IImportNs3459
                                 }
                             }
                         }
-                        else if (_xmlProjectType == ProjectType.NsProject && postnrdel.Type == nsePostnrdeltype.Item2)
+                        else if (_xmlProjectType == ProjectType.Ns && postnrdel.Type == nsePostnrdeltype.Item2)
                         {
                             sequenceNr1 = postnrdel.Kode;
                         }
@@ -754,7 +756,7 @@ public class ImportNs3459 : Import, IImportNs3459
                 }
                 else
                 {
-                    directCost.AcceptChanges(cascade: false);
+                    directCost.AcceptChanges(navigationProperties: false);
                 }
 
                 directCost.ResourceQuantity = budget.PostCost;

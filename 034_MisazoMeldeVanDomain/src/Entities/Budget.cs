@@ -7,7 +7,7 @@ using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget
+public partial class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetComparable
 {
     private Guid _id;
     private DateTime _created;
@@ -79,10 +79,6 @@ public partial class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget
 
     [NotMapped] public bool NeglectDescriptionChanges { get; set; }
     [NotMapped] public bool IsProcess { get; set; }
-    [NotMapped] public decimal Cost { get; set; }
-    [NotMapped] public decimal ContributionMargin { get; set; }
-    [NotMapped] public decimal Risk1Amount { get; set; }
-    [NotMapped] public decimal Risk2Amount { get; set; }
     [NotMapped] public bool CanAddMeasurementItem { get; set; }
     [NotMapped] public string Description { get; set; }
     [NotMapped] public bool CalculationsLoaded { get; set; }
@@ -561,4 +557,15 @@ public partial class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget
     /// The AMA code of the line: its work code, else its post number.
     /// </summary>
     public string GetAmaCode() => string.IsNullOrEmpty(WorkCode) ? PostNr : WorkCode;
+
+    /// <summary>
+    /// The cost the price is built on: the calculation lines' costs when they are loaded, else PostCost.
+    /// </summary>
+    [NotMapped] public decimal Cost => Calculation.Count == 0 ? PostCost : Calculation.Sum(p => p.Cost);
+
+    [NotMapped] public decimal ContributionMargin => PostPrice - Cost;
+
+    [NotMapped] public decimal Risk1Amount => Cost * Risk1Percent / 100M;
+
+    [NotMapped] public decimal Risk2Amount => Cost * Risk2Percent / 100M;
 }

@@ -52,12 +52,6 @@ public partial class Calculation : ChangeTrackingEntity, IEntity, IReadonlyCalcu
     [NotMapped] public decimal BudgetQuantity { get; set; }
     [NotMapped] public decimal Risk1Percent { get; set; }
     [NotMapped] public decimal Risk2Percent { get; set; }
-    [NotMapped] public decimal FrequencyValue { get; set; }
-    [NotMapped] public decimal Cost { get; set; }
-    [NotMapped] public decimal ContributionMargin { get; set; }
-    [NotMapped] public decimal Risk1Amount { get; set; }
-    [NotMapped] public decimal Risk2Amount { get; set; }
-    [NotMapped] public decimal ContributionMarginPercent { get; set; }
     [NotMapped] public bool HasInvoiceSubItem { get; set; }
 
     public Guid Id
@@ -297,7 +291,7 @@ public partial class Calculation : ChangeTrackingEntity, IEntity, IReadonlyCalcu
     /// <summary>
     /// The line's cost per budget unit.
     /// </summary>
-    [NotMapped] public decimal PostUnitCost => BudgetQuantity == 0M ? PostCost : PostCost / BudgetQuantity;
+    [NotMapped] public decimal PostUnitCost => Cost / (BudgetQuantity == 0M ? 1M : BudgetQuantity);
 
     /// <summary>
     /// Evaluates Formula into FormulaValue; an empty or invalid formula gives zero.
@@ -308,4 +302,22 @@ public partial class Calculation : ChangeTrackingEntity, IEntity, IReadonlyCalcu
     /// Evaluates Formula2 into FormulaValue2; an empty or invalid formula gives zero.
     /// </summary>
     public void RecalculateFormula2() => FormulaValue2 = Custom.Formula.Evaluate(Formula2) ?? 0M;
+
+    /// <summary>
+    /// The line's cost: resource quantity times the resource's own cost.
+    /// </summary>
+    [NotMapped] public decimal Cost => ResourceQuantity * ResourceSelfCost;
+
+    [NotMapped] public decimal ContributionMargin => PostPrice - Cost;
+
+    [NotMapped] public decimal ContributionMarginPercent => PostPrice == 0M ? 0M : ContributionMargin / PostPrice * 100M;
+
+    [NotMapped] public decimal Risk1Amount => Cost * Risk1Percent / 100M;
+
+    [NotMapped] public decimal Risk2Amount => Cost * Risk2Percent / 100M;
+
+    /// <summary>
+    /// Frequency evaluated as a formula; an empty frequency counts once.
+    /// </summary>
+    [NotMapped] public decimal FrequencyValue => Custom.Formula.Evaluate(Frequency) ?? 1M;
 }

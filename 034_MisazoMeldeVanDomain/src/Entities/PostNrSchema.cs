@@ -66,7 +66,7 @@ public partial class PostNrSchema : ChangeTrackingEntity, IEntity
     [NotMapped] public List<PostNrLevel> Levels { get; set; } = [];
 
     /// <summary>
-    /// The chapter levels (all levels but the two sequence number levels), in level order.
+    /// The chapter levels (all levels but the sequence number levels), in level order.
     /// </summary>
     private List<PostNrLevel> ChapterLevels => Levels.Where(p => !IsSequenceNrLevel(p.PostnrType)).ToList();
 
@@ -75,16 +75,19 @@ public partial class PostNrSchema : ChangeTrackingEntity, IEntity
     /// </summary>
     [NotMapped] public PostNrLevel[] ActiveLevels => ChapterLevels.Where(p => p.IsActive).ToArray();
 
-    [NotMapped] public PostNrLevel SequenceNr1 => GetOrAddLevel(PostnrType.SequenceNr1);
+    /// <summary>
+    /// The two sequence number levels (the level types IsSequenceNrType names, in order).
+    /// </summary>
+    [NotMapped] public PostNrLevel SequenceNr1 => GetOrAddLevel(PostnrType.Type4);
 
-    [NotMapped] public PostNrLevel SequenceNr2 => GetOrAddLevel(PostnrType.SequenceNr2);
+    [NotMapped] public PostNrLevel SequenceNr2 => GetOrAddLevel(PostnrType.Type5);
 
     /// <summary>
     /// Separator written between chapter codes.
     /// </summary>
     [NotMapped] public string ChapterSeparator { get; set; } = ".";
 
-    private static bool IsSequenceNrLevel(PostnrType type) => type is PostnrType.SequenceNr1 or PostnrType.SequenceNr2;
+    private static bool IsSequenceNrLevel(PostnrType type) => type.IsSequenceNrType();
 
     private PostNrLevel GetOrAddLevel(PostnrType type)
     {

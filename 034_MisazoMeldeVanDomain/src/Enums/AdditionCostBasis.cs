@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -51,5 +51,8 @@ public enum AdditionCostBasis : byte
     DeviationNs8417,
 
     [Display(Name = "AdditionCostBasis_NEWORDER_NS8417", ResourceType = typeof(Resources))]
-    NewOrderNs8417
+    NewOrderNs8417,
+    AdditionalOrder = 1,
+    Deviation = 2,
+    Order = 3
 }

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -16,5 +16,8 @@ public enum AdditionCostSpecification : byte
     Added,
 
     [Display(Name = "AdditionCostSpecification_NOTADDED", ResourceType = typeof(Resources))]
-    NotAdded
+    NotAdded,
+    Hour = 1,
+    IngenKravNaarDenneSpesifiseringBenyttes = 2,
+    Unknown = 3
 }

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -53,5 +53,16 @@ public enum AdditionPriceChange : byte
     NegotiationNs8417,
 
     [Display(Name = "AdditionPriceChange_REALCOST_NS8417", ResourceType = typeof(Resources))]
-    RealCostNs8417
+    RealCostNs8417,
+    Accepted_PriceChange_Addition = 1,
+    AutomaticPrice = 2,
+    AvBudget = 3,
+    AvOffer = 4,
+    BothUnknown = 5,
+    CalculatedPrice = 6,
+    KnownOrPartialKnown = 7,
+    NewUnknown = 8,
+    NyePrisBestemmelser = 9,
+    NyttEnhetspris = 10,
+    Rejected_PriceChange_Addition = 11
 }

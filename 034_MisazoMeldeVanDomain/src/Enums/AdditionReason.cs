@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -55,5 +55,27 @@ public enum AdditionReason : byte
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.AdditionReason_WARNING1_NS8417))]
         Warning1Ns8417 = 15,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.AdditionReason_WARNING2_NS8417))]
-        Warning2Ns8417 = 16
+        Warning2Ns8417 = 16,
+        Accepted_Reason_Addition = 17,
+        AdditionalWork = 18,
+        After87 = 19,
+        Before87 = 20,
+        Client = 21,
+        Delay = 22,
+        Deviation = 23,
+        ImpliseringGrunnet_AvdekketForhold = 24,
+        ImpliseringGrunnet_ManglendeForsvarNyeForutsetninger = 25,
+        NotificationIntentional = 26,
+        NotificationRevised = 27,
+        PrisendringGrunnet_Antallsendring = 28,
+        PrisendringGrunnet_Designendring = 29,
+        ProjectCodeChange = 30,
+        QuantityChange = 31,
+        Rejected_Reason_Addition = 32,
+        Revision = 33,
+        Suggestion = 34,
+        UnforeseenCircumstances = 35,
+        Unknown = 36,
+        WarningCustomer = 37,
+        WarningSupplier = 38
 }

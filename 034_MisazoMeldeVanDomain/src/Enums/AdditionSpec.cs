@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -32,5 +32,25 @@ public enum AdditionSpec : byte
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.AdditionSpec_NS8416))]
         Ns8416 = 6,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.AdditionSpec_NS8417))]
-        Ns8417 = 7
+        Ns8417 = 7,
+        ContractGroup = 8,
+        IncomingInvoice = 9,
+        Metering = 10,
+        NS8405 = 11,
+        NS8406 = 12,
+        NS8407 = 13,
+        NS8415 = 14,
+        NS8416 = 15,
+        NS8417 = 16,
+        None = 17,
+        Ns69 = 18,
+        Ns70 = 19,
+        Ns71 = 20,
+        Ns72 = 21,
+        Ns73 = 22,
+        Ns75 = 23,
+        ProductionPlanPrognosis = 24,
+        Project = 25,
+        SimpleToExchange = 26,
+        Subcontract = 27
 }

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -35,5 +35,30 @@ public enum AdditionStatus : byte
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.AdditionStatus_NOTIFIED))]
         Notified = 8,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.AdditionStatus_CONTRACT))]
-        Contract = 9
+        Contract = 9,
+        Accepted = 10,
+        BudgetCreated = 11,
+        Canceled = 12,
+        Created = 13,
+        Draft = 14,
+        Ignored = 15,
+        MarkedForDeletionByAreaManager = 16,
+        MarkedForDeletionByWorkManager = 17,
+        MarkedForDetailedCalculation = 18,
+        MarkedForProcessing = 19,
+        NotInScope = 20,
+        OK = 21,
+        OKOptimistic = 22,
+        Obliged = 23,
+        Optional = 24,
+        Order = 25,
+        Partial = 26,
+        PartialInvoice = 27,
+        Placed = 28,
+        Received = 29,
+        Refused = 30,
+        Sent = 31,
+        Sent_Pending = 32,
+        Submitted = 33,
+        Undefined = 34
 }

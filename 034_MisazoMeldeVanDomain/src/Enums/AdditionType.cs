@@ -40,5 +40,9 @@ public enum AdditionType : byte
         CostMajor = 12,
         Order = 13,
         Invoice = 14,
-        Variation = 15
+        Variation = 15,
+        Regular = 16,
+        Simple = 17,
+        TauId = 18,
+        Undefined = 19
 }

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -60,6 +60,20 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// resource key.
         /// </summary>
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.AppModule_ProdCodeStatistics))]
-        ProdCodeStatistics = 20
+        ProdCodeStatistics = 20,
+        Addition = 21,
+        Asset = 22,
+        Customer = 23,
+        IncomingInvoice = 24,
+        Invoicing = 25,
+        Main = 26,
+        Module = 27,
+        Offer = 28,
+        Production = 29,
+        Subcontractor = 30,
+        TimeSumStat = 31,
+        TimeTracking = 32,
+        Worktypes = 33,
+        outgoinginvoice = 34
     }
 }

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -20,6 +20,8 @@ namespace Misazo.MeldeVan.Domain.Enums
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.BudgetRelation_Measurements))]
         Measurements = 3,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.BudgetRelation_Tender))]
-        Tender = 4
+        Tender = 4,
+        Measurement = 5,
+        SamePlan = 6
     }
 }

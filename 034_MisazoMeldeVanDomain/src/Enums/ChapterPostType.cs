@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 
 namespace Misazo.MeldeVan.Domain.Enums;
@@ -11,5 +11,10 @@ namespace Misazo.MeldeVan.Domain.Enums;
 public enum ChapterPostType : byte
 {
     Normal = 0,
-        Header = 1
+        Header = 1,
+    NormalPost = 2,
+    Payment = 3,
+    Post = 4,
+    WithOffer = 5,
+    XmlProject = 6
 }

@@ -1,4 +1,4 @@
-namespace Misazo.MeldeVan.Domain.Enums;
+﻿namespace Misazo.MeldeVan.Domain.Enums;
 
 
 /// <summary>
@@ -8,5 +8,7 @@ public enum CoverType : byte
 {
     Markup = 0,
         Risk1 = 1,
-        Risk2 = 2
+        Risk2 = 2,
+    FixedCost = 3,
+    Overhead = 4
 }

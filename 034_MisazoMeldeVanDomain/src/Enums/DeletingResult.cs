@@ -1,4 +1,4 @@
-namespace Misazo.MeldeVan.Domain.Enums;
+﻿namespace Misazo.MeldeVan.Domain.Enums;
 
 
 /// <summary>
@@ -8,5 +8,9 @@ public enum DeletingResult
 {
     None,
     Success,
-    NotAllowed
+    NotAllowed,
+    Done = 1,
+    Failed = 2,
+    Protected = 3,
+    Succeed = 4
 }

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -61,7 +61,18 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// <summary>
         /// Keep values explicit; renumbering would change what stored byte values mean.
         /// </summary>
-        Sweden = 1
+        Sweden = 1,
+        Construction = 2,
+        MeldeVanNordic = 3,
+        MeldeVanSweden = 4,
+        Nordic = 5,
+        SE = 6,
+        SIDES = 7,
+        SVE = 8,
+        SWE = 9,
+        Sverige = 10,
+        Swe = 11,
+        Yme = 12
     }
 
     /// <summary>
@@ -110,6 +121,10 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Deliberetly set to none to avoid being sorted
         /// </summary>
         None = 6,
+        Created = 7,
+        End = 8,
+        OfferActual = 9,
+        Start = 10
     }
 
     /// <summary>
@@ -164,7 +179,32 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// The project contract is under development.
         /// </summary>
         [Display(Name = nameof(Resources.ProjectStatus_PRODUCTION), ResourceType = typeof(Resources))]
-        Production = 7
+        Production = 7,
+        Abandoned = 8,
+        Active = 9,
+        Approved = 10,
+        Archived = 11,
+        AwaitingOrder = 12,
+        Closed = 13,
+        Created = 14,
+        Delete = 15,
+        Delivered = 16,
+        Export = 17,
+        Finished = 18,
+        InProgress = 19,
+        Inactive = 20,
+        Master = 21,
+        NotActive = 22,
+        Offered = 23,
+        Ongoing = 24,
+        Open = 25,
+        OutBid = 26,
+        PreCalculation = 27,
+        Rejected = 28,
+        Reopened = 29,
+        ReopenedExport = 30,
+        Started = 31,
+        Summary = 32
     }
 
     /// <summary>
@@ -189,7 +229,16 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Project type process.
         /// </summary>
         [Display(Name = nameof(Resources.ProjectStandard_PROCESS), ResourceType = typeof(Resources))]
-        Process = 2
+        Process = 2,
+        Addition = 3,
+        Budget = 4,
+        Ns34203 = 5,
+        Ns5 = 6,
+        OrderVersion = 7,
+        Prosess = 8,
+        Renovation = 9,
+        Summary = 10,
+        Unknown = 11
     }
 
     /// <summary>
@@ -259,6 +308,8 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Output format in Excel.
         /// </summary>
         Xlsx = 2,
+        Spreadsheet = 3,
+        Stream = 4
     }
 
     /// <summary>
@@ -313,7 +364,8 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Requirement type KRAV 0.
         /// </summary>
         [Display(Name = nameof(Resources.Requirement_Krav0), ResourceType = typeof(Resources))]
-        Krav0 = 7
+        Krav0 = 7,
+        Custom = 8
     }
 
     /// <summary>
@@ -350,7 +402,19 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Resource type consumable.
         /// </summary>
         [Display(Name = nameof(Resources.ResourceType_GOODS), ResourceType = typeof(Resources))]
-        Goods = 4
+        Goods = 4,
+        All = 5,
+        Consignment = 6,
+        Contractor = 7,
+        Human = 8,
+        Material = 9,
+        PermanentWorker = 10,
+        ResourceRankType = 11,
+        TemporaryWorker = 12,
+        TimeBasedRate = 13,
+        TimeFixedRate = 14,
+        Undefined = 15,
+        Vehicle = 16
     }
 
     /// <summary>
@@ -585,7 +649,22 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// <summary>
         /// Keep this value fixed for the same reason as Active.
         /// </summary>
-        Unavailable = 2
+        Unavailable = 2,
+        Available = 3,
+        Disabled = 4,
+        Enabled = 5,
+        Inaccessible = 6,
+        IsInstalled = 7,
+        IsNotInstalled = 8,
+        NA = 9,
+        NotConfigured = 10,
+        NotInstalled = 11,
+        NotPresent = 12,
+        NotSet = 13,
+        Offline = 14,
+        Online = 15,
+        Running = 16,
+        Stopped = 17
     }
 
     /// <summary>
@@ -700,6 +779,26 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// This is the highest value in use, so a new menu can start at 37.
         /// </summary>
         SqlQuery = 36,
+        AccompanyLetter = 37,
+        ActiveDirectory = 38,
+        AdditionSetting = 39,
+        Company = 40,
+        Contact = 41,
+        CostGroup = 42,
+        Database = 43,
+        FeeCode = 44,
+        Fees = 45,
+        Field = 46,
+        GdprPersonalData = 47,
+        GlobalSettings = 48,
+        LicenseView = 49,
+        PriceRequestSetting = 50,
+        Risk = 51,
+        SettingsMeldeVan = 52,
+        SetupSmallWork = 53,
+        TimeRegistration = 54,
+        UserDefinedFields = 55,
+        UserRights = 56
     }
 
     /// <summary>
@@ -721,7 +820,16 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// <summary>
         /// Keep the explicit values stable when adding modes.
         /// </summary>
-        Sub = 2
+        Sub = 2,
+        Budget = 3,
+        Customer = 4,
+        ResourceGroup = 5,
+        ShowAll = 6,
+        ShowOwn = 7,
+        ShowSub = 8,
+        Subcontractors = 9,
+        Tender = 10,
+        Timework = 11
     }
 
     /// <summary>
@@ -744,6 +852,9 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Sync the contract posts domain as main, add contracts and project as secondary
         /// </summary>
         Posts,
+    None = 1,
+    Post = 2,
+    Project = 3
     }
 
     /// <summary>
@@ -765,7 +876,9 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// <summary>
         /// Tenant is contractor in the project
         /// </summary>
-        Contractor
+        Contractor,
+    Client = 1,
+    Undefined = 2
     }
 
     /// <summary>
@@ -826,7 +939,11 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Tender status sent
         /// </summary>
         [Display(Name = nameof(Resources.TenderStatus_SENT), ResourceType = typeof(Resources))]
-        Sent = 8
+        Sent = 8,
+        Announced = 9,
+        Draft = 10,
+        Rejected = 11,
+        Winner = 12
     }
 
     /// <summary>
@@ -851,7 +968,20 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Tender type Resource
         /// </summary>
         [Display(Name = nameof(Resources.TenderType_RESOURCE), ResourceType = typeof(Resources))]
-        Resource = 2
+        Resource = 2,
+        Available = 3,
+        Contract = 4,
+        DynamicPostList = 5,
+        Empty = 6,
+        FixedPrice = 7,
+        Install = 8,
+        Item = 9,
+        Manual = 10,
+        Market = 11,
+        Standard = 12,
+        Subcontractor = 13,
+        Tender = 14,
+        Undefined = 15
     }
 
     /// <summary>
@@ -956,7 +1086,20 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// <summary>
         /// This is 9. It must stay last unless explicit values are added.
         /// </summary>
-        Customer
+        Customer,
+    Assets = 1,
+    Boolean = 2,
+    BudgetItem = 3,
+    Cost = 4,
+    CustomerInvoice = 5,
+    Datetime = 6,
+    Enum = 7,
+    IncomingInvoiceHeader = 8,
+    IncomingInvoiceLine = 9,
+    Integer = 10,
+    Number = 11,
+    String = 12,
+    VendorInvoice = 13
     }
 
     /// <summary>
@@ -982,7 +1125,9 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Vat rate tax 25%.
         /// </summary>
         [Display(Name = nameof(Resources.VATRate_TAX25), ResourceType = typeof(Resources))]
-        Tax25 = 2
+        Tax25 = 2,
+        NoVat = 3,
+        Undefined = 4
     }
 
     /// <summary>

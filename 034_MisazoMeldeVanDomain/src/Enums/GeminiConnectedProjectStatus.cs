@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -23,6 +23,35 @@ namespace Misazo.MeldeVan.Domain.Enums
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.GeminiConnectedProjectStatus_Deleted))]
         Deleted = 2,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.GeminiConnectedProjectStatus_Closed))]
-        Closed = 3
+        Closed = 3,
+        Archived = 4,
+        Cancelled = 5,
+        ClosedAtCommunication = 6,
+        CollaborationActive = 7,
+        Connected = 8,
+        ConnectedOnCreation = 9,
+        ConnectionLost = 10,
+        Created = 11,
+        DeletedAtCommunication = 12,
+        DownloadedNotConnected = 13,
+        Draft = 14,
+        Ended = 15,
+        Initialized = 16,
+        Linked = 17,
+        LinkedToExternalProject = 18,
+        Locked = 19,
+        MergedAfterCreation = 20,
+        NoConnection = 21,
+        None = 22,
+        NotConnected_Restricted = 23,
+        NotConnected_Working = 24,
+        Ok = 25,
+        Registered = 26,
+        SubContractorInProgress = 27,
+        Synchronized = 28,
+        ToBeDeleted = 29,
+        UpToDate = 30,
+        active = 31,
+        deleted = 32
     }
 }

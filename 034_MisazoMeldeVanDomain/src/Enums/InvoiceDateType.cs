@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 
 namespace Misazo.MeldeVan.Domain.Enums;
@@ -12,5 +12,12 @@ public enum InvoiceDateType
 {
     Invoice = 0,
         Received = 1,
-        Due = 2
+        Due = 2,
+    DueDate = 3,
+    InvoiceArrived = 4,
+    InvoiceCreated = 5,
+    InvoiceDate = 6,
+    None = 7,
+    PaymentDue = 8,
+    ReceivedDate = 9
 }

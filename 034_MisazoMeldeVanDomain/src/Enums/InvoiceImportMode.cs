@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -15,5 +15,13 @@ public enum InvoiceImportMode : byte
     [Display(ResourceType = typeof(Resources), Name = nameof(Resources.InvoiceImportMode_Invoices))]
         Invoices = 0,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.InvoiceImportMode_CostRows))]
-        CostRows = 1
+        CostRows = 1,
+        AggregateItems = 2,
+        ByName = 3,
+        Cost = 4,
+        Default = 5,
+        Expense = 6,
+        Income = 7,
+        Invoice = 8,
+        SaveAsIs = 9
 }

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -18,5 +18,7 @@ public enum LogoAlignment : byte
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.LogoAlignment_Middle))]
         Middle = 2,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.LogoAlignment_Right))]
-        Right = 0
+        Right = 0,
+        CENTER = 3,
+        LEFT = 4
 }

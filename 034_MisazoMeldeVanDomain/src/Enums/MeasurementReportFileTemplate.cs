@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -15,5 +15,6 @@ public enum MeasurementReportFileTemplate : byte
     [Display(ResourceType = typeof(Resources), Name = nameof(Resources.MeasurementReportFileTemplate_DatePostNrNoticeNr))]
         DatePostNrNoticeNr = 0,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.MeasurementReportFileTemplate_PostNrNoticeNrDate))]
-        PostNrNoticeNrDate = 1
+        PostNrNoticeNrDate = 1,
+        None = 2
 }

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -19,5 +19,7 @@ public enum MeasurementReportLocation : byte
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.MeasurementReportLocation_ChapterLevel1))]
         ChapterLevel1 = 1 << 0,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.MeasurementReportLocation_PostLevel))]
-        PostLevel = 1 << 1
+        PostLevel = 1 << 1,
+        Chapter = 4,
+        PostNr = 8
 }

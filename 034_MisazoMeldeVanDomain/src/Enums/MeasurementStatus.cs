@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -27,5 +27,13 @@ public enum MeasurementStatus : byte
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.MeasurementStatus_DISPUTED))]
         Disputed = 5,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.MeasurementStatus_SENT))]
-        Sent = 6
+        Sent = 6,
+        AcceptedById = 7,
+        Confirmed = 8,
+        ConfirmedByTP = 9,
+        Internal = 10,
+        InvoiceDisputed = 11,
+        Ongoing = 12,
+        Released = 13,
+        Whole = 14
 }

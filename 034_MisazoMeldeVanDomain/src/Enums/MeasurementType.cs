@@ -1,4 +1,4 @@
-namespace Misazo.MeldeVan.Domain.Enums;
+﻿namespace Misazo.MeldeVan.Domain.Enums;
 
 
 /// <summary>
@@ -8,5 +8,8 @@ public enum MeasurementType : byte
 {
     Differential = 0,
         CalculatedDifferential = 1,
-        Total = 2
+        Total = 2,
+    AccumulatedValue = 3,
+    DailyValue = 4,
+    MinMaxWithTimeStamp = 5
 }

@@ -1,4 +1,4 @@
-namespace Misazo.MeldeVan.Domain.Enums;
+﻿namespace Misazo.MeldeVan.Domain.Enums;
 
 
 /// <summary>
@@ -8,5 +8,8 @@ public enum NodeType
 {
     Child = 1,
         Sibling = 2,
-        Parent = 3
+        Parent = 3,
+    Master = 4,
+    Post = 5,
+    PredefinedPost = 6
 }

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 namespace Misazo.MeldeVan.Domain.Enums
 {
@@ -17,5 +17,18 @@ namespace Misazo.MeldeVan.Domain.Enums
         Ns34592012 = 2,
         [Display(Description = "NS3459: 2023")]
         Ns34592023 = 3,
+        NS34590_121 = 4,
+        NS34590_130 = 5,
+        NS34592_140 = 6,
+        NS_3459_V1 = 7,
+        NS_3459_V2 = 8,
+        NS_3459_V3 = 9,
+        Unknown = 10,
+        YEAR_2009 = 11,
+        YEAR_2012 = 12,
+        YEAR_2023 = 13,
+        v2018_10 = 14,
+        v2023_05 = 15,
+        v2024_06 = 16
     }
 }

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+﻿using System.ComponentModel;
 
 using Misazo.MeldeVan.Domain.Properties;
 
@@ -20,5 +20,34 @@ public enum OutgoingInvoiceType : byte
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.OutgoingInvoiceType_CLOSINGTAX))]
         ClosingTax = 6,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.OutgoingInvoiceType_ADDITIONTAX))]
-        AdditionTax = 7
+        AdditionTax = 7,
+        Addition = 8,
+        Additional = 9,
+        Advance = 10,
+        Close = 11,
+        ClosingNote = 12,
+        Contractual = 13,
+        Credit = 14,
+        Deposit = 15,
+        Endringsmelding = 16,
+        Endringsnota_Avstilling = 17,
+        Endringsnota_Tillegg = 18,
+        EngineeringHours = 19,
+        Final = 20,
+        FromAllowance = 21,
+        Interim = 22,
+        Invoice = 23,
+        Medok = 24,
+        Mosrad = 25,
+        NormalPeriodic = 26,
+        PartialDeliveryWithoutPrepayment = 27,
+        Period = 28,
+        Progress = 29,
+        Project = 30,
+        Regularization = 31,
+        Standard = 32,
+        SummaryClosing = 33,
+        SummaryNew = 34,
+        Workforce = 35,
+        depositinvoice = 36
 }

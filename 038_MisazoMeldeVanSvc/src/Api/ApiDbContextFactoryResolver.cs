@@ -31,7 +31,7 @@ namespace Misazo.MeldeVan.Svc.Api
             // A cached key skips all checks below, so later changes to its endpoint settings apply
             // only after ClearCache. Failed lookups are never cached.
             if (Factories.TryGetValue(apiKey, out var factory))
-                return factory; // Use cached
+                return OneOf<IDbContextFactory<ApiDbContext>, ResolveError>.FromT0(factory); // Use cached
 
             var endpoints = _endpointSettingsRepository.All();
             if (endpoints.Length == 0)
@@ -62,7 +62,7 @@ namespace Misazo.MeldeVan.Svc.Api
             // uses its own factory for this call.
             Factories.TryAdd(apiKey, factory);
 
-            return factory;
+            return OneOf<IDbContextFactory<ApiDbContext>, ResolveError>.FromT0(factory);
         }
 
         public void ClearCache()

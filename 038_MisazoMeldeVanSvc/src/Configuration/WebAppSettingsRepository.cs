@@ -22,10 +22,10 @@ public class WebAppSettingsRepository : IWebAppSettingsRepository {
         if (settings == null) {
             settings = new WebAppSettings {
                 Username = "admin",
-                Password = "admin".Md5(),
+                Password = Encryption.Md5("admin"),
                 Language = _product.Market switch {
-                    ProductMarket.NorwegianNorwegian => "nb-NO",
-                    ProductMarket.SwedishSwedish => "sv",
+                    ProductMarket.Norway => "nb-NO",
+                    ProductMarket.Sweden => "sv",
                     _ => "en",
                 }
             };

@@ -6,7 +6,6 @@ using Microsoft.AspNetCore.Mvc.Rendering;
 using Topshelf.Runtime;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Messaging;
-using Misazo.MeldeVan.Messaging.Models;
 using Misazo.MeldeVan.Shared.Utilities;
 using Misazo.MeldeVan.Svc.Configuration;
 using Misazo.MeldeVan.Svc.Models;

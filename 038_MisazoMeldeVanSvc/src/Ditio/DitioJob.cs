@@ -21,6 +21,7 @@ using Misazo.MeldeVan.Http.Extensions;
 using Misazo.MeldeVan.Svc.Configuration;
 using Misazo.MeldeVan.Svc.Configuration.Models;
 using Misazo.MeldeVan.Svc.Ditio.Models;
+using Task = System.Threading.Tasks.Task;
 using Misazo.MeldeVan.Svc.Extensions;
 
 namespace Misazo.MeldeVan.Svc.Ditio;

@@ -4,8 +4,13 @@ using Microsoft.Extensions.Logging;
 using OneOf;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Http;
 using Misazo.MeldeVan.Svc.Ditio.Models;
+using Task = System.Threading.Tasks.Task;
+using Project = Misazo.MeldeVan.Domain.Entities.Project;
+using Resource = Misazo.MeldeVan.Svc.Ditio.Models.Resource;
+using User = Misazo.MeldeVan.Svc.Ditio.Models.User;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Misazo.MeldeVan.Svc.Ditio;
@@ -244,7 +249,7 @@ public class DitioSync : IDitioSync
                             .Where(p =>
                                 !string.IsNullOrEmpty(p.DitioProjectId) &&
                                 string.IsNullOrEmpty(p.DitioParentTaskId) &&
-                                (p.Status == ProjectStatus.Active || p.Status == ProjectStatus.Inactive))
+                                (p.ProjectStatus == ProjectStatus.Active || p.ProjectStatus == ProjectStatus.Inactive))
                             .Select(p => new
                             {
                                 p.Id,

@@ -3,6 +3,7 @@ using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using LiteDB;
+using JsonSerializer = System.Text.Json.JsonSerializer;
 using Misazo.MeldeVan.Svc.Configuration;
 using Misazo.MeldeVan.Svc.Configuration.Models;
 

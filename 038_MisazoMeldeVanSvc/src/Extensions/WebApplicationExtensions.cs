@@ -8,6 +8,8 @@ using Misazo.MeldeVan.Svc.Pages.Shared;
 
 namespace Misazo.MeldeVan.Svc.Extensions;
 
+using WebApplication = Microsoft.AspNetCore.Builder.WebApplication;
+
 public static class WebApplicationExtensions
 {
     /// <summary>

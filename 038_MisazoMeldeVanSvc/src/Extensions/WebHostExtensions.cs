@@ -11,6 +11,8 @@ using Misazo.MeldeVan.Svc.Services;
 
 namespace Misazo.MeldeVan.Svc.Extensions;
 
+using WebApplication = Microsoft.AspNetCore.Builder.WebApplication;
+
 public static class WebHostExtensions
 {
     /// <summary>

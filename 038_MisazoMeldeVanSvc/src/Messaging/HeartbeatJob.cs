@@ -2,12 +2,14 @@ using System;
 using System.Linq.Expressions;
 using System.Threading;
 using System.Threading.Tasks;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Query;
 using Microsoft.Extensions.Logging;
 using Quartz;
 using Misazo.MeldeVan.Database.Interfaces;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Svc.Configuration;
+using Misazo.MeldeVan.Svc.Configuration.Models;
 using Misazo.MeldeVan.Svc.Extensions;
 
 namespace Misazo.MeldeVan.Svc.Messaging;

@@ -6,4 +6,4 @@ namespace Misazo.MeldeVan.Svc.Messaging;
 /// <summary>
 /// Activator is disposed together with the bus by BusStarter.
 /// </summary>
-public sealed record RebusEndpointConfiguration(RebusConfigurer Configurer, IDisposable Activator);
+public sealed partial record RebusEndpointConfiguration(RebusConfigurer Configurer, IDisposable Activator);

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Misazo.MeldeVan.Svc.Configuration.Models;
 using Misazo.MeldeVan.Svc.Ditio.Models;
 using Misazo.MeldeVan.Svc.SmartDok.Models;
-using Misazo.MeldeVan.Svc.Visma.Models;
 
 namespace Misazo.MeldeVan.Svc.Scheduling
 {

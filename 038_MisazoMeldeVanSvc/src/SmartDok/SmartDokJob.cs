@@ -150,7 +150,8 @@ public class SmartDokJob : IJob
 
         // The provider is disposed when this method returns, so it must not outlive the api client
         // that uses it.
-        using var authProvider = authenticationProvider;
+        var authProvider = authenticationProvider;
+        using var authProviderDisposable = (IDisposable)authProvider;
         var handler = new TracingHandler(_trace).WithAuthentication(authProvider);
 
         var properties = await jobSettings.GetTelemetryPropertiesAsync(_loggerFactory, _databaseFacade).ConfigureAwait(false);

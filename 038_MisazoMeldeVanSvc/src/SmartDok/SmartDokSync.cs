@@ -16,11 +16,6 @@ using Project = Misazo.MeldeVan.Domain.Entities.Project;
 
 namespace Misazo.MeldeVan.Svc.SmartDok
 {
-	public interface ISmartDokSync
-	{
-		Task SyncAsync(int period, CancellationToken cancelToken);
-	}
-
 	public class SmartDokSync : ISmartDokSync
 	{
 		private ISmartDokApi api;
@@ -101,11 +96,11 @@ namespace Misazo.MeldeVan.Svc.SmartDok
 
 				var result = await api.GetWorkHoursAsync(from,
 														  to,
-														  includeEmployees: true,
-														  includeEquipments: false,
-														  includeWorkDescriptions: true,
-														  includeCostTypes: true,
-														  workHourId: null).ConfigureAwait(false);
+														  includeExported: true,
+														  onlyAttested: false,
+														  includeMachineHours: true,
+														  includeWagesMarkedNoExport: true,
+														  projectId: null).ConfigureAwait(false);
 
 				var workHours = result.Match(list => list,
 					error =>
@@ -679,7 +674,7 @@ namespace Misazo.MeldeVan.Svc.SmartDok
 				});
 		}
 
-		private async Task UpdateAdditionAsync(Guid additionId, SubProjectBase subProject)
+		private async Task UpdateAdditionAsync(Guid additionId, SubProject subProject)
 		{
 			await using var db = await dbContextFactory.CreateDbContextAsync().ConfigureAwait(false);
 

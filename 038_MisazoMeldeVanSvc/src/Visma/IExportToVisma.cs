@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using Misazo.MeldeVan.Svc.Visma.Models;
 
 namespace Misazo.MeldeVan.Svc.Visma
 {

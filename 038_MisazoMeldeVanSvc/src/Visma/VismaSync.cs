@@ -6,7 +6,6 @@ using Microsoft.Extensions.Logging;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Domain.Xml;
 using Misazo.MeldeVan.Shared.Extensions;
 using Misazo.MeldeVan.Svc.Visma.Data;
 

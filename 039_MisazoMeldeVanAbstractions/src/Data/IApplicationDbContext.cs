@@ -1,6 +1,9 @@
 using System.Data.Common;
+using System.Linq.Expressions;
+using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Misazo.MeldeVan.Common.Interfaces;
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Abstractions.Data;
 
@@ -27,6 +30,13 @@ public interface IApplicationDbContext : IDisposable, IAsyncDisposable
     DbConnection GetDbConnection();
     void ClearChangeTracker();
     Task<int> SaveChangesAsync(CancellationToken cancellationToken = default);
+    Task<int> CommitAsync(CancellationToken cancellationToken = default);
+    Task<int> Execute(string sql, params object[] parameters);
+    EntityEntry<TEntity> Entry<TEntity>(TEntity entity) where TEntity : class;
+    void UpdateProperties<TEntity>(TEntity entity, params string[] propertyNames) where TEntity : class;
+    Task<int> SoftDeleteAsync<TEntity>(Expression<Func<TEntity, bool>> predicate, CancellationToken cancellationToken = default) where TEntity : class, IEntity;
+    Task<int> SoftDeleteAsync<TEntity>(Guid id, CancellationToken cancellationToken = default) where TEntity : class, IEntity;
+    Task<int> SoftDeleteAsync<TEntity>(IQueryable<TEntity> query, CancellationToken cancellationToken = default) where TEntity : class, IEntity;
 
     IQueryable<TimeRegistrationSettings> TimeRegistrationSettings { get; }
     IQueryable<Timework> Timework { get; }

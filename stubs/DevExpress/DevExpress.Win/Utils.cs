@@ -60,6 +60,7 @@ namespace DevExpress.Utils
         public void FillRectangle(object cache, Rectangle bounds) { }
         public Brush GetForeBrush(object cache) => new SolidBrush(ForeColor);
         public Font GetFont() => Font;
+        public StringFormat GetStringFormat() => TextOptions.GetStringFormat();
         public Color GetForeColor() => ForeColor;
         public Color GetBackColor() => BackColor;
         public SizeF CalcTextSize(object cache, string text, int width) => SizeF.Empty;
@@ -106,10 +107,16 @@ namespace DevExpress.Utils
     }
     public class ToolTipTitleItem : ToolTipItem { }
     public class ToolTipSeparatorItem : BaseToolTipItem { }
+    public class ToolTipItemCollection : List<BaseToolTipItem>
+    {
+        public ToolTipItem Add(string text) { var i = new ToolTipItem { Text = text }; Add(i); return i; }
+        public ToolTipTitleItem AddTitle(string text) { var i = new ToolTipTitleItem { Text = text }; Add(i); return i; }
+        public ToolTipSeparatorItem AddSeparator() { var i = new ToolTipSeparatorItem(); Add(i); return i; }
+    }
 
     public class SuperToolTip
     {
-        public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
+        public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         public bool AllowHtmlText { get; set; }
         public int MaxWidth { get; set; }
         public void Setup(SuperToolTipSetupArgs args) { }
@@ -217,6 +224,7 @@ namespace DevExpress.Utils
         public string Link { get; set; }
         public string Text { get; set; }
         public MouseEventArgs MouseArgs { get; set; }
+        public bool Handled { get; set; }
     }
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
 
@@ -249,6 +257,19 @@ namespace DevExpress.Utils
 
     public class WaitForm : Form { }
 
+    public class OptionsLayoutBase
+    {
+        public static OptionsLayoutBase FullLayout { get; } = new OptionsLayoutBase();
+        public string LayoutVersion { get; set; }
+    }
+    public class OptionsLayoutGrid : OptionsLayoutBase
+    {
+        public bool StoreAllOptions { get; set; }
+        public bool StoreAppearance { get; set; }
+        public bool StoreDataSettings { get; set; } = true;
+        public bool StoreVisualOptions { get; set; } = true;
+    }
+
     public class KeyShortcut
     {
         public KeyShortcut() { }
@@ -265,8 +286,9 @@ namespace DevExpress.Utils.Menu
 
     public interface IDXMenuManager { }
 
-    public class DXMenuItem
+    public class DXMenuItem : IDisposable
     {
+        public void Dispose() { }
         public DXMenuItem() { }
         public DXMenuItem(string caption) { Caption = caption; }
         public DXMenuItem(string caption, EventHandler click) : this(caption) { if (click != null) Click += click; }
@@ -359,6 +381,7 @@ namespace DevExpress.Utils.Drawing
         public Graphics Graphics { get; }
         public void FillRectangle(Brush brush, Rectangle rect) { }
         public void FillRectangle(Color color, Rectangle rect) { }
+        public void FillPolygon(Point[] points, Color color) { }
         public void DrawRectangle(Pen pen, Rectangle rect) { }
         public void DrawString(string text, Font font, Brush brush, Rectangle rect, StringFormat format) { }
         public void DrawImage(Image image, Rectangle rect) { }
@@ -385,24 +408,16 @@ namespace DevExpress.Utils.Serializing { internal static class Placeholder { } }
 namespace DevExpress.Utils.Gesture { internal static class Placeholder { } }
 namespace DevExpress.Utils.MVVM.Services { internal static class Placeholder { } }
 
-namespace DevExpress.Utils.Localization
-{
-    public class XtraLocalizer<T> where T : struct
-    {
-        public virtual string GetLocalizedString(T id) => id.ToString();
-        public virtual string Language => "English";
-    }
-}
-
 namespace DevExpress.Utils.Diagnostics
 {
-    public static class GuardHelper { }
+    public enum PaintApiDiagnosticsLevel { Default, Disable, Trace, Throw }
 }
 
 namespace DevExpress.Utils.Html
 {
     public class HtmlTemplate
     {
+        public string Name { get; set; }
         public string Template { get; set; }
         public string Styles { get; set; }
         public void Set(string template, string styles) { Template = template; Styles = styles; }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
+using CheckedListBoxControl = DevExpress.XtraEditors.CheckedListBoxControl;
 
 namespace DevExpress.XtraEditors.Controls
 {
@@ -22,7 +23,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum CheckStyles { Standard, Radio, Style1, UserDefined }
     public enum StringId { None, OK, Cancel, Apply, TextEditMenuCopy, TextEditMenuPaste }
     public enum PopupFilterMode { Default, StartsWith, Contains }
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
 
     public class Localizer : DevExpress.Utils.Localization.XtraLocalizer<StringId>
     {
@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors.Controls
         public ImageAlignToText Location { get; set; }
     }
 
-    public class EditorButton
+    public class EditorButton : IDisposable
     {
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
@@ -63,6 +63,7 @@ namespace DevExpress.XtraEditors.Controls
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int Index { get; internal set; }
+        public void Dispose() { }
     }
 
     public class EditorButtonCollection : CollectionBase
@@ -139,18 +140,17 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ClosedEventArgs : EventArgs
     {
-        public ClosedEventArgs(PopupCloseMode closeMode) { CloseMode = closeMode; }
-        public PopupCloseMode CloseMode { get; }
+        public ClosedEventArgs(DevExpress.XtraEditors.PopupCloseMode closeMode) { CloseMode = closeMode; }
+        public DevExpress.XtraEditors.PopupCloseMode CloseMode { get; }
     }
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
-    public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
 
     public class CloseUpEventArgs : EventArgs
     {
         public CloseUpEventArgs(object value) { Value = value; }
         public object Value { get; set; }
         public bool AcceptValue { get; set; } = true;
-        public PopupCloseMode CloseMode { get; set; }
+        public DevExpress.XtraEditors.PopupCloseMode CloseMode { get; set; }
     }
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
 
@@ -425,6 +425,7 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public bool ShowMenu { get; set; } = true;
         public bool AutoFocus { get; set; }
+        public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
         public event EventHandler Spin;
     }
 
@@ -449,7 +450,6 @@ namespace DevExpress.XtraEditors.Repository
         public PopupBorderStyles PopupBorderStyle { get; set; }
         public bool CloseUpKey { get; set; }
         public bool PopupSizeable { get; set; } = true;
-        public DefaultBoolean ShowPopupCloseButton { get; set; }
         public bool ImmediatePopup { get; set; }
         public event EventHandler Popup;
         public event CancelEventHandler QueryPopUp;
@@ -457,7 +457,7 @@ namespace DevExpress.XtraEditors.Repository
         public event CloseUpEventHandler CloseUp;
         public event CancelEventHandler QueryCloseUp;
         internal void RaisePopup(object sender) => Popup?.Invoke(sender, EventArgs.Empty);
-        internal void RaiseClosed(object sender) => Closed?.Invoke(sender, new ClosedEventArgs(PopupCloseMode.Normal));
+        internal void RaiseClosed(object sender) => Closed?.Invoke(sender, new ClosedEventArgs(DevExpress.XtraEditors.PopupCloseMode.Normal));
     }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
@@ -529,6 +529,7 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get; set; } = string.Empty;
         public BestFitMode BestFitMode { get; set; }
         public bool ThrowExceptionOnInvalidLookUpEditValueType { get; set; }
+        public DefaultBoolean AcceptEditorTextAsNewValue { get; set; }
         public event ProcessNewValueEventHandler ProcessNewValue;
         public event EventHandler DataSourceChanged;
 
@@ -610,6 +611,7 @@ namespace DevExpress.XtraEditors.Repository
         public PopupContainerControl PopupControl { get; set; }
         public bool CloseOnOuterMouseClick { get; set; } = true;
         public bool CloseOnLostFocus { get; set; } = true;
+        public bool ShowPopupCloseButton { get; set; } = true;
         public event DevExpress.XtraEditors.Controls.QueryResultValueEventHandler QueryResultValue;
         public event DevExpress.XtraEditors.Controls.QueryDisplayTextEventHandler QueryDisplayText;
     }
@@ -628,6 +630,7 @@ namespace DevExpress.XtraEditors.Repository
         public EditValueTypeCollection EditValueType { get; set; }
         public bool SynchronizeEditValueWithCheckedItems { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
+        public event GetCheckedComboBoxItemEnabledEventHandler GetItemEnabled;
         public IEnumerable<object> GetCheckedItems() => Items.GetCheckedValues().Select(i => i.Value);
         public void SetFlags(Type enumType) { }
     }
@@ -644,6 +647,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
     {
         public bool ShowIcon { get; set; } = true;
+        public event DevExpress.XtraEditors.PopupButtonsEventHandler PopupButtonsCreating;
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Both;
         public bool WordWrap { get; set; } = true;
     }
@@ -675,6 +679,8 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         public event QueryCheckStateByValueEventHandler QueryCheckStateByValue;
+        public DevExpress.XtraEditors.ViewInfo.CheckEditViewInfo CreateViewInfo() => new DevExpress.XtraEditors.ViewInfo.CheckEditViewInfo();
+        public DevExpress.XtraEditors.Drawing.CheckEditPainter CreatePainter() => new DevExpress.XtraEditors.Drawing.CheckEditPainter();
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); CheckStateChanged?.Invoke(sender, EventArgs.Empty); }
     }
     public class QueryCheckStateByValueEventArgs : EventArgs { public object Value { get; set; } public CheckState CheckState { get; set; } public bool Handled { get; set; } }
@@ -705,7 +711,9 @@ namespace DevExpress.XtraEditors.Repository
     {
         public PictureSizeMode SizeMode { get; set; }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
-        public DefaultBoolean ShowCameraMenuItem { get; set; }
+        public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
+        public bool AllowScrollViaMouseDrag { get; set; }
+        public DefaultBoolean AllowZoomOnMouseWheel { get; set; }
         public bool ShowMenu { get; set; } = true;
         public PictureStoreMode PictureStoreMode { get; set; }
         public int ZoomPercent { get; set; } = 100;
@@ -760,4 +768,41 @@ namespace DevExpress.XtraEditors.Controls
     public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
     public class QueryDisplayTextEventArgs : EventArgs { public object EditValue { get; set; } public string DisplayText { get; set; } }
     public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum CameraMenuItemVisibility { Auto, Always, Never }
+    public class EditorValueException : Exception
+    {
+        public EditorValueException(Exception sourceException, string message) : base(message, sourceException) { SourceException = sourceException; }
+        public Exception SourceException { get; }
+    }
+    public class GetCheckedComboBoxItemEnabledEventArgs : EventArgs
+    {
+        public GetCheckedComboBoxItemEnabledEventArgs(CheckedListBoxControl listBox, int index) { ListBox = listBox; Index = index; }
+        public CheckedListBoxControl ListBox { get; }
+        public int Index { get; }
+        public int ListSourceRowIndex => Index;
+        public bool Enabled { get; set; } = true;
+    }
+    public delegate void GetCheckedComboBoxItemEnabledEventHandler(object sender, GetCheckedComboBoxItemEnabledEventArgs e);
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class ContextImageOptions
+    {
+        public Image Image { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public ContextImageAlignment Alignment { get; set; }
+    }
+    public enum ContextImageAlignment { Near, Far }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public class PopupButtonsEventArgs : EventArgs { public bool ShowButtons { get; set; } = true; public bool ShowOkButton { get; set; } = true; }
+    public delegate void PopupButtonsEventHandler(object sender, PopupButtonsEventArgs e);
+    public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
 }

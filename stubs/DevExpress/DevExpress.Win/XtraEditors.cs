@@ -17,11 +17,22 @@ namespace DevExpress.XtraEditors
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
-    public enum RadioItemHorzAlignment { Near, Center, Far }
+    public enum RadioItemHorzAlignment { Near, Center, Far, Left, Right }
     public enum VistaCalendarViewStyle { Default, MonthView = 1, YearView = 2, QuarterView = 4, YearsGroupView = 8, CenturyView = 16 }
     public enum NavigatorButtonsTextLocation { None, Begin, Center, End }
     public enum HorzAlignmentEx { Default, Near, Center, Far }
-    public enum FlyoutPanelAnchorType { Left, Top, Right, Bottom }
+
+    // Application-wide settings: kept, no effect without a painting engine.
+    public static class WindowsFormsSettings
+    {
+        public static DefaultBoolean OptimizeRemoteConnectionPerformance { get; set; }
+        public static bool IsDpiAware { get; private set; }
+        public static void SetDPIAware() => IsDpiAware = true;
+        public static void SetPerMonitorDpiAware() => IsDpiAware = true;
+        public static void ForceDirectXPaint() { }
+        public static void ForceGDIPlusPaint() { }
+        public static void ForcePaintApiDiagnostics(DevExpress.Utils.Diagnostics.PaintApiDiagnosticsLevel level, Func<object, bool> filter) { }
+    }
 
     public class StyleController : Component, IStyleController
     {
@@ -125,6 +136,8 @@ namespace DevExpress.XtraEditors
         public Icon Icon { get; set; }
         public DefaultBoolean AllowHtmlText { get; set; }
         public int AutoCloseOptions { get; set; }
+        public event EventHandler<XtraMessageShowingArgs> Showing;
+        internal void RaiseShowing(object sender, XtraMessageShowingArgs e) => Showing?.Invoke(sender, e);
     }
     public class XtraMessageBoxArgs : XtraBaseArgs
     {
@@ -132,13 +145,39 @@ namespace DevExpress.XtraEditors
         public XtraMessageBoxArgs(IWin32Window owner, string text, string caption, DialogResult[] buttons, Icon icon, int defaultButtonIndex)
         { Owner = owner; Text = text; Caption = caption; Buttons = buttons; Icon = icon; DefaultButtonIndex = defaultButtonIndex; }
     }
+    public class MessageButtonCollection
+    {
+        private readonly Dictionary<DialogResult, SimpleButton> _buttons = new();
+        public MessageButtonCollection(IEnumerable<DialogResult> results) { foreach (var r in results ?? []) _buttons[r] = new SimpleButton { DialogResult = r, Text = r.ToString() }; }
+        public SimpleButton this[DialogResult result] => _buttons.TryGetValue(result, out var b) ? b : null;
+        public int Count => _buttons.Count;
+    }
+    public class XtraMessageShowingArgs : EventArgs
+    {
+        public XtraMessageShowingArgs(XtraBaseArgs args) { Buttons = new MessageButtonCollection(args.Buttons); }
+        public MessageButtonCollection Buttons { get; }
+        public XtraForm Form { get; set; }
+    }
+    public class XtraDialogForm : XtraForm
+    {
+        public bool CloseBox { get; set; } = true;
+        public Rectangle ContentRectangle => ClientRectangle;
+        // No window is shown: Showing is raised for the caller's set-up, and the default button is the answer.
+        public DialogResult ShowMessageBoxDialog(XtraBaseArgs args)
+        {
+            var showing = new XtraMessageShowingArgs(args) { Form = this };
+            args.RaiseShowing(this, showing);
+            var buttons = args.Buttons;
+            return buttons is { Length: > 0 } ? buttons[Math.Clamp(args.DefaultButtonIndex, 0, buttons.Length - 1)] : DialogResult.OK;
+        }
+    }
+
     public class XtraDialogArgs : XtraBaseArgs
     {
         public XtraDialogArgs() { }
         public XtraDialogArgs(IWin32Window owner, Control content, string caption) { Owner = owner; Content = content; Caption = caption; }
         public XtraDialogArgs(IWin32Window owner, Control content, string caption, DialogResult[] buttons) : this(owner, content, caption) { Buttons = buttons; }
         public Control Content { get; set; }
-        public bool Showing { get; set; }
     }
     public static class XtraDialog
     {
@@ -168,12 +207,13 @@ namespace DevExpress.XtraEditors
         public bool LineVisible { get; set; }
         public LineStyle LineStyle { get; set; }
         public ImageAlignToText ImageAlignToText { get; set; }
+        public int IndentBetweenImageAndText { get; set; }
         public event HyperlinkClickEventHandler HyperlinkClick;
     }
     public enum LabelLineOrientation { Default, Horizontal, Vertical }
     public enum LineStyle { Solid, Dash, Dot }
 
-    public class HyperlinkLabelControl : LabelControl { }
+    public class HyperlinkLabelControl : LabelControl { public bool LinkVisited { get; set; } }
 
     public class SimpleButtonImageOptions
     {
@@ -295,7 +335,13 @@ namespace DevExpress.XtraEditors
     {
         private object _editValue;
         private readonly RepositoryItem _properties;
-        public BaseEdit() { _properties = CreateRepositoryItem(); _properties.OwnerEdit = this; }
+        public BaseEdit()
+        {
+            // As in the original, a registered editor name (EditorRegistrationInfo) decides the settings class.
+            var info = DevExpress.XtraEditors.Registrator.EditorRegistrationInfo.Default.Editors.FindLast(e => e.Name == EditorTypeName);
+            _properties = (info?.RepositoryType != null ? Activator.CreateInstance(info.RepositoryType) as RepositoryItem : null) ?? CreateRepositoryItem();
+            _properties.OwnerEdit = this;
+        }
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         public RepositoryItem Properties => _properties;
         public virtual string EditorTypeName => GetType().Name;
@@ -526,6 +572,7 @@ namespace DevExpress.XtraEditors
         }
         public event EventHandler CheckedChanged { add => Properties.CheckedChanged += value; remove => Properties.CheckedChanged -= value; }
         public event EventHandler CheckStateChanged { add => Properties.CheckStateChanged += value; remove => Properties.CheckStateChanged -= value; }
+        public void Toggle() => Checked = !Checked;
     }
 
     public class ToggleSwitch : BaseEdit
@@ -559,6 +606,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
         public Image Image { get => EditValue as Image; set => EditValue = value; }
         public void LoadImage() { }
+        public Task LoadAsync(string url) => Task.CompletedTask;
     }
 
     public class BaseProgressBarControl : BaseEdit { }
@@ -673,27 +721,6 @@ namespace DevExpress.XtraEditors
         public event ItemCheckingEventHandler ItemChecking;
     }
 
-    public class FlyoutPanelOptions
-    {
-        public FlyoutPanelAnchorType AnchorType { get; set; }
-        public bool CloseOnOuterClick { get; set; }
-        public Point Location { get; set; }
-        public bool HorzIndent { get; set; }
-    }
-    public class FlyoutPanel : PanelControl
-    {
-        public Control OwnerControl { get; set; }
-        public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
-        public bool IsPopupOpen { get; private set; }
-        public void ShowPopup() { IsPopupOpen = true; Shown?.Invoke(this, EventArgs.Empty); }
-        public void HidePopup() { IsPopupOpen = false; Hidden?.Invoke(this, EventArgs.Empty); }
-        public void ShowBeakForm() => ShowPopup();
-        public void ShowBeakForm(Point location) => ShowPopup();
-        public void HideBeakForm() => HidePopup();
-        public event EventHandler Shown;
-        public event EventHandler Hidden;
-    }
-
     public class XtraOpenFileDialog : Component
     {
         public string FileName { get; set; }
@@ -714,10 +741,11 @@ namespace DevExpress.XtraEditors.ViewInfo
     {
         public Rectangle Bounds { get; set; }
         public object EditValue { get; set; }
+        public void CalcViewInfo(Graphics g) { }
         public string DisplayText { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
-    public class TextEditViewInfo : BaseEditViewInfo { }
+    public class TextEditViewInfo : BaseEditViewInfo { public Rectangle ContextImageBounds { get; set; } }
     public class ButtonEditViewInfo : TextEditViewInfo { }
     public class CheckEditViewInfo : BaseEditViewInfo { }
     public class EditorButtonObjectInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs
@@ -728,8 +756,12 @@ namespace DevExpress.XtraEditors.ViewInfo
 
 namespace DevExpress.XtraEditors.Drawing
 {
+    public class BaseEditPainter { public void Draw(ControlGraphicsInfoArgs info) { } }
+    public class TextEditPainter : BaseEditPainter { }
+    public class CheckEditPainter : BaseEditPainter { }
     public class ControlGraphicsInfoArgs
     {
+        public ControlGraphicsInfoArgs(DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo viewInfo, DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds) { ViewInfo = viewInfo; Cache = cache; Bounds = bounds; }
         public DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo ViewInfo { get; set; }
         public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; }
         public Rectangle Bounds { get; set; }
@@ -742,9 +774,17 @@ namespace DevExpress.XtraEditors.Registrator
     {
         public EditorClassInfo(string name, Type editorType, Type repositoryType, Type viewInfoType, object painter, bool designTimeVisible)
         { Name = name; EditorType = editorType; RepositoryType = repositoryType; }
+        public EditorClassInfo(string name, Type editorType, Type repositoryType, Type viewInfoType, object painter, bool designTimeVisible, Image image, Type accessibleType)
+            : this(name, editorType, repositoryType, viewInfoType, painter, designTimeVisible) { }
         public string Name { get; }
         public Type EditorType { get; }
         public Type RepositoryType { get; }
+    }
+    [AttributeUsage(AttributeTargets.Class)]
+    public class UserRepositoryItemAttribute : Attribute
+    {
+        public UserRepositoryItemAttribute(string registerMethodName) { RegisterMethodName = registerMethodName; }
+        public string RegisterMethodName { get; }
     }
     public class EditorRegistrationInfo
     {
@@ -770,5 +810,20 @@ namespace DevExpress.XtraEditors.Mask
         public bool BeepOnError { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
+    }
+}
+
+namespace DevExpress.Accessibility
+{
+    public class BaseAccessible { }
+    public class TextEditAccessible : BaseAccessible { }
+}
+
+namespace DevExpress.Skins
+{
+    public class DpiProvider
+    {
+        public static DpiProvider Default { get; } = new DpiProvider();
+        public float DpiScaleFactor => 1f;
     }
 }

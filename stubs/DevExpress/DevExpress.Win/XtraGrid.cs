@@ -57,7 +57,7 @@ namespace DevExpress.XtraGrid
     }
     public delegate void ViewFocusEventHandler(object sender, ViewFocusEventArgs e);
 
-    public partial class GridControl : DevExpress.XtraEditors.BaseControl
+    public partial class GridControl : DevExpress.XtraEditors.BaseControl, DevExpress.XtraPrinting.IPrintable
     {
         private BaseView _mainView;
         private object _dataSource;
@@ -87,6 +87,7 @@ namespace DevExpress.XtraGrid
         public bool ShowOnlyPredefinedDetails { get; set; }
         public bool UseDisabledStatePainter { get; set; } = true;
         public bool IsPrintingAvailable => false;
+        public bool IsFocused => Focused;
         public void ForceInitialize() { }
         public void RefreshDataSource() { foreach (BaseView v in ViewCollection) v.RefreshData(); }
         public void BeginUpdate() { }
@@ -267,6 +268,7 @@ namespace DevExpress.XtraGrid.Columns
         public UnboundColumnType UnboundType { get; set; }
         public Type UnboundDataType { get; set; }
         public string UnboundExpression { get; set; }
+        public string FieldNameSortGroup { get; set; }
         public ColumnSortMode SortMode { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
         public int SortIndex { get; set; } = -1;
@@ -287,6 +289,8 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
         public bool IsDisposed { get; private set; }
         public void BestFit() { }
+        public void Group() => GroupIndex = 0;
+        public void UnGroup() => GroupIndex = -1;
         public void ClearFilter() => FilterInfo = new ColumnFilterInfo();
         public string GetTextCaption() => string.IsNullOrEmpty(Caption) ? FieldName : Caption;
         public string GetCaption() => GetTextCaption();
@@ -333,6 +337,25 @@ namespace DevExpress.XtraGrid.Columns
     }
 }
 
+namespace DevExpress.XtraGrid.Columns
+{
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo() { }
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
+        public GridColumn Column { get; set; }
+        public ColumnSortOrder SortOrder { get; set; }
+    }
+    public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
+    {
+        public GridColumnSortInfo Add(GridColumn column, ColumnSortOrder sortOrder) { var i = new GridColumnSortInfo(column, sortOrder); Add(i); column.SortOrder = sortOrder; return i; }
+        public void ClearAndAddRange(GridColumnSortInfo[] items) { Clear(); AddRange(items); }
+        public void ClearAndAddRange(GridColumnSortInfo[] items, int groupCount) { Clear(); AddRange(items); }
+        public int GroupCount { get; set; }
+    }
+
+}
+
 namespace DevExpress.XtraGrid.Views.Base
 {
     public enum ScrollVisibility { Auto, Never, Always }
@@ -360,6 +383,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
         public DefaultBoolean AllowPixelScrolling { get; set; }
         public bool AllowValidationErrors { get; set; }
+        public DefaultBoolean AlignGroupSummaryInGroupRow { get; set; }
         public bool AutoCalcPreviewLineCount { get; set; }
         public DefaultBoolean AllowSortAnimation { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GridEditingMode EditingMode { get; set; }
@@ -488,6 +512,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public DevExpress.XtraGrid.Views.Base.ViewAppearances Appearance { get; } = new ViewAppearances();
         public DevExpress.XtraGrid.Views.Base.ViewAppearances AppearancePrint { get; } = new ViewAppearances();
+        public virtual int RowCount => 0;
+        public virtual int DataRowCount => RowCount;
+        public virtual object GetRow(int rowHandle) => null;
+        public virtual bool PostEditor() => true;
+        public virtual void CloseEditor() { }
+        public object SourceRow { get; set; }
         public virtual void RefreshData() { }
         public virtual void LayoutChanged() { }
         public virtual void Invalidate() { }
@@ -610,8 +640,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 return Array.Empty<object>();
             }
         }
-        public virtual int RowCount => List.Count;
-        public int DataRowCount => List.Count;
+        public override int RowCount => List.Count;
+        public override int DataRowCount => List.Count;
         public bool IsEmpty => RowCount == 0;
         public int FocusedRowHandle
         {
@@ -639,7 +669,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
         public bool IsLastRow => FocusedRowHandle == RowCount - 1;
         public bool IsFirstRow => FocusedRowHandle == 0;
-        public virtual object GetRow(int rowHandle) { var l = List; return rowHandle >= 0 && rowHandle < l.Count ? l[rowHandle] : null; }
+        public override object GetRow(int rowHandle) { var l = List; return rowHandle >= 0 && rowHandle < l.Count ? l[rowHandle] : null; }
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
         public System.Data.DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
@@ -734,8 +764,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public virtual void ShowEditor() { }
         public virtual void HideEditor() { ActiveEditor = null; }
-        public virtual void CloseEditor() { ActiveEditor = null; }
-        public virtual bool PostEditor() => true;
+        public override void CloseEditor() { ActiveEditor = null; }
+        public override bool PostEditor() => true;
         public virtual bool UpdateCurrentRow() => true;
         public virtual void CancelUpdateCurrentRow() { }
         public virtual void ShowEditorByKey(KeyEventArgs e) { }
@@ -763,8 +793,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ClearColumnsFilter() { ActiveFilterString = string.Empty; ActiveFilterCriteria = null; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
         public void ClearFindFilter() => FindFilterText = string.Empty;
         public void ApplyFindFilter(string text) => FindFilterText = text ?? string.Empty;
-        public void ShowFindPanel() { }
-        public void HideFindPanel() { }
+        public bool IsFindPanelVisible { get; private set; }
+        public void ShowFindPanel() => IsFindPanelVisible = true;
+        public void HideFindPanel() => IsFindPanelVisible = false;
         public virtual void PopulateColumns()
         {
             var row = List.Count > 0 ? List[0] : null;
@@ -837,21 +868,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public DevExpress.Data.Filtering.CriteriaOperator Criteria { get; set; }
     }
 
-    public class GridColumnSortInfo
-    {
-        public GridColumnSortInfo() { }
-        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
-        public GridColumn Column { get; set; }
-        public ColumnSortOrder SortOrder { get; set; }
-    }
-    public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
-    {
-        public GridColumnSortInfo Add(GridColumn column, ColumnSortOrder sortOrder) { var i = new GridColumnSortInfo(column, sortOrder); Add(i); column.SortOrder = sortOrder; return i; }
-        public void ClearAndAddRange(GridColumnSortInfo[] items) { Clear(); AddRange(items); }
-        public void ClearAndAddRange(GridColumnSortInfo[] items, int groupCount) { Clear(); AddRange(items); }
-        public int GroupCount { get; set; }
-    }
-
     public enum OperationCompleted { }
 
     // Event arguments and handlers.
@@ -879,8 +895,9 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
     public class FocusedRowObjectChangedEventArgs : EventArgs
     {
-        public FocusedRowObjectChangedEventArgs(int focusedRowHandle, object row) { FocusedRowHandle = focusedRowHandle; Row = row; }
-        public int FocusedRowHandle { get; }
+        public FocusedRowObjectChangedEventArgs(int focusedRowHandle, object row) { RowHandle = focusedRowHandle; Row = row; }
+        public int RowHandle { get; }
+        public int FocusedRowHandle => RowHandle;
         public object Row { get; }
     }
     public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);

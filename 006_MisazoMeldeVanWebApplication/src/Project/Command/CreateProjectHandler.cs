@@ -35,7 +35,7 @@ namespace Misazo.MeldeVan.WebApplication.Project.Command
             var result = new Domain.Entities.Project
             {
                 Id = Guid.CreateVersion7(),
-                ProjectStatus = ProjectStatus.Calculated,
+                ProjectStatus = ProjectStatus.Calculation,
                 InvoiceCheckCustomerId = null,
                 InvoiceCheckCustomerContactPersonId = null,
                 IsTextRedigationAllowed = true,

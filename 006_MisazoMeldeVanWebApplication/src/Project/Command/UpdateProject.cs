@@ -15,12 +15,14 @@ public class UpdateProjectHandler : IRequestHandler<UpdateProject, Misazo.MeldeV
 
     public async Task<Misazo.MeldeVan.Domain.Entities.Project> Handle(UpdateProject request, CancellationToken cancellationToken)
     {
-        // Returns null without calling Map when no project matches. Changes made by Map are not
-        // saved here; saving is left to the caller.
+        // Returns null without calling Map when no project matches. Changes made by Map are
+        // saved here.
         var result = await db.Project.Where(c => c.Id == request.ProjectId).FirstOrDefaultAsync(cancellationToken);
         if (result != null)
         {
             request.Map(result);
+            db.Track(result);
+            await db.SaveChangesAsync(cancellationToken);
         }
         return result;
     }

@@ -17,7 +17,6 @@ using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Controls.Excel;
 using Misazo.MeldeVan.Controls.Extensions;
-using Misazo.MeldeVan.Domain.Constants;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Extensions;

@@ -3,10 +3,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Controls.DialogBase;
-using Misazo.MeldeVan.Domain.Deviations;
 using Misazo.MeldeVan.Domain.Services;
-using Misazo.MeldeVan.Infrastructure.Reports;
 using static Misazo.MeldeVan.Module.Views.Budgeting.CheckBudget.CheckBudgetPresenter;
 using Misazo.MeldeVan.Generator;
 

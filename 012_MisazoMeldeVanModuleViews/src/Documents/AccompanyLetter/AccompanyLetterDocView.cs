@@ -1,4 +1,3 @@
-using Misazo.MeldeVan.Abstractions.Docs;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 
 namespace Misazo.MeldeVan.Module.Views.Documents.AccompanyLetter;

@@ -1,4 +1,3 @@
-using Misazo.MeldeVan.Abstractions.Docs;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Entities;
 

@@ -20,7 +20,6 @@ using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Infrastructure.Interfaces;
 using Misazo.MeldeVan.Json;
 using Misazo.MeldeVan.Module.Views.GeminiConnected.SyncChanges.Models;
-using Misazo.MeldeVan.Module.Views.GeminiConnected.SyncModels.Conflicts;
 
 namespace Misazo.MeldeVan.Module.Views.GeminiConnected.SyncChanges;
 

@@ -11,9 +11,7 @@ using Json;
 using MediatR;
 using Misazo.MeldeVan.Module.Views.GeminiConnected.Trace.Models;
 using Misazo.MeldeVan.Application.Project.Query;
-using Misazo.MeldeVan.Application.Response;
 using Misazo.MeldeVan.Domain;
-using Misazo.MeldeVan.Domain.ApiResponse;
 using Misazo.MeldeVan.Generator;
 
 [DelegatingContractImplementation]

@@ -1,4 +1,3 @@
-using Misazo.MeldeVan.Application.Auth;
 using Misazo.MeldeVan.Application.Customer.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.User.Query;

@@ -1,6 +1,3 @@
-using Misazo.MeldeVan.Application.FeeCode.Commands;
-using Misazo.MeldeVan.Application.FeeCode.Queries;
-using Misazo.MeldeVan.Application.TradingUnit.Commands;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain;
 using Misazo.MeldeVan.Domain.Entities;

@@ -6,7 +6,7 @@ namespace Misazo.MeldeVan.Module.Views.Settings.FeeCode;
 
 public delegate IPresenter<IFeeCodeView> FeeCodeFactory();
 
-public interface IFeeCodeView : IViewWithCommand<IFeeCodeViewCommand>
+public partial interface IFeeCodeView : IViewWithCommand<IFeeCodeViewCommand>
 {
     #region Setter and Getter
 

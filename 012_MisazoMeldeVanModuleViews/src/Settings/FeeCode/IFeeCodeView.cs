@@ -8,7 +8,7 @@ using Misazo.MeldeVan.Generator;
 
 namespace Misazo.MeldeVan.Module.Views.Settings.FeeCode;
 
-public interface IFeeCodeView : IViewWithCommand<IFeeCodeViewCommand>
+public partial interface IFeeCodeView : IViewWithCommand<IFeeCodeViewCommand>
 {
 }
 

@@ -7,7 +7,6 @@ using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Controls.Services;
-using Misazo.MeldeVan.Controls.Themes;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Localization;

@@ -3,7 +3,6 @@ using Microsoft.Extensions.Logging;
 using Misazo.MeldeVan.Abstractions.Sql;
 using Misazo.MeldeVan.Application.Tenant.Query;
 using Misazo.MeldeVan.CompositeUI.Presentation;
-using Misazo.MeldeVan.Data.Extensions;
 using Misazo.MeldeVan.Database;
 using Misazo.MeldeVan.Database.Interfaces;
 using Misazo.MeldeVan.Domain.Custom;

@@ -7,7 +7,6 @@ using Misazo.MeldeVan.Application.User.Query;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
-using Misazo.MeldeVan.Domain.Entities.Dao;
 using Misazo.MeldeVan.Application.Common;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Shared.Command;

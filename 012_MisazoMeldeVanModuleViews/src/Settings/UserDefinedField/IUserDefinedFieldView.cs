@@ -7,7 +7,7 @@ using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Module.Views.Settings.UserDefinedField;
 
-public interface IUserDefinedFieldView : IViewWithCommand<IUserDefinedFieldViewCommand>
+public partial interface IUserDefinedFieldView : IViewWithCommand<IUserDefinedFieldViewCommand>
 {
     /// <summary>
     /// Each item's Value must hold a UserDefinedFieldType; the presenter casts it.

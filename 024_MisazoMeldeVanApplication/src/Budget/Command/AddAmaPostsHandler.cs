@@ -1,7 +1,6 @@
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
-using Misazo.MeldeVan.Abstractions.Compression;
 using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Shared.Extensions;
 

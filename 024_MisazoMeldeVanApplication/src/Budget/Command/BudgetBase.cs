@@ -5,7 +5,7 @@ namespace Misazo.MeldeVan.Application.Budget.Command;
 
 public abstract class BudgetBase
 {
-    protected static void CalculatePostNr(Domain.Entities.Budget budget, PostnrChapterTree? tree)
+    protected static void CalculatePostNr(Domain.Entities.Budget budget, PostnrChapterTree? tree = null)
     {
         budget.PostNr = tree != null ? tree.GetCodePath(budget.PostnrChapterId, ".") : string.Empty;
 
@@ -22,7 +22,7 @@ public abstract class BudgetBase
     /// Appends the sequence numbers to the chapter's own code with no separator. For example, code
     /// "23" with "4" and "1" gives "2341".
     /// </summary>
-    protected static void CalculatePostNrSwe(Domain.Entities.Budget budget, PostnrChapterTree? tree)
+    protected static void CalculatePostNrSwe(Domain.Entities.Budget budget, PostnrChapterTree? tree = null)
     {
         budget.PostNr = tree?.FindById(budget.PostnrChapterId)?.Code ?? string.Empty;
         if (!string.IsNullOrEmpty(budget.SequenceNr1))

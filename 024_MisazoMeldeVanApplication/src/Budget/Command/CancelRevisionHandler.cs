@@ -63,7 +63,7 @@ public class CancelRevisionHandler : IRequestHandler<CancelRevision, int>
             await ekw.PostnrChapter.Where(revisionChapters).ExecuteDeleteAsync(cancel).ConfigureAwait(false);
 
             // Delete all budgets
-            await ekz.Handle(new DeleteBudgetRange() { BudgetIds = allBudgetIds, ProjectId = request.Revision.ProjectId }, cancel).ConfigureAwait(false);
+            await ekz.Handle(new DeleteBudgetRange(allBudgetIds), cancel).ConfigureAwait(false);
 
             // Update tender budgets that shows adjust state
             await ekw.TenderBudget.Where(p => p.CancelRevNr == request.Revision.RevisionNr && p.CancelRevision.AdditionId == request.Revision.AdditionId && p.CancelRevision.XmlProjectId == request.Revision.XmlProjectId && p.CancelRevision.ProjectId == request.Revision.ProjectId)
@@ -104,7 +104,7 @@ public class CancelRevisionHandler : IRequestHandler<CancelRevision, int>
             .ExecuteUpdateAsync(q => q.SetProperty(p => p.AdjustRevNr, p => null), cancel).ConfigureAwait(false);
 
             // Sync postnr to rebuild postnr schema and update SystemType for Udef postnrs
-            var updated = await eky.Handle(new SyncPostNrSchema() { ProjectId = request.Revision.ProjectId }, cancel).ConfigureAwait(false);
+            var updated = await eky.Handle(new SyncPostNrSchema(request.Revision.ProjectId, null), cancel).ConfigureAwait(false);
 
             // ExecuteDeleteAsync and ExecuteUpdateAsync above write to the database at once; only
             // the tracked chapters and texts are written here, still inside the transaction.

@@ -3,6 +3,7 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain.Custom;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Services;
 
 namespace Misazo.MeldeVan.Application.Budget.Command;

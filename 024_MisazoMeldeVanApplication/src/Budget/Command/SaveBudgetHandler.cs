@@ -60,6 +60,7 @@ public class SaveBudgetHandler : IRequestHandler<SaveBudget, SaveBudgetResult> {
 		if (request.Budget.SequenceNr2 == String.Empty) request.Budget.SequenceNr2 = null;
 
 		await db.ExecuteInTransactionAsync(async () => {
+			db.Track(request.Budget);
 			await db.SaveChangesAsync(cancel).ConfigureAwait(false);
 		}).ConfigureAwait(false);
 

@@ -39,8 +39,8 @@ namespace Misazo.MeldeVan.Application.Budget.Command
 
                 // Children are matched by ParentId, so a calculation with no children returns
                 // IsSaveNestCalculation false even when the rename succeeded.
-                Predicate<Calculation> predicate = p => p.ParentId !=null && p.ParentId == request.Calculation.Id;
-                List<Calculation> calculations = db.Calculation.FindAll( predicate ).ToList();
+                System.Linq.Expressions.Expression<Func<Calculation, bool>> predicate = p => p.ParentId !=null && p.ParentId == request.Calculation.Id;
+                List<Calculation> calculations = db.Calculation.Where( predicate ).ToList();
                 if ( !calculations.Any() )
                     return new SaveCalculationResult { IsSaveNestCalculation = false, Changes = changes };
                 return new SaveCalculationResult { IsSaveNestCalculation = true, Changes = changes };

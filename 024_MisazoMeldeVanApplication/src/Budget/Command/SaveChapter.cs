@@ -86,14 +86,14 @@ namespace Misazo.MeldeVan.Application.Budget.Command
 
                 // Update budget and project positions with postnrs.
                 UpdatePostNrByChaptersResult updatePostnrByChaptersResult =
-                    await updatePostnrHandler.Handle( new UpdatePostNrByChapters( request.ProjectId, request.AdditionId, request.Chapter, request.ChapterTree ), cancel ).ConfigureAwait( false );
+                    await updatePostnrHandler.Handle( new UpdatePostNrByChapters( [request.Chapter.Id], request.ChapterTree ), cancel ).ConfigureAwait( false );
 
                 response.SamePostnrCount = updatePostnrByChaptersResult.SamePostnrCount;
                 response.PostNrs = updatePostnrByChaptersResult.PostNrs;
 
                 // Sorting runs last so it sees the chapter and the renumbered positions inside the
                 // same transaction.
-                await sortChaptersHandler.Handle( new SortChapters(), cancel ).ConfigureAwait( false );
+                await sortChaptersHandler.Handle( new SortChapters( request.ChapterTree, schema ), cancel ).ConfigureAwait( false );
 
                 return response;
             } );

@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Abstractions.Mediator;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using MediatR;

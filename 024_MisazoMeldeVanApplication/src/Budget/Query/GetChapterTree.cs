@@ -7,7 +7,7 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Budget.Query
 {
-    public record GetChapterTree(Guid ProjectId, Guid? AdditionId) : IRequest<PostnrChapterTree>;
+    public record GetChapterTree(Guid ProjectId, Guid? AdditionId = null) : IRequest<PostnrChapterTree>;
 
     public class GetChapterTreeHandler : IRequestHandler<GetChapterTree, PostnrChapterTree>
     {

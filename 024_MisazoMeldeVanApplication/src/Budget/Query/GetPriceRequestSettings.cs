@@ -2,8 +2,6 @@ using Microsoft.EntityFrameworkCore;
 
 using MediatR;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Abstractions.Fusion;
-using Misazo.MeldeVan.Abstractions.Messaging;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Expressions;
 

@@ -38,7 +38,7 @@ namespace Misazo.MeldeVan.Application.Budget.Query
             // with one, only budgets tendered to it.
             if (request.SubcontractorId.HasValue)
             {
-                predicate = And(predicate, b => b.TenderBudgetBudget.Any(tb => tb.Tender.Subcontractor.Any(s => s.Id == request.SubcontractorId.Value)));
+                predicate = predicate.And(b => b.TenderBudgetBudget.Any(tb => tb.Tender.Subcontractor.Any(s => s.Id == request.SubcontractorId.Value)));
             }
 
             return db.Budget.Where(predicate).AnyAsync(cancel);

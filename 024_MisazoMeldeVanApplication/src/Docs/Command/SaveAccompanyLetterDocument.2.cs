@@ -33,7 +33,7 @@ public class SaveAccompanyLetterDocumentHandler(
                 newDocumentWithContent = request.Document.Adapt<Document>();
                 newDocumentWithContent.Hash = request.Document.GetFileHash()!;
                 await uploadDocumentStream.Handle(
-                    new UploadDocumentStream(request.Document.FileName!, request.Document.File!), cancel);
+                    new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
             }
 
             // Runs directly in the database, outside the change tracker. A null FileName sets

@@ -37,7 +37,7 @@ public class SaveAdditionDocumentHandler(
                 newDocumentWithContent = request.Document.Adapt<Document>();
                 newDocumentWithContent.Hash = request.Document.GetFileHash()!;
                 await uploadDocumentStream.Handle(
-                    new UploadDocumentStream(request.Document.FileName!, request.Document.File!), cancel);
+                    new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
             }
 
             // Bulk update bypasses tracked entities. Without a file name the link becomes null.

@@ -38,7 +38,7 @@ public class SaveIncomingInvoiceDocumentHandler(
                 newDocumentWithContent = request.Document.Adapt<Document>();
                 newDocumentWithContent.Hash = request.Document.GetFileHash()!;
                 await uploadDocumentStream.Handle(
-                    new UploadDocumentStream(request.Document.FileName!, request.Document.File!), cancel);
+                    new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
             }
 
             // Sets DocumentId straight in the database; null when no file name was supplied.

@@ -37,7 +37,7 @@ public class SaveMeasurementDocumentHandler(
                 newDocumentWithContent = request.Document.Adapt<Document>();
                 newDocumentWithContent.Hash = request.Document.GetFileHash()!;
                 await uploadDocumentStream.Handle(
-                    new UploadDocumentStream(request.Document.FileName!, request.Document.File!), cancel);
+                    new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
             }
 
             // Executes immediately without tracking; without a file the DocumentId becomes null.

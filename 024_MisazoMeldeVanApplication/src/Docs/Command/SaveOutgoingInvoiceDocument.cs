@@ -38,7 +38,7 @@ public class SaveOutgoingInvoiceDocumentHandler(
                 newDocumentWithContent = request.Document.Adapt<Document>();
                 newDocumentWithContent.Hash = request.Document.GetFileHash()!;
                 await uploadDocumentStream.Handle(
-                    new UploadDocumentStream(request.Document.FileName!, request.Document.File!), cancel);
+                    new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
             }
 
             // Bulk update outside the change tracker; null DocumentId when no file name was given.

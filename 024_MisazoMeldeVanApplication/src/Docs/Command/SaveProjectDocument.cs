@@ -38,7 +38,7 @@ public class SaveProjectDocumentHandler(
             }
             // Runs after the link is saved, so a failed upload inside the transaction also
             // discards the link.
-            await uploadDocumentStream.Handle(new UploadDocumentStream(document), cancel).ConfigureAwait(false);
+            await uploadDocumentStream.Handle(new UploadDocumentStream(new MemoryStream(document.File), document.Id), cancel).ConfigureAwait(false);
         });
     }
 }

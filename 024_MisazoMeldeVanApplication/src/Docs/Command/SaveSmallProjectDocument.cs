@@ -34,7 +34,7 @@ public class SaveSmallProjectDocumentHandler(
             await document.SaveDocumentLinkAsync(
                 db, smallProject.SummaryId, DocumentUploadType.SmallProjectSummary, cancel: cancel).ConfigureAwait(false);
             // Both steps share the transaction, so an upload failure also abandons the link.
-            await uploadDocumentStream.Handle(new UploadDocumentStream(document), cancel).ConfigureAwait(false);
+            await uploadDocumentStream.Handle(new UploadDocumentStream(new MemoryStream(document.File), document.Id), cancel).ConfigureAwait(false);
         });
     }
 }

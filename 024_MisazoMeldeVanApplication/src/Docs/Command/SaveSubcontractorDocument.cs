@@ -43,7 +43,7 @@ public class SaveSubcontractorDocumentHandler(IApplicationDbContext db, IRequest
                 await document.SaveDocumentLinkAsync(
                     db, subcontractor.SummaryId, DocumentUploadType.SubcontractorSummary, cancel).ConfigureAwait(false);
             }
-            await uploadDocumentStream.Handle(new UploadDocumentStream(document), cancel).ConfigureAwait(false);
+            await uploadDocumentStream.Handle(new UploadDocumentStream(new MemoryStream(document.File), document.Id), cancel).ConfigureAwait(false);
         });
     }
 }

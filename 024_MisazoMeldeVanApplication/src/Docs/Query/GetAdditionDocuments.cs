@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Abstractions.Queries;
 using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Query

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.Common;
 using System.IO;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Abstractions.Queries;
 using Misazo.MeldeVan.Shared.Extensions;
 
 namespace Misazo.MeldeVan.Application.Docs.Query

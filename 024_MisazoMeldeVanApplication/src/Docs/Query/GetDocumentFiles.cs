@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Abstractions.Queries;
 
 namespace Misazo.MeldeVan.Application.Docs.Query
 {

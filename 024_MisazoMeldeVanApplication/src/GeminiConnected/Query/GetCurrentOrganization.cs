@@ -93,7 +93,7 @@ public class GetCurrentOrganizationHandler : IRequestHandler<GetCurrentOrganizat
         }
         else
         {
-          status = organization.IsEnabled ? OrganizationStatus.Active : OrganizationStatus.Inactive;
+          status = organization.IsEnabled ? OrganizationStatus.Active : OrganizationStatus.Disabled;
           organizationName = organization.Name;
         }
       }

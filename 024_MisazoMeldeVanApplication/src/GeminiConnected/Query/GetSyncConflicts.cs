@@ -1,7 +1,6 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Abstractions.Models;
 using Misazo.MeldeVan.Application.GeminiConnected.Models;
 using Misazo.MeldeVan.Domain.Enums;
 

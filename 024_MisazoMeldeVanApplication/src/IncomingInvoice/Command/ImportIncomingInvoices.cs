@@ -3,7 +3,6 @@ using Misazo.MeldeVan.Domain.Custom;
 using MediatR;
 using System;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Abstractions.Interfaces;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Json;
 using Project = Misazo.MeldeVan.Domain.Entities.Project;

@@ -5,7 +5,6 @@ using MediatR;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using FromBody = Misazo.MeldeVan.Json.OptionalFromBodyAttribute;
 using System.Linq.Dynamic.Core;
 using Misazo.MeldeVan.Json;
 using Microsoft.EntityFrameworkCore;

@@ -35,7 +35,7 @@ public class GetChapterTreesHandler(
         foreach (var subProject in subProjects)
         {
             var tree = await getChapterTree.Handle(new GetChapterTree(subProject.Id), cancel).ConfigureAwait(false);
-            subProject.Children = tree.GetChildren();
+            subProject.Children = tree.GetChildren(null);
             // A "without chapter" entry goes first under every sub-project, named from the
             // request, so posts that belong to no chapter still have a place in the tree.
             subProject.Children.Insert(
@@ -46,7 +46,7 @@ public class GetChapterTreesHandler(
                     ProjectId = subProject.ProjectId,
                     Name = request.NonChapterName
                 });
-            result.AddChild(subProject);
+            result.AddChild(subProject, (Guid?)null);
 
             foreach (var node in tree.Nodes)
             {

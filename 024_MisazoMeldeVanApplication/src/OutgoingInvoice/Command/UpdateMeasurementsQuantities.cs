@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
-using Misazo.MeldeVan.Abstractions.Exceptions;
 using Misazo.MeldeVan.Application.OutgoingInvoice.Query;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Expressions;

@@ -40,7 +40,7 @@ public class UpdateTotalPercentagesHandler : IRequestHandler<UpdateTotalPercenta
         // written.
         if (!isLastInvoice)
         {
-            return new UpdateTotalPercentagesResult(InvoiceStoreResult.OnlyLastAllowed);
+            return new UpdateTotalPercentagesResult(InvoiceStoreResult.OnlyLastAllowed, false);
         }
 
         var budgetChanged = false;

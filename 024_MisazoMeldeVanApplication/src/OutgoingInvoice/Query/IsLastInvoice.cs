@@ -1,3 +1,5 @@
+using Misazo.MeldeVan.Domain.Enums;
+
 namespace Misazo.MeldeVan.Application.OutgoingInvoice.Query;
 
 public record IsLastInvoice(Domain.Entities.OutgoingInvoice Invoice) : IRequest<bool>;

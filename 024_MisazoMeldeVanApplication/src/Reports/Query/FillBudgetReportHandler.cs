@@ -165,7 +165,7 @@ public class FillBudgetReportHandler(
             // reach it.
             x.Calculations.ForEach(c => c.Budget = x);
             // Sequences are derived from the existing sequence numbers, which are kept as stored.
-            x.Calculations.ToList<ICalculationComparable>().SetCalculationSequence(recalculateSeqNr: false);
+            Domain.Services.BudgetCalculator.SetCalculationSequence(x.Calculations.ToList<ICalculationComparable>(), setNr: false);
         }
 
         return request.Model;

@@ -7,7 +7,6 @@ using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Domain.Interfaces;
-using Misazo.MeldeVan.Abstractions.Mappings;
 
 namespace Misazo.MeldeVan.Application.Reports.Query
 {

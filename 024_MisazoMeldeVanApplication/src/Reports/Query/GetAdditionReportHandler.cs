@@ -40,7 +40,7 @@ namespace Misazo.MeldeVan.Application.Reports.Query
         public async Task<AdditionReport> Handle(GetAdditionReport request, CancellationToken cancel)
 		{
 			// Project
-			var request2 = new GetProject(request.ProjectId, IsSimpleAdditionToExchange: request.Addition.AdditionSpec == AdditionSpec.SimpleToExchange);
+			var request2 = new GetProject(request.ProjectId, IncludePerson: request.Addition.AdditionSpec == AdditionSpec.SimpleToExchange);
 			// The project lookup is told whether this is a simple addition to exchange, matching
 			// the branch taken below.
 			var project = await _projectHandler.Handle(request2, cancel).ConfigureAwait(false);

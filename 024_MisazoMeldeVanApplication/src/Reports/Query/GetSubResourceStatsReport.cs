@@ -34,7 +34,7 @@ public class GetSubResourceStatsReportHandler(IApplicationDbContext db, IRequest
         // Only calculated resources with a non-zero quantity are taken, so each row later
         // multiplies by a non-zero parent quantity. The same resource can appear in several
         // calculations and is not merged here.
-        var calcs = await db.Calculation.Where(p => p.Budget, Budget.IsNotOptAltExpAddExpr).Where(p => p.Budget.ProjectId == request.ProjectId && p.ResourceQuantity != 0 && p.Resource.IsCalculated).Select(p => new { p.ResourceId, p.ResourceQuantity }).ToListAsync(cancel).ConfigureAwait(false);
+        var calcs = await db.Calculation.Where(p => p.Budget, Domain.Entities.Budget.IsNotOptAltExpAddExpr).Where(p => p.Budget.ProjectId == request.ProjectId && p.ResourceQuantity != 0 && p.Resource.IsCalculated).Select(p => new { p.ResourceId, p.ResourceQuantity }).ToListAsync(cancel).ConfigureAwait(false);
         // The tree is built for this project only, including predefined resources and groups, so
         // relations resolve without global resources.
         var tree = await resourceTreeHandler.Handle(new(request.ProjectId) { GlobalResources = false, WithPredefined = true, WithGroups = true }, cancel).ConfigureAwait(false);

@@ -60,7 +60,8 @@ namespace Misazo.MeldeVan.Application.Resource.Command
                 {
                     // This save also writes the tracked group and relation, and it takes no
                     // cancellation token.
-                    await dbq.Track(request.Bank).SaveChangesAsync();
+                    dbq.Track(request.Bank);
+                    await dbq.SaveChangesAsync();
                 }
 
                 // Writes anything still pending when the bank save above did not run.

@@ -1,6 +1,7 @@
 namespace Misazo.MeldeVan.Application.Resource.Query;
 
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Abstractions.Data;
 using MediatR;
 using Microsoft.EntityFrameworkCore;

@@ -2,6 +2,7 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
 using GetWorkerResourcesQuery = MediatR.IRequest<System.Collections.Generic.List<Misazo.MeldeVan.Domain.Entities.Resource>>;
 
 namespace Misazo.MeldeVan.Application.Resource.Query;

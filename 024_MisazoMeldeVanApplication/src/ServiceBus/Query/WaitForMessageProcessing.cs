@@ -45,7 +45,7 @@ public class WaitForMessageProcessingHandler : IRequestHandler<WaitForMessagePro
         // up to an hour for it. The lock is released again at once on return, and a timeout does
         // not throw.
         await using var _ = await _lockFactory
-            .Create(lockName: request.LockName)
+            .Create(request.LockName)
             .TryAcquireAsync(timeout: TimeSpan.FromHours(value: 1), cancellationToken: cancellationToken)
             .ConfigureAwait(false);
     }

@@ -8,7 +8,7 @@ namespace Misazo.MeldeVan.Application.Statistics.Query;
 /// Summarises the current, priceable budget lines of a project; a null AdditionId selects only
 /// lines that belong to no addition.
 /// </summary>
-public record GetBudgetComparativeInfo(Guid ProjectId, Guid? AdditionId) : IRequest<BudgetComparativeInfo>;
+public record GetBudgetComparativeInfo(Guid ProjectId, Guid? AdditionId = null) : IRequest<BudgetComparativeInfo>;
 
 public class GetBudgetComparativeInfoHandler : IRequestHandler<GetBudgetComparativeInfo, BudgetComparativeInfo>
 {

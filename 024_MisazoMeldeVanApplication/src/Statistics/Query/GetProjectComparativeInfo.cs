@@ -13,7 +13,6 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Expressions;
 using MediatR;
 using Misazo.MeldeVan.Common.Extensions;
-using Misazo.MeldeVan.Abstractions.Identity;
 using Microsoft.Extensions.Options;
 using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.Statistics.Models;

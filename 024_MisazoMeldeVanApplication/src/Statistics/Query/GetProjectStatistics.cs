@@ -8,7 +8,6 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Expressions;
 using MediatR;
 using Misazo.MeldeVan.Application.Common.Models;
-using Misazo.MeldeVan.Abstractions.Identity;
 using Microsoft.Extensions.Options;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using MediatR;
-using Misazo.MeldeVan.Abstractions.Contracts;
 using Misazo.MeldeVan.Domain.Custom;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query

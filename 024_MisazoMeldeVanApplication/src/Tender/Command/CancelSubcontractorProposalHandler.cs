@@ -5,6 +5,7 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Services;
 
 namespace Misazo.MeldeVan.Application.Tender.Command;

@@ -90,7 +90,7 @@ public class SaveSelectedPostsHandler(IApplicationDbContext db, IRequestHandler<
             return new SaveSelectedPostsResult
             {
                 TenderBudgetChanged = (addedPosts.Length != 0 || deletePosts.Length != 0),
-                DeletingResult = deletePosts.Length != 0 ? TenderBudgetDeletingResult.Deleted : TenderBudgetDeletingResult.None
+                DeletingResult = deletePosts.Length != 0 ? TenderBudgetDeletingResult.Success : TenderBudgetDeletingResult.None
             };
 
         }).ConfigureAwait(false);

@@ -21,7 +21,7 @@ namespace Misazo.MeldeVan.Application.User.Command
             var updated = 0;
             await _db.ExecuteInTransactionAsync(async () =>
             {
-                var deleteKeys = request.Roles.Where(p => p.ChangeTracker.State == Common.ObjectState.Deleted).Select(p => p.Id).ToArray();
+                var deleteKeys = request.Roles.Where(p => p.ChangeTracker.State == Misazo.MeldeVan.Common.ObjectState.Deleted).Select(p => p.Id).ToArray();
                 if (deleteKeys.Length > 0)
                 {
                     // Only roles no user or project assignment still references are soft-deleted;
@@ -40,7 +40,7 @@ namespace Misazo.MeldeVan.Application.User.Command
                 }
                 // Deleted roles are left out here so tracking cannot write them back after the
                 // soft delete.
-                _db.Track(request.Roles.Where(p => p.ChangeTracker.State != Common.ObjectState.Deleted));
+                _db.Track(request.Roles.Where(p => p.ChangeTracker.State != Misazo.MeldeVan.Common.ObjectState.Deleted));
                 updated += await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
             }).ConfigureAwait(false);
 

@@ -45,7 +45,7 @@ namespace Misazo.MeldeVan.Application.User.Command
             }
 
             // if none has roleId for user, add one without to know that user has access to project at least so the start dialog can show it
-            if (ups.All(p => p.ChangeTracker.State == Common.ObjectState.Deleted))
+            if (ups.All(p => p.ChangeTracker.State == Misazo.MeldeVan.Common.ObjectState.Deleted))
             {
                 var rs = ups.FirstOrDefault();
                 if (rs is not null)
@@ -69,7 +69,7 @@ namespace Misazo.MeldeVan.Application.User.Command
             }
 
             // Collected after the revival above, so a revived row is never soft-deleted.
-            var deleteKeys = ups.Where(p => p.ChangeTracker.State == Common.ObjectState.Deleted).Select(p => p.Id).ToArray();
+            var deleteKeys = ups.Where(p => p.ChangeTracker.State == Misazo.MeldeVan.Common.ObjectState.Deleted).Select(p => p.Id).ToArray();
 
             // Soft delete and save run in one transaction so a partial role change is never
             // stored.
@@ -79,7 +79,7 @@ namespace Misazo.MeldeVan.Application.User.Command
                 {
                     await _db.SoftDeleteAsync<UserProject>(p => deleteKeys.Contains(p.Id), cancel).ConfigureAwait(false);
                 }
-                _db.Track(ups.Where(p => p.ChangeTracker.State != Common.ObjectState.Deleted));
+                _db.Track(ups.Where(p => p.ChangeTracker.State != Misazo.MeldeVan.Common.ObjectState.Deleted));
                 await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
             }).ConfigureAwait(false);
         }

@@ -124,8 +124,8 @@ namespace DevExpress.XtraReports.UI
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
         public StylePriority StylePriority { get; } = new StylePriority();
         public XRControl Parent { get => _parent; internal set => _parent = value; }
-        public virtual XtraReport RootReport => Report is XtraReport r && r.MasterReport == null ? r : Report?.RootReport;
-        public virtual XtraReportBase Report => this as XtraReportBase ?? Band?.Report ?? _parent?.Report;
+        public virtual XtraReport RootReport => _parent?.RootReport;
+        public virtual XtraReportBase Report => Band?.Report ?? _parent?.Report;
         public virtual Band Band => this as Band ?? _parent as Band ?? _parent?.Band;
 
         public PointFloat LocationFloat { get; set; }
@@ -444,8 +444,7 @@ namespace DevExpress.XtraReports.UI
 
     public partial class XRLine : XRControl
     {
-        public int LineWidth { get; set; } = 1;
-        public float LineWidthF { get => LineWidth; set => LineWidth = (int)value; }
+        public float LineWidth { get; set; } = 1f;
         public LineDirection LineDirection { get; set; }
         public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
     }
@@ -466,16 +465,9 @@ namespace DevExpress.XtraReports.UI
         public bool Checked { get => CheckBoxState == CheckBoxState.Checked; set => CheckBoxState = value ? CheckBoxState.Checked : CheckBoxState.Unchecked; }
     }
 
-    public partial class XRShape : XRControl { public int LineWidth { get; set; } = 1; public Color FillColor { get; set; } public int Angle { get; set; } public bool Stretch { get; set; } }
+    public partial class XRShape : XRControl { public float LineWidth { get; set; } = 1f; public Color FillColor { get; set; } public int Angle { get; set; } public bool Stretch { get; set; } }
     public partial class XRBarCode : XRControl { public bool AutoModule { get; set; } public float Module { get; set; } = 2f; public bool ShowText { get; set; } = true; }
     public partial class XRZipCode : XRControl { }
-
-    /// <summary>Report chart: the chart model is kept by the WinForms half of the stand-in.</summary>
-    public partial class XRChart : XRControl
-    {
-        public object DataSource { get; set; }
-        public string DataMember { get; set; }
-    }
 
     public partial class XRCrossBandControl : XRControl
     {
@@ -486,7 +478,7 @@ namespace DevExpress.XtraReports.UI
         public PointF StartPointF { get => StartPointFloat; set => StartPointFloat = value; }
         public PointF EndPointF { get => EndPointFloat; set => EndPointFloat = value; }
     }
-    public partial class XRCrossBandLine : XRCrossBandControl { public int LineWidth { get; set; } = 1; public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; } }
+    public partial class XRCrossBandLine : XRCrossBandControl { public float LineWidth { get; set; } = 1f; public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; } }
     public partial class XRCrossBandBox : XRCrossBandControl { }
 
     public partial class XRControlStyle : Component

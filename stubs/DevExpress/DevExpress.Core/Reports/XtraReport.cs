@@ -100,6 +100,7 @@ namespace DevExpress.XtraReports.UI
         protected XtraReportBase() { Bands = new BandCollection(this); }
         public BandCollection Bands { get; }
         public override XRControlCollection Controls => Bands;
+        public override XtraReportBase Report => this;
         public object DataSource { get; set; }
         public string DataMember { get; set; } = string.Empty;
         public object DataAdapter { get; set; }
@@ -109,9 +110,22 @@ namespace DevExpress.XtraReports.UI
         public int RowCount => DataRows().Count;
 
         /// <summary>The rows of the data source (a list, an enumerable or a single object).</summary>
-        protected internal IList DataRows() => DataSource switch
+        protected internal IList DataRows()
+        {
+            var rows = ToList(DataSource);
+            // A data member names a list property of the (single) data source object.
+            if (!string.IsNullOrEmpty(DataMember) && rows.Count == 1 && rows[0] != null)
+            {
+                var member = TypeDescriptor.GetProperties(rows[0])[DataMember];
+                if (member != null) rows = ToList(member.GetValue(rows[0]));
+            }
+            return rows;
+        }
+
+        static IList ToList(object source) => source switch
         {
             null => Array.Empty<object>(),
+            Type => Array.Empty<object>(),
             string s => new object[] { s },
             IListSource ls => ls.GetList(),
             IList list => list,
@@ -238,7 +252,7 @@ namespace DevExpress.XtraReports.UI
         public void SaveLayout(Stream stream) => SaveLayoutToXml(stream);
 
         public void LoadLayoutFromXml(string fileName) { using var fs = File.OpenRead(fileName); LoadLayoutFromXml(fs); }
-        public void LoadLayoutFromXml(Stream stream) { try { ReadLayout(XDocument.Load(stream)); } catch (System.Xml.XmlException) { } }
+        public void LoadLayoutFromXml(Stream stream) { try { ReadLayout(XDocument.Load(stream)); } catch (Exception e) when (e is System.Xml.XmlException or FormatException) { } }
         public void LoadLayout(string fileName) => LoadLayoutFromXml(fileName);
         public void LoadLayout(Stream stream) => LoadLayoutFromXml(stream);
 
@@ -269,7 +283,10 @@ namespace DevExpress.XtraReports.UI
             if (Enum.TryParse<DXPaperKind>((string)root.Attribute("PaperKind"), out var pk)) PaperKind = pk;
             if (root.Element("SqlDataSource") is { } sqlElement)
                 DataSource = new DevExpress.DataAccess.Sql.SqlDataSource((string)sqlElement.Attribute("ConnectionName")) { Name = (string)sqlElement.Attribute("Name") };
-            foreach (var item in root.Element("Parameters")?.Elements("Item") ?? Enumerable.Empty<XElement>())
+            // A layout saved by the designer keeps its data sources in the component storage.
+            else if (root.Element("ComponentStorage")?.Elements().FirstOrDefault(e => ((string)e.Attribute("ObjectType") ?? string.Empty).StartsWith("DevExpress.DataAccess.Sql.SqlDataSource", StringComparison.Ordinal)) is { } stored)
+                DataSource = new DevExpress.DataAccess.Sql.SqlDataSource { Name = (string)stored.Attribute("Name") };
+            foreach (var item in root.Element("Parameters")?.Elements().Where(e => e.Attribute("Name") != null) ?? Enumerable.Empty<XElement>())
             {
                 var name = (string)item.Attribute("Name");
                 if (Parameters[name] != null) continue;

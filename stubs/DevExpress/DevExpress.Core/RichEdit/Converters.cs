@@ -11,7 +11,7 @@ using DevExpress.Office.Utils;
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    internal static class RtfConverter
+    internal static partial class RtfConverter
     {
         static RtfConverter() => Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 
@@ -52,7 +52,8 @@ namespace DevExpress.XtraRichEdit.API.Native
                     default: AppendChar(sb, c); break;
                 }
             }
-            sb.Append('}');
+            // The final paragraph mark is written too; Read drops it again.
+            sb.Append("\\par\r\n}");
             return sb.ToString();
         }
 
@@ -238,7 +239,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         }
     }
 
-    internal static class HtmlConverter
+    internal static partial class HtmlConverter
     {
         static readonly Regex Dropped = new(@"<(head|style|script|title)\b[^>]*>.*?</\1\s*>|<!--.*?-->|<!DOCTYPE[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
         static readonly Regex Breaks = new(@"<br\s*/?>|</(p|div|li|tr|h[1-6]|table|ul|ol)\s*>", RegexOptions.IgnoreCase | RegexOptions.Compiled);

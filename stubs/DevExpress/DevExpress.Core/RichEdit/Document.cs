@@ -371,6 +371,19 @@ namespace DevExpress.XtraRichEdit.API.Native
         public SectionCollection Sections { get; } = new SectionCollection();
         public DocumentProperties DocumentProperties { get; } = new DocumentProperties();
         public DocumentUnit Unit { get; set; } = DocumentUnit.Document;
+        DocumentRange _selection;
+        DocumentPosition _caret;
+        /// <summary>Selected range; kept inside the document as it changes.</summary>
+        public DocumentRange Selection
+        {
+            get => _selection != null && _selection.End.ToInt() <= Content.Length ? _selection : new DocumentRange(CaretPosition.ToInt(), 0);
+            set => _selection = value;
+        }
+        public DocumentPosition CaretPosition
+        {
+            get => _caret != null && _caret.ToInt() < Content.Length ? _caret : new DocumentPosition(Content.Length - 1);
+            set => _caret = value;
+        }
 
         public string RtfText { get => RtfConverter.Write(this); set { LoadRtf(value); } }
         public string HtmlText
@@ -421,8 +434,9 @@ namespace DevExpress.XtraRichEdit.API.Native
                 case DocumentFormat.Html: case DocumentFormat.Mht: HtmlText = text; break;
                 case DocumentFormat.PlainText: Text = text; break;
                 default:
-                    // Binary formats are kept as given and handed back unchanged while the text is not edited.
-                    ClearContent(); Touch();
+                    // Binary formats are kept as given and handed back unchanged while the text is not edited;
+                    // the text of a .docx is read.
+                    Text = format == DocumentFormat.OpenXml ? DocxConverter.ReadText(bytes) : string.Empty;
                     RawBytes = bytes; RawBytesFormat = format;
                     break;
             }
@@ -435,6 +449,7 @@ namespace DevExpress.XtraRichEdit.API.Native
             {
                 DocumentFormat.PlainText => Encoding.UTF8.GetBytes(Text),
                 DocumentFormat.Html or DocumentFormat.Mht => Encoding.UTF8.GetBytes(HtmlText),
+                DocumentFormat.OpenXml => DocxConverter.Write(Text),
                 _ => Encoding.Latin1.GetBytes(RtfText),
             };
         }

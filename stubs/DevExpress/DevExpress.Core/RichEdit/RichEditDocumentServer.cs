@@ -172,3 +172,42 @@ namespace DevExpress.XtraRichEdit
     public enum DocumentLayoutUnit { Document, Twip, Pixel, Point }
     public enum RichEditViewType { Simple, Draft, PrintLayout }
 }
+
+namespace DevExpress.XtraRichEdit
+{
+    public enum DocumentCapability { Default, Disabled, Enabled, Hidden }
+    public enum RichEditBaseValueSource { Auto, Document, Control }
+
+    public partial class RichEditBehaviorOptions
+    {
+        public DocumentCapability ShowPopupMenu { get; set; }
+        public DocumentCapability Copy { get; set; }
+        public DocumentCapability Cut { get; set; }
+        public DocumentCapability Paste { get; set; }
+        public DocumentCapability Drag { get; set; }
+        public DocumentCapability Drop { get; set; }
+        public DocumentCapability Printing { get; set; }
+        public DocumentCapability Save { get; set; }
+        public DocumentCapability SaveAs { get; set; }
+        public DocumentCapability CreateNew { get; set; }
+        public DocumentCapability Open { get; set; }
+        public DocumentCapability Zooming { get; set; }
+        public RichEditBaseValueSource FontSource { get; set; }
+        public RichEditBaseValueSource ForeColorSource { get; set; }
+        public bool UseFontSubstitution { get; set; } = true;
+    }
+
+    public partial class RichEditDocumentServerOptions
+    {
+        public RichEditBehaviorOptions Behavior { get; } = new RichEditBehaviorOptions();
+    }
+
+    public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
+
+    public partial class HyperlinkClickEventArgs : System.EventArgs
+    {
+        public HyperlinkClickEventArgs(DevExpress.XtraRichEdit.API.Native.Hyperlink hyperlink) { Hyperlink = hyperlink; }
+        public DevExpress.XtraRichEdit.API.Native.Hyperlink Hyperlink { get; }
+        public bool Handled { get; set; }
+    }
+}

@@ -349,8 +349,9 @@ namespace DevExpress.Spreadsheet
             if (letters.Length == 0 && digits.Length == 0) return false;
             if (digits.Length > 0 && !int.TryParse(digits, out row)) return false;
             if (digits.Length > 0) row--;
+            if (letters.Length > 3 || !letters.All(char.IsAsciiLetter)) return false;
             if (letters.Length > 0) col = ColumnIndex(letters);
-            return letters.All(char.IsAsciiLetter);
+            return col <= MaxColumn && row <= MaxRow;
         }
 
         public static bool TryParse(string reference, out (int, int, int, int) result)

@@ -7,10 +7,9 @@ namespace Misazo.MeldeVan.Module.Views.Settings.UserRights.AzureAd;
 
 public delegate IPresenter<IAzureAdView> AzureAdFactory();
 
-public interface IAzureAdView : IViewWithCommand<IAzureAdViewCommand>, IDialog
+public partial interface IAzureAdView : IViewWithCommand<IAzureAdViewCommand>, IDialog
 {
     /// <summary>
     /// Also an IDialog, so the list can be read once the dialog closes.
     /// </summary>
-    IList<User> AzureUsers { get; set; }
 }

@@ -5,7 +5,7 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Module.Views.Settings.UserRights.AzureAd;
 
-public interface IAzureAdView : IViewWithCommand<IAzureAdViewCommand>
+public partial interface IAzureAdView : IViewWithCommand<IAzureAdViewCommand>
 {
     IList<User>? AzureUsers { get; set; }
 }

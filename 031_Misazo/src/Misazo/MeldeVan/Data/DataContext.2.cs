@@ -1,17 +1,10 @@
 using Microsoft.EntityFrameworkCore;
-using Misazo.MeldeVan.Abstractions.Data.Models;
 using Misazo.MeldeVan.Abstractions.Data;
 using Microsoft.Extensions.Logging;
-using Misazo.MeldeVan.Data.Models.Configuration;
-using Misazo.MeldeVan.Domain.Entities.Base;
 using System;
 using System.Data.Common;
 using System.Linq;
-using Misazo.MeldeVan.Data.Services;
-using Misazo.MeldeVan.Data.Services.Interfaces;
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Domain.Entities.Interfaces;
-using Environment = Misazo.MeldeVan.Shared.Utils.Environment;
 
 namespace Misazo.MeldeVan.Data
 {

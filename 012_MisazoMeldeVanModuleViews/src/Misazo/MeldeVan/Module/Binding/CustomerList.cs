@@ -9,7 +9,6 @@ using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Infrastructure.EventTopics;
-using Misazo.MeldeVan.Infrastructure.Events;
 using Misazo.MeldeVan.Infrastructure.Interfaces;
 using Misazo.MeldeVan.Json;
 using Microsoft.OpenApi;

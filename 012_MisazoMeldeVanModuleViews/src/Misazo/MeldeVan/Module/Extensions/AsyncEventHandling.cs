@@ -8,7 +8,6 @@ using Misazo.MeldeVan.Module.Views.Budgeting.CheckBudget;
 using Misazo.MeldeVan.Module.Views.Budgeting.ExpAutoSearch;
 using Misazo.MeldeVan.Module.Views.Budgeting.Workcodes;
 using Misazo.MeldeVan.Module.Views.Budgeting.Revision;
-using Misazo.MeldeVan.Module.Views.Budgeting.Responsables;
 using Misazo.MeldeVan.Module.Views.Budgeting.PriceRequest;
 using Misazo.MeldeVan.Module.Views.Budgeting.ProjectResources;
 using Misazo.MeldeVan.Module.Views.Budgeting.CostGroups;

@@ -1,0 +1,9 @@
+using Misazo.MeldeVan.CompositeUI.Presentation;
+
+namespace Misazo.MeldeVan.Module.Views.Documents.SmallProject;
+
+/// <summary>
+/// The document list's command for this screen; every member and its default comes from
+/// IDocumentsViewCommand.
+/// </summary>
+public interface ISmallProjectDocViewCommand : IDocumentsViewCommand, ICommand;

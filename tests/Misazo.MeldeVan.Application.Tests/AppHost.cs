@@ -1,0 +1,80 @@
+using System.Reactive.Subjects;
+using Autofac;
+using Autofac.Extensions.DependencyInjection;
+using Config.Net;
+using LazyCache;
+using MediatR;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Diagnostics;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Logging.Abstractions;
+using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Application.Common.Behavior;
+using Misazo.MeldeVan.Application.Common.Caching;
+using Misazo.MeldeVan.Application.Common.Interfaces;
+using Misazo.MeldeVan.Application.Shared.Command;
+using Misazo.MeldeVan.Data;
+
+namespace Misazo.MeldeVan.Application.Tests;
+
+/// <summary>
+/// The mediator joined as the desktop shell joins it (CompositionRootExtensions.AddMediator):
+/// MediatR over the Application assembly with its behaviours, populated into Autofac, and one
+/// DataContext per request scope; the database is EF Core InMemory.
+/// </summary>
+public sealed class AppHost : IDisposable
+{
+    private readonly IContainer _container;
+    private readonly DbContextOptions<DataContext> _options;
+
+    public AppHost(TestUser? user = null)
+    {
+        User = user ?? new TestUser(Guid.CreateVersion7(), Guid.CreateVersion7(), "user@test", "Test User");
+        _options = new DbContextOptionsBuilder<DataContext>()
+            .UseInMemoryDatabase(Guid.NewGuid().ToString())
+            .ConfigureWarnings(w => w.Ignore(InMemoryEventId.TransactionIgnoredWarning))
+            .Options;
+
+        var builder = new ContainerBuilder();
+        var assembly = typeof(Save).Assembly;
+        var services = new ServiceCollection();
+        services.AddMediatR(config =>
+        {
+            config.AddOpenBehavior(typeof(ExecutionContextBehavior<,>), ServiceLifetime.Transient);
+            config.AddOpenBehavior(typeof(TracingBehavior<,>), ServiceLifetime.Transient);
+            config.AddOpenBehavior(typeof(LoggingBehavior<,>), ServiceLifetime.Transient);
+            config.AddOpenBehavior(typeof(CacheInvalidationBehavior<,>), ServiceLifetime.Transient);
+            config.AddOpenBehavior(typeof(CachingBehavior<,>), ServiceLifetime.Transient);
+            config.AddOpenBehavior(typeof(LifetimeScopeBehavior<,>), ServiceLifetime.Transient);
+            config.RegisterServicesFromAssembly(assembly);
+        });
+        builder.Populate(services);
+        builder.RegisterAssemblyTypes(assembly).AsClosedTypesOf(typeof(ICacheInvalidator<>));
+
+        builder.RegisterType<Subject<MediatorCall>>().As<IObservable<MediatorCall>>().As<IObserver<MediatorCall>>().SingleInstance();
+        builder.RegisterInstance(NullLogger.Instance).As<ILogger>();
+        builder.RegisterType<CachingService>().As<IAppCache>().SingleInstance();
+        builder.Register(_ => new ConfigurationBuilder<IProduct>().Build()).As<IProduct>().SingleInstance();
+        builder.RegisterInstance(User).As<IUser>();
+        builder.Register(_ => new ApplicationDbContextFactory(() => new DataContext(_options)).CreateDbContext())
+            .As<IApplicationDbContext>()
+            .InstancePerLifetimeScope();
+
+        _container = builder.Build();
+        Mediator = _container.Resolve<IMediator>();
+    }
+
+    public TestUser User { get; }
+
+    public IMediator Mediator { get; }
+
+    /// <summary>
+    /// A context of its own, to set up rows and to look at what a request stored.
+    /// </summary>
+    public DataContext Db() => new(_options);
+
+    public void Dispose() => _container.Dispose();
+}
+
+public record TestUser(Guid Id, Guid TenantId, string Username, string FullName, bool IsHomeTenant = true) : IUser;

@@ -1,0 +1,55 @@
+using Misazo.MeldeVan.Application.Budget.Command;
+using Misazo.MeldeVan.Application.Budget.Query;
+using Misazo.MeldeVan.Application.Project.Command;
+using Misazo.MeldeVan.Application.Resource.Query;
+using Microsoft.EntityFrameworkCore;
+using Xunit;
+using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
+using Resource = Misazo.MeldeVan.Domain.Entities.Resource;
+
+namespace Misazo.MeldeVan.Application.Tests;
+
+public class BudgetTests
+{
+    [Fact]
+    public async Task BudgetPostIsSavedWithItsCalculationAndLoadedBack()
+    {
+        using var app = new AppHost();
+        var project = await app.Mediator.Send(new CreateProject(app.User.Id));
+        project.Name = "P";
+        await app.Mediator.Send(new SaveProject(project));
+        var bankResource = new Resource { Id = Guid.CreateVersion7(), Name = "Concrete", UnitName = "m3", UnitCost = 100m, IsActive = true };
+        await using (var db = app.Db())
+        {
+            db.Track(bankResource);
+            await db.SaveChangesAsync();
+        }
+        var tree = await app.Mediator.Send(new GetResourceTree(project.Id));
+        var post = new BudgetPost { Id = Guid.CreateVersion7(), ProjectId = project.Id, PostNr = "01", Quantity = 5m, UnitName = "m3" };
+
+        await app.Mediator.Send(new CreateCalculations(tree, [bankResource.Id], null, false, post, project, null));
+
+        var loaded = new BudgetPost { Id = post.Id, Quantity = 5m };
+        await app.Mediator.Send(new LoadCalculations(loaded));
+        var calculation = Assert.Single(loaded.Calculation);
+        Assert.Equal("Concrete", calculation.ResourceName);
+        Assert.Equal(100m, calculation.ResourceSelfCost);
+        await using var check = app.Db();
+        var projectResource = await check.Resource.SingleAsync(c => c.Id == calculation.ResourceId);
+        Assert.Equal((bankResource.Id, project.Id), (projectResource.ParentId, projectResource.ProjectId));
+        Assert.True(await check.Budget.AnyAsync(c => c.Id == post.Id && c.ProjectId == project.Id));
+    }
+
+    [Fact]
+    public async Task SavedBudgetPostKeepsItsChangesAndForecast()
+    {
+        using var app = new AppHost();
+        var post = new BudgetPost { Id = Guid.CreateVersion7(), ProjectId = Guid.CreateVersion7(), PostNr = "02", Quantity = 120m, PrognosedQuantity = 30m };
+
+        await app.Mediator.Send(new SaveBudget(post));
+
+        await using var check = app.Db();
+        var stored = await check.Budget.SingleAsync(c => c.Id == post.Id);
+        Assert.Equal((120m, 25m, app.User.Id, post.Id.ToString()), (stored.Quantity, stored.PrognosedPercent, stored.CreatedByUserId, stored.PostId));
+    }
+}

@@ -1,0 +1,54 @@
+using Misazo.MeldeVan.Application.Project.Command;
+using Misazo.MeldeVan.Application.Project.Query;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
+using Xunit;
+
+namespace Misazo.MeldeVan.Application.Tests;
+
+public class ProjectTests
+{
+    [Fact]
+    public async Task CreatedProjectIsSavedAndReadBack()
+    {
+        using var app = new AppHost();
+
+        var project = await app.Mediator.Send(new CreateProject(app.User.Id));
+        project.Name = "  Bridge  ";
+        project.Number = "P-1";
+        await app.Mediator.Send(new SaveProject(project));
+
+        var loaded = await app.Mediator.Send(new GetProjectById(project.Id) { IncludeUserProject = true });
+
+        Assert.Equal("Bridge", loaded.Name);
+        Assert.Equal("P-1", loaded.Number);
+        Assert.Equal(ProjectStatus.Created, loaded.ProjectStatus);
+        Assert.Equal("1", loaded.OfferNumber);
+        var link = Assert.Single(loaded.UserProject);
+        Assert.Equal((app.User.Id, Role.ProjectRoleId), (link.UserId, link.RoleId));
+    }
+
+    [Fact]
+    public async Task NextProjectTakesTheNextNumericOfferNumber()
+    {
+        using var app = new AppHost();
+        await using (var db = app.Db())
+        {
+            db.Track(new Domain.Entities.Project { Id = Guid.CreateVersion7(), Name = "A", OfferNumber = "41" });
+            db.Track(new Domain.Entities.Project { Id = Guid.CreateVersion7(), Name = "B", OfferNumber = "A-99" });
+            await db.SaveChangesAsync();
+        }
+
+        var project = await app.Mediator.Send(new CreateProject(app.User.Id));
+
+        Assert.Equal("42", project.OfferNumber);
+    }
+
+    [Fact]
+    public async Task UnknownProjectIdIsAnError()
+    {
+        using var app = new AppHost();
+
+        await Assert.ThrowsAnyAsync<InvalidOperationException>(() => app.Mediator.Send(new GetProjectById(Guid.CreateVersion7())));
+    }
+}
