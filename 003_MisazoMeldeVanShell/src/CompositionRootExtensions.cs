@@ -73,7 +73,6 @@ using Misazo.MeldeVan.CompositeUI;
 using Misazo.MeldeVan.CompositeUI.Extensions;
 using Misazo.MeldeVan.CompositeUI.WinForms.Workspaces;
 using Misazo.MeldeVan.Http.Extensions;
-using IWorkContext = Misazo.MeldeVan.Module.IWorkContext;
 
 namespace Misazo.MeldeVan.Shell;
 

@@ -26,6 +26,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.ApplicationInsights;
 using Microsoft.Extensions.Options;
 using Microsoft.Identity.Client;
+using LogLevel = Microsoft.Extensions.Logging.LogLevel;
 using Microsoft.Data.SqlClient;
 using Semver;
 using System.Diagnostics;
@@ -64,7 +65,7 @@ using Misazo.MeldeVan.Module.Views.SqlServerBrowser;
 using Misazo.MeldeVan.Module.Views.SqlServerWizard;
 using Misazo.MeldeVan.Shared.Extensions;
 using Misazo.MeldeVan.Shared.Utilities;
-using Misazo.MeldeVan.Shared.Utilities.Terminal;
+using static Misazo.MeldeVan.Shared.Utilities.Terminal;
 using Misazo.MeldeVan.Shell.Properties;
 
 namespace Misazo.MeldeVan.Shell
@@ -496,7 +497,7 @@ namespace Misazo.MeldeVan.Shell
 
             var protocol = Terminal.GetActiveProtocol();
             // Over Citrix or RDP, DevExpress is told to reduce drawing work for remote sessions.
-            if (protocol == Protocol.Citrix || protocol == Protocol.RDP)
+            if (protocol == Protocol.CitrixHdx || protocol == Protocol.MicrosoftRdp)
                 WindowsFormsSettings.OptimizeRemoteConnectionPerformance = DefaultBoolean.True;
 
             CriteriaOperator.RegisterCustomFunction(new GetEnumNameFunction());

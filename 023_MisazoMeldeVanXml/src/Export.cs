@@ -98,7 +98,7 @@ namespace Misazo.MeldeVan.Xml
                     .Where(c =>
                         c.ProjectId == projectId
                         && c.AdditionId == additionId
-                        && (!xmlProjectId.IsNoE() || c.XmlProjectId == xmlProjectId) // Specific export
+                        && (xmlProjectId.IsNoE() || c.XmlProjectId == xmlProjectId) // Specific export
                     )
                     .ToListAsync().ConfigureAwait(false);
             }

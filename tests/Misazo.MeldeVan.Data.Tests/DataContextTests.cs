@@ -112,6 +112,9 @@ public sealed class DataContextTests : IDisposable
             Assert.Equal([kept], await db.Customer.Select(c => c.Id).ToListAsync());
             var deleted = await db.Customer.IgnoreQueryFilters().SingleAsync(c => c.Id == gone);
             Assert.True(deleted.IsDeleted);
+
+            // A bulk delete still reaches the soft-deleted row.
+            Assert.Equal(2, await db.Customer.ExecuteDeleteAsync());
         }
     }
 }

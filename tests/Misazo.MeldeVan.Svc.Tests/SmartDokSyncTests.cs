@@ -15,6 +15,8 @@ using Project = Misazo.MeldeVan.Domain.Entities.Project;
 
 namespace Misazo.MeldeVan.Svc.Tests;
 
+using WebApplication = Microsoft.AspNetCore.Builder.WebApplication;
+
 /// <summary>
 /// SmartDok sync pushing a project not yet in SmartDok, with SmartDok answered by a local server on 127.0.0.1.
 /// </summary>

@@ -30,8 +30,8 @@ public class Ns3459Tests
 
         await using (var db = new TestDataContext(options))
         {
-            db.Add(new Budget { Id = Guid.NewGuid(), ProjectId = projectId, PostId = "1", PostNr = "01", CanBePriced = true, UnitName = "m2", Quantity = 4m, UnitPrice = 250m, PostPrice = 1000m });
-            db.Add(new Budget { Id = Guid.NewGuid(), ProjectId = projectId, PostId = "2", PostNr = "02", CanBePriced = true, UnitName = "stk", Quantity = 3m, UnitPrice = 10.5m, PostPrice = 31.5m });
+            db.Add(new Budget { Id = Guid.NewGuid(), ProjectId = projectId, XmlProjectId = "P1", PostId = "1", PostNr = "01", CanBePriced = true, UnitName = "m2", Quantity = 4m, UnitPrice = 250m, PostPrice = 1000m });
+            db.Add(new Budget { Id = Guid.NewGuid(), ProjectId = projectId, XmlProjectId = "P1", PostId = "2", PostNr = "02", CanBePriced = true, UnitName = "stk", Quantity = 3m, UnitPrice = 10.5m, PostPrice = 31.5m });
             await db.SaveChangesAsync();
         }
 

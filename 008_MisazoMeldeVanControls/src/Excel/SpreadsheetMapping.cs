@@ -8,7 +8,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Misazo.MeldeVan.Common.Interfaces;
-using Misazo.MeldeVan.Common.TypeExtensions;
 using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Expressions;
 

@@ -27,7 +27,6 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.CompositeUI.WinForms.Workspaces;
-using Misazo.MeldeVan.Shared.Expressions;
 using Misazo.MeldeVan.Shared.Extensions;
 
 namespace Misazo.MeldeVan.Controls.Extensions;

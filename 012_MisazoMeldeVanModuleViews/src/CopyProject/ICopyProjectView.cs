@@ -7,3 +7,10 @@ namespace Misazo.MeldeVan.Module.Views.CopyProject;
 /// Only the project id is passed.
 /// </summary>
 public delegate IPresenter<ICopyProjectView> CopyProjectFactory(Guid projectId);
+
+/// <summary>
+/// The copy-project dialog: Show asks for the new name and what to copy.
+/// </summary>
+public interface ICopyProjectView : IViewWithCommand<ICopyProjectViewCommand>, Misazo.MeldeVan.Controls.IDialog
+{
+}

@@ -49,11 +49,11 @@ public class CreateProjectPresenter : Presenter<ICreateProjectView>
             getProjectAsync: GetProjectAsync, 
             getPartnerAsync: GetPartnerAsync,
             saveAsync: SaveAsync, 
-            createCompanyWindow: () => createCustomerFactory().View, 
+            getCreateCustomerView: () => createCustomerFactory().View, 
             importFromXml: ImportFromXml,
             getMarket: () => product.Market,
             getCustomerList: () => customerList,
-            createAmaImportWindow: projectId => amaImportFactory(projectId, null).View,
+            getAmaImportView: projectId => amaImportFactory(projectId, null).View,
             getWorkspace: () => workspace,
             openProject: id => events.Publish(new OpenProjectArgs() { ProjectId = id })));
     }

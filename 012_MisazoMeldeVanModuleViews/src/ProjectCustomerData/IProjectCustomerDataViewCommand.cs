@@ -1,5 +1,9 @@
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Generator;
+using Misazo.MeldeVan.Application.Common.Interfaces;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Interfaces;
+using Misazo.MeldeVan.Module.Views.CreateCustomer;
 using Misazo.MeldeVan.Module.Views.ProjectFilter;
 
 namespace Misazo.MeldeVan.Module.Views.ProjectCustomerData;

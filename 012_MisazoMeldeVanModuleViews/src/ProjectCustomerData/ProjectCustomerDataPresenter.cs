@@ -1,6 +1,13 @@
 using MediatR;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Application.Common.Interfaces;
+using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Interfaces;
+using Misazo.MeldeVan.Infrastructure.EventTopics;
+using Misazo.MeldeVan.Infrastructure.Interfaces;
+using Misazo.MeldeVan.Module.Views.CreateCustomer;
 using Misazo.MeldeVan.Module.Views.ProjectFilter;
 
 namespace Misazo.MeldeVan.Module.Views.ProjectCustomerData;

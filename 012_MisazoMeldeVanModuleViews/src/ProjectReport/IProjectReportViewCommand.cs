@@ -1,5 +1,4 @@
 using Microsoft.OpenApi;
-using OpenApi.Extensions;
 using Misazo.MeldeVan.Application.Project.Query;
 using Misazo.MeldeVan.Application.UserDefinedSchema.Query;
 using Misazo.MeldeVan.CompositeUI.Presentation;

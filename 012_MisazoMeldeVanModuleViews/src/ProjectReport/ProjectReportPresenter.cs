@@ -1,5 +1,4 @@
 using Microsoft.OpenApi;
-using OpenApi.Extensions;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.Project.Query;

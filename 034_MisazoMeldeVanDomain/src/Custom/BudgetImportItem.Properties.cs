@@ -16,8 +16,8 @@ namespace Misazo.MeldeVan.Domain.Custom
         public string Description { get; set; }
         public string DescriptionRtf { get; set; }
         public string UnitName { get; set; }
-        public decimal Quantity { get; set; }
-        public decimal UnitPrice { get; set; }
+        public decimal? Quantity { get; set; }
+        public decimal? UnitPrice { get; set; }
         public string ExternalNotes { get; set; }
         public string InternalNotes { get; set; }
         public string JsonProperties { get; set; }

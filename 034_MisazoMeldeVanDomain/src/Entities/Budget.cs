@@ -1,13 +1,16 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetComparable
+/// <summary>
+/// A row of the Budget table; mapped fields report their changes through SetField.
+/// The NotMapped members are working state that is never stored.
+/// </summary>
+public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetComparable
 {
     private Guid _id;
     private DateTime _created;
@@ -71,7 +74,7 @@ public partial class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IB
     private Guid? _riskId;
     private bool _isActive;
     private decimal _newTaskPercent;
-    private Guid? _prevProjectId;
+    private Guid _prevProjectId;
     private Guid? _prevAdditionId;
     private bool _hasMeasurementAfterClosing;
     private bool _vatIncluded;
@@ -460,7 +463,7 @@ public partial class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IB
         set => SetField(ref _newTaskPercent, value);
     }
 
-    public Guid? PrevProjectId
+    public Guid PrevProjectId
     {
         get => _prevProjectId;
         set => SetField(ref _prevProjectId, value);

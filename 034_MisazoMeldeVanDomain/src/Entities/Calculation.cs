@@ -1,13 +1,15 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class Calculation : ChangeTrackingEntity, IEntity, IReadonlyCalculation, ICalculationComparable
+/// <summary>
+/// A row of the Calculation table; mapped fields report their changes through SetField.
+/// The NotMapped members are working state that is never stored.
+/// </summary>
+public class Calculation : ChangeTrackingEntity, IEntity, IReadonlyCalculation, ICalculationComparable
 {
     private Guid _id;
     private DateTime _created;

@@ -1,13 +1,14 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class CalculationGroup : ChangeTrackingEntity, IEntity, IReadonlyCalculationGroup
+/// <summary>
+/// A row of the CalculationGroup table; mapped fields report their changes through SetField.
+/// The NotMapped members are working state that is never stored.
+/// </summary>
+public class CalculationGroup : ChangeTrackingEntity, IEntity, IReadonlyCalculationGroup
 {
     private Guid _id;
     private DateTime _created;

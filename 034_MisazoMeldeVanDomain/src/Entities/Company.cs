@@ -1,13 +1,13 @@
-using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class Company : ChangeTrackingEntity, IEntity
+/// <summary>
+/// A row of the Company table; mapped fields report their changes through SetField.
+/// </summary>
+public class Company : ChangeTrackingEntity, IEntity
 {
     private Guid _id;
     private DateTime _created;
@@ -24,7 +24,7 @@ public partial class Company : ChangeTrackingEntity, IEntity
     private byte[] _logo;
     private string _registryNumber;
     private byte[] _footer;
-    private byte _logoAlignment;
+    private LogoAlignment _logoAlignment;
 
     public Guid Id
     {
@@ -116,7 +116,7 @@ public partial class Company : ChangeTrackingEntity, IEntity
         set => SetField(ref _footer, value);
     }
 
-    public byte LogoAlignment
+    public LogoAlignment LogoAlignment
     {
         get => _logoAlignment;
         set => SetField(ref _logoAlignment, value);

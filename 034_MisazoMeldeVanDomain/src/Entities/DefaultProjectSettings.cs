@@ -1,13 +1,13 @@
-using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class DefaultProjectSettings : ChangeTrackingEntity, IEntity
+/// <summary>
+/// A row of the DefaultProjectSettings table; mapped fields report their changes through SetField.
+/// </summary>
+public class DefaultProjectSettings : ChangeTrackingEntity, IEntity
 {
     private Guid _id;
     private DateTime _created;
@@ -16,8 +16,8 @@ public partial class DefaultProjectSettings : ChangeTrackingEntity, IEntity
     private byte[] _rowVersion;
     private decimal _depositPercent;
     private decimal _maxDepositPercent;
-    private byte _measurementStatus;
-    private byte _additionType;
+    private MeasurementStatus _measurementStatus;
+    private AdditionType _additionType;
     private decimal _vatRate;
     private string _descriptionFontName;
     private decimal _descriptionFontSize;
@@ -69,13 +69,13 @@ public partial class DefaultProjectSettings : ChangeTrackingEntity, IEntity
         set => SetField(ref _maxDepositPercent, value);
     }
 
-    public byte MeasurementStatus
+    public MeasurementStatus MeasurementStatus
     {
         get => _measurementStatus;
         set => SetField(ref _measurementStatus, value);
     }
 
-    public byte AdditionType
+    public AdditionType AdditionType
     {
         get => _additionType;
         set => SetField(ref _additionType, value);

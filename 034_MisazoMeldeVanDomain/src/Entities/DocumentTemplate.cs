@@ -1,19 +1,20 @@
-using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class DocumentTemplate : ChangeTrackingEntity, IEntity
+/// <summary>
+/// A row of the DocumentTemplate table; mapped fields report their changes through SetField.
+/// </summary>
+public class DocumentTemplate : ChangeTrackingEntity, IEntity
 {
     private Guid _id;
     private DateTime _created;
     private DateTime _modified;
     private bool _isDeleted;
     private byte[] _rowVersion;
+    private byte[] _document;
     private string _name;
     private byte _outputFormat;
     private AppModule _module;
@@ -48,6 +49,12 @@ public partial class DocumentTemplate : ChangeTrackingEntity, IEntity
         set => SetField(ref _rowVersion, value);
     }
 
+    public byte[] Document
+    {
+        get => _document;
+        set => SetField(ref _document, value);
+    }
+
     public string Name
     {
         get => _name;
@@ -66,5 +73,4 @@ public partial class DocumentTemplate : ChangeTrackingEntity, IEntity
         set => SetField(ref _module, value);
     }
 
-    public Document Document { get; set; }
 }

@@ -1,13 +1,15 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class FeeCode : ChangeTrackingEntity, IEntity
+/// <summary>
+/// A row of the FeeCode table; mapped fields report their changes through SetField.
+/// The NotMapped members are working state that is never stored.
+/// </summary>
+public class FeeCode : ChangeTrackingEntity, IEntity
 {
     private Guid _id;
     private DateTime _created;

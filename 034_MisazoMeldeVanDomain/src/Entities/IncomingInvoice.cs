@@ -1,13 +1,14 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class IncomingInvoice : ChangeTrackingEntity, IEntity, IReadonlyIncomingInvoice
+/// <summary>
+/// A row of the IncomingInvoice table; mapped fields report their changes through SetField.
+/// The NotMapped members are working state that is never stored.
+/// </summary>
+public class IncomingInvoice : ChangeTrackingEntity, IEntity, IReadonlyIncomingInvoice
 {
     private Guid _id;
     private DateTime _created;
@@ -155,5 +156,5 @@ public partial class IncomingInvoice : ChangeTrackingEntity, IEntity, IReadonlyI
 
     public Customer Customer { get; set; }
     public List<IncomingInvoiceItem> IncomingInvoiceItem { get; set; } = [];
-    public IncomingInvoiceDocument IncomingInvoiceDocument { get; set; }
+    public List<IncomingInvoiceDocument> IncomingInvoiceDocument { get; set; } = [];
 }

@@ -1,13 +1,14 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class IncomingInvoiceItem : ChangeTrackingEntity, IEntity
+/// <summary>
+/// A row of the IncomingInvoiceItem table; mapped fields report their changes through SetField.
+/// The NotMapped members are working state that is never stored.
+/// </summary>
+public class IncomingInvoiceItem : ChangeTrackingEntity, IEntity
 {
     private Guid _id;
     private DateTime _created;

@@ -1,13 +1,15 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyOutgoingInvoice
+/// <summary>
+/// A row of the OutgoingInvoice table; mapped fields report their changes through SetField.
+/// The NotMapped members are working state that is never stored.
+/// </summary>
+public class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyOutgoingInvoice
 {
     private Guid _id;
     private DateTime _created;
@@ -43,13 +45,13 @@ public partial class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyO
     private decimal _vatRate;
     private decimal _vismaInvoiceSum;
     private bool _budgetPostPriceDifferFromPrev;
-    private Addition[] _additionArray;
 
     [NotMapped] public Guid[] AdditionIds { get; set; }
     [NotMapped] public string[] Additions { get; set; }
     [NotMapped] public bool IsAddition { get; set; }
     [NotMapped] public decimal MaxDeposit { get; set; }
     [NotMapped] public List<Addition> AdditionList { get; set; } = [];
+    [NotMapped] public Addition[] AdditionArray { get; set; }
 
     public Guid Id
     {
@@ -255,13 +257,8 @@ public partial class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyO
         set => SetField(ref _budgetPostPriceDifferFromPrev, value);
     }
 
-    public Addition[] AdditionArray
-    {
-        get => _additionArray;
-        set => SetField(ref _additionArray, value);
-    }
-
     public List<OutgoingInvoiceItem> OutgoingInvoiceItem { get; set; } = [];
+    public Project Project { get; set; }
 
     /// <summary>
     /// True when no other invoice of the same project has a higher sequence number.

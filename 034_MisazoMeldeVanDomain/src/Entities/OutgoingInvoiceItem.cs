@@ -1,13 +1,12 @@
-using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class OutgoingInvoiceItem : ChangeTrackingEntity, IEntity, IReadonlyOutgoingInvoiceItem
+/// <summary>
+/// A row of the OutgoingInvoiceItem table; mapped fields report their changes through SetField.
+/// </summary>
+public class OutgoingInvoiceItem : ChangeTrackingEntity, IEntity, IReadonlyOutgoingInvoiceItem
 {
     private Guid _id;
     private DateTime _created;

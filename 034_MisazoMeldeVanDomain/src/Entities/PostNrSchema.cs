@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
@@ -7,7 +6,11 @@ using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class PostNrSchema : ChangeTrackingEntity, IEntity
+/// <summary>
+/// A row of the PostNrSchema table; mapped fields report their changes through SetField.
+/// The NotMapped members are working state that is never stored.
+/// </summary>
+public class PostNrSchema : ChangeTrackingEntity, IEntity
 {
     private Guid _id;
     private DateTime _created;

@@ -1,13 +1,15 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class PostnrChapter : ChangeTrackingEntity, IEntity, IReadonlyPostnrChapter
+/// <summary>
+/// A row of the PostnrChapter table; mapped fields report their changes through SetField.
+/// The NotMapped members are working state that is never stored.
+/// </summary>
+public class PostnrChapter : ChangeTrackingEntity, IEntity, IReadonlyPostnrChapter
 {
     private Guid _id;
     private DateTime _created;
@@ -30,6 +32,7 @@ public partial class PostnrChapter : ChangeTrackingEntity, IEntity, IReadonlyPos
     private string _parentPath;
 
     [NotMapped] public List<PostnrChapter> Children { get; set; } = [];
+    [NotMapped] public List<Text> Texts { get; set; } = [];
 
     public Guid Id
     {
@@ -145,7 +148,6 @@ public partial class PostnrChapter : ChangeTrackingEntity, IEntity, IReadonlyPos
         set => SetField(ref _parentPath, value);
     }
 
-    public List<Text> Texts { get; set; } = [];
 
     /// <summary>
     /// Chapter id standing for the lines without a chapter.

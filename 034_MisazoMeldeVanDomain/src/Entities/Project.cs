@@ -1,13 +1,17 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class Project : ChangeTrackingEntity, IEntity, IReadonlyProject
+/// <summary>
+/// A row of the Project table; mapped fields report their changes through SetField.
+/// The NotMapped members are working state that is never stored.
+/// </summary>
+public class Project : ChangeTrackingEntity, IEntity, IReadonlyProject
 {
     private Guid _id;
     private DateTime _created;
@@ -57,15 +61,13 @@ public partial class Project : ChangeTrackingEntity, IEntity, IReadonlyProject
     private string _projectNumber;
     private Guid? _geminiConnectedContractId;
     private bool _isMaster;
-    private byte _geminiConnectedContractStatus;
+    private GeminiConnectedContractStatus _geminiConnectedContractStatus;
     private string _xmlProjectId;
     private string _ditioParentTaskId;
     private DateTime? _lastOpenedDate;
     private string _projectLeaderName;
 
     [NotMapped] public bool Selected { get; set; }
-    [NotMapped] public string ProjectStatusName { get; set; }
-    [NotMapped] public string NumberAndName { get; set; }
 
     public Guid Id
     {
@@ -355,7 +357,7 @@ public partial class Project : ChangeTrackingEntity, IEntity, IReadonlyProject
         set => SetField(ref _isMaster, value);
     }
 
-    public byte GeminiConnectedContractStatus
+    public GeminiConnectedContractStatus GeminiConnectedContractStatus
     {
         get => _geminiConnectedContractStatus;
         set => SetField(ref _geminiConnectedContractStatus, value);
@@ -390,9 +392,9 @@ public partial class Project : ChangeTrackingEntity, IEntity, IReadonlyProject
     public List<LinkedProject> LinkedProjectMasterProject { get; set; } = [];
     public List<LinkedProject> LinkedProjectSubproject { get; set; } = [];
     public Customer Customer { get; set; }
-    public Budget Budget { get; set; }
+    public List<Budget> Budget { get; set; } = [];
     public List<Addition> Addition { get; set; } = [];
-    public ProjectRecentOpen ProjectRecentOpen { get; set; }
+    public List<ProjectRecentOpen> ProjectRecentOpen { get; set; } = [];
 
     /// <summary>
     /// Projects linked to a connected project.
@@ -421,4 +423,11 @@ public partial class Project : ChangeTrackingEntity, IEntity, IReadonlyProject
         var name = $"{Number} {Name} {suffix}".Trim();
         return string.Concat(name.Where(c => !System.IO.Path.GetInvalidFileNameChars().Contains(c)));
     }
+
+    [NotMapped] public string ProjectStatusName => ProjectStatus.GetName();
+
+    /// <summary>
+    /// Number and name with a space between, trimmed when either is empty.
+    /// </summary>
+    [NotMapped] public string NumberAndName => (Number + ' ' + Name).Trim();
 }

@@ -1,13 +1,13 @@
-using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class ProjectSyncInfo : ChangeTrackingEntity, IEntity
+/// <summary>
+/// A row of the ProjectSyncInfo table; mapped fields report their changes through SetField.
+/// </summary>
+public class ProjectSyncInfo : ChangeTrackingEntity, IEntity
 {
     private Guid _id;
     private DateTime _created;
@@ -15,7 +15,7 @@ public partial class ProjectSyncInfo : ChangeTrackingEntity, IEntity
     private bool _isDeleted;
     private byte[] _rowVersion;
     private Guid _projectId;
-    private byte _resource;
+    private SyncResource _resource;
     private Guid? _masterProjectId;
     private Guid? _additionId;
     private Guid? _budgetId;
@@ -60,7 +60,7 @@ public partial class ProjectSyncInfo : ChangeTrackingEntity, IEntity
         set => SetField(ref _projectId, value);
     }
 
-    public byte Resource
+    public SyncResource Resource
     {
         get => _resource;
         set => SetField(ref _resource, value);

@@ -1,13 +1,12 @@
-using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class ReportLayout : ChangeTrackingEntity, IEntity
+/// <summary>
+/// A row of the ReportLayout table; mapped fields report their changes through SetField.
+/// </summary>
+public class ReportLayout : ChangeTrackingEntity, IEntity
 {
     private Guid _id;
     private DateTime _created;
@@ -28,6 +27,8 @@ public partial class ReportLayout : ChangeTrackingEntity, IEntity
     private bool _colPostPrice;
     private bool _subquantities;
     private bool _totals;
+    private bool _smallProject;
+    private bool _accompanyLetter;
     private bool _optionalTotals;
 
     public Guid Id
@@ -144,14 +145,24 @@ public partial class ReportLayout : ChangeTrackingEntity, IEntity
         set => SetField(ref _totals, value);
     }
 
+    public bool SmallProject
+    {
+        get => _smallProject;
+        set => SetField(ref _smallProject, value);
+    }
+
+    public bool AccompanyLetter
+    {
+        get => _accompanyLetter;
+        set => SetField(ref _accompanyLetter, value);
+    }
+
     public bool OptionalTotals
     {
         get => _optionalTotals;
         set => SetField(ref _optionalTotals, value);
     }
 
-    public SmallProject SmallProject { get; set; }
-    public AccompanyLetter AccompanyLetter { get; set; }
 
     /// <summary>
     /// Layout types (values of Type).

@@ -1,13 +1,12 @@
-using System.ComponentModel.DataAnnotations.Schema;
-using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
-using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
 
-public partial class ReportText : ChangeTrackingEntity, IEntity
+/// <summary>
+/// A row of the ReportText table; mapped fields report their changes through SetField.
+/// </summary>
+public class ReportText : ChangeTrackingEntity, IEntity
 {
     private Guid _id;
     private DateTime _created;
@@ -15,6 +14,7 @@ public partial class ReportText : ChangeTrackingEntity, IEntity
     private bool _isDeleted;
     private byte[] _rowVersion;
     private Guid _reportLayoutId;
+    private string _text;
     private Guid? _projectId;
 
     public Guid Id
@@ -53,11 +53,16 @@ public partial class ReportText : ChangeTrackingEntity, IEntity
         set => SetField(ref _reportLayoutId, value);
     }
 
+    public string Text
+    {
+        get => _text;
+        set => SetField(ref _text, value);
+    }
+
     public Guid? ProjectId
     {
         get => _projectId;
         set => SetField(ref _projectId, value);
     }
 
-    public Text Text { get; set; }
 }

@@ -248,7 +248,7 @@ namespace Misazo.MeldeVan.Domain.Enums
     /// </summary>
     [DefaultValue(ProjectWarning.None)]
     [Flags]
-    public enum ProjectWarning : byte
+    public enum ProjectWarning : int
     {
         /// <summary>
         /// An empty choice for user to pick or no information yet.
@@ -284,7 +284,32 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// The addition are not settled (avregnet).
         /// </summary>
         [Display(Name = nameof(Resources.ProjectWarning_AdditionNotSettled), ResourceType = typeof(Resources))]
-        AdditionNotSettled = 16
+        AdditionNotSettled = 16,
+
+        /// <summary>
+        /// Invoiced total has reached 115% of the budget sum.
+        /// </summary>
+        HighInvoiceSum = 32,
+
+        /// <summary>
+        /// The project is invoiced in steps (a plan) but has no contractual invoice.
+        /// </summary>
+        SteppedInvoicing = 64,
+
+        /// <summary>
+        /// The project has additions without prices.
+        /// </summary>
+        UnpricedAdditions = 128,
+
+        /// <summary>
+        /// The project has additions of another spec than its contract type.
+        /// </summary>
+        SpecAdditions = 256,
+
+        /// <summary>
+        /// An addition of the project's spec waits too long for an answer.
+        /// </summary>
+        DelayedAnswerAdditionSpec = 512
     }
 
     /// <summary>
@@ -572,6 +597,11 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// </summary>
         TimeRegReview = 2147483648,
 
+        /// <summary>
+        /// See time registrations of every project, not only the user's own (2^35).
+        /// </summary>
+        TimeRegistration_ReadChildren = 34359738368,
+
         //user administration
         ContactsContacts = 8589934592,
 
@@ -854,7 +884,8 @@ namespace Misazo.MeldeVan.Domain.Enums
         Posts,
     None = 1,
     Post = 2,
-    Project = 3
+    Project = 3,
+    Forecast = 4
     }
 
     /// <summary>

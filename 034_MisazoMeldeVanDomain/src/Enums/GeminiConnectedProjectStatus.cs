@@ -52,6 +52,8 @@ namespace Misazo.MeldeVan.Domain.Enums
         ToBeDeleted = 29,
         UpToDate = 30,
         active = 31,
-        deleted = 32
+        deleted = 32,
+        Synced = 33,
+        OutOfSync = 34
     }
 }

@@ -18,11 +18,9 @@ namespace DevExpress.XtraCharts
     public enum ResolveOverlappingMode { Default, None, HideOverlapped, JustifyAroundPoint, JustifyAllAroundPoint }
     public enum BarSeriesLabelPosition { Auto, Center, Top, InsideEnd, InsideBase }
     public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
-    public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom, BottomOutside }
     public enum AxisAlignment { Near, Far, Zero }
-    public enum ViewType { Bar, StackedBar, Line, Pie, Gantt, SideBySideRangeBar, Area }
 
-    public class ResolveOverlappingOptions { public bool AllowHide { get; set; } = true; public bool AllowRotate { get; set; } = true; public bool AllowStagger { get; set; } = true; }
+    public class ResolveOverlappingOptions { public bool AllowHide { get; set; } = true; }
     public class AxisLabel
     {
         public string TextPattern { get; set; }
@@ -30,16 +28,12 @@ namespace DevExpress.XtraCharts
         public int MaxWidth { get; set; }
         public StringAlignment TextAlignment { get; set; }
         public bool Visible { get; set; } = true;
-        public int Angle { get; set; }
-        public Font Font { get; set; }
-        public Color TextColor { get; set; }
         public ResolveOverlappingOptions ResolveOverlappingOptions { get; } = new ResolveOverlappingOptions();
     }
     public class ScaleOptions
     {
         public bool AutoGrid { get; set; } = true;
         public DateTimeGridAlignment GridAlignment { get; set; }
-        public DateTimeGridAlignment MeasureUnit { get; set; }
         public double GridSpacing { get; set; } = 1;
     }
     public class GridLines { public Color Color { get; set; } public bool Visible { get; set; } = true; }
@@ -48,14 +42,11 @@ namespace DevExpress.XtraCharts
         public bool AutoSideMargins { get; set; } = true;
         public double StartSideMargin { get; set; }
         public double EndSideMargin { get; set; }
-        public object MinValue { get; set; }
-        public object MaxValue { get; set; }
-        public void SetMinMaxValues(object min, object max) { MinValue = min; MaxValue = max; }
-        public void Auto() { MinValue = MaxValue = null; }
     }
-    public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } }
-    public class AxisBase
+    public class AxisBase : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public string Name { get; set; }
         public int AxisID { get; set; }
         public AxisLabel Label { get; } = new AxisLabel();
@@ -63,8 +54,6 @@ namespace DevExpress.XtraCharts
         public ScaleOptions NumericScaleOptions { get; } = new ScaleOptions();
         public GridLines GridLines { get; } = new GridLines();
         public WholeRange WholeRange { get; } = new WholeRange();
-        public WholeRange VisualRange { get; } = new WholeRange();
-        public AxisTitle Title { get; } = new AxisTitle();
         public AxisAlignment Alignment { get; set; }
         public bool Reverse { get; set; }
         public bool Visible { get; set; } = true;
@@ -76,46 +65,36 @@ namespace DevExpress.XtraCharts
     public class SecondaryAxisX : AxisX
     {
         public SecondaryAxisX() { }
-        public SecondaryAxisX(string name) { Name = name; }
-    }
-    public class SecondaryAxisY : AxisY
-    {
-        public SecondaryAxisY() { }
-        public SecondaryAxisY(string name) { Name = name; }
     }
     public class SecondaryAxisXCollection : List<SecondaryAxisX> { public void AddRange(SecondaryAxisX[] axes) => base.AddRange(axes); }
 
-    public class Diagram { }
+    public class Diagram : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
     public class XYDiagram : Diagram
     {
         public AxisX AxisX { get; } = new AxisX();
         public AxisY AxisY { get; } = new AxisY();
         public SecondaryAxisXCollection SecondaryAxesX { get; } = new SecondaryAxisXCollection();
-        public bool Rotated { get; set; }
-        public bool EnableAxisXScrolling { get; set; }
-        public bool EnableAxisXZooming { get; set; }
         public XYDiagramPane DefaultPane { get; } = new XYDiagramPane();
         public RectangleIndents Margins { get; } = new RectangleIndents();
         public int LabelsResolveOverlappingMinIndent { get; set; }
     }
     public class XYDiagramPane { public DefaultBoolean EnableAxisXScrolling { get; set; } public DefaultBoolean EnableAxisYScrolling { get; set; } public DefaultBoolean EnableAxisXZooming { get; set; } public DefaultBoolean EnableAxisYZooming { get; set; } }
-    public class RectangleIndents { public int Left { get; set; } public int Top { get; set; } public int Right { get; set; } public int Bottom { get; set; } public int All { set { Left = Top = Right = Bottom = value; } } }
+    public class RectangleIndents { public int Left { get; set; } public int Top { get; set; } public int Right { get; set; } public int Bottom { get; set; } }
     public class GanttDiagram : XYDiagram { }
 
     public class FillStyle { public FillMode FillMode { get; set; } }
-    public class SeriesViewBase
+    public class SeriesViewBase : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public Color Color { get; set; }
         public FillStyle FillStyle { get; } = new FillStyle();
         public string AxisXName { get; set; }
-        public string AxisYName { get; set; }
-        public AxisX AxisX { get; set; }
     }
     public class BarSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; }
     public class SideBySideBarSeriesView : BarSeriesView { }
     public class StackedBarSeriesView : BarSeriesView { }
     public class LineSeriesView : SeriesViewBase { public DefaultBoolean MarkerVisibility { get; set; } }
-    public class PointSeriesView : SeriesViewBase { }
     public class RangeBarSeriesView : BarSeriesView
     {
         public DefaultBoolean MaxValueMarkerVisibility { get; set; }
@@ -123,68 +102,53 @@ namespace DevExpress.XtraCharts
     }
     public class GanttSeriesView : RangeBarSeriesView { }
     public class OverlappedGanttSeriesView : GanttSeriesView { }
-    public class PieSeriesView : SeriesViewBase { }
 
-    public class SeriesLabelBase
+    public class SeriesLabelBase : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public string TextPattern { get; set; }
         public ResolveOverlappingMode ResolveOverlappingMode { get; set; }
         public bool Visible { get; set; } = true;
-        public Color TextColor { get; set; }
-        public Font Font { get; set; }
     }
     public class BarSeriesLabel : SeriesLabelBase { public BarSeriesLabelPosition Position { get; set; } }
     public class SideBySideBarSeriesLabel : BarSeriesLabel { }
     public class StackedBarSeriesLabel : BarSeriesLabel { }
-    public class PointSeriesLabel : SeriesLabelBase { }
     public class RangeBarSeriesLabel : SeriesLabelBase { public RangeBarLabelKind Kind { get; set; } }
 
     public class SeriesPoint
     {
         public SeriesPoint() { }
-        public SeriesPoint(object argument, params double[] values) { Argument = argument; Values = values; }
-        public SeriesPoint(object argument, params object[] values) { Argument = argument; Values = values.Select(v => v is IConvertible ? Convert.ToDouble(v) : 0d).ToArray(); }
         public object Argument { get; set; }
-        public double[] Values { get; set; } = [];
         public object Tag { get; set; }
-        public Color Color { get; set; }
-    }
-    public class SeriesPointCollection : List<SeriesPoint>
-    {
-        public void AddRange(SeriesPoint[] points) => base.AddRange(points);
     }
 
-    public class Series
+    public class Series : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public Series() { }
-        public Series(string name, ViewType viewType) { Name = name; }
         public string Name { get; set; }
         public object DataSource { get; set; }
         public string ArgumentDataMember { get; set; }
         public string ValueDataMembersSerializable { get; set; }
-        public DataMembers ValueDataMembers { get; } = new DataMembers();
         public SeriesViewBase View { get; set; } = new SideBySideBarSeriesView();
         public SeriesLabelBase Label { get; set; } = new SideBySideBarSeriesLabel();
         public DefaultBoolean LabelsVisibility { get; set; }
         public DefaultBoolean CrosshairLabelVisibility { get; set; }
         public string LegendName { get; set; }
         public string LegendTextPattern { get; set; }
-        public string LegendText { get; set; }
         public int SeriesID { get; set; }
         public SortingMode SeriesPointsSorting { get; set; }
         public SeriesPointKey SeriesPointsSortingKey { get; set; }
-        public ScaleType ArgumentScaleType { get; set; }
         public ScaleType ValueScaleType { get; set; }
         public bool ShowInLegend { get; set; } = true;
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
-        public SeriesPointCollection Points { get; } = new SeriesPointCollection();
     }
-    public class DataMembers : List<string> { public void AddRange(string[] members) => base.AddRange(members); }
     public class SeriesCollection : List<Series>
     {
         public Series this[string name] => Find(s => s.Name == name);
-        public void AddRange(Series[] series) => base.AddRange(series);
     }
 
     public class Legend
@@ -192,10 +156,8 @@ namespace DevExpress.XtraCharts
         public string Name { get; set; }
         public int LegendID { get; set; }
         public LegendAlignmentHorizontal AlignmentHorizontal { get; set; }
-        public LegendAlignmentVertical AlignmentVertical { get; set; }
         public DefaultBoolean Visibility { get; set; }
         public bool Visible { get; set; } = true;
-        public int MaxHorizontalPercentage { get; set; }
     }
     public class CrosshairOptions
     {
@@ -204,23 +166,19 @@ namespace DevExpress.XtraCharts
         public bool ShowValueLabels { get; set; }
         public bool ShowValueLine { get; set; }
     }
-    public class ChartTitle { public string Text { get; set; } public Font Font { get; set; } }
-    public class ChartTitleCollection : List<ChartTitle> { public void AddRange(ChartTitle[] titles) => base.AddRange(titles); }
 
     public class CustomDrawSeriesPointEventArgs : EventArgs
     {
         public Series Series { get; set; }
         public SeriesPoint SeriesPoint { get; set; }
         public string LabelText { get; set; }
-        public string LegendText { get; set; }
-        public SeriesViewBase SeriesDrawOptions { get; set; }
     }
     public delegate void CustomDrawSeriesPointEventHandler(object sender, CustomDrawSeriesPointEventArgs e);
     public class CustomDrawAxisLabelEventArgs : EventArgs
     {
         public AxisLabelItem Item { get; } = new AxisLabelItem();
     }
-    public class AxisLabelItem { public AxisBase Axis { get; set; } public string Text { get; set; } public object AxisValue { get; set; } public Color TextColor { get; set; } }
+    public class AxisLabelItem { public AxisBase Axis { get; set; } public string Text { get; set; } public object AxisValue { get; set; } }
     public delegate void CustomDrawAxisLabelEventHandler(object sender, CustomDrawAxisLabelEventArgs e);
 
     public class ChartControl : Control, ISupportInitialize, DevExpress.XtraPrinting.IPrintable
@@ -228,46 +186,27 @@ namespace DevExpress.XtraCharts
         public Diagram Diagram { get; set; } = new XYDiagram();
         public SeriesCollection Series { get; } = new SeriesCollection();
         public Series[] SeriesSerializable { get => Series.ToArray(); set { Series.Clear(); if (value != null) Series.AddRange(value); } }
-        public Series SeriesTemplate { get; } = new Series();
         public Legend Legend { get; } = new Legend();
         public CrosshairOptions CrosshairOptions { get; } = new CrosshairOptions();
-        public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
         public DefaultBoolean ToolTipEnabled { get; set; }
-        public DefaultBoolean CrosshairEnabled { get; set; }
         public object DataSource { get; set; }
-        public string SeriesDataMember { get; set; }
-        public bool RuntimeHitTesting { get; set; }
-        public string PaletteName { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
-        public void RefreshData() { }
-        public void ShowPrintPreview() { }
-        public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format) { }
-        public event CustomDrawSeriesPointEventHandler CustomDrawSeriesPoint;
-        public event CustomDrawAxisLabelEventHandler CustomDrawAxisLabel;
-        public event CustomDrawSeriesEventHandler CustomDrawSeries;
     }
-    public class CustomDrawSeriesEventArgs : EventArgs { public Series Series { get; set; } public string LegendText { get; set; } public SeriesViewBase SeriesDrawOptions { get; set; } }
-    public delegate void CustomDrawSeriesEventHandler(object sender, CustomDrawSeriesEventArgs e);
 }
 
 namespace DevExpress.XtraReports.UI
 {
     using DevExpress.XtraCharts;
-    public partial class XRChart : XRControl, ISupportInitialize
+    public partial class XRChart : XRControl
     {
         public Diagram Diagram { get; set; } = new XYDiagram();
         public SeriesCollection Series { get; } = new SeriesCollection();
         public Series[] SeriesSerializable { get => Series.ToArray(); set { Series.Clear(); if (value != null) Series.AddRange(value); } }
         public Series SeriesTemplate { get; } = new Series();
         public Legend Legend { get; } = new Legend();
-        public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
         public object DataSource { get; set; }
         public string DataMember { get; set; }
-        public string SeriesDataMember { get; set; }
-        public string PaletteName { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
         public event CustomDrawSeriesPointEventHandler CustomDrawSeriesPoint;
         public event CustomDrawAxisLabelEventHandler CustomDrawAxisLabel;
     }
@@ -294,7 +233,6 @@ namespace DevExpress.XtraScheduler
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public int Width { get; set; }
-        public string DisplayFormat { get; set; }
     }
     public class TimeScaleYear : TimeScale { }
     public class TimeScaleQuarter : TimeScale { }
@@ -303,13 +241,12 @@ namespace DevExpress.XtraScheduler
     public class TimeScaleDay : TimeScale { }
     public class TimeScaleHour : TimeScale { }
     public class TimeScale15Minutes : TimeScale { }
-    public class TimeScaleCollection : List<TimeScale> { public void AddRange(TimeScale[] scales) => base.AddRange(scales); }
+    public class TimeScaleCollection : List<TimeScale> { }
     public class TimeRuler { public string Caption { get; set; } public bool Visible { get; set; } = true; }
     public class TimeRulerCollection : List<TimeRuler> { }
     public class SchedulerColorSchema
     {
         public SchedulerColorSchema() { }
-        public SchedulerColorSchema(Color baseColor) { Cell = baseColor; }
         public Color Cell { get; set; }
         public Color CellLight { get; set; }
         public Color CellBorder { get; set; }
@@ -319,12 +256,11 @@ namespace DevExpress.XtraScheduler
     }
     public class SchedulerColorSchemaCollection : List<SchedulerColorSchema> { public void AddRange(SchedulerColorSchema[] items) => base.AddRange(items); }
 
-    public class AppointmentDisplayOptions { public bool ShowRecurrence { get; set; } = true; public bool ShowReminder { get; set; } = true; public int AppointmentHeight { get; set; } }
+    public class AppointmentDisplayOptions { public bool ShowRecurrence { get; set; } = true; public bool ShowReminder { get; set; } = true; }
     public class SchedulerViewAppearance
     {
         public AppearanceObject Appointment { get; } = new AppearanceObject();
         public AppearanceObject ResourceHeaderCaption { get; } = new AppearanceObject();
-        public AppearanceObject HeaderCaption { get; } = new AppearanceObject();
     }
     public class SchedulerViewBase
     {
@@ -332,7 +268,6 @@ namespace DevExpress.XtraScheduler
         public AppointmentDisplayOptions AppointmentDisplayOptions { get; } = new AppointmentDisplayOptions();
         public int ResourcesPerPage { get; set; }
         public bool Enabled { get; set; } = true;
-        public string DisplayName { get; set; }
         public SchedulerViewType Type { get; protected set; }
     }
     public class DayView : SchedulerViewBase { public TimeRulerCollection TimeRulers { get; } = new TimeRulerCollection(); }
@@ -389,7 +324,6 @@ namespace DevExpress.XtraScheduler
         };
         public SchedulerViewAppearance Appearance { get; } = new SchedulerViewAppearance();
         public SchedulerStorage DataStorage { get; set; }
-        public SchedulerStorage Storage { get => DataStorage; set => DataStorage = value; }
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public SchedulerOptionsBehavior OptionsBehavior { get; } = new SchedulerOptionsBehavior();
         public SchedulerOptionsCustomization OptionsCustomization { get; } = new SchedulerOptionsCustomization();
@@ -401,12 +335,8 @@ namespace DevExpress.XtraScheduler
         public void RemoveService(Type serviceType) => _services.Remove(serviceType);
         public void BeginInit() { }
         public void EndInit() { }
-        public void RefreshData() { }
         public event ActiveViewChangingEventHandler ActiveViewChanging;
-        public event EventHandler ActiveViewChanged;
     }
-
-    public class MappingInfoBase { public string Id { get; set; } }
     public class AppointmentMappingInfo
     {
         public string AppointmentId { get; set; }
@@ -416,12 +346,9 @@ namespace DevExpress.XtraScheduler
         public string Description { get; set; }
         public string ResourceId { get; set; }
         public string PercentComplete { get; set; }
-        public string Label { get; set; }
-        public string Status { get; set; }
-        public string AllDay { get; set; }
         public string Type { get; set; }
     }
-    public class ResourceMappingInfo { public string Id { get; set; } public string Caption { get; set; } public string Color { get; set; } public string Image { get; set; } public string ParentId { get; set; } }
+    public class ResourceMappingInfo { public string Id { get; set; } public string Caption { get; set; } public string Image { get; set; } }
     public class ResourceCustomFieldMapping
     {
         public ResourceCustomFieldMapping() { }
@@ -431,28 +358,15 @@ namespace DevExpress.XtraScheduler
         public string Member { get; set; }
         public FieldValueType ValueType { get; set; }
     }
-    public class AppointmentCustomFieldMapping
-    {
-        public AppointmentCustomFieldMapping() { }
-        public AppointmentCustomFieldMapping(string name, string member) { Name = name; Member = member; }
-        public AppointmentCustomFieldMapping(string name, string member, FieldValueType valueType) : this(name, member) { ValueType = valueType; }
-        public string Name { get; set; }
-        public string Member { get; set; }
-        public FieldValueType ValueType { get; set; }
-    }
-    public class CustomFieldMappingCollection<T> : List<T> { public void AddRange(T[] items) => base.AddRange(items); }
+    public class CustomFieldMappingCollection<T> : List<T> { }
     public class AppointmentStorage
     {
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
         public AppointmentMappingInfo Mappings { get; } = new AppointmentMappingInfo();
-        public CustomFieldMappingCollection<AppointmentCustomFieldMapping> CustomFieldMappings { get; } = new CustomFieldMappingCollection<AppointmentCustomFieldMapping>();
-        public bool AutoReload { get; set; } = true;
     }
     public class ResourceStorage
     {
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
         public ResourceMappingInfo Mappings { get; } = new ResourceMappingInfo();
         public CustomFieldMappingCollection<ResourceCustomFieldMapping> CustomFieldMappings { get; } = new CustomFieldMappingCollection<ResourceCustomFieldMapping>();
     }
@@ -468,7 +382,6 @@ namespace DevExpress.XtraScheduler
         public void BeginUpdate() { }
         public void EndUpdate() { }
     }
-    public class SchedulerDataStorage : SchedulerStorage { }
 }
 
 namespace DevExpress.XtraScheduler.Services
@@ -496,8 +409,6 @@ namespace DevExpress.XtraScheduler.Drawing
 {
     public class SchedulerHeader
     {
-        public DateTime StartTime => Interval.Start;
-        public DateTime EndTime => Interval.End;
         public (DateTime Start, DateTime End) Interval { get; set; }
         public string Caption { get; set; }
     }
@@ -508,33 +419,15 @@ namespace DevExpress.XtraScheduler.Drawing
     public class DayHeader : SchedulerHeader { }
 }
 
-namespace DevExpress.XtraScheduler.Localization
-{
-    public enum SchedulerStringId { None, Caption_Today }
-    public class SchedulerLocalizer : DevExpress.Utils.Localization.XtraLocalizer<SchedulerStringId>
-    {
-        public static SchedulerLocalizer Active { get; set; } = new SchedulerLocalizer();
-    }
-}
+namespace DevExpress.XtraScheduler.Localization { internal static class Placeholder { } }
 
 namespace DevExpress.XtraPivotGrid
 {
     public enum PivotArea { RowArea, ColumnArea, FilterArea, DataArea }
     public enum PivotExportArea { Header, Row, Column, Data }
     public enum PivotGridValueType { Value, Total, GrandTotal, CustomTotal }
-    public enum PivotGroupInterval { Default, Date, DateDay, DateDayOfWeek, DateDayOfYear, DateWeekOfMonth, DateWeekOfYear, DateMonth, DateQuarter, DateYear, YearAge, MonthAge, WeekAge, DayAge, Alphabetical, Numeric, Hour, Custom }
-    public enum PivotSummaryType { Count, Sum, Min, Max, Average, StdDev, StdDevp, Var, Varp, Custom }
 
-    public class PivotGridFieldOptions { public bool AllowEdit { get; set; } = true; public bool ShowTotals { get; set; } = true; public bool ShowGrandTotal { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowDrag { get; set; } = true; public bool ShowInCustomizationForm { get; set; } = true; public bool AllowSort { get; set; } = true; public bool ShowValues { get; set; } = true; }
-    public class DataBindingBase { }
-    public class DataSourceColumnBinding : DataBindingBase
-    {
-        public DataSourceColumnBinding() { }
-        public DataSourceColumnBinding(string columnName) { ColumnName = columnName; }
-        public DataSourceColumnBinding(string columnName, PivotGroupInterval groupInterval) : this(columnName) { GroupInterval = groupInterval; }
-        public string ColumnName { get; set; }
-        public PivotGroupInterval GroupInterval { get; set; }
-    }
+    public class PivotGridFieldOptions { public bool ShowTotals { get; set; } = true; public bool ShowGrandTotal { get; set; } = true; public bool AllowSort { get; set; } = true; public bool ShowValues { get; set; } = true; }
     public class PivotGridField
     {
         public PivotGridField() { }
@@ -546,43 +439,26 @@ namespace DevExpress.XtraPivotGrid
         public int AreaIndex { get; set; }
         public bool Visible { get; set; } = true;
         public int Width { get; set; } = 100;
-        public int MinWidth { get; set; }
-        public PivotSummaryType SummaryType { get; set; }
-        public PivotGroupInterval GroupInterval { get; set; }
-        public DataBindingBase DataBinding { get; set; }
-        public string UnboundFieldName { get; set; }
-        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public FormatInfo CellFormat { get; } = new FormatInfo();
-        public FormatInfo ValueFormat { get; } = new FormatInfo();
-        public FormatInfo TotalCellFormat { get; } = new FormatInfo();
-        public FormatInfo TotalValueFormat { get; } = new FormatInfo();
-        public FormatInfo GrandTotalCellFormat { get; } = new FormatInfo();
         public PivotGridFieldOptions Options { get; } = new PivotGridFieldOptions();
         public string GetValueText(object value) => value?.ToString() ?? string.Empty;
-        public void BestFit() { }
     }
     public class PivotGridFieldCollection : List<PivotGridField>
     {
-        public PivotGridField this[string fieldName] => Find(f => f.FieldName == fieldName || f.Name == fieldName);
         public void AddRange(PivotGridField[] fields) => base.AddRange(fields);
         public PivotGridField Add(string fieldName, PivotArea area) { var f = new PivotGridField(fieldName, area); Add(f); return f; }
     }
     public class PivotDrillDownDataRow
     {
         private readonly object _row;
-        public PivotDrillDownDataRow(object row) { _row = row; }
         public object this[PivotGridField field] => _row == null || field == null ? null : TypeDescriptor.GetProperties(_row)[field.FieldName]?.GetValue(_row);
         public object this[string fieldName] => _row == null ? null : TypeDescriptor.GetProperties(_row)[fieldName]?.GetValue(_row);
-        public int ListSourceRowIndex { get; set; }
     }
     public class PivotDrillDownDataSource : IEnumerable<PivotDrillDownDataRow>
     {
         private readonly List<PivotDrillDownDataRow> _rows;
         public PivotDrillDownDataSource(IEnumerable<PivotDrillDownDataRow> rows) { _rows = rows.ToList(); }
-        public int RowCount => _rows.Count;
-        public PivotDrillDownDataRow this[int index] => _rows[index];
         public IEnumerator<PivotDrillDownDataRow> GetEnumerator() => _rows.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -592,41 +468,29 @@ namespace DevExpress.XtraPivotGrid
         public object Value { get; set; }
         public string DisplayText { get; set; }
         public PivotGridValueType ValueType { get; set; }
-        public bool IsColumn { get; set; }
-        public bool IsPopulatingFilterDropdown { get; set; }
-        public object GetFieldValue(PivotGridField field) => null;
     }
     public class PivotCellEventArgsBase : EventArgs
     {
         public PivotGridField DataField { get; set; }
         public PivotGridField ColumnField { get; set; }
-        public PivotGridField RowField { get; set; }
         public object Value { get; set; }
-        public int ColumnIndex { get; set; }
-        public int RowIndex { get; set; }
-        public PivotGridValueType ColumnValueType { get; set; }
-        public PivotGridValueType RowValueType { get; set; }
         public object GetFieldValue(PivotGridField field) => null;
         public PivotDrillDownDataSource CreateDrillDownDataSource() => new PivotDrillDownDataSource([]);
     }
     public class PivotCellValueEventArgs : PivotCellEventArgsBase { }
     public class PivotCellDisplayTextEventArgs : PivotCellEventArgsBase { public string DisplayText { get; set; } }
-    public class PivotGridOptionsView { public bool ShowColumnHeaders { get; set; } = true; public bool ShowDataHeaders { get; set; } = true; public bool ShowFilterHeaders { get; set; } = true; public bool ShowRowHeaders { get; set; } = true; public bool ShowColumnGrandTotals { get; set; } = true; public bool ShowRowGrandTotals { get; set; } = true; public bool ShowColumnTotals { get; set; } = true; public bool ShowRowTotals { get; set; } = true; public bool ShowColumnGrandTotalHeader { get; set; } = true; }
+    public class PivotGridOptionsView { public bool ShowColumnHeaders { get; set; } = true; public bool ShowDataHeaders { get; set; } = true; public bool ShowFilterHeaders { get; set; } = true; }
     public class PivotGridControl : DevExpress.XtraEditors.BaseControl, DevExpress.XtraPrinting.IPrintable
     {
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
         public PivotGridFieldCollection Fields { get; } = new PivotGridFieldCollection();
         public PivotGridOptionsView OptionsView { get; } = new PivotGridOptionsView();
-        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public void BestFit() { }
-        public void RefreshData() { }
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public List<PivotGridField> GetFieldsByArea(PivotArea area) => Fields.Where(f => f.Area == area && f.Visible).OrderBy(f => f.AreaIndex).ToList();
         public void ExportToXlsx(string filePath) { }
         public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { }
-        public void ShowPrintPreview() { }
         public event EventHandler<PivotFieldDisplayTextEventArgs> FieldValueDisplayText;
         public event EventHandler<PivotCellValueEventArgs> CustomCellValue;
         public event EventHandler<PivotCellDisplayTextEventArgs> CustomCellDisplayText;
@@ -646,7 +510,6 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridValueType ValueType { get; set; }
         public PivotGridField Field { get; set; }
         public object Value { get; set; }
-        public PivotGridField DataField { get; set; }
         public object GetFieldValue(PivotGridField field) => null;
     }
     public class CustomizePivotCellEventArgs : EventArgs
@@ -656,21 +519,9 @@ namespace DevExpress.XtraPivotGrid
         public PivotItemInfo ValueItemInfo { get; } = new PivotItemInfo();
         public PivotItemInfo CellItemInfo { get; } = new PivotItemInfo();
         public bool Handled { get; set; }
-        public DevExpress.Export.Xl.XlFormattingObject Formatting { get; set; } = new DevExpress.Export.Xl.XlFormattingObject();
     }
 }
 
-namespace DevExpress.Export.Xl
-{
-    public class XlFormattingObject
-    {
-        public object Font { get; set; }
-        public object Alignment { get; set; }
-        public string NetFormatString { get; set; }
-        public bool IsDateTimeFormatString { get; set; }
-        public object BackColor { get; set; }
-    }
-}
 namespace DevExpress.Export
 {
     public interface IExportContext
@@ -700,7 +551,7 @@ namespace DevExpress.ClipboardSource.SpreadsheetML { internal static class Place
 
 namespace DevExpress.XtraMap
 {
-    public class MapItemStyle { public Color Fill { get; set; } public Color Stroke { get; set; } public int StrokeWidth { get; set; } }
+    public class MapItemStyle { public Color Fill { get; set; } }
     public class MapItem { public object Tag { get; set; } }
     public class MapDot : MapItem { public double Size { get; set; } }
     public class SqlGeometryItem : MapItem
@@ -732,26 +583,15 @@ namespace DevExpress.XtraMap
     public class DrawMapItemEventArgs : EventArgs
     {
         public MapItem Item { get; set; }
-        public Color Fill { get; set; }
-        public Color Stroke { get; set; }
-        public int StrokeWidth { get; set; }
     }
     public delegate void DrawMapItemEventHandler(object sender, DrawMapItemEventArgs e);
-    public class GeoPoint
-    {
-        public GeoPoint() { }
-        public GeoPoint(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
-        public double Latitude { get; set; }
-        public double Longitude { get; set; }
-    }
     public enum MapPrintSizeMode { Normal, Zoom, Stretch }
-    public class MapPrintOptions { public MapPrintSizeMode SizeMode { get; set; } public bool PrintMiniMap { get; set; } public bool PrintNavigationPanel { get; set; } }
+    public class MapPrintOptions { public MapPrintSizeMode SizeMode { get; set; } }
     public class MapControl : Control, ISupportInitialize, DevExpress.XtraPrinting.IPrintable
     {
         public MapPrintOptions PrintOptions { get; } = new MapPrintOptions();
         public List<LayerBase> Layers { get; } = new List<LayerBase>();
         public double ZoomLevel { get; set; } = 1;
-        public object CenterPoint { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         public void ZoomToFitLayerItems() { }
@@ -767,25 +607,20 @@ namespace DevExpress.Utils
     {
         public bool ShowButtonPanel { get; set; }
         public DevExpress.XtraEditors.ButtonPanel.BaseButtonCollection Buttons { get; } = new DevExpress.XtraEditors.ButtonPanel.BaseButtonCollection();
-        public ContentAlignment ButtonPanelContentAlignment { get; set; }
-        public int ButtonPanelHeight { get; set; }
     }
     public class FlyoutPanelOptions
     {
         public DevExpress.Utils.Win.PopupToolWindowAnchor AnchorType { get; set; }
         public DevExpress.Utils.Win.PopupToolWindowAnimation AnimationType { get; set; }
         public bool CloseOnOuterClick { get; set; }
-        public Point Location { get; set; }
-        public int HorzIndent { get; set; }
         public int VertIndent { get; set; }
     }
     public class FlyoutPanelButtonClickEventArgs : EventArgs
     {
-        public FlyoutPanelButtonClickEventArgs(DevExpress.XtraEditors.ButtonPanel.BaseButton button) { Button = button; }
         public DevExpress.XtraEditors.ButtonPanel.BaseButton Button { get; }
     }
     public delegate void FlyoutPanelButtonClickEventHandler(object sender, FlyoutPanelButtonClickEventArgs e);
-    public class FlyoutPanelEventArgs : EventArgs { public bool Cancel { get; set; } }
+    public class FlyoutPanelEventArgs : EventArgs { }
     public class FlyoutObjectInfo { public Form Form { get; set; } }
     public class FlyoutPanelControl : DevExpress.XtraEditors.PanelControl
     {
@@ -796,7 +631,6 @@ namespace DevExpress.Utils
         public Control OwnerControl { get; set; }
         public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
         public FlyoutPanelButtonOptions OptionsButtonPanel { get; } = new FlyoutPanelButtonOptions();
-        public FlyoutPanelOptions OptionsBeakPanel { get; } = new FlyoutPanelOptions();
         public FlyoutObjectInfo GetCurrentObjectInfo() => null;
         public bool IsPopupOpen { get; private set; }
         public void ShowPopup() { IsPopupOpen = true; Shown?.Invoke(this, new FlyoutPanelEventArgs()); }
@@ -806,8 +640,6 @@ namespace DevExpress.Utils
         public void ShowBeakForm() => ShowPopup();
         public void ShowBeakForm(Point location) => ShowPopup();
         public void ShowBeakForm(bool immediate) => ShowPopup();
-        public void HideBeakForm() => HidePopup();
-        public void HideBeakForm(bool immediate) => HidePopup();
         public event EventHandler<FlyoutPanelEventArgs> Shown;
         public event EventHandler<FlyoutPanelEventArgs> Hidden;
         public event FlyoutPanelButtonClickEventHandler ButtonClick;
@@ -826,9 +658,6 @@ namespace DevExpress.XtraGrid.Views.Items
     {
         public int RowHandle { get; set; }
         public string ElementId { get; set; }
-        public object Element { get; set; }
-        public MouseEventArgs MouseArgs { get; set; }
-        public bool Handled { get; set; }
     }
     public delegate void ItemsViewHtmlElementMouseEventHandler(object sender, ItemsViewHtmlElementMouseEventArgs e);
     public class QueryItemTemplateEventArgs : EventArgs
@@ -844,15 +673,11 @@ namespace DevExpress.XtraGrid.Views.Items
     {
         public int RowHandle { get; set; } = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
         public HtmlHitInfo HtmlHitInfo { get; } = new HtmlHitInfo();
-        public bool InItem => RowHandle >= 0;
     }
-    public class ItemsViewOptions { public DevExpress.XtraGrid.Views.Items.ItemsViewScrollMode ScrollMode { get; set; } }
-    public enum ItemsViewScrollMode { Default, Pixel }
     public class ItemsView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
         public DevExpress.Utils.Html.HtmlTemplate HtmlTemplate { get; } = new DevExpress.Utils.Html.HtmlTemplate();
         public DevExpress.Utils.Html.HtmlTemplateCollection HtmlTemplates { get; } = new DevExpress.Utils.Html.HtmlTemplateCollection();
-        public ItemsViewOptions Options { get; } = new ItemsViewOptions();
         public void MakeRowVisible(int rowHandle) { }
         public void ScrollToEnd() { }
         public ItemsViewHitInfo CalcHitInfo(Point point) => new ItemsViewHitInfo();
@@ -868,15 +693,6 @@ namespace DevExpress.XtraPrinting.Preview
         public static PrintDialogRunner Instance { get; set; } = new PrintDialogRunner();
     }
     public class SystemPrintDialogRunner : PrintDialogRunner { }
-    public class DocumentViewer : Control
-    {
-        public object DocumentSource { get; set; }
-        public void InitiateDocumentCreation() { }
-    }
-    public class PrintPreviewFormEx : DevExpress.XtraEditors.XtraForm
-    {
-        public DevExpress.XtraPrinting.PrintingSystemBase PrintingSystem { get; set; }
-    }
 }
 
 namespace DevExpress.XtraReports.UserDesigner
@@ -907,30 +723,12 @@ namespace DevExpress.XtraReports.UserDesigner
         private readonly List<ICommandHandler> _handlers = new();
         public ReportState ReportState { get; set; }
         public void AddCommandHandler(ICommandHandler handler) => _handlers.Add(handler);
-        public void RemoveCommandHandler(ICommandHandler handler) => _handlers.Remove(handler);
-        public void ExecCommand(ReportCommand command)
-        {
-            foreach (var h in _handlers.AsEnumerable().Reverse())
-            {
-                bool next = false;
-                if (h.CanHandleCommand(command, ref next)) { h.HandleCommand(command, []); if (!next) return; }
-            }
-        }
         public DevExpress.XtraReports.UI.XtraReport Report { get; private set; }
-        public string FileName { get; set; }
-        public void OpenReport(DevExpress.XtraReports.UI.XtraReport report) => Report = report;
-        public void OpenReport(string fileName) { FileName = fileName; }
-        public void SaveReport() { }
-        public void SaveReport(string fileName) { FileName = fileName; }
-        public void CloseReport() => Report = null;
-        public event EventHandler ReportStateChanged;
     }
     public class XRDesignMdiController : Component
     {
-        public XRDesignPanel ActiveDesignPanel { get; set; }
         public SqlWizardSettings SqlWizardSettings { get; } = new SqlWizardSettings();
         public event DesignerLoadedEventHandler DesignPanelLoaded;
-        public void OpenReport(DevExpress.XtraReports.UI.XtraReport report) { }
     }
 }
 
@@ -938,18 +736,10 @@ namespace DevExpress.XtraReports.UI
 {
     public class ReportPrintTool : IDisposable
     {
-        public ReportPrintTool(XtraReport report) { Report = report; }
         public ReportPrintTool(XtraReport report, bool createDocument) { Report = report; }
         public bool AutoShowParametersPanel { get; set; } = true;
         public XtraReport Report { get; }
-        public DevExpress.XtraPrinting.PrintingSystemBase PrintingSystem => null;
-        public void ShowPreview() { }
         public void ShowPreviewDialog() { }
-        public void ShowRibbonPreview() { }
-        public void ShowRibbonPreviewDialog() { }
-        public void Print() { }
-        public void Print(string printerName) { }
-        public bool? PrintDialog() => null;
         public void Dispose() { }
     }
     public class ReportDesignTool : IDisposable
@@ -957,23 +747,12 @@ namespace DevExpress.XtraReports.UI
         public ReportDesignTool(XtraReport report) { Report = report; }
         public XtraReport Report { get; }
         public DevExpress.XtraReports.UserDesigner.IDesignForm DesignForm { get; } = new DevExpress.XtraReports.UserDesigner.XRDesignForm();
-        public void ShowDesigner() { }
         public void ShowDesignerDialog() { }
-        public void ShowRibbonDesigner() { }
-        public void ShowRibbonDesignerDialog() { }
         public void Dispose() { }
     }
     public static class ReportPrintToolExtensions
     {
         public static void ShowPreview(this XtraReport report) { }
-        public static void ShowPreviewDialog(this XtraReport report) { }
-        public static void ShowRibbonPreview(this XtraReport report) { }
-        public static void ShowRibbonPreviewDialog(this XtraReport report) { }
-        public static void ShowDesigner(this XtraReport report) { }
-        public static void ShowDesignerDialog(this XtraReport report) { }
-        public static void Print(this XtraReport report) { }
-        public static void Print(this XtraReport report, string printerName) { }
-        public static bool? PrintDialog(this XtraReport report) => null;
     }
 }
 
@@ -982,20 +761,7 @@ namespace DevExpress.XtraPrinting
     public static class PrintableComponentLinkExtensions
     {
         public static void ShowPreview(this PrintableComponentLinkBase link) { }
-        public static void ShowPreviewDialog(this PrintableComponentLinkBase link) { }
-        public static void ShowRibbonPreview(this PrintableComponentLinkBase link) { }
-        public static void ShowRibbonPreviewDialog(this PrintableComponentLinkBase link) { }
     }
 }
 
-namespace DevExpress.XtraPdfViewer
-{
-    public class PdfViewer : Control
-    {
-        public string DocumentFilePath { get; private set; }
-        public void LoadDocument(string path) => DocumentFilePath = path;
-        public void LoadDocument(Stream stream) { }
-        public void CloseDocument() => DocumentFilePath = null;
-        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
-    }
-}
+namespace DevExpress.XtraPdfViewer { internal static class Placeholder { } }

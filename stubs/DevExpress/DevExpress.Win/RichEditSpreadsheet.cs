@@ -31,7 +31,6 @@ namespace DevExpress.XtraRichEdit
     public class RichEditAppearance
     {
         public AppearanceObject Text { get; } = new AppearanceObject();
-        public AppearanceObject Border { get; } = new AppearanceObject();
     }
 
     public class RichEditControl : Control, IRichEditDocumentServer, ISupportInitialize
@@ -58,7 +57,6 @@ namespace DevExpress.XtraRichEdit
         public string HtmlText { get => _server.HtmlText; set { _server.HtmlText = value; Modified = false; DocumentLoaded?.Invoke(this, EventArgs.Empty); } }
         public string WordMLText { get => _server.WordMLText; set => _server.WordMLText = value; }
         public byte[] OpenXmlBytes { get => _server.OpenXmlBytes; set => _server.OpenXmlBytes = value; }
-        public bool IsUpdateLocked => false;
         public void CreateNewDocument() => _server.CreateNewDocument();
         public bool CreateNewDocument(bool raiseInvalidOperation) => _server.CreateNewDocument(raiseInvalidOperation);
         public void LoadDocument(string fileName) => _server.LoadDocument(fileName);
@@ -73,53 +71,29 @@ namespace DevExpress.XtraRichEdit
         public void BeginInit() { }
         public void EndInit() { }
         public void ScrollToCaret() { }
-        public void Print() { }
-        public void ShowPrintPreview() { }
         public event EventHandler ContentChanged;
         public event EventHandler DocumentLoaded;
         public event EventHandler ModifiedChanged;
         public event EventHandler SelectionChanged;
-        public event EventHandler EmptyDocumentCreated;
         public event HyperlinkClickEventHandler HyperlinkClick;
-        public event EventHandler<PopupMenuShowingEventArgs> PopupMenuShowing;
-    }
-    public class PopupMenuShowingEventArgs : EventArgs
-    {
-        public DevExpress.XtraRichEdit.Menu.RichEditPopupMenu Menu { get; set; } = new DevExpress.XtraRichEdit.Menu.RichEditPopupMenu();
     }
 }
 
-namespace DevExpress.XtraRichEdit.Menu
-{
-    public class RichEditPopupMenu : DevExpress.Utils.Menu.DXPopupMenu { }
-}
+namespace DevExpress.XtraRichEdit.Menu { internal static class Placeholder { } }
 
 namespace DevExpress.XtraRichEdit.UI
 {
     using DevExpress.XtraBars;
-    public class RichEditBarController : Component, ISupportInitialize
-    {
-        public RichEditBarController() { }
-        public RichEditBarController(IContainer container) { container?.Add(this); }
-        public RichEditControl Control { get; set; }
-        public List<BarItem> BarItems { get; } = new List<BarItem>();
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
     public class RichEditCommandBarButtonItem : BarButtonItem { }
     public class CutItem : RichEditCommandBarButtonItem { }
-    public class CopyItem : RichEditCommandBarButtonItem { }
-    public class PasteItem : RichEditCommandBarButtonItem { }
     public class FontBar : Bar
     {
         public FontBar() { }
-        public FontBar(BarManager manager) : base(manager) { }
         public RichEditControl Control { get; set; }
     }
     public class ParagraphBar : Bar
     {
         public ParagraphBar() { }
-        public ParagraphBar(BarManager manager) : base(manager) { }
         public RichEditControl Control { get; set; }
     }
 }
@@ -147,8 +121,6 @@ namespace DevExpress.XtraSpreadsheet
         public Cell ActiveCell => ActiveWorksheet?.Cells[0, 0];
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public bool ReadOnly { get; set; }
-        public bool Modified { get; set; }
         public bool LoadDocument(string fileName) => _workbook.LoadDocument(fileName);
         public bool LoadDocument(string fileName, DocumentFormat format) => _workbook.LoadDocument(fileName, format);
         public bool LoadDocument(Stream stream, DocumentFormat format) => _workbook.LoadDocument(stream, format);
@@ -158,7 +130,6 @@ namespace DevExpress.XtraSpreadsheet
         public void SaveDocument(string fileName, DocumentFormat format) => _workbook.SaveDocument(fileName, format);
         public void CreateNewDocument() => _workbook.CreateNewDocument();
         public IList<CellRange> GetSelectedRanges() => ActiveWorksheet == null ? new List<CellRange>() : new List<CellRange> { ActiveWorksheet.Selection };
-        public CellRange Selection => ActiveWorksheet?.Selection;
         public void BeginUpdate() => _workbook.BeginUpdate();
         public void EndUpdate() => _workbook.EndUpdate();
         public void BeginInit() { }
@@ -166,16 +137,11 @@ namespace DevExpress.XtraSpreadsheet
         public event EventHandler<DevExpress.XtraSpreadsheet.PopupMenuShowingEventArgs> PopupMenuShowing;
         public event DevExpress.Utils.HyperlinkClickEventHandler HyperlinkClick;
         public event EventHandler<DevExpress.XtraSpreadsheet.CustomDrawColumnHeaderEventArgs> CustomDrawColumnHeader;
-        public event EventHandler ContentChanged { add => _workbook.ContentChanged += value; remove => _workbook.ContentChanged -= value; }
-        public event EventHandler DocumentLoaded { add => _workbook.DocumentLoaded += value; remove => _workbook.DocumentLoaded -= value; }
-        public event EventHandler SelectionChanged;
-        public event ActiveSheetChangedEventHandler ActiveSheetChanged { add => _workbook.ActiveSheetChanged += value; remove => _workbook.ActiveSheetChanged -= value; }
     }
     public class PopupMenuShowingEventArgs : EventArgs
     {
         public DevExpress.XtraSpreadsheet.Menu.SpreadsheetPopupMenu Menu { get; set; } = new DevExpress.XtraSpreadsheet.Menu.SpreadsheetPopupMenu();
         public DevExpress.XtraSpreadsheet.SpreadsheetMenuType MenuType { get; set; }
-        public bool Cancel { get; set; }
     }
     public enum SpreadsheetMenuType { Cell, Row, Column, SheetTab, Picture, Chart, AutoFilter, Comment, PivotTable }
     public class CustomDrawColumnHeaderEventArgs : EventArgs
@@ -184,12 +150,8 @@ namespace DevExpress.XtraSpreadsheet
         public string Text { get; set; }
         public Rectangle Bounds { get; set; }
         public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; }
-        public Graphics Graphics => Cache?.Graphics;
         public Font Font { get; set; }
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
         public bool Handled { get; set; }
-        public void DrawDefault() { }
     }
 }
 
@@ -223,9 +185,6 @@ namespace DevExpress.XtraSpreadsheet.UI
     }
 }
 
-namespace DevExpress.XtraSpreadsheet.Commands
-{
-    public enum SpreadsheetCommandId { None, FileNew, FileOpen, FileSave, FileSaveAs, FileQuickPrint, FilePrint, FilePrintPreview, FileUndo, FileRedo }
-}
+namespace DevExpress.XtraSpreadsheet.Commands { internal static class Placeholder { } }
 namespace DevExpress.XtraSpreadsheet.Services { internal static class Placeholder { } }
 namespace DevExpress.XtraSpreadsheet.Model { internal static class Placeholder { } }

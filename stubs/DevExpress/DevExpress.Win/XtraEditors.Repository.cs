@@ -18,11 +18,9 @@ namespace DevExpress.XtraEditors.Controls
     public enum SearchMode { AutoSearch, AutoComplete, AutoFilter, OnlyInPopup }
     public enum ShowDropDown { SingleClick, DoubleClick, Never }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
-    public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
     public enum ExceptionMode { Default, DisplayError, ThrowException, NoAction, Ignore }
     public enum CheckStyles { Standard, Radio, Style1, UserDefined }
     public enum StringId { None, OK, Cancel, Apply, TextEditMenuCopy, TextEditMenuPaste }
-    public enum PopupFilterMode { Default, StartsWith, Contains }
 
     public class Localizer : DevExpress.Utils.Localization.XtraLocalizer<StringId>
     {
@@ -32,9 +30,6 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonImageOptions
     {
         public Image Image { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
-        public ImageAlignToText Location { get; set; }
     }
 
     public class EditorButton : IDisposable
@@ -55,13 +50,11 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public object Tag { get; set; }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public EditorButtonImageOptions ImageOptions { get; private set; } = new EditorButtonImageOptions();
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int Index { get; internal set; }
         public void Dispose() { }
     }
@@ -72,10 +65,6 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(EditorButton button) { button.Index = Count; return List.Add(button); }
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
         public void Insert(int index, EditorButton button) => List.Insert(index, button);
-        public void Remove(EditorButton button) => List.Remove(button);
-        public int IndexOf(EditorButton button) => List.IndexOf(button);
-        public bool Contains(EditorButton button) => List.Contains(button);
-        public EditorButton[] ToArray() => List.Cast<EditorButton>().ToArray();
     }
 
     public class ButtonPressedEventArgs : EventArgs
@@ -95,7 +84,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class BaseContainerValidateEditorEventArgs : EventArgs
     {
-        public BaseContainerValidateEditorEventArgs(object value) { Value = value; }
         public object Value { get; set; }
         public bool Valid { get; set; } = true;
         public string ErrorText { get; set; }
@@ -104,19 +92,15 @@ namespace DevExpress.XtraEditors.Controls
 
     public class InvalidValueExceptionEventArgs : EventArgs
     {
-        public InvalidValueExceptionEventArgs(string errorText, object value) { ErrorText = errorText; Value = value; }
         public string ErrorText { get; set; }
         public object Value { get; }
         public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
-        public string WindowCaption { get; set; }
-        public string WindowText { get; set; }
         public Exception Exception { get; set; }
     }
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
 
     public class ProcessNewValueEventArgs : EventArgs
     {
-        public ProcessNewValueEventArgs(object displayValue) { DisplayValue = displayValue; }
         public object DisplayValue { get; set; }
         public bool Handled { get; set; }
     }
@@ -124,19 +108,10 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ConvertEditValueEventArgs : EventArgs
     {
-        public ConvertEditValueEventArgs(object value) { Value = value; }
         public object Value { get; set; }
         public bool Handled { get; set; }
     }
     public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
-
-    public class CustomDisplayTextEventArgs : EventArgs
-    {
-        public CustomDisplayTextEventArgs(object value, string displayText) { Value = value; DisplayText = displayText; }
-        public object Value { get; }
-        public string DisplayText { get; set; }
-    }
-    public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
 
     public class ClosedEventArgs : EventArgs
     {
@@ -147,20 +122,11 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CloseUpEventArgs : EventArgs
     {
-        public CloseUpEventArgs(object value) { Value = value; }
         public object Value { get; set; }
         public bool AcceptValue { get; set; } = true;
         public DevExpress.XtraEditors.PopupCloseMode CloseMode { get; set; }
     }
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
-
-    public class OpenLinkEventArgs : EventArgs
-    {
-        public OpenLinkEventArgs(object editValue) { EditValue = editValue; }
-        public object EditValue { get; set; }
-        public bool Handled { get; set; }
-    }
-    public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
 
     public class ItemCheckEventArgs : EventArgs
     {
@@ -169,27 +135,6 @@ namespace DevExpress.XtraEditors.Controls
         public CheckState State { get; }
     }
     public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
-    public class ItemCheckingEventArgs : CancelEventArgs
-    {
-        public ItemCheckingEventArgs(int index, CheckState newValue, CheckState oldValue) { Index = index; NewValue = newValue; OldValue = oldValue; }
-        public int Index { get; }
-        public CheckState NewValue { get; set; }
-        public CheckState OldValue { get; }
-    }
-    public delegate void ItemCheckingEventHandler(object sender, ItemCheckingEventArgs e);
-
-    public class ListBoxDrawItemEventArgs : EventArgs
-    {
-        public object Item { get; set; }
-        public int Index { get; set; }
-        public Rectangle Bounds { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public Graphics Graphics { get; set; }
-        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; }
-        public DrawItemState State { get; set; }
-        public bool Handled { get; set; }
-    }
-    public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
 
     public class LookUpColumnInfo
     {
@@ -221,8 +166,6 @@ namespace DevExpress.XtraEditors.Controls
         public LookUpColumnInfo this[string fieldName] => List.Cast<LookUpColumnInfo>().FirstOrDefault(c => c.FieldName == fieldName);
         public int Add(LookUpColumnInfo column) => List.Add(column);
         public void AddRange(LookUpColumnInfo[] columns) { foreach (var c in columns) Add(c); }
-        public void Remove(LookUpColumnInfo column) => List.Remove(column);
-        public IEnumerable<LookUpColumnInfo> Where(Func<LookUpColumnInfo, bool> predicate) => List.Cast<LookUpColumnInfo>().Where(predicate);
     }
 
     public class RadioGroupItem
@@ -243,22 +186,15 @@ namespace DevExpress.XtraEditors.Controls
         public RadioGroupItem this[int index] => (RadioGroupItem)List[index];
         public int Add(RadioGroupItem item) => List.Add(item);
         public void AddRange(RadioGroupItem[] items) { foreach (var i in items) Add(i); }
-        public void Remove(RadioGroupItem item) => List.Remove(item);
         public int GetItemIndexByValue(object value) { for (int i = 0; i < Count; i++) if (Equals(this[i].Value, value)) return i; return -1; }
-        public RadioGroupItem GetItemByValue(object value) { int i = GetItemIndexByValue(value); return i < 0 ? null : this[i]; }
-        public IEnumerable<RadioGroupItem> Where(Func<RadioGroupItem, bool> predicate) => List.Cast<RadioGroupItem>().Where(predicate);
     }
 
     public class ComboBoxItemCollection : CollectionBase
     {
-        public object this[int index] { get => List[index]; set => List[index] = value; }
         public int Add(object item) => List.Add(item);
         public void AddRange(object[] items) { foreach (var i in items) Add(i); }
         public void AddRange(ICollection items) { foreach (var i in items) Add(i); }
-        public void Insert(int index, object item) => List.Insert(index, item);
-        public void Remove(object item) => List.Remove(item);
         public bool Contains(object item) => List.Contains(item);
-        public int IndexOf(object item) => List.IndexOf(item);
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public IEnumerable<object> Where(Func<object, bool> predicate) => List.Cast<object>().Where(predicate);
@@ -274,20 +210,6 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() => Description ?? Value?.ToString() ?? string.Empty;
     }
     public class ListBoxItemCollection : ComboBoxItemCollection { }
-
-    public class ImageComboBoxItem : ListBoxItem
-    {
-        public ImageComboBoxItem() { }
-        public ImageComboBoxItem(string description, object value) : base(value) { Description = description; }
-        public ImageComboBoxItem(string description, object value, int imageIndex) : this(description, value) { ImageIndex = imageIndex; }
-        public ImageComboBoxItem(object value) : base(value) { }
-        public int ImageIndex { get; set; } = -1;
-    }
-    public class ImageComboBoxItemCollection : ComboBoxItemCollection
-    {
-        public void Add(string description, object value, int imageIndex) => Add(new ImageComboBoxItem(description, value, imageIndex));
-        public ImageComboBoxItem GetItem(object value) => List.Cast<ImageComboBoxItem>().FirstOrDefault(i => Equals(i.Value, value));
-    }
 
     public class CheckedListBoxItem : ListBoxItem
     {
@@ -308,7 +230,6 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
         public void Add(object value, string description, CheckState checkState, bool enabled) => Add(new CheckedListBoxItem(value, description, checkState, enabled));
         public new int Add(object item) => base.Add(item as CheckedListBoxItem ?? new CheckedListBoxItem(item));
-        public IEnumerable<CheckedListBoxItem> GetCheckedValues() => List.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked);
     }
 }
 
@@ -327,10 +248,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private readonly Dictionary<string, object> _values = new();
         public void Set(string name, object value) => _values[name] = value;
-        public object Get(string name) => _values.TryGetValue(name, out var v) ? v : null;
-        public string MaskExpression { get; set; }
-        public bool UseMaskAsDisplayFormat { get; set; }
-        public void Configure<T>(Action<T> configure = null) where T : new() { }
     }
 
     // Editor settings. Editors forward their events here; RaiseXxx calls them with the editor as sender.
@@ -347,11 +264,8 @@ namespace DevExpress.XtraEditors.Repository
         public BorderStyles BorderStyle { get; set; }
         public ExportMode ExportMode { get; set; }
         public string NullText { get; set; } = string.Empty;
-        public DefaultBoolean AllowHtmlDraw { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public virtual string EditorTypeName => GetType().Name.Replace("RepositoryItem", "");
@@ -360,27 +274,15 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit() { }
         public void BeginUpdate() { }
         public void EndUpdate() { }
-        public virtual void Assign(RepositoryItem item) { ReadOnly = item.ReadOnly; Name = item.Name; }
-        public virtual BaseEdit CreateEditor() => null;
         public virtual string GetDisplayText(object editValue) => editValue?.ToString() ?? string.Empty;
         public virtual string GetDisplayText(FormatInfo format, object editValue) => GetDisplayText(editValue);
-        public RepositoryItem Clone() => (RepositoryItem)MemberwiseClone();
         protected override void Dispose(bool disposing) { IsDisposed = true; base.Dispose(disposing); }
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
-        public event ConvertEditValueEventHandler FormatEditValue;
         public event ConvertEditValueEventHandler ParseEditValue;
-        public event CustomDisplayTextEventHandler CustomDisplayText;
-        public event EventHandler Click;
-        public event EventHandler DoubleClick;
         public event KeyEventHandler KeyDown;
-        public event KeyEventHandler KeyUp;
-        public event KeyPressEventHandler KeyPress;
-        public event EventHandler Enter;
         public event EventHandler Leave;
-        public event MouseEventHandler MouseDown;
-        public event MouseEventHandler MouseUp;
         public event CancelEventHandler Validating;
         internal void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
@@ -388,20 +290,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCollection : CollectionBase
     {
-        public RepositoryItem this[int index] => (RepositoryItem)List[index];
-        public RepositoryItem this[string name] => List.Cast<RepositoryItem>().FirstOrDefault(r => r.Name == name);
         public int Add(RepositoryItem item) => List.Contains(item) ? List.IndexOf(item) : List.Add(item);
         public RepositoryItem Add(string editorTypeName) => null;
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
-        public void Remove(RepositoryItem item) => List.Remove(item);
-        public bool Contains(RepositoryItem item) => List.Contains(item);
-    }
-
-    public class PersistentRepository : Component
-    {
-        public PersistentRepository() { }
-        public PersistentRepository(IContainer container) { container?.Add(this); }
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -410,31 +301,15 @@ namespace DevExpress.XtraEditors.Repository
         public MaskSettings MaskSettings { get; } = new MaskSettings();
         public int MaxLength { get; set; }
         public bool UseSystemPasswordChar { get; set; }
-        public char PasswordChar { get; set; }
-        public CharacterCasing CharacterCasing { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
         public bool ValidateOnEnterKey { get; set; }
-        public bool HideSelection { get; set; } = true;
-        public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
-        public object NullValue { get; set; }
-        public bool UseReadOnlyAppearance { get; set; } = true;
-        public bool ShowNullValuePromptWhenFocused { get; set; }
-        public HorzAlignment ContextImageAlignment { get; set; }
-        public Image ContextImage { get; set; }
-        public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
-        public bool ShowMenu { get; set; } = true;
-        public bool AutoFocus { get; set; }
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
-        public event EventHandler Spin;
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton()); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get; set; }
-        public BorderStyles ButtonsStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
@@ -442,20 +317,14 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
-        public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public ShowDropDown ShowDropDown { get; set; }
         public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
         public bool ShowPopupShadow { get; set; } = true;
-        public PopupBorderStyles PopupBorderStyle { get; set; }
-        public bool CloseUpKey { get; set; }
         public bool PopupSizeable { get; set; } = true;
-        public bool ImmediatePopup { get; set; }
         public event EventHandler Popup;
         public event CancelEventHandler QueryPopUp;
         public event ClosedEventHandler Closed;
         public event CloseUpEventHandler CloseUp;
-        public event CancelEventHandler QueryCloseUp;
         internal void RaisePopup(object sender) => Popup?.Invoke(sender, EventArgs.Empty);
         internal void RaiseClosed(object sender) => Closed?.Invoke(sender, new ClosedEventArgs(DevExpress.XtraEditors.PopupCloseMode.Normal));
     }
@@ -463,62 +332,25 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
-        public DateTime MinValue { get; set; } = DateTime.MinValue;
-        public DateTime MaxValue { get; set; } = DateTime.MaxValue;
-        public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean CalendarTimeEditing { get; set; }
-        public DevExpress.XtraEditors.Repository.CalendarView CalendarView { get; set; }
-        public DefaultBoolean ShowWeekNumbers { get; set; }
-        public DayOfWeek FirstDayOfWeek { get; set; }
-        public bool ShowClear { get; set; } = true;
-        public bool ShowToday { get; set; } = true;
-        public bool ShowMonthHeaders { get; set; }
     }
-    public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
 
     public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
     {
-        public bool IsFloatValue { get; set; } = true;
-        public decimal Increment { get; set; } = 1;
-    }
-    public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit
-    {
-        public decimal MinValue { get; set; }
-        public decimal MaxValue { get; set; }
     }
     public class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
     {
-        public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
-        public TimeEditStyle TimeEditStyle { get; set; }
     }
-    public enum TimeEditStyle { SpinButtons, TouchUI }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
-        public int DropDownItemHeight { get; set; }
-        public bool Sorted { get; set; }
-        public bool CycleOnDblClick { get; set; } = true;
-        public bool AutoComplete { get; set; } = true;
-        public bool HighlightedItemStyle { get; set; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
-        public event ListBoxDrawItemEventHandler DrawItem;
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
-    }
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox
-    {
-        public new ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
-        public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
     }
     public class RepositoryItemFontEdit : RepositoryItemComboBox
     {
-        public bool ShowOnlyRegularFonts { get; set; }
     }
 
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
@@ -528,7 +360,6 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; } = string.Empty;
         public string ValueMember { get; set; } = string.Empty;
         public BestFitMode BestFitMode { get; set; }
-        public bool ThrowExceptionOnInvalidLookUpEditValueType { get; set; }
         public DefaultBoolean AcceptEditorTextAsNewValue { get; set; }
         public event ProcessNewValueEventHandler ProcessNewValue;
         public event EventHandler DataSourceChanged;
@@ -553,15 +384,8 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var row in GetList()) if (Equals(GetKeyValue(row), keyValue)) return row;
             return null;
         }
-        public object GetDataSourceValue(string fieldName, int rowIndex) { var list = GetList(); return rowIndex >= 0 && rowIndex < list.Count ? GetMember(list[rowIndex], fieldName) : null; }
-        public object GetKeyValueByDisplayValue(object displayValue)
-        {
-            foreach (var row in GetList()) if (Equals(GetMember(row, DisplayMember)?.ToString(), displayValue?.ToString())) return GetKeyValue(row);
-            return null;
-        }
         public object GetDisplayValueByKeyValue(object keyValue) => GetMember(GetDataSourceRowByKeyValue(keyValue), DisplayMember);
         public override string GetDisplayText(object editValue) => GetDisplayValueByKeyValue(editValue)?.ToString() ?? NullText;
-        public void ForceInitialize() { }
     }
 
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
@@ -572,20 +396,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowLines { get; set; } = true;
         public SearchMode SearchMode { get; set; }
         public int DropDownRows { get; set; } = 7;
-        public int DropDownItemHeight { get; set; }
-        public bool AutoSearchColumnIndex { get; set; }
-        public DevExpress.Data.ColumnSortOrder SortColumnIndex { get; set; }
-        public bool HighlightedItemStyle { get; set; }
-        public PopupFilterMode PopupFilterMode { get; set; }
-        public bool CaseSensitiveSearch { get; set; }
-        public void PopulateColumns() { }
-        public int GetDataSourceRowIndex(string fieldName, object value)
-        {
-            var list = GetList();
-            for (int i = 0; i < list.Count; i++) if (Equals(GetMember(list[i], fieldName), value)) return i;
-            return -1;
-        }
-        public event CustomDisplayTextEventHandler GetNotInListValue;
     }
 
     public class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
@@ -593,27 +403,13 @@ namespace DevExpress.XtraEditors.Repository
         private DevExpress.XtraGrid.Views.Base.ColumnView _popupView;
         public DevExpress.XtraGrid.Views.Base.ColumnView PopupView { get => _popupView ??= new DevExpress.XtraGrid.Views.Grid.GridView(); set => _popupView = value; }
         public DevExpress.XtraGrid.Views.Grid.GridView View => PopupView as DevExpress.XtraGrid.Views.Grid.GridView;
-        public bool ShowFooter { get; set; }
         public GridLookUpSearchMode SearchMode { get; set; }
-        public PopupFilterMode PopupFilterMode { get; set; }
-        public bool AutoComplete { get; set; }
     }
     public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase { }
-    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
-    {
-        public bool ShowClearButton { get; set; } = true;
-        public bool ShowAddNewButton { get; set; }
-        public event EventHandler AddNewValue;
-    }
 
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
-        public PopupContainerControl PopupControl { get; set; }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-        public bool CloseOnLostFocus { get; set; } = true;
         public bool ShowPopupCloseButton { get; set; } = true;
-        public event DevExpress.XtraEditors.Controls.QueryResultValueEventHandler QueryResultValue;
-        public event DevExpress.XtraEditors.Controls.QueryDisplayTextEventHandler QueryDisplayText;
     }
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupContainerEdit
@@ -624,73 +420,34 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
         public bool SelectAllItemVisible { get; set; } = true;
-        public string SelectAllItemCaption { get; set; }
         public bool ShowButtons { get; set; } = true;
         public char SeparatorChar { get; set; } = ',';
         public EditValueTypeCollection EditValueType { get; set; }
-        public bool SynchronizeEditValueWithCheckedItems { get; set; } = true;
-        public int DropDownRows { get; set; } = 7;
         public event GetCheckedComboBoxItemEnabledEventHandler GetItemEnabled;
-        public IEnumerable<object> GetCheckedItems() => Items.GetCheckedValues().Select(i => i.Value);
-        public void SetFlags(Type enumType) { }
     }
     public enum EditValueTypeCollection { CSV, List }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-        public bool WordWrap { get; set; } = true;
-        public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
     }
     public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
     {
         public bool ShowIcon { get; set; } = true;
         public event DevExpress.XtraEditors.PopupButtonsEventHandler PopupButtonsCreating;
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Both;
-        public bool WordWrap { get; set; } = true;
-    }
-
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
-    {
-        public bool SingleClick { get; set; }
-        public string Caption { get; set; }
-        public Color LinkColor { get; set; }
-        public event OpenLinkEventHandler OpenLink;
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         public string Caption { get; set; } = string.Empty;
         public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
-        public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
         public CheckStyles CheckStyle { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
-        public HorzAlignment GlyphAlignment { get; set; }
-        public DevExpress.XtraEditors.CheckBoxOptions CheckBoxOptions { get; } = new DevExpress.XtraEditors.CheckBoxOptions();
-        public bool FullFocusRect { get; set; }
-        public Image PictureChecked { get; set; }
-        public Image PictureUnchecked { get; set; }
-        public Image ImageChecked { get; set; }
-        public Image ImageUnchecked { get; set; }
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
-        public event QueryCheckStateByValueEventHandler QueryCheckStateByValue;
         public DevExpress.XtraEditors.ViewInfo.CheckEditViewInfo CreateViewInfo() => new DevExpress.XtraEditors.ViewInfo.CheckEditViewInfo();
         public DevExpress.XtraEditors.Drawing.CheckEditPainter CreatePainter() => new DevExpress.XtraEditors.Drawing.CheckEditPainter();
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); CheckStateChanged?.Invoke(sender, EventArgs.Empty); }
-    }
-    public class QueryCheckStateByValueEventArgs : EventArgs { public object Value { get; set; } public CheckState CheckState { get; set; } public bool Handled { get; set; } }
-    public delegate void QueryCheckStateByValueEventHandler(object sender, QueryCheckStateByValueEventArgs e);
-
-    public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
-    {
-        public string OnText { get; set; }
-        public string OffText { get; set; }
-        public bool ShowText { get; set; } = true;
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -699,13 +456,9 @@ namespace DevExpress.XtraEditors.Repository
         public int Columns { get; set; }
         public RadioItemHorzAlignment ItemHorzAlignment { get; set; }
         public Padding Padding { get; set; }
-        public bool EnableFocusRect { get; set; }
-        public GlyphAlignment GlyphAlignment { get; set; }
-        public int ItemsLayout { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
     }
-    public enum GlyphAlignment { Default, Near, Center, Far }
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
@@ -715,59 +468,17 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowScrollViaMouseDrag { get; set; }
         public DefaultBoolean AllowZoomOnMouseWheel { get; set; }
         public bool ShowMenu { get; set; } = true;
-        public PictureStoreMode PictureStoreMode { get; set; }
-        public int ZoomPercent { get; set; } = 100;
-        public DefaultBoolean ShowZoomSubMenu { get; set; }
-    }
-    public enum PictureStoreMode { Default, Image, ByteArray }
-
-    public class RepositoryItemProgressBar : RepositoryItem
-    {
-        public int Minimum { get; set; }
-        public int Maximum { get; set; } = 100;
-        public int Step { get; set; } = 10;
-        public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
     }
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
     {
         public bool Stopped { get; set; }
-        public int MarqueeAnimationSpeed { get; set; } = 100;
-        public bool ShowTitle { get; set; }
     }
 
     public class RepositoryItemRichTextEdit : RepositoryItem
     {
         public DevExpress.XtraRichEdit.DocumentFormat DocumentFormat { get; set; }
         public bool ShowCaretInReadOnly { get; set; } = true;
-        public int MaxHeight { get; set; }
-        public bool CustomHeight { get; set; }
-        public Color? HtmlFontColor { get; set; }
-        public string EncodingWebName { get; set; }
     }
-}
-
-namespace DevExpress.XtraEditors
-{
-    public class CheckBoxOptions
-    {
-        public DevExpress.XtraEditors.Controls.CheckBoxStyle Style { get; set; }
-        public Color SvgColorChecked { get; set; }
-        public Color SvgColorUnchecked { get; set; }
-        public Color SvgColorGrayed { get; set; }
-        public Size SvgImageSize { get; set; }
-    }
-}
-
-namespace DevExpress.XtraEditors.Controls
-{
-    public enum CheckBoxStyle { Default, Custom, SvgCheckBox1, SvgCheckBox2, SvgFlag1, SvgFlag2, SvgHeart, SvgLock, SvgRadio1, SvgRadio2, SvgStar, SvgThumb, SvgToggle1, SvgToggle2, CheckBox, Radio }
-    public class QueryResultValueEventArgs : EventArgs { public object Value { get; set; } }
-    public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
-    public class QueryDisplayTextEventArgs : EventArgs { public object EditValue { get; set; } public string DisplayText { get; set; } }
-    public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Controls
@@ -775,12 +486,10 @@ namespace DevExpress.XtraEditors.Controls
     public enum CameraMenuItemVisibility { Auto, Always, Never }
     public class EditorValueException : Exception
     {
-        public EditorValueException(Exception sourceException, string message) : base(message, sourceException) { SourceException = sourceException; }
         public Exception SourceException { get; }
     }
     public class GetCheckedComboBoxItemEnabledEventArgs : EventArgs
     {
-        public GetCheckedComboBoxItemEnabledEventArgs(CheckedListBoxControl listBox, int index) { ListBox = listBox; Index = index; }
         public CheckedListBoxControl ListBox { get; }
         public int Index { get; }
         public int ListSourceRowIndex => Index;
@@ -794,7 +503,6 @@ namespace DevExpress.XtraEditors.Repository
     public class ContextImageOptions
     {
         public Image Image { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public ContextImageAlignment Alignment { get; set; }
     }
     public enum ContextImageAlignment { Near, Far }
@@ -802,7 +510,7 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-    public class PopupButtonsEventArgs : EventArgs { public bool ShowButtons { get; set; } = true; public bool ShowOkButton { get; set; } = true; }
+    public class PopupButtonsEventArgs : EventArgs { public bool ShowButtons { get; set; } = true; }
     public delegate void PopupButtonsEventHandler(object sender, PopupButtonsEventArgs e);
     public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
 }

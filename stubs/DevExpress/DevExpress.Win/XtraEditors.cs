@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors
     public enum RadioItemHorzAlignment { Near, Center, Far, Left, Right }
     public enum VistaCalendarViewStyle { Default, MonthView = 1, YearView = 2, QuarterView = 4, YearsGroupView = 8, CenturyView = 16 }
     public enum NavigatorButtonsTextLocation { None, Begin, Center, End }
-    public enum HorzAlignmentEx { Default, Near, Center, Far }
 
     // Application-wide settings: kept, no effect without a painting engine.
     public static class WindowsFormsSettings
@@ -30,13 +29,7 @@ namespace DevExpress.XtraEditors
         public static void SetDPIAware() => IsDpiAware = true;
         public static void SetPerMonitorDpiAware() => IsDpiAware = true;
         public static void ForceDirectXPaint() { }
-        public static void ForceGDIPlusPaint() { }
         public static void ForcePaintApiDiagnostics(DevExpress.Utils.Diagnostics.PaintApiDiagnosticsLevel level, Func<object, bool> filter) { }
-    }
-
-    public class StyleController : Component, IStyleController
-    {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class BaseControl : Control, ISupportInitialize
@@ -45,10 +38,7 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -61,41 +51,24 @@ namespace DevExpress.XtraEditors
 
     public class XtraUserControl : UserControl
     {
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class FormIconOptions
     {
         public Icon Icon { get; set; }
         public Image Image { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public bool ShowIcon { get; set; } = true;
     }
 
     public class XtraForm : Form
     {
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
-        public DefaultBoolean AllowFormGlass { get; set; }
-        public FormBorderEffect FormBorderEffect { get; set; }
         public string HtmlText { get; set; }
-    }
-    public enum FormBorderEffect { Default, None, Shadow, Glow }
-
-    public class XtraScrollableControl : ScrollableControl
-    {
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class XtraPanel : Panel { }
 
     public static class XtraMessageBox
     {
-        public static bool AllowHtmlText { get; set; }
         public static DialogResult Show(string text) => DialogResult.OK;
         public static DialogResult Show(string text, string caption) => DialogResult.OK;
         public static DialogResult Show(IWin32Window owner, string text) => DialogResult.OK;
@@ -133,24 +106,18 @@ namespace DevExpress.XtraEditors
         public string Text { get; set; }
         public DialogResult[] Buttons { get; set; }
         public int DefaultButtonIndex { get; set; }
-        public Icon Icon { get; set; }
-        public DefaultBoolean AllowHtmlText { get; set; }
-        public int AutoCloseOptions { get; set; }
         public event EventHandler<XtraMessageShowingArgs> Showing;
         internal void RaiseShowing(object sender, XtraMessageShowingArgs e) => Showing?.Invoke(sender, e);
     }
     public class XtraMessageBoxArgs : XtraBaseArgs
     {
         public XtraMessageBoxArgs() { }
-        public XtraMessageBoxArgs(IWin32Window owner, string text, string caption, DialogResult[] buttons, Icon icon, int defaultButtonIndex)
-        { Owner = owner; Text = text; Caption = caption; Buttons = buttons; Icon = icon; DefaultButtonIndex = defaultButtonIndex; }
     }
     public class MessageButtonCollection
     {
         private readonly Dictionary<DialogResult, SimpleButton> _buttons = new();
         public MessageButtonCollection(IEnumerable<DialogResult> results) { foreach (var r in results ?? []) _buttons[r] = new SimpleButton { DialogResult = r, Text = r.ToString() }; }
         public SimpleButton this[DialogResult result] => _buttons.TryGetValue(result, out var b) ? b : null;
-        public int Count => _buttons.Count;
     }
     public class XtraMessageShowingArgs : EventArgs
     {
@@ -176,63 +143,38 @@ namespace DevExpress.XtraEditors
     {
         public XtraDialogArgs() { }
         public XtraDialogArgs(IWin32Window owner, Control content, string caption) { Owner = owner; Content = content; Caption = caption; }
-        public XtraDialogArgs(IWin32Window owner, Control content, string caption, DialogResult[] buttons) : this(owner, content, caption) { Buttons = buttons; }
         public Control Content { get; set; }
-    }
-    public static class XtraDialog
-    {
-        public static DialogResult Show(XtraDialogArgs args) => args.Buttons is { Length: > 0 } b ? b[Math.Clamp(args.DefaultButtonIndex, 0, b.Length - 1)] : DialogResult.OK;
-        public static DialogResult Show(IWin32Window owner, Control content, string caption) => DialogResult.OK;
-        public static DialogResult Show(IWin32Window owner, Control content, string caption, MessageBoxButtons buttons) => buttons is MessageBoxButtons.YesNo or MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
-        public static DialogResult Show(Control content, string caption) => DialogResult.OK;
-        public static DialogResult Show(Control content, string caption, MessageBoxButtons buttons) => buttons is MessageBoxButtons.YesNo or MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
     }
 
     public class LabelControlImageOptions
     {
         public Image Image { get; set; }
-        public ImageAlignToText ImageToTextAlignment { get; set; }
         public ContentAlignment Alignment { get; set; }
     }
 
     public class LabelControl : BaseStyleControl
     {
         public LabelAutoSizeMode AutoSizeMode { get; set; }
-        public bool AllowHtmlString { get; set; }
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
-        public LabelLineOrientation LineOrientation { get; set; }
-        public bool LineVisible { get; set; }
-        public LineStyle LineStyle { get; set; }
         public ImageAlignToText ImageAlignToText { get; set; }
         public int IndentBetweenImageAndText { get; set; }
         public event HyperlinkClickEventHandler HyperlinkClick;
     }
-    public enum LabelLineOrientation { Default, Horizontal, Vertical }
-    public enum LineStyle { Solid, Dash, Dot }
 
     public class HyperlinkLabelControl : LabelControl { public bool LinkVisited { get; set; } }
 
     public class SimpleButtonImageOptions
     {
         public Image Image { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
         public ImageAlignToText ImageToTextAlignment { get; set; }
-        public ContentAlignment Location { get; set; }
         public int ImageToTextIndent { get; set; }
-        public ImageList ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
     }
 
     public class BaseButton : BaseStyleControl, IButtonControl
     {
         public DialogResult DialogResult { get; set; }
-        public bool AllowFocus { get; set; } = true;
         public bool AutoWidthInLayoutControl { get; set; }
-        public bool AllowHtmlDraw { get; set; }
         public void NotifyDefault(bool value) { }
         public void PerformClick() => OnClick(EventArgs.Empty);
     }
@@ -242,57 +184,25 @@ namespace DevExpress.XtraEditors
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public BaseButtonPaintStyle PaintStyle { get; set; }
-        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public bool ShowFocus { get; set; } = true;
     }
     public enum BaseButtonPaintStyle { Default, Light }
 
-    public class CheckButton : SimpleButton
-    {
-        private bool _checked;
-        public bool Checked { get => _checked; set { if (_checked == value) return; _checked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); } }
-        public int GroupIndex { get; set; } = -1;
-        public event EventHandler CheckedChanged;
-    }
-
-    public class DropDownButton : SimpleButton
-    {
-        public object DropDownControl { get; set; }
-        public bool ActAsDropDown { get; set; }
-        public event EventHandler ArrowButtonClick;
-    }
-
     public class PanelControl : BaseStyleControl
     {
-        public Image ContentImage { get; set; }
-        public ContentAlignment ContentImageAlignment { get; set; }
-        public bool AutoSize { get; set; }
     }
 
     public class GroupControl : PanelControl
     {
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
-        public Locations CaptionLocation { get; set; }
         public DevExpress.XtraEditors.ButtonPanel.BaseButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonPanel.BaseButtonCollection();
         public GroupElementLocation CustomHeaderButtonsLocation { get; set; }
-        public GroupCaptionImageOptions CaptionImageOptions { get; } = new GroupCaptionImageOptions();
         public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
         public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonChecked;
         public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonUnchecked;
     }
-    public class GroupCaptionImageOptions
-    {
-        public Image Image { get; set; }
-        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
-    }
 
     public class SplitGroupPanel : PanelControl
     {
-        public bool ShowCaption { get; set; }
         public string Caption { get; set; }
     }
 
@@ -312,22 +222,7 @@ namespace DevExpress.XtraEditors
         public SplitFixedPanel FixedPanel { get; set; } = SplitFixedPanel.Panel1;
         public int SplitterPosition { get; set; } = 100;
         public SplitPanelVisibility PanelVisibility { get; set; }
-        public SplitCollapsePanel CollapsePanel { get; set; }
         public bool Collapsed { get => _collapsed; set => _collapsed = value; }
-        public bool IsSplitterFixed { get; set; }
-        public DefaultBoolean ShowSplitGlyph { get; set; }
-        public bool AlwaysScrollActiveControlIntoView { get; set; }
-        public event EventHandler SplitterPositionChanged;
-        public event EventHandler SplitGroupPanelCollapsed;
-        public SplitGroupPanel GetPanelByFixedPanel() => FixedPanel == SplitFixedPanel.Panel2 ? Panel2 : Panel1;
-    }
-    public enum SplitCollapsePanel { None, Panel1, Panel2 }
-
-    public class SeparatorControl : BaseControl
-    {
-        public int LineThickness { get; set; }
-        public Color LineColor { get; set; }
-        public Orientation LineOrientation { get; set; }
     }
 
     // Editors: the value lives in EditValue; the editor's events are the Properties' events, as in the original.
@@ -369,23 +264,11 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public virtual bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
         public IDXMenuManager MenuManager { get; set; }
-        public string ErrorText { get; set; }
-        public Image ErrorImage { get; set; }
-        public ErrorIconAlignment ErrorIconAlignment { get; set; }
-        public bool InplaceType { get; set; }
-        public bool EnterMoveNextControl { get; set; }
         public virtual bool DoValidate() => true;
-        public virtual void Reset() => EditValue = null;
         public virtual void SelectAll() { }
         public virtual void Refresh() => base.Refresh();
-        public bool IsEditorActive => Focused;
         public event EventHandler EditValueChanged { add => Properties.EditValueChanged += value; remove => Properties.EditValueChanged -= value; }
         public event ChangingEventHandler EditValueChanging { add => Properties.EditValueChanging += value; remove => Properties.EditValueChanging -= value; }
-        public event ConvertEditValueEventHandler FormatEditValue { add => Properties.FormatEditValue += value; remove => Properties.FormatEditValue -= value; }
-        public event ConvertEditValueEventHandler ParseEditValue { add => Properties.ParseEditValue += value; remove => Properties.ParseEditValue -= value; }
-        public event CustomDisplayTextEventHandler CustomDisplayText { add => Properties.CustomDisplayText += value; remove => Properties.CustomDisplayText -= value; }
-        public event EventHandler Modified;
-        public event InvalidValueExceptionEventHandler InvalidValue;
     }
 
     public class TextEdit : BaseEdit
@@ -393,18 +276,8 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         public override string Text { get => EditValue?.ToString() ?? string.Empty; set => EditValue = value; }
-        public int SelectionStart { get; set; }
-        public int SelectionLength { get; set; }
-        public string SelectedText { get; set; }
-        public bool CanUndo => false;
-        public object MaskBox => null;
         public void ScrollToCaret() { }
-        public void DeselectAll() { }
-        public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
-        public void Paste() { }
         public void Copy() { }
-        public void Cut() { }
-        public void Undo() { }
     }
 
     public class ButtonEdit : TextEdit
@@ -412,7 +285,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
         public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
-        public event ButtonPressedEventHandler ButtonPressed { add => Properties.ButtonPressed += value; remove => Properties.ButtonPressed -= value; }
         public void PerformClick(EditorButton button) => Properties.RaiseButtonClick(this, new ButtonPressedEventArgs(button));
     }
 
@@ -421,14 +293,9 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupBase();
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
         public bool IsPopupOpen { get; private set; }
-        public virtual void ShowPopup() { IsPopupOpen = true; Properties.RaisePopup(this); }
         public virtual void ClosePopup() { if (!IsPopupOpen) return; IsPopupOpen = false; Properties.RaiseClosed(this); }
-        public void CancelPopup() => ClosePopup();
         public event EventHandler Popup { add => Properties.Popup += value; remove => Properties.Popup -= value; }
-        public event CancelEventHandler QueryPopUp { add => Properties.QueryPopUp += value; remove => Properties.QueryPopUp -= value; }
-        public event ClosedEventHandler Closed { add => Properties.Closed += value; remove => Properties.Closed -= value; }
         public event CloseUpEventHandler CloseUp { add => Properties.CloseUp += value; remove => Properties.CloseUp -= value; }
-        public event CancelEventHandler QueryCloseUp { add => Properties.QueryCloseUp += value; remove => Properties.QueryCloseUp -= value; }
     }
 
     public class DateEdit : PopupBaseEdit
@@ -436,34 +303,12 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
         public DateTime DateTime { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
-        public DateTime? DateOnly => EditValue as DateTime?;
-        public event EventHandler DateTimeChanged { add => Properties.EditValueChanged += value; remove => Properties.EditValueChanged -= value; }
-    }
-
-    public class BaseSpinEdit : ButtonEdit { }
-    public class SpinEdit : BaseSpinEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
-        public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
-        public decimal Value { get => EditValue == null ? 0m : Convert.ToDecimal(EditValue); set => EditValue = value; }
-    }
-    public class TimeEdit : BaseSpinEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeEdit();
-        public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)base.Properties;
-        public DateTime Time { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
     }
 
     public class ComboBoxEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemComboBox();
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
-        public int SelectedIndex
-        {
-            get => Properties.Items.IndexOf(EditValue);
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
-        }
-        public object SelectedItem { get => EditValue; set => EditValue = value; }
         public event EventHandler SelectedIndexChanged { add => Properties.SelectedIndexChanged += value; remove => Properties.SelectedIndexChanged -= value; }
         public event EventHandler SelectedValueChanged { add => Properties.SelectedValueChanged += value; remove => Properties.SelectedValueChanged -= value; }
         protected override void OnEditValueChanged()
@@ -471,11 +316,6 @@ namespace DevExpress.XtraEditors
             base.OnEditValueChanged();
             Properties.RaiseSelectedIndexChanged(this);
         }
-    }
-    public class ImageComboBoxEdit : ComboBoxEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemImageComboBox();
-        public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
     }
 
     public class LookUpEditBase : PopupBaseEdit
@@ -495,8 +335,6 @@ namespace DevExpress.XtraEditors
             get { var list = Properties.GetList(); var row = GetSelectedDataRow(); return row == null ? -1 : list.IndexOf(row); }
             set { var list = Properties.GetList(); EditValue = value >= 0 && value < list.Count ? Properties.GetKeyValue(list[value]) : null; }
         }
-        public object GetColumnValue(string fieldName) => RepositoryItemLookUpEditBase.GetMember(GetSelectedDataRow(), fieldName);
-        public object GetColumnValue(LookUpColumnInfo column) => GetColumnValue(column.FieldName);
     }
 
     public class GridLookUpEditBase : LookUpEditBase
@@ -509,48 +347,23 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemGridLookUpEdit();
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
     }
-    public class SearchLookUpEdit : GridLookUpEditBase
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSearchLookUpEdit();
-        public new RepositoryItemSearchLookUpEdit Properties => (RepositoryItemSearchLookUpEdit)base.Properties;
-    }
 
     public class PopupContainerEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupContainerEdit();
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
     }
-    public class PopupContainerControl : PanelControl
-    {
-        public PopupContainerEdit OwnerEdit { get; set; }
-    }
 
     public class CheckedComboBoxEdit : PopupContainerEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
-        public void SetEditValue(object value) => EditValue = value;
-        public void CheckAll() { foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = CheckState.Checked; }
-        public void RefreshEditValue() { }
     }
 
     public class MemoEdit : TextEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
-        public string[] Lines { get => Text.Split('\n'); set => Text = string.Join(Environment.NewLine, value); }
-    }
-    public class MemoExEdit : PopupBaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoExEdit();
-        public new RepositoryItemMemoExEdit Properties => (RepositoryItemMemoExEdit)base.Properties;
-    }
-
-    public class HyperLinkEdit : ButtonEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemHyperLinkEdit();
-        public new RepositoryItemHyperLinkEdit Properties => (RepositoryItemHyperLinkEdit)base.Properties;
-        public event OpenLinkEventHandler OpenLink { add => Properties.OpenLink += value; remove => Properties.OpenLink -= value; }
     }
 
     public class CheckEdit : BaseEdit
@@ -559,11 +372,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckEdit();
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
         public bool Checked { get => EditValue is bool b ? b : Equals(EditValue, Properties.ValueChecked); set => EditValue = value; }
-        public CheckState CheckState
-        {
-            get => EditValue == null ? CheckState.Indeterminate : Checked ? CheckState.Checked : CheckState.Unchecked;
-            set => EditValue = value == CheckState.Indeterminate ? null : value == CheckState.Checked;
-        }
         public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
         protected override void OnEditValueChanged()
         {
@@ -573,14 +381,6 @@ namespace DevExpress.XtraEditors
         public event EventHandler CheckedChanged { add => Properties.CheckedChanged += value; remove => Properties.CheckedChanged -= value; }
         public event EventHandler CheckStateChanged { add => Properties.CheckStateChanged += value; remove => Properties.CheckStateChanged -= value; }
         public void Toggle() => Checked = !Checked;
-    }
-
-    public class ToggleSwitch : BaseEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemToggleSwitch();
-        public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
-        public bool IsOn { get => EditValue is true; set => EditValue = value; }
-        public event EventHandler Toggled { add => Properties.EditValueChanged += value; remove => Properties.EditValueChanged -= value; }
     }
 
     public class RadioGroup : BaseEdit
@@ -605,29 +405,14 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPictureEdit();
         public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
         public Image Image { get => EditValue as Image; set => EditValue = value; }
-        public void LoadImage() { }
         public Task LoadAsync(string url) => Task.CompletedTask;
     }
 
     public class BaseProgressBarControl : BaseEdit { }
-    public class ProgressBarControl : BaseProgressBarControl
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemProgressBar();
-        public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
-        public int Position { get => EditValue is int i ? i : 0; set => EditValue = value; }
-        public void Increment(int value) => Position += value;
-        public void PerformStep() => Position += Properties.Step;
-    }
     public class MarqueeProgressBarControl : BaseProgressBarControl
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMarqueeProgressBar();
         public new RepositoryItemMarqueeProgressBar Properties => (RepositoryItemMarqueeProgressBar)base.Properties;
-    }
-
-    public class FontEdit : ComboBoxEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemFontEdit();
-        public new RepositoryItemFontEdit Properties => (RepositoryItemFontEdit)base.Properties;
     }
 
     // List boxes keep their items and selection.
@@ -640,10 +425,7 @@ namespace DevExpress.XtraEditors
         public string ValueMember { get; set; }
         public bool HorizontalScrollbar { get; set; }
         public SelectionMode SelectionMode { get; set; } = SelectionMode.One;
-        public int ItemHeight { get; set; }
-        public bool HotTrackItems { get; set; }
         public bool SortOrder { get; set; }
-        public int ItemCount => GetList().Count;
         protected virtual IList GetList()
         {
             if (_dataSource is IList list) return list;
@@ -663,16 +445,8 @@ namespace DevExpress.XtraEditors
             get => GetItemValue(SelectedIndex);
             set { var list = GetList(); for (int i = 0; i < list.Count; i++) if (Equals(GetItemValue(i), value)) { SelectedIndex = i; return; } SelectedIndex = -1; }
         }
-        public List<object> SelectedItems => SelectedIndex >= 0 ? [SelectedItem] : [];
-        public int[] SelectedIndices => SelectedIndex >= 0 ? [SelectedIndex] : [];
         public object GetItem(int index) { var list = GetList(); return index >= 0 && index < list.Count ? list[index] : null; }
         public object GetItemValue(int index) => Member(GetItem(index), ValueMember);
-        public string GetItemText(int index) => Member(GetItem(index), DisplayMember)?.ToString() ?? string.Empty;
-        public int FindString(string s) { for (int i = 0; i < ItemCount; i++) if (GetItemText(i).StartsWith(s ?? "", StringComparison.CurrentCultureIgnoreCase)) return i; return -1; }
-        public int IndexFromPoint(Point p) => -1;
-        public void SetSelected(int index, bool value) { if (value) SelectedIndex = index; }
-        public void UnSelectAll() => SelectedIndex = -1;
-        public void SelectAll() { }
         public void BeginUpdate() { }
         public void EndUpdate() { }
         private static object Member(object item, string member)
@@ -683,18 +457,13 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         public event EventHandler DataSourceChanged;
-        public event ListBoxDrawItemEventHandler DrawItem;
-        public event CustomizeItemEventHandler CustomizeItem;
     }
-    public delegate void CustomizeItemEventHandler(object sender, CustomizeTemplatedItemEventArgs e);
-    public class CustomizeTemplatedItemEventArgs : EventArgs { public object Value { get; set; } public int Index { get; set; } }
 
     public class ListBoxControl : BaseListBoxControl
     {
         public ListBoxItemCollection Items { get; } = new ListBoxItemCollection();
         protected override IList ItemsList => Items;
     }
-    public class ImageListBoxControl : ListBoxControl { }
 
     public class CheckedListBoxControl : BaseListBoxControl
     {
@@ -702,10 +471,7 @@ namespace DevExpress.XtraEditors
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         protected override IList ItemsList => Items;
         public bool CheckOnClick { get; set; }
-        public string CheckMember { get; set; }
         public IEnumerable<object> CheckedItems => Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value);
-        public int CheckedItemsCount => CheckedItems.Count();
-        public IEnumerable<int> CheckedIndices => Items.Cast<CheckedListBoxItem>().Select((item, index) => (item, index)).Where(t => t.item.CheckState == CheckState.Checked).Select(t => t.index);
         public void SetItemChecked(int index, bool value) => SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked);
         public void SetItemCheckState(int index, CheckState state)
         {
@@ -713,26 +479,9 @@ namespace DevExpress.XtraEditors
             Items[index].CheckState = state;
             ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(index, state));
         }
-        public bool GetItemChecked(int index) => index >= 0 && index < Items.Count && Items[index].CheckState == CheckState.Checked;
-        public CheckState GetItemCheckState(int index) => index >= 0 && index < Items.Count ? Items[index].CheckState : CheckState.Unchecked;
         public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
         public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
-        public event ItemCheckingEventHandler ItemChecking;
     }
-
-    public class XtraOpenFileDialog : Component
-    {
-        public string FileName { get; set; }
-        public string[] FileNames { get; set; } = [];
-        public string Filter { get; set; }
-        public string Title { get; set; }
-        public string InitialDirectory { get; set; }
-        public bool Multiselect { get; set; }
-        public DialogResult ShowDialog() => DialogResult.Cancel;
-        public DialogResult ShowDialog(IWin32Window owner) => DialogResult.Cancel;
-    }
-    public class XtraSaveFileDialog : XtraOpenFileDialog { }
 }
 
 namespace DevExpress.XtraEditors.ViewInfo
@@ -742,16 +491,9 @@ namespace DevExpress.XtraEditors.ViewInfo
         public Rectangle Bounds { get; set; }
         public object EditValue { get; set; }
         public void CalcViewInfo(Graphics g) { }
-        public string DisplayText { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
     public class TextEditViewInfo : BaseEditViewInfo { public Rectangle ContextImageBounds { get; set; } }
-    public class ButtonEditViewInfo : TextEditViewInfo { }
     public class CheckEditViewInfo : BaseEditViewInfo { }
-    public class EditorButtonObjectInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs
-    {
-        public EditorButton Button { get; set; }
-    }
 }
 
 namespace DevExpress.XtraEditors.Drawing
@@ -796,7 +538,6 @@ namespace DevExpress.XtraEditors.Registrator
 namespace DevExpress.XtraEditors.Mask
 {
     public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan, DateTimeOffset }
-    public enum AutoCompleteType { Default, None, Strong, Optimistic }
 
     public class MaskProperties
     {
@@ -804,12 +545,6 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
         public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool SaveLiteral { get; set; } = true;
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool BeepOnError { get; set; }
-        public AutoCompleteType AutoComplete { get; set; }
-        public System.Globalization.CultureInfo Culture { get; set; }
     }
 }
 

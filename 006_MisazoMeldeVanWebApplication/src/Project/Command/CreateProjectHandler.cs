@@ -43,7 +43,6 @@ namespace Misazo.MeldeVan.WebApplication.Project.Command
                 ProjectPriority = true, // All projects are by default set to have priority
                 OfferNumber = await nextOfferNrHandler.Handle(new GetNextOfferNr(), cancel),
             };
-            result.AcceptChanges();
 
             // Inherit defaults from DefaultProjectSettings
             var defaultSettings = await db.DefaultProjectSettings.FirstOrDefaultAsync(cancel);

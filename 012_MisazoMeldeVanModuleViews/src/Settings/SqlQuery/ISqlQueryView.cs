@@ -6,3 +6,10 @@ namespace Misazo.MeldeVan.Module.Views.Settings.SqlQuery;
 /// The factory returns a presenter for ISqlQueryView.
 /// </summary>
 public delegate IPresenter<ISqlQueryView> SqlQueryFactory();
+
+/// <summary>
+/// The settings page for SQL queries.
+/// </summary>
+public interface ISqlQueryView : IView
+{
+}

@@ -16,12 +16,11 @@ public class SetFixedPricesHandler(IApplicationDbContext db) : IRequestHandler<S
 {
     public async Task<bool> Handle(SetFixedPrices request, CancellationToken cancel)
     {
-        // Single throws when the project has no budget row or has several, so the flag is never
-        // set silently on nothing.
-        var budgetProject = db.BudgetProject.Single(p => p.ProjectId == request.ProjectId);
-        budgetProject.IsPriceFixed = request.IsPriceFixed;
-        db.Track(budgetProject);
-        await db.SaveChangesAsync(cancel).ConfigureAwait(false);
+        // The flag lives on the project row; it is written directly, so the project the caller
+        // tracks in the same context is not tracked a second time.
+        await db.Project.Where(p => p.Id == request.ProjectId)
+            .ExecuteUpdateAsync(s => s.SetProperty(p => p.IsPriceFixed, request.IsPriceFixed), cancel)
+            .ConfigureAwait(false);
         return request.IsPriceFixed;
     }
 }

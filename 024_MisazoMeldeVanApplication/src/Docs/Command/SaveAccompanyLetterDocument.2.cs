@@ -21,7 +21,7 @@ public class SaveAccompanyLetterDocumentHandler(
             // Read before the update, because once DocumentId changes the old document can no
             // longer be reached through this record. Null when the record is missing or has no
             // document.
-            Document? oldDocument = await db.AccompanyLetters
+            Document? oldDocument = await db.AccompanyLetter
                 .Where(a => a.Id == request.AccompanyLetterId)
                 .Select(a => a.Document)
                 .SingleOrDefaultAsync(cancel);
@@ -38,7 +38,7 @@ public class SaveAccompanyLetterDocumentHandler(
 
             // Runs directly in the database, outside the change tracker. A null FileName sets
             // DocumentId to null. An unknown id matches no row.
-            await db.AccompanyLetters
+            await db.AccompanyLetter
                 .Where(a => a.Id == request.AccompanyLetterId)
                 .ExecuteUpdateAsync(m => m
                         .SetProperty(a => a.DocumentId, newDocumentWithContent != null ? newDocumentWithContent.Id : null),
@@ -47,7 +47,7 @@ public class SaveAccompanyLetterDocumentHandler(
             // Runs after the link is changed, so no row of this kind still points at the document
             // being deleted.
             if (oldDocument != null)
-                await db.Documents
+                await db.Document
                     .Where(d => d.Id == oldDocument.Id)
                     .ExecuteDeleteAsync(cancel);
         });

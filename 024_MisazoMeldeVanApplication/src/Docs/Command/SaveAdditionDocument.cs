@@ -25,7 +25,7 @@ public class SaveAdditionDocumentHandler(
         {
             // Captured first, since after the update this addition no longer leads to its previous
             // document. Null if none exists or the id is unknown.
-            Document? oldDocument = await db.Additions
+            Document? oldDocument = await db.Addition
                 .Where(a => a.Id == request.AdditionId)
                 .Select(a => a.Document)
                 .SingleOrDefaultAsync(cancel);
@@ -41,7 +41,7 @@ public class SaveAdditionDocumentHandler(
             }
 
             // Bulk update bypasses tracked entities. Without a file name the link becomes null.
-            await db.Additions
+            await db.Addition
                 .Where(a => a.Id == request.AdditionId)
                 .ExecuteUpdateAsync(m => m
                         .SetProperty(a => a.DocumentId, newDocumentWithContent != null ? newDocumentWithContent.Id : null),
@@ -49,7 +49,7 @@ public class SaveAdditionDocumentHandler(
 
             // Deleted only after the reference is moved away from it.
             if (oldDocument != null)
-                await db.Documents
+                await db.Document
                     .Where(d => d.Id == oldDocument.Id)
                     .ExecuteDeleteAsync(cancel);
         });

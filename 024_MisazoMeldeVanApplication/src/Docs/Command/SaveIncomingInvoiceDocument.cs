@@ -26,7 +26,7 @@ public class SaveIncomingInvoiceDocumentHandler(
         {
             // Fetched before relinking; afterwards the invoice would no longer reference it. Null
             // for an unknown invoice or one without a document.
-            Document? oldDocument = await db.IncomingInvoices
+            Document? oldDocument = await db.IncomingInvoice
                 .Where(a => a.Id == request.IncomingInvoiceId)
                 .Select(a => a.Document)
                 .SingleOrDefaultAsync(cancel);
@@ -42,7 +42,7 @@ public class SaveIncomingInvoiceDocumentHandler(
             }
 
             // Sets DocumentId straight in the database; null when no file name was supplied.
-            await db.IncomingInvoices
+            await db.IncomingInvoice
                 .Where(a => a.Id == request.IncomingInvoiceId)
                 .ExecuteUpdateAsync(m => m
                         .SetProperty(a => a.DocumentId, newDocumentWithContent != null ? newDocumentWithContent.Id : null),
@@ -51,7 +51,7 @@ public class SaveIncomingInvoiceDocumentHandler(
             // Ordered after the update so the old document is unreferenced by this invoice when
             // removed.
             if (oldDocument != null)
-                await db.Documents
+                await db.Document
                     .Where(d => d.Id == oldDocument.Id)
                     .ExecuteDeleteAsync(cancel);
         });

@@ -26,7 +26,7 @@ public class SaveOutgoingInvoiceDocumentHandler(
         {
             // Must be read before relinking, because the update replaces the only reference from
             // this invoice. Null when none exists or the id is unknown.
-            Document? oldDocument = await db.OutgoingInvoices
+            Document? oldDocument = await db.OutgoingInvoice
                 .Where(a => a.Id == request.OutgoingInvoiceId)
                 .Select(a => a.Document)
                 .SingleOrDefaultAsync(cancel);
@@ -42,7 +42,7 @@ public class SaveOutgoingInvoiceDocumentHandler(
             }
 
             // Bulk update outside the change tracker; null DocumentId when no file name was given.
-            await db.OutgoingInvoices
+            await db.OutgoingInvoice
                 .Where(a => a.Id == request.OutgoingInvoiceId)
                 .ExecuteUpdateAsync(m => m
                         .SetProperty(a => a.DocumentId, newDocumentWithContent != null ? newDocumentWithContent.Id : null),
@@ -50,7 +50,7 @@ public class SaveOutgoingInvoiceDocumentHandler(
 
             // Follows the update so this invoice no longer points at the removed document.
             if (oldDocument != null)
-                await db.Documents
+                await db.Document
                     .Where(d => d.Id == oldDocument.Id)
                     .ExecuteDeleteAsync(cancel);
         });

@@ -19,14 +19,12 @@ public class LockBudgetHandler : IRequestHandler<LockBudget, bool>
     }
 
     /// <summary>
-    /// Reports whether any active budget header exists for the project; it reads only and changes
-    /// nothing.
+    /// Reports whether the project's budget is locked; it reads only and changes nothing.
     /// </summary>
     public async Task<bool> Handle(LockBudget request, CancellationToken cancel)
     {
-        var locked = await _db.SmallBudgetHeader.Where(c => c.ProjectId == request.ProjectId && c.IsActive).CountAsync(cancel);
+        var locked = await _db.Project.Where(c => c.Id == request.ProjectId && c.IsBudgetLocked).CountAsync(cancel);
 
-        // Zero active headers means unlocked; one or more means locked.
         return locked > 0;
     }
 }

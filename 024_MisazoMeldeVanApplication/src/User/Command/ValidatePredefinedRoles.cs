@@ -43,8 +43,8 @@ namespace Misazo.MeldeVan.Application.User.Command
                 {
                     Id = Domain.Entities.Role.ProjectRoleId,
                     Name = string.Empty,
-                    ReadRight = Domain.Entities.Role.ProjectRight,
-                    WriteRight = Domain.Entities.Role.ProjectRight,
+                    ReadRight = (long)Domain.Entities.Role.ProjectRight,
+                    WriteRight = (long)Domain.Entities.Role.ProjectRight,
                     IsProjectRole = true
                 };
 

@@ -28,7 +28,7 @@ namespace Misazo.MeldeVan.Data
 
         /// <summary>
         /// Leaves soft-deleted rows (IsDeleted) out of every query on an entity set, unless the
-        /// query asks for IgnoreQueryFilters.
+        /// query asks for IgnoreQueryFilters or is a bulk ExecuteUpdate/ExecuteDelete.
         /// </summary>
         public static IInterceptor QueryExpressionInterceptor { get; } = new SkipDeleted();
 
@@ -114,8 +114,9 @@ namespace Misazo.MeldeVan.Data
 
             protected override Expression VisitMethodCall(MethodCallExpression node)
             {
-                if (node.Method.Name == nameof(EntityFrameworkQueryableExtensions.IgnoreQueryFilters)
-                    && node.Method.DeclaringType == typeof(EntityFrameworkQueryableExtensions))
+                // Bulk updates and deletes act on every row they name, deleted or not.
+                if (node.Method.Name is nameof(EntityFrameworkQueryableExtensions.IgnoreQueryFilters)
+                        or "ExecuteDelete" or "ExecuteUpdate")
                 {
                     _found = true;
                 }

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Controls;
+using Misazo.MeldeVan.Domain.Entities;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+
+namespace Misazo.MeldeVan.Module.Views.Budgeting.ResourceCover;
+
+/// <summary>
+/// The screen for IResourceCoverView: the lists it is given are shown in grids, and its requests go to the
+/// command the presenter passes in WithCommand.
+/// </summary>
+public class ResourceCoverView : MeldeVanDialog, IResourceCoverView
+{
+    private IResourceCoverViewCommand _command;
+    private readonly GridControl _gridResourceGroups = new() { Dock = DockStyle.Fill };
+    private readonly GridControl _gridResources = new() { Dock = DockStyle.Bottom, Height = 160 };
+
+    public ResourceCoverView(IResourceCoverViewCommand command)
+    {
+        _command = command;
+        CreateButtons([DialogResult.OK, DialogResult.Cancel]);
+        FormClosing += async (_, e) =>
+        {
+            if (DialogResult == DialogResult.OK && Resources is { } resources)
+                await _command.SaveAsync(resources);
+        };
+        Controls.Add(_gridResourceGroups);
+        Controls.Add(_gridResources);
+    }
+
+    public void WithCommand(IResourceCoverViewCommand command) => _command = command;
+
+    protected override Task ViewReadyAsync() => WithProgressBarAsync(_command.ViewReadyAsync);
+
+    public List<ResourceGroup> ResourceGroups { set => _gridResourceGroups.DataSource = value; }
+
+    public List<Resource> Resources { get => (List<Resource>)_gridResources.DataSource; set => _gridResources.DataSource = value; }
+
+}

@@ -1,0 +1,12 @@
+using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Generator;
+
+namespace Misazo.MeldeVan.Module.Views.Settings.SmallProject;
+
+/// <summary>
+/// The page asks nothing of a presenter: the contract has no members.
+/// </summary>
+[DelegatingContractImplementation]
+public interface ISmallProjectViewCommand : ICommand
+{
+}
