@@ -10,6 +10,12 @@ using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.Reports.Models;
+using Tender = Misazo.MeldeVan.Domain.Entities.Tender;
+using Timework = Misazo.MeldeVan.Domain.Entities.Timework;
+using ProductionPlan = Misazo.MeldeVan.Domain.Entities.ProductionPlan;
+using InvoicingPlan = Misazo.MeldeVan.Domain.Entities.InvoicingPlan;
+using Addition = Misazo.MeldeVan.Domain.Entities.Addition;
+using OutgoingInvoice = Misazo.MeldeVan.Domain.Entities.OutgoingInvoice;
 
 namespace Misazo.MeldeVan.Reports;
 

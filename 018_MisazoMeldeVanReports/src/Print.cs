@@ -41,6 +41,11 @@ using Misazo.MeldeVan.Xml.Description;
 using SDC = System.Drawing;
 using SDP = System.Drawing.Printing;
 using DXD = DevExpress.Drawing;
+using Timework = Misazo.MeldeVan.Domain.Entities.Timework;
+using InvoicingPlan = Misazo.MeldeVan.Domain.Entities.InvoicingPlan;
+using Addition = Misazo.MeldeVan.Domain.Entities.Addition;
+using OutgoingInvoice = Misazo.MeldeVan.Domain.Entities.OutgoingInvoice;
+using Company = Misazo.MeldeVan.Application.Reports.Models.Company;
 
 namespace Misazo.MeldeVan.Reports;
 

@@ -4,10 +4,11 @@ using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
-using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
-using Resource = Misazo.MeldeVan.Domain.Entities.Resource;
 
 namespace Misazo.MeldeVan.Application.Tests;
+
+using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
+using Resource = Misazo.MeldeVan.Domain.Entities.Resource;
 
 public class BudgetTests
 {

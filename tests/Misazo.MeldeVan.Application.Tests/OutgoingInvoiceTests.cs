@@ -3,9 +3,10 @@ using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Domain.Enums;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
-using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
 
 namespace Misazo.MeldeVan.Application.Tests;
+
+using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
 
 public class OutgoingInvoiceTests
 {

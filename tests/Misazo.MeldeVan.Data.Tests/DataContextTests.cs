@@ -57,8 +57,8 @@ public sealed class DataContextTests : IDisposable
         {
             // Loaded untracked, as the screens hold their rows, then edited in one property;
             // Email is changed behind the entity's back and must not be written.
+            // A loaded row comes back unchanged, so the edit marks it modified, not added.
             var customer = await db.Customer.AsNoTracking().SingleAsync(c => c.Id == id);
-            customer.AcceptChanges();
             customer.Name = "New name";
             await db.Database.ExecuteSqlInterpolatedAsync($"UPDATE Customer SET Email = 'other@example.com' WHERE Id = {id}");
             db.Track(customer);

@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Module.Properties;

@@ -3,6 +3,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
+using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraVerticalGrid.Events;
 using Microsoft.OpenApi;
 using Misazo.MeldeVan.Common.Interfaces;

@@ -29,7 +29,6 @@ using DevExpress.XtraEditors.Repository;
 using Microsoft.VisualStudio.Threading;
 using OneOf;
 using OneOf.Types;
-using Process = Misazo.MeldeVan.Module.Views.Processes.Process;
 
 namespace Misazo.MeldeVan.Module.Views.Metadata;
 

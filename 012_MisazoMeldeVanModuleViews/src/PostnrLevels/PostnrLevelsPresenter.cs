@@ -13,7 +13,7 @@ using Misazo.MeldeVan.Infrastructure.Interfaces;
 using Misazo.MeldeVan.Module.Properties;
 using Misazo.MeldeVan.Xml;
 using static Misazo.MeldeVan.Domain.Enums.PostnrType;
-using static Misazo.MeldeVan.Infrastructure.EventTopics;
+using Misazo.MeldeVan.Infrastructure.EventTopics;
 
 namespace Misazo.MeldeVan.Module.Views.PostnrLevels;
 

@@ -1,7 +1,6 @@
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Module.Views.ProjectFilter;
-using static Misazo.MeldeVan.Module.Views.MenuProjects.MenuProjectsPresenter;
 
 namespace Misazo.MeldeVan.Module.Views.ProjectsSelector;
 

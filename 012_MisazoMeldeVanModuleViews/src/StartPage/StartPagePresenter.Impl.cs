@@ -28,7 +28,6 @@ using Misazo.MeldeVan.Infrastructure.Settings;
 using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Module.Views.CreateProject;
 using Misazo.MeldeVan.Module.Views.GeminiConnected.ProjectList;
-using Settings = Misazo.MeldeVan.Module.Common.Settings;
 
 namespace Misazo.MeldeVan.Module.Views.StartPage;
 

@@ -15,7 +15,10 @@ namespace Misazo.MeldeVan.Reports.Constants {
 			Regular = 3,
 			NsDeviation = 4,
 			NsSpecification = 5,
-			NsAnswer = 6
+			NsAnswer = 6,
+			Behandlingskontroll = 0,
+			Calculation = 1,
+			NoPriceAddition = 8
 		}
 		
 		public enum BudgetReports {

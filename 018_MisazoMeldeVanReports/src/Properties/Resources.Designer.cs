@@ -1,4 +1,4 @@
-namespace Misazo.MeldeVan.Reports.Properties {
+﻿namespace Misazo.MeldeVan.Reports.Properties {
     
     
     /// <summary>
@@ -1444,6 +1444,15 @@ namespace Misazo.MeldeVan.Reports.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Lagre.
+        /// </summary>
+        internal static string Save {
+            get {
+                return ResourceManager.GetString("Save", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Lagre nytt rapportoppsett.
         /// </summary>
         internal static string SaveCurrentLayout {
@@ -1737,6 +1746,203 @@ namespace Misazo.MeldeVan.Reports.Properties {
         internal static string WorkOrderWithPrices {
             get {
                 return ResourceManager.GetString("WorkOrderWithPrices", resourceCulture);
+            }
+        }
+            /// <summary>
+        ///   Looks up a localized string similar to Skriv ut fakturert.
+        /// </summary>
+        internal static string PrintInvoiced {
+            get {
+                return ResourceManager.GetString("PrintInvoiced", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Skriv ut dato.
+        /// </summary>
+        internal static string PrintDate {
+            get {
+                return ResourceManager.GetString("PrintDate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Vis forrige periode.
+        /// </summary>
+        internal static string ShowPreviousPeriod {
+            get {
+                return ResourceManager.GetString("ShowPreviousPeriod", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Med sammendrag.
+        /// </summary>
+        internal static string WithResume {
+            get {
+                return ResourceManager.GetString("WithResume", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Med fakturanummer.
+        /// </summary>
+        internal static string WithInvoiceNr {
+            get {
+                return ResourceManager.GetString("WithInvoiceNr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Med dokumenter.
+        /// </summary>
+        internal static string WithDocs {
+            get {
+                return ResourceManager.GetString("WithDocs", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Med brukerinformasjon.
+        /// </summary>
+        internal static string WithUserInfo {
+            get {
+                return ResourceManager.GetString("WithUserInfo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Med enkle tillegg.
+        /// </summary>
+        internal static string WithSimpleAdditions {
+            get {
+                return ResourceManager.GetString("WithSimpleAdditions", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Med målebrev.
+        /// </summary>
+        internal static string WithMeasurements {
+            get {
+                return ResourceManager.GetString("WithMeasurements", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Kun første linje.
+        /// </summary>
+        internal static string MfirstLine {
+            get {
+                return ResourceManager.GetString("MfirstLine", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Med dokumentliste.
+        /// </summary>
+        internal static string MprintDocs {
+            get {
+                return ResourceManager.GetString("MprintDocs", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Med objekter.
+        /// </summary>
+        internal static string MwithObjects {
+            get {
+                return ResourceManager.GetString("MwithObjects", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Grupper på nivå.
+        /// </summary>
+        internal static string GroupByLevel {
+            get {
+                return ResourceManager.GetString("GroupByLevel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Datotype.
+        /// </summary>
+        internal static string DateType {
+            get {
+                return ResourceManager.GetString("DateType", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Fra dato.
+        /// </summary>
+        internal static string DateFrom {
+            get {
+                return ResourceManager.GetString("DateFrom", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Til dato.
+        /// </summary>
+        internal static string DateTo {
+            get {
+                return ResourceManager.GetString("DateTo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Leverandør.
+        /// </summary>
+        internal static string Supplier {
+            get {
+                return ResourceManager.GetString("Supplier", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ressursgruppe.
+        /// </summary>
+        internal static string ResourceGroup {
+            get {
+                return ResourceManager.GetString("ResourceGroup", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Stedkode.
+        /// </summary>
+        internal static string LocationCode {
+            get {
+                return ResourceManager.GetString("LocationCode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Vis logo.
+        /// </summary>
+        internal static string ShowLogo {
+            get {
+                return ResourceManager.GetString("ShowLogo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tilbudet gjelder til.
+        /// </summary>
+        internal static string OfferActualDate {
+            get {
+                return ResourceManager.GetString("OfferActualDate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Med produsert.
+        /// </summary>
+        internal static string WithProduced {
+            get {
+                return ResourceManager.GetString("WithProduced", resourceCulture);
             }
         }
     }

@@ -6,6 +6,7 @@ using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Reports.Properties;
 using Misazo.MeldeVan.Reports.Services;
+using Budget = Misazo.MeldeVan.Application.Reports.Models.Budget;
 
 namespace Misazo.MeldeVan.Reports.XtraReportsSub
 {

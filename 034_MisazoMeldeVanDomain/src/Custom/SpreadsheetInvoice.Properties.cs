@@ -26,7 +26,7 @@ namespace Misazo.MeldeVan.Domain.Custom
         public DateTime? InvoiceDate { get; set; }
         public DateTime? InvoiceArrived { get; set; }
         public DateTime? InvoiceDeadline { get; set; }
-        public decimal Amount { get; set; }
+        public decimal? Amount { get; set; }
         public string ProjectNr { get; set; }
         public Guid? ProjectId { get; set; }
         public string AdditionNr { get; set; }

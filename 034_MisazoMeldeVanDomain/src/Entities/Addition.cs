@@ -484,10 +484,17 @@ public class Addition : ChangeTrackingEntity, IJsonProperties, IContactInfo, IRe
     }
 
     private bool _exportToDitio;
+    private int? _smartDokSubProjectId;
     public bool ExportToDitio
     {
         get => _exportToDitio;
         set => SetField(ref _exportToDitio, value);
+    }
+
+    public int? SmartDokSubProjectId
+    {
+        get => _smartDokSubProjectId;
+        set => SetField(ref _smartDokSubProjectId, value);
     }
 
     [NotMapped]

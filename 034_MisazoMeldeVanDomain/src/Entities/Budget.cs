@@ -1,3 +1,6 @@
+using Misazo.MeldeVan.Common.Extensions;
+using Misazo.MeldeVan.Common.Interfaces;
+using System.Dynamic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
@@ -10,7 +13,7 @@ namespace Misazo.MeldeVan.Domain.Entities;
 /// A row of the Budget table; mapped fields report their changes through SetField.
 /// The NotMapped members are working state that is never stored.
 /// </summary>
-public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetComparable
+public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetComparable, IJsonProperties
 {
     private Guid _id;
     private DateTime _created;
@@ -571,4 +574,40 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     [NotMapped] public decimal Risk1Amount => Cost * Risk1Percent / 100M;
 
     [NotMapped] public decimal Risk2Amount => Cost * Risk2Percent / 100M;
+
+    [NotMapped] public ExpandoObject DynamicProperties => this.GetDynamicProperties();
+
+    /// <summary>
+    /// Sum of the period quantities invoiced on this line; filled by the query that loads it.
+    /// </summary>
+    [NotMapped] public decimal InvoicedQuantity { get; set; }
+
+    /// <summary>
+    /// Sets the prognosis when the measurement is completed or reopened: a completed line is
+    /// prognosed at its measured total, then the percent follows as in CalculatePrognosis().
+    /// </summary>
+    public void CalculatePrognosis(bool complete)
+    {
+        if (complete)
+            PrognosedQuantity = MeasurementItem.Sum(p => p.Quantity);
+        CalculatePrognosis();
+    }
+
+    /// <summary>
+    /// Running totals of the measurement items in their order (SequenceNr, SequenceNr2):
+    /// PrevQuantity is the sum before an item, PostTotalQuantity the sum including it. Items whose
+    /// measurement object is not loaded get it by name from measurementObjectName.
+    /// </summary>
+    public void CalculateMeasurementItems(Func<Guid?, string> measurementObjectName)
+    {
+        decimal total = 0M;
+        foreach (var item in MeasurementItem.OrderBy(p => p.SequenceNr).ThenBy(p => p.SequenceNr2))
+        {
+            item.PrevQuantity = total;
+            total += item.Quantity;
+            item.PostTotalQuantity = total;
+            if (item.MeasurementObject is null && measurementObjectName(item.MeasurementObjectId) is { } name)
+                item.MeasurementObject = new MeasurementObject { Id = item.MeasurementObjectId!.Value, Name = name };
+        }
+    }
 }

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
 
@@ -28,6 +29,15 @@ public class Customer : ChangeTrackingEntity, IEntity
     private string _address2;
     private string _address3;
     private string _code;
+    private string _fax;
+    private string _url;
+    private string _visitAddress;
+    private string _visitAddress2;
+    private string _visitAddress3;
+    private string _visitZip;
+    private string _visitPlace;
+    private int? _vismaVendorNumber;
+    private Guid? _customerCategoryId;
 
     public Guid Id
     {
@@ -149,10 +159,74 @@ public class Customer : ChangeTrackingEntity, IEntity
         set => SetField(ref _code, value);
     }
 
+    public string Fax
+    {
+        get => _fax;
+        set => SetField(ref _fax, value);
+    }
+
+    public string Url
+    {
+        get => _url;
+        set => SetField(ref _url, value);
+    }
+
+    public string VisitAddress
+    {
+        get => _visitAddress;
+        set => SetField(ref _visitAddress, value);
+    }
+
+    public string VisitAddress2
+    {
+        get => _visitAddress2;
+        set => SetField(ref _visitAddress2, value);
+    }
+
+    public string VisitAddress3
+    {
+        get => _visitAddress3;
+        set => SetField(ref _visitAddress3, value);
+    }
+
+    public string VisitZip
+    {
+        get => _visitZip;
+        set => SetField(ref _visitZip, value);
+    }
+
+    public string VisitPlace
+    {
+        get => _visitPlace;
+        set => SetField(ref _visitPlace, value);
+    }
+
+    public int? VismaVendorNumber
+    {
+        get => _vismaVendorNumber;
+        set => SetField(ref _vismaVendorNumber, value);
+    }
+
+    public Guid? CustomerCategoryId
+    {
+        get => _customerCategoryId;
+        set => SetField(ref _customerCategoryId, value);
+    }
+
 
     /// <summary>
     /// Address lines, then zip and place, one per line; empty parts are left out.
     /// </summary>
     public string GetFullAddress() =>
         string.Join(Environment.NewLine, new[] { Address, Address2, Address3, $"{Zip} {Place}".Trim() }.Where(p => !string.IsNullOrWhiteSpace(p)));
+
+    [NotMapped]
+    public string ZipAndPlace => $"{Zip} {Place}".Trim();
+
+    public List<Project> ProjectCustomer { get; set; } = [];
+    public List<Project> ProjectInvoiceCheckCustomer { get; set; } = [];
+    public List<IncomingInvoice> IncomingInvoice { get; set; } = [];
+    public List<Subcontractor> Subcontractor { get; set; } = [];
+    public List<Resource> Resource { get; set; } = [];
+    public List<CustomerContactPerson> CustomerContactPerson { get; set; } = [];
 }

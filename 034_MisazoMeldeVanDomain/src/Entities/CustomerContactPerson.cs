@@ -115,4 +115,9 @@ public class CustomerContactPerson : ChangeTrackingEntity, IEntity
     }
 
     public List<Subcontractor> Subcontractor { get; set; } = [];
+
+    public List<Project> ProjectCustomerContactPerson { get; set; } = [];
+    public List<Project> ProjectInvoiceCheckCustomerContactPerson { get; set; } = [];
+
+    public Customer Customer { get; set; }
 }

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
 
@@ -20,7 +21,6 @@ public class Document : ChangeTrackingEntity, IEntity
     private long _fileSize;
     private string _checksum;
     private string _url;
-    private bool _hash;
     private byte[] _file;
     private bool _isPrinted;
     private int _sequenceNr;
@@ -97,24 +97,28 @@ public class Document : ChangeTrackingEntity, IEntity
         set => SetField(ref _url, value);
     }
 
-    public bool Hash
-    {
-        get => _hash;
-        set => SetField(ref _hash, value);
-    }
-
+    /// <summary>
+    /// Upload content handed in by the caller; the stored content is FileBody.
+    /// </summary>
+    [NotMapped]
     public byte[] File
     {
         get => _file;
         set => SetField(ref _file, value);
     }
 
+    /// <summary>
+    /// IsPrinted and SequenceNr are values of the link row (e.g. OutgoingInvoiceDocument), copied
+    /// onto the document when a list of attachments is read.
+    /// </summary>
+    [NotMapped]
     public bool IsPrinted
     {
         get => _isPrinted;
         set => SetField(ref _isPrinted, value);
     }
 
+    [NotMapped]
     public int SequenceNr
     {
         get => _sequenceNr;
@@ -127,11 +131,26 @@ public class Document : ChangeTrackingEntity, IEntity
     public List<ProjectDocument> ProjectDocument { get; set; } = [];
 
     /// <summary>
-    /// Sets Checksum and FileSize from FileBody.
+    /// Sets Checksum (MD5, 32 hex digits as the column holds) and FileSize from FileBody.
     /// </summary>
     public void ComputeFileBodyChecksum()
     {
-        Checksum = FileBody is null ? null : Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(FileBody));
+        Checksum = FileBody is null ? null : Convert.ToHexString(System.Security.Cryptography.MD5.HashData(FileBody));
         FileSize = FileBody?.LongLength ?? 0;
+    }
+
+    /// <summary>
+    /// A caption built by the query that lists the document; not stored.
+    /// </summary>
+    [NotMapped] public string Info { get; set; }
+
+    /// <summary>
+    /// MD5 of the uploaded content (File, else FileBody) as 32 hex digits, the form the Checksum
+    /// column holds; null without content.
+    /// </summary>
+    public string GetFileHash()
+    {
+        var content = File ?? FileBody;
+        return content is null ? null : Convert.ToHexString(System.Security.Cryptography.MD5.HashData(content));
     }
 }

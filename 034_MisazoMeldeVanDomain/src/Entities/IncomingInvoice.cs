@@ -1,3 +1,6 @@
+using Misazo.MeldeVan.Common.Extensions;
+using Misazo.MeldeVan.Common.Interfaces;
+using System.Dynamic;
 using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
@@ -8,7 +11,7 @@ namespace Misazo.MeldeVan.Domain.Entities;
 /// A row of the IncomingInvoice table; mapped fields report their changes through SetField.
 /// The NotMapped members are working state that is never stored.
 /// </summary>
-public class IncomingInvoice : ChangeTrackingEntity, IEntity, IReadonlyIncomingInvoice
+public class IncomingInvoice : ChangeTrackingEntity, IEntity, IReadonlyIncomingInvoice, IJsonProperties
 {
     private Guid _id;
     private DateTime _created;
@@ -157,4 +160,6 @@ public class IncomingInvoice : ChangeTrackingEntity, IEntity, IReadonlyIncomingI
     public Customer Customer { get; set; }
     public List<IncomingInvoiceItem> IncomingInvoiceItem { get; set; } = [];
     public List<IncomingInvoiceDocument> IncomingInvoiceDocument { get; set; } = [];
+
+    [NotMapped] public ExpandoObject DynamicProperties => this.GetDynamicProperties();
 }

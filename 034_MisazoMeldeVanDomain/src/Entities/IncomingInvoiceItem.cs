@@ -1,3 +1,6 @@
+using Misazo.MeldeVan.Common.Extensions;
+using Misazo.MeldeVan.Common.Interfaces;
+using System.Dynamic;
 using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
@@ -8,7 +11,7 @@ namespace Misazo.MeldeVan.Domain.Entities;
 /// A row of the IncomingInvoiceItem table; mapped fields report their changes through SetField.
 /// The NotMapped members are working state that is never stored.
 /// </summary>
-public class IncomingInvoiceItem : ChangeTrackingEntity, IEntity
+public class IncomingInvoiceItem : ChangeTrackingEntity, IEntity, IJsonProperties
 {
     private Guid _id;
     private DateTime _created;
@@ -24,6 +27,7 @@ public class IncomingInvoiceItem : ChangeTrackingEntity, IEntity
     private Guid? _costGroupId;
     private int? _vismaId;
     private DateTime? _vismaCreated;
+    private string _jsonProperties;
 
     [NotMapped] public DateTime? DueDate { get; set; }
     [NotMapped] public DateTime? Date { get; set; }
@@ -114,8 +118,16 @@ public class IncomingInvoiceItem : ChangeTrackingEntity, IEntity
         set => SetField(ref _vismaCreated, value);
     }
 
+    public string JsonProperties
+    {
+        get => _jsonProperties;
+        set => SetField(ref _jsonProperties, value);
+    }
+
     public IncomingInvoice IncomingInvoice { get; set; }
     public CostGroup CostGroup { get; set; }
     public Tender Tender { get; set; }
     public Project Project { get; set; }
+
+    [NotMapped] public ExpandoObject DynamicProperties => this.GetDynamicProperties();
 }

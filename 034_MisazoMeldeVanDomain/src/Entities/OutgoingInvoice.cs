@@ -51,7 +51,13 @@ public class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyOutgoingI
     [NotMapped] public bool IsAddition { get; set; }
     [NotMapped] public decimal MaxDeposit { get; set; }
     [NotMapped] public List<Addition> AdditionList { get; set; } = [];
-    [NotMapped] public Addition[] AdditionArray { get; set; }
+    [NotMapped] public AdditionInfo[] AdditionArray { get; set; }
+
+    /// <summary>
+    /// One addition invoiced on this invoice: its id, the lines' addition text and the sum of
+    /// their post prices.
+    /// </summary>
+    public record AdditionInfo(Guid AdditionId, string Info, decimal Sum);
 
     public Guid Id
     {

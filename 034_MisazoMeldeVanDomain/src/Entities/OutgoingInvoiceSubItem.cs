@@ -19,7 +19,7 @@ public class OutgoingInvoiceSubItem : ChangeTrackingEntity, IEntity
     private decimal _periodPercent;
     private decimal _originalPostPrice;
     private decimal _originalQuantity;
-    private Guid _calculationId;
+    private Guid? _calculationId;
     private Guid _outgoingInvoiceItemId;
     private string _resourceName;
     private decimal _originalVatRate;
@@ -90,7 +90,7 @@ public class OutgoingInvoiceSubItem : ChangeTrackingEntity, IEntity
         set => SetField(ref _originalQuantity, value);
     }
 
-    public Guid CalculationId
+    public Guid? CalculationId
     {
         get => _calculationId;
         set => SetField(ref _calculationId, value);

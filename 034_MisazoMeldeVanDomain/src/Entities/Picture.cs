@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
 
@@ -73,4 +74,10 @@ public class Picture : ChangeTrackingEntity, IEntity
     }
 
     public List<MeasurementItemPicture> MeasurementItemPicture { get; set; } = [];
+
+    /// <summary>
+    /// ImageData decoded as an image (Windows only, like System.Drawing); null without data.
+    /// </summary>
+    [NotMapped]
+    public System.Drawing.Image Image => ImageData is null ? null : System.Drawing.Image.FromStream(new MemoryStream(ImageData));
 }

@@ -430,4 +430,15 @@ public class Project : ChangeTrackingEntity, IEntity, IReadonlyProject
     /// Number and name with a space between, trimmed when either is empty.
     /// </summary>
     [NotMapped] public string NumberAndName => (Number + ' ' + Name).Trim();
+
+    public CustomerContactPerson CustomerContactPerson { get; set; }
+    public Customer InvoiceCheckCustomer { get; set; }
+    public CustomerContactPerson InvoiceCheckCustomerContactPerson { get; set; }
+
+    /// <summary>
+    /// The master project this project is a subproject of, read from LinkedProject by the
+    /// caller; null for a project that is no subproject.
+    /// </summary>
+    [NotMapped] public Project MasterProject { get; set; }
+    [NotMapped] public Guid? MasterProjectId { get; set; }
 }

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
@@ -62,6 +63,10 @@ public class ProjectRecentOpen : ChangeTrackingEntity, IEntity
         set => SetField(ref _userId, value);
     }
 
+    /// <summary>
+    /// Computed when the list of recently opened projects is read; no column holds it.
+    /// </summary>
+    [NotMapped]
     public ProjectWarning Warning
     {
         get => _warning;

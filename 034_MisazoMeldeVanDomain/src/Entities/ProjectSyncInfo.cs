@@ -7,7 +7,7 @@ namespace Misazo.MeldeVan.Domain.Entities;
 /// <summary>
 /// A row of the ProjectSyncInfo table; mapped fields report their changes through SetField.
 /// </summary>
-public class ProjectSyncInfo : ChangeTrackingEntity, IEntity
+public class ProjectSyncInfo : ChangeTrackingEntity, IEntity, ISyncInfo
 {
     private Guid _id;
     private DateTime _created;

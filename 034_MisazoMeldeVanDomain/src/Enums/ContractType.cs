@@ -26,4 +26,23 @@ public enum ContractType : byte
         Ns8417 = 1 << 7,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.ContractType_REGULAR))]
         Regular = 1 << 5,
+
+        // The values below are kinds the callers only compare and switch on, never combine; all
+        // eight bits are taken by the flags above, so they get the free byte values in between
+        // (Project.ContractType is a tinyint column).
+        ContractGroup = 1,
+        Subcontract = 3,
+        IncomingInvoice = 5,
+        OverMetering = 6,
+        ProductionPlanPrognosis = 7,
+        ProjectContract = 9,
+
+        // Project standards of the connected project service (007 TypeConverter).
+        BasicContract = 10,
+        Basic = 11,
+        Expanded = 12,
+        Full = 13,
+        MetaData = 14,
+        Postnr = 15,
+        Undefined = 17,
 }

@@ -292,7 +292,7 @@ namespace Misazo.MeldeVan.Domain.Enums
         HighInvoiceSum = 32,
 
         /// <summary>
-        /// The project is invoiced in steps (a plan) but has no contractual invoice.
+        /// A month before the invoicing deadline has no invoice.
         /// </summary>
         SteppedInvoicing = 64,
 
@@ -307,7 +307,7 @@ namespace Misazo.MeldeVan.Domain.Enums
         SpecAdditions = 256,
 
         /// <summary>
-        /// An addition of the project's spec waits too long for an answer.
+        /// A received addition is past its answer deadline, or five days past its warning date.
         /// </summary>
         DelayedAnswerAdditionSpec = 512
     }

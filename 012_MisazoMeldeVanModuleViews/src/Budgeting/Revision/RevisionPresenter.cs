@@ -19,6 +19,7 @@ using Misazo.MeldeVan.Infrastructure.Interfaces;
 using Misazo.MeldeVan.Module.Properties;
 using Misazo.MeldeVan.Reports;
 using Project = Misazo.MeldeVan.Domain.Entities.Project;
+using Addition = Misazo.MeldeVan.Domain.Entities.Addition;
 
 namespace Misazo.MeldeVan.Module.Views.Budgeting.Revision
 {

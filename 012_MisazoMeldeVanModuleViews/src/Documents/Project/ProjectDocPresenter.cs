@@ -1,6 +1,7 @@
 using MediatR;
 using Misazo.MeldeVan.Application.Docs.Command;
 using Misazo.MeldeVan.Application.Docs.Query;
+using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Infrastructure.Settings;
 

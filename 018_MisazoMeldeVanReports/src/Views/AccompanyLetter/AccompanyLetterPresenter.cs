@@ -24,6 +24,7 @@ using Misazo.MeldeVan.Reports.XtraReports.AccompanyLetterReports;
 using Misazo.MeldeVan.Text;
 using Misazo.MeldeVan.Text.Extensions;
 using Service = Misazo.MeldeVan.Reports.Services.Service;
+using Project = Misazo.MeldeVan.Domain.Entities.Project;
 
 namespace Misazo.MeldeVan.Reports.Views.AccompanyLetter
 {
@@ -109,7 +110,7 @@ namespace Misazo.MeldeVan.Reports.Views.AccompanyLetter
                 // With no ticked attachments the document query is skipped and the report holds
                 // only the letter.
                 if (docIds.Count > 0)
-                    await merged.AddPdfsAsync(await _mediator.Send(new GetDocumentFiles(docIds, DocumentType.Normal)));
+                    await merged.AddPdfsAsync(await _mediator.Send(new GetDocumentFiles(docIds, DocumentType.Default)));
 
                 // With a caller-supplied merged report nothing is shown; the view closes and the
                 // caller owns showing the combined report. Show returning false leaves ErrorMsg to

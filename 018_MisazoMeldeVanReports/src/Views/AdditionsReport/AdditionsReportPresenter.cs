@@ -17,6 +17,8 @@ using Misazo.MeldeVan.Reports.Properties;
 using Misazo.MeldeVan.Reports.Services;
 using Misazo.MeldeVan.Reports.XtraReports.AdditionReports;
 using Misazo.MeldeVan.Text;
+using Project = Misazo.MeldeVan.Domain.Entities.Project;
+using Addition = Misazo.MeldeVan.Domain.Entities.Addition;
 
 namespace Misazo.MeldeVan.Reports.Views.AdditionsReport;
 

@@ -83,7 +83,7 @@ public class BudgetReportPresenter : Presenter<IBudgetReportView>
         // The tree is kept in a field because the preview later uses it to group posts by chapter
         // level; previewing before this has run would find it null.
         _chapterTree = await _mediator.Send(new GetChapterTree(_project.Id));
-        var chapters = _chapterTree.GetChildren();
+        var chapters = _chapterTree.GetChildren(null);
         // The "without chapter" entry goes first so it is listed ahead of the real chapters under
         // the root.
         chapters.Insert(0,

@@ -11,7 +11,6 @@ using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Reports.Extensions;
-using Misazo.MeldeVan.Reports.Presenters;
 using Misazo.MeldeVan.Reports.Properties;
 using Misazo.MeldeVan.Reports.Services;
 using Misazo.MeldeVan.Shared.Extensions;

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.CostGroup.Query;
 using Misazo.MeldeVan.Application.Project.Query;
 using Misazo.MeldeVan.Application.Reports.Models;
@@ -14,6 +15,7 @@ using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Reports.Extensions;
+using Misazo.MeldeVan.Reports.Models;
 using Misazo.MeldeVan.Reports.XtraReports.IncomingInvoicesReports;
 using static Misazo.MeldeVan.Reports.Constants.ReportNames;
 using Resources = Misazo.MeldeVan.Reports.Properties.Resources;
@@ -27,6 +29,25 @@ namespace Misazo.MeldeVan.Reports.Views.IncomingInvoicesReport
 		private readonly List<IncomingInvoice> _invoices;
 
 		private readonly IMediator _mediator;
+
+		/// <summary>
+		/// The filters of the invoice list the report is started from are shown as the dialog's
+		/// starting values.
+		/// </summary>
+		public IncomingInvoicesReportPresenter(IncomingInvoicePrint args, IIncomingInvoicesReportView view, IMediator mediator, ICustomerList customerList) : base(view)
+		{
+			_invoices = args.Invoices;
+			_mediator = mediator;
+			_hiddenProjects = [];
+
+			View.DateTypes = args.DateTypes;
+			View.DateType = args.DateType;
+			View.Date1 = args.Date1;
+			View.Date2 = args.Date2;
+			View.ProjectId = args.ProjectId;
+
+			View.WithCommand(new IncomingInvoicesReportViewCommand(ViewReadyAsync, ShowPrintPreviewAsync, () => customerList));
+		}
 
 		private async Task ViewReadyAsync()
 		{
@@ -42,7 +63,7 @@ namespace Misazo.MeldeVan.Reports.Views.IncomingInvoicesReport
 				new ListItem(Resources.ReceivedInvoicesPerOrder, IncomingInvoicesReports.MottatteFakturaerPrBestilling)
 			};
 			View.ResourceGroups = await _mediator.Send(new GetResourceGroups());
-			View.CostGroups = await _mediator.Send(new GetCostGroups());
+			View.CostGroups = await _mediator.Send(new GetCostGroups(null));
 			// Projects whose status is in _hiddenProjects are excluded from the project picker.
 			View.Projects = await _mediator.Send(new GetProjectLookupItems { ExcludeStatuses = _hiddenProjects });
 		}

@@ -23,6 +23,9 @@ using Misazo.MeldeVan.Application.Docs.Query;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Domain.Custom;
 using MediatR;
+using Project = Misazo.MeldeVan.Domain.Entities.Project;
+using OutgoingInvoice = Misazo.MeldeVan.Domain.Entities.OutgoingInvoice;
+using Timework = Misazo.MeldeVan.Domain.Entities.Timework;
 
 namespace Misazo.MeldeVan.Reports.Views.InvoiceReport
 {
@@ -77,7 +80,7 @@ namespace Misazo.MeldeVan.Reports.Views.InvoiceReport
             {
                 View.HasIsPrintedDocs = await _mediator.Send(new HasPrintedDocuments(_invoice.Id));
                 View.HasMeasurements = await _mediator.Send(new HasMeasurements(_invoice.Id));
-                View.IsConnectedProject = _project.GeminiConnectedProjectStatus != GeminiProjectStatus.None;
+                View.IsConnectedProject = _project.GeminiConnectedProjectStatus != Domain.Enums.GeminiConnectedProjectStatus.NotConnected;
             }
 
             // The chapter tree's depth bounds the group-by level the user can pick.
@@ -350,7 +353,7 @@ namespace Misazo.MeldeVan.Reports.Views.InvoiceReport
                                 // unaffected.
                                 mr.Items = new List<Application.Reports.Models.MeasurementItem>(1) { item };
                                 await merged.AddReportAsync(new XrMeasurement(mr, _richTextFactory));
-                                var list = await _mediator.Send(new GetDocumentFiles(item.DocumentKeys, DocumentType.Pdf));
+                                var list = await _mediator.Send(new GetDocumentFiles(item.DocumentKeys, DocumentType.Measurement));
                                 await merged.AddPdfsAsync(list);
                             }
                         }

@@ -5,7 +5,6 @@ using Misazo.MeldeVan.Application.Project.Query;
 using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Application.Reports.Query;
 using Misazo.MeldeVan.CompositeUI.Presentation;
-using Misazo.MeldeVan.Domain.Constants;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
@@ -14,6 +13,8 @@ using Misazo.MeldeVan.Reports.Services;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Text;
 using Project = Misazo.MeldeVan.Domain.Entities.Project;
+using MeasurementItem = Misazo.MeldeVan.Application.Reports.Models.MeasurementItem;
+using Addition = Misazo.MeldeVan.Application.Reports.Models.Addition;
 namespace Misazo.MeldeVan.Reports.Views.Measurement;
 
 public partial class MeasurementPresenter : Presenter<IMeasurementView>
@@ -48,7 +49,7 @@ public partial class MeasurementPresenter : Presenter<IMeasurementView>
         _chapterTree = await _mediator.Send(new GetChapterTree(_projectId));
         // Project and tree are stored in fields because the file name builder depends on both
         // having been loaded here.
-        List<PostnrChapter> chapterList = _chapterTree.GetChildren();
+        List<PostnrChapter> chapterList = _chapterTree.GetChildren(null);
         chapterList.Insert(0, new PostnrChapter
         {
             Id = PostnrChapter.WithoutChapterId,
@@ -82,7 +83,7 @@ public partial class MeasurementPresenter : Presenter<IMeasurementView>
             {
                 // Fills LevelChapterPath on this budget before it is read; an empty path leaves
                 // the folder unchanged.
-                _chapterTree.BuildChapterByLevel([measurement.Budget]);
+                _chapterTree.BuildChapterByLevel([measurement.Budget], _chapterTree.GetLevelCount());
                 if (!string.IsNullOrEmpty(measurement.Budget.LevelChapterPath))
                 {
                     outputDir = Path.Combine(outputDir, measurement.Budget.LevelChapterPath);
@@ -114,7 +115,7 @@ public partial class MeasurementPresenter : Presenter<IMeasurementView>
             var measurementNo = $"{measurement.SequenceNr} - {measurement.SequenceNr2}";
             // The template decides whether the date leads or trails, e.g. "20240105_12_Note 3 - 1"
             // versus "12_Note 3 - 1_20240105".
-            reportName = (_project.MeasurementReportFileTemplate is MeasurementReportFileTemplate.MeasurementReportFileTemplateWithChapter ? $"{measurement.Budget.PostNr}_{reportName} {measurementNo}_{measurementDate}"
+            reportName = (_project.MeasurementReportFileTemplate is MeasurementReportFileTemplate.PostNrNoticeNrDate ? $"{measurement.Budget.PostNr}_{reportName} {measurementNo}_{measurementDate}"
                                                                                                                                             : $"{measurementDate}_{measurement.Budget.PostNr}_{reportName} {measurementNo}");
             if (addition is not null)
             {

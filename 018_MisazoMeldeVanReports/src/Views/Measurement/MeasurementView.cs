@@ -143,7 +143,7 @@ public class MeasurementView : MeldeVanDialog, IMeasurementView
         // applies that report's defaults. This is why the handler guards Buttons against null.
         listBoxControl1.DataSource = items;
 
-        lookUpStatus.Properties.DataSource = MeasurementStatus.All.ToListItem();
+        lookUpStatus.Properties.DataSource = MeasurementStatus.None.ToListItem();
 
         // defaults:
         dateTo.DateTime = DateTime.Now;

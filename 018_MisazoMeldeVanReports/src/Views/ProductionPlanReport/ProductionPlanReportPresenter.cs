@@ -11,6 +11,7 @@ using Misazo.MeldeVan.Reports.Services;
 using Misazo.MeldeVan.Reports.XtraReports.ProductionplanReports;
 using Misazo.MeldeVan.Text;
 using DevExpress.XtraReports.UI;
+using Project = Misazo.MeldeVan.Domain.Entities.Project;
 
 namespace Misazo.MeldeVan.Reports.Views.ProductionPlanReport
 {

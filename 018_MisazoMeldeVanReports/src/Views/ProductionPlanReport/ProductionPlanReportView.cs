@@ -4,11 +4,10 @@ using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Localization;
 using static Misazo.MeldeVan.Controls.Extensions.AsyncEventHandling;
-using static Misazo.MeldeVan.Controls.FormException;
 
 namespace Misazo.MeldeVan.Reports.Views.ProductionPlanReport;
 
-[Localization(guid: "1da0d416-66df-4761-88fc-d5cd575a1f5f")]
+[Localization("1da0d416-66df-4761-88fc-d5cd575a1f5f")]
 public partial class ProductionPlanReportView : MeldeVanDialog, IProductionPlanReportView
 {
     IProductionPlanReportViewCommand _command;

@@ -11,6 +11,7 @@ using Misazo.MeldeVan.Reports.Services;
 using Misazo.MeldeVan.Reports.XtraReports.SubcontractReports;
 using Misazo.MeldeVan.Text;
 using Misazo.MeldeVan.Xml.Description;
+using Project = Misazo.MeldeVan.Domain.Entities.Project;
 
 namespace Misazo.MeldeVan.Reports.Views.SubcontractReport;
 

@@ -12,6 +12,7 @@ using Misazo.MeldeVan.Reports.Constants;
 using Misazo.MeldeVan.Reports.Properties;
 using Misazo.MeldeVan.Reports.Services;
 using Misazo.MeldeVan.Reports.XtraReports.TimeRegistryReports;
+using Timework = Misazo.MeldeVan.Domain.Entities.Timework;
 
 namespace Misazo.MeldeVan.Reports.Views.TimeRegisteringReport;
 

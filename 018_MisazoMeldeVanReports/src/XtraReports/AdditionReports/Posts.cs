@@ -10,6 +10,7 @@ using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Reports.XtraReportsSub;
+using Budget = Misazo.MeldeVan.Application.Reports.Models.Budget;
 namespace Misazo.MeldeVan.Reports.XtraReports.AdditionReports
 {
     [Localization("fbdc89cb-6db3-4666-8803-e26812f6f8f9")]

@@ -3,6 +3,7 @@ using System.Linq;
 
 using DevExpress.DataAccess.ObjectBinding;
 using DevExpress.XtraReports.UI;
+using DevExpress.XtraPrinting;
 
 using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Localization;

@@ -63,7 +63,7 @@ namespace Misazo.MeldeVan.Reports.XtraReports.ProductionplanReports
 				// Only the completed series has the "%" pattern. Its argument is the plan Id
 				// string, since ArgumentDataMember is "Id".
 				if (e.Series.Label.TextPattern == "%")
-					e.LabelText = model.Plans.Find(p => p.Id == new Guid(e.SeriesPoint.Argument)).CompletedPercent.ToString("n2") + " %";
+					e.LabelText = model.Plans.Find(p => p.Id == new Guid(e.SeriesPoint.Argument.ToString())).CompletedPercent.ToString("n2") + " %";
 			};
 
 			xrChart1.CustomDrawAxisLabel += (_, e) =>

@@ -85,7 +85,7 @@ namespace Misazo.MeldeVan.Reports.XtraReports.ProductionplanReports {
         private void xrTableCell5_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
             if(GetCurrentRow() is not Application.Reports.Models.ProductionPlanItem pi)
                 return;
-            if(pi.AdditionType > Domain.Reports.ProductionPlanAdditionEnum.Plan) {
+            if(pi.AdditionType > Domain.Enums.AdditionType.None) {
                 xrTableCell5.Text = string.Format(Properties.Resources.NrXY, pi.AdditionType.GetName(), pi.AdditionNumber);
                 xrTableCell5.Font = _font9;
                 xrTableCell6.Text = string.Empty;

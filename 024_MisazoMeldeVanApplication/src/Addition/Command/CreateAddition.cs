@@ -40,7 +40,7 @@ public class CreateAdditionHandler(IApplicationDbContext db, IUser user) : IRequ
     // the max is null, so the first gets 1; e.g. existing 1..4 gives 5.
     addition.SequenceNr = (await db.Addition
       .Where(p => p.ProjectId == addition.ProjectId)
-      .MaxAsync(c => c.SequenceNr, cancel)
+      .MaxAsync(c => (int?)c.SequenceNr, cancel)
       .ConfigureAwait(false) ?? 0) + 1;
 
     // Every addition gets its own empty description text; the foreign key is set from the

@@ -15,7 +15,6 @@ using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Addition.Command;
 
-public record TransferRelations(Guid ExpiredAdditionId, Guid CurrentAdditionId) : IRequest<TransferRelationsResult>;
 
 public class TransferRelationsHandler(IApplicationDbContext db) : IRequestHandler<TransferRelations, TransferRelationsResult>
 {

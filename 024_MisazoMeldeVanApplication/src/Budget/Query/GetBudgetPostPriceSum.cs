@@ -30,7 +30,7 @@ public class GetBudgetPostPriceSumHandler : IRequestHandler<GetBudgetPostPriceSu
         );
         var sum = await _db.Budget
             .Where(q)
-            .SumAsync(c => c.PostPrice, cancel)
+            .SumAsync(c => (decimal?)c.PostPrice, cancel)
             .ConfigureAwait(false);
         // SumAsync over a nullable column yields null when no line matches; callers get 0 instead.
         return sum ?? 0m;

@@ -26,7 +26,7 @@ public class GetBudgetsHandler : IRequestHandler<GetBudgets, List<Domain.Entitie
                 ProducedQuantity = p.MeasurementItem.Sum(w => w.Quantity),
                 ClosingMeasurementDate = p.MeasurementItem.Where(w => w.IsClosing).Select(w => w.Date).FirstOrDefault(),
                 InvoicedQuantity = p.OutgoingInvoiceItem.Any()
-                    ? p.OutgoingInvoiceItem.Sum(w => w.PeriodQuantity)
+                    ? (decimal?)p.OutgoingInvoiceItem.Sum(w => w.PeriodQuantity)
                     : null,
                 InvoicedPrice = p.OutgoingInvoiceItem.Sum(w => w.PeriodPostPrice)
             }).ToListAsync(cancel))

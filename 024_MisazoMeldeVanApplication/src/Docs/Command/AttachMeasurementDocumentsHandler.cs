@@ -51,7 +51,7 @@ public class AttachMeasurementDocumentsHandler : IRequestHandler<ToggleMeasureme
             // Nullable max: with no existing links it yields null, so numbering starts at 1; with
             // max 4 and two new documents they get 5 and 6.
             var next = await _db.MeasurementItemDocument.Where(p => p.MeasurementItemId == request.MeasurementItemId)
-                                .MaxAsync(p => p.SequenceNr, cancel)
+                                .MaxAsync(p => (int?)p.SequenceNr, cancel)
                                 .ConfigureAwait(continueOnCapturedContext: false) ?? 0;
 
             foreach (var document in toAdd)

@@ -5,7 +5,6 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
-public record SaveProjectDocument(Guid ProjectId, Document Document) : IRequest;
 /// <summary>
 /// Attaches a document to a project's summary slot and uploads its stream, all inside one database
 /// transaction.

@@ -5,7 +5,6 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
-public record SaveSmallProjectDocument(Guid SmallProjectId, Document Document) : IRequest;
 /// <summary>
 /// Attaches a document to a small project's summary, always tagging and linking it before the
 /// stream upload.

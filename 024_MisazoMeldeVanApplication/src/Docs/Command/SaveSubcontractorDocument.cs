@@ -5,7 +5,6 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
-public record SaveSubcontractorDocument(Guid SubcontractorId, Document Document) : IRequest;
 /// <summary>
 /// Attaches a document to a subcontractor's summary, tagging it with the owning project's number
 /// and year plus the subcontractor name.

@@ -5,7 +5,6 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
-public record SaveTenderDocument(Guid TenderId, Document Document, bool IsOrder) : IRequest;
 /// <summary>
 /// Attaches a document to a tender as either its order or its inquiry, tagged with the project's
 /// number, year and the tender description.

@@ -27,7 +27,7 @@ namespace Misazo.MeldeVan.Application.GeminiConnected.Query
         {
             return db.ProjectSyncInfo.Where(c =>
                 c.Budget.ProjectId == request.ProjectId
-                && c.Resource == ProjectSyncInfoResource.Forecast
+                && c.Resource == SyncResource.Forecast
                 && !string.IsNullOrEmpty(c.RequestBody)
             ).AnyAsync(cancellationToken: cancel);
         }

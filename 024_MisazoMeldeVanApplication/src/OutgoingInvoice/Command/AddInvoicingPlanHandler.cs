@@ -14,9 +14,9 @@ public class AddInvoicingPlanHandler(IApplicationDbContext db) : IRequestHandler
     {
         // Max over a nullable column gives null when the project has no plan entries, so the first
         // entry gets number 1; a highest number of 3 gives 4.
-        var sequenceNr = await _db.InvoicingPlan.Where(c => c.ProjectId == request.ProjectId).MaxAsync(p => p.SequenceNr, cancel).ConfigureAwait(false);
+        var sequenceNr = await _db.InvoicingPlan.Where(c => c.ProjectId == request.ProjectId).MaxAsync(p => (int?)p.SequenceNr, cancel).ConfigureAwait(false);
         // The new entry takes the project's highest existing period, or 0 when there are none.
-        var period = await _db.InvoicingPlan.Where(c => c.ProjectId == request.ProjectId).MaxAsync(p => p.Period, cancel).ConfigureAwait(false);
+        var period = await _db.InvoicingPlan.Where(c => c.ProjectId == request.ProjectId).MaxAsync(p => (int?)p.Period, cancel).ConfigureAwait(false);
         
         var plan = new InvoicingPlan
         {

@@ -47,7 +47,7 @@ public class AttachDocumentHandler(IApplicationDbContext db) : IRequestHandler<A
         
         // Max yields null for an invoice with no documents yet, so the first gets number 1;
         // existing numbers 1 and 2 give 3.
-        var sequenceNr = await _db.OutgoingInvoiceDocument.Where(c=>c.OutgoingInvoiceId == request.OutgoingInvoiceId).Select(c=>c.SequenceNr).MaxAsync(cancel).ConfigureAwait(false);
+        var sequenceNr = await _db.OutgoingInvoiceDocument.Where(c=>c.OutgoingInvoiceId == request.OutgoingInvoiceId).Select(c=>(int?)c.SequenceNr).MaxAsync(cancel).ConfigureAwait(false);
         
         var invoice = new OutgoingInvoiceDocument
         {

@@ -13,11 +13,6 @@ using Misazo.MeldeVan.Domain.Services;
 
 namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command;
 
-public record InvoiceMeasurementsQuantities(
-    List<OutgoingInvoiceItem> InvoiceItems,
-    Misazo.MeldeVan.Domain.Entities.OutgoingInvoice Invoice,
-    Guid ProjectId
-) : IRequest;
 
 public class InvoiceMeasurementsQuantitiesHandler : IRequestHandler<InvoiceMeasurementsQuantities>
 {

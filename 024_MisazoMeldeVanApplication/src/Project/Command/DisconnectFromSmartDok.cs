@@ -5,11 +5,6 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Misazo.MeldeVan.Application.Project.Command;
 
-/// <summary>
-/// Removes the project's link record if one exists; a project with no link is left as is and
-/// nothing is saved.
-/// </summary>
-public record DisconnectFromSmartDok(Domain.Entities.Project Project) : IRequest;
 
 public class DisconnectFromSmartDokHandler : IRequestHandler<DisconnectFromSmartDok>
 {

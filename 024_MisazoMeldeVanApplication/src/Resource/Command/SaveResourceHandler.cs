@@ -12,7 +12,6 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Resource.Command
 {
-    public record SaveResource(Domain.Entities.Resource Resource, Domain.Custom.ResourceTree ResourceTree, Guid? ProjectId, Guid? BankId) : IRequest<bool>;
 
     public class SaveResourceHandler : IRequestHandler<SaveResource, bool>
     {

@@ -8,13 +8,6 @@ namespace Misazo.MeldeVan.Application.Statistics.Query;
 
 using Misazo.MeldeVan.Domain.Entities;
 
-/// <summary>
-/// Query for one project's per-resource, per-cost-group totals. The two unspecified-hours strings
-/// are parsed as decimals; a '.' is swapped for ',' before parsing, so the current culture decides
-/// how they read.
-/// </summary>
-public record GetSummaryTimeStatistics(Guid ProjectId, DateTime? DateFrom, DateTime? DateTo, string UnspecifiedWorkerHours,
-    string UnspecifiedMachineHours) : IRequest<List<SummaryTimeStat>>;
 
 /// <summary>
 /// Builds rows for value-added work, side work and approved additions; a resource missing from the

@@ -7,10 +7,6 @@ using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query;
 
-/// <summary>
-/// Hours added to project, but without any production code defined
-/// </summary>
-public record GetUnspecifiedHours(Guid ProjectId, DateTime? DateFrom, DateTime? DateTo) : IRequest<List<WorkUnit>>;
 
 /// <summary>
 /// Handles GetUnspecifiedHours by collecting worker and machine usages on the project that have no

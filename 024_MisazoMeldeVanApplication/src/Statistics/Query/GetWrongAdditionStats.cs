@@ -7,10 +7,6 @@ using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query;
 
-/// <summary>
-/// Dodaci koji imaju status za posebnu eksternu obradu
-/// </summary>
-public record GetWrongAdditionStats(Guid ProjectId) : IRequest<List<WrongAddition>>;
 
 /// <summary>
 /// Handles GetWrongAdditionStats by listing the project's additions in the listed statuses, each

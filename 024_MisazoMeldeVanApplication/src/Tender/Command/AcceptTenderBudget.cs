@@ -6,7 +6,6 @@ using Misazo.MeldeVan.Domain.Extensions;
 
 namespace Misazo.MeldeVan.Application.Tender.Command;
 
-public record AcceptTenderBudget(List<TenderBudget> TenderBudgets, bool WithPostUpdate) : IRequest;
 
 public class AcceptTenderBudgetHandler : IRequestHandler<AcceptTenderBudget>
 {

@@ -22,7 +22,7 @@ public class SaveTenderHandler(IApplicationDbContext db) : IRequestHandler<SaveT
         if (request.Tender.IsAdded())
         {
             request.Tender.ProjectId = request.ProjectId;
-            request.Tender.SequenceNr = (await _db.Tender.Where(e => e.ProjectId == request.ProjectId).MaxAsync(e => e.SequenceNr, cancel).ConfigureAwait(false)).GetValueOrDefault() + 1;
+            request.Tender.SequenceNr = (await _db.Tender.Where(e => e.ProjectId == request.ProjectId).MaxAsync(e => (int?)e.SequenceNr, cancel).ConfigureAwait(false)).GetValueOrDefault() + 1;
         }
 
         _db.Track(request.Tender);

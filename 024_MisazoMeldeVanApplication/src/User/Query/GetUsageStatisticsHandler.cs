@@ -29,7 +29,7 @@ public class GetUsageStatisticsHandler : IRequestHandler<GetUsageStatistics, Dic
             { smartDoc, (await db.Project.CountAsync(c => c.SmartDokProjectId != null, cancel)).ToString() },
             {
                 gemini,
-                (await db.Project.CountAsync(c => (int)c.GeminiConnectedProjectStatus == (int)GeminiConnectedStatus.Active, cancel)).ToString()
+                (await db.Project.CountAsync(c => (int)c.GeminiConnectedProjectStatus == (int)Domain.Enums.GeminiConnectedProjectStatus.Active, cancel)).ToString()
             },
             {
                 ns3420,

@@ -2,6 +2,7 @@ using Misazo.MeldeVan.CompositeUI.Presentation;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Controls;
 

@@ -16,7 +16,9 @@ namespace Misazo.MeldeVan.Data
     {
         /// <summary>
         /// After a successful save, resets the change flags the saved entities carry themselves,
-        /// so the next Track sees them as unchanged.
+        /// so the next Track sees them as unchanged. Rows read by a query are accepted too when
+        /// they are materialized (a new entity starts as Added), so editing and tracking a loaded
+        /// row updates it instead of inserting it again.
         /// </summary>
         public static IInterceptor AcceptChangesInterceptor { get; } = new AcceptChanges();
 
@@ -32,8 +34,18 @@ namespace Misazo.MeldeVan.Data
         /// </summary>
         public static IInterceptor QueryExpressionInterceptor { get; } = new SkipDeleted();
 
-        private sealed class AcceptChanges : Microsoft.EntityFrameworkCore.Diagnostics.SaveChangesInterceptor
+        private sealed class AcceptChanges : Microsoft.EntityFrameworkCore.Diagnostics.SaveChangesInterceptor, IMaterializationInterceptor
         {
+            public object InitializedInstance(MaterializationInterceptionData materializationData, object entity)
+            {
+                if (entity is IObjectWithChangeTracker tracked)
+                {
+                    tracked.ChangeTracker.AcceptChanges();
+                }
+
+                return entity;
+            }
+
             public override int SavedChanges(SaveChangesCompletedEventData eventData, int result)
             {
                 Accept(eventData.Context);

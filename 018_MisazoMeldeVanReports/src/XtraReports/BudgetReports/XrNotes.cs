@@ -1,0 +1,19 @@
+using DevExpress.XtraReports.UI;
+using Misazo.MeldeVan.Application.Reports.Models;
+using Misazo.MeldeVan.Text;
+
+namespace Misazo.MeldeVan.Reports.XtraReports.BudgetReports;
+
+/// <summary>
+/// Budget posts with their notes. The report is bound to its model; its layout is not in the first commit.
+/// </summary>
+public class XrNotes : XtraReport
+{
+    private readonly IRichTextControllerFactory _richTextFactory;
+
+    public XrNotes(BudgetReport model, IRichTextControllerFactory richTextFactory)
+    {
+        DataSource = new List<BudgetReport> { model };
+        _richTextFactory = richTextFactory;
+    }
+}

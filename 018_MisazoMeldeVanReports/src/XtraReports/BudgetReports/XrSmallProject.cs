@@ -1,0 +1,19 @@
+using DevExpress.XtraReports.UI;
+using Misazo.MeldeVan.Application.Reports.Models;
+using Misazo.MeldeVan.Text;
+
+namespace Misazo.MeldeVan.Reports.XtraReports.BudgetReports;
+
+/// <summary>
+/// Budget of a small project with its header and footer texts. The report is bound to its model; its layout is not in the first commit.
+/// </summary>
+public class XrSmallProject : XtraReport
+{
+    private readonly IRichTextControllerFactory _richTextFactory;
+
+    public XrSmallProject(BudgetReport model, IRichTextControllerFactory richTextFactory)
+    {
+        DataSource = new List<BudgetReport> { model };
+        _richTextFactory = richTextFactory;
+    }
+}

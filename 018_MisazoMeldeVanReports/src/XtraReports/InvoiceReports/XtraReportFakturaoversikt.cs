@@ -1,0 +1,15 @@
+using DevExpress.XtraReports.UI;
+using Misazo.MeldeVan.Application.Reports.Models;
+
+namespace Misazo.MeldeVan.Reports.XtraReports.InvoiceReports;
+
+/// <summary>
+/// Overview of the invoices. The report is bound to its model; its layout is not in the first commit.
+/// </summary>
+public class XtraReportFakturaoversikt : XtraReport
+{
+    public XtraReportFakturaoversikt(OutgoingInvoiceReport model)
+    {
+        DataSource = new List<OutgoingInvoiceReport> { model };
+    }
+}

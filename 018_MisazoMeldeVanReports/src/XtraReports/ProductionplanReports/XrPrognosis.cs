@@ -1,0 +1,20 @@
+using DevExpress.XtraReports.UI;
+using Misazo.MeldeVan.Application.Reports.Models;
+
+namespace Misazo.MeldeVan.Reports.XtraReports.ProductionplanReports;
+
+/// <summary>
+/// Production plan prognosis; contract and addition choose the amounts shown. The report is bound to its model; its layout is not in the first commit.
+/// </summary>
+public class XrPrognosis : XtraReport
+{
+    private readonly bool _contract;
+    private readonly bool _addition;
+
+    public XrPrognosis(ProductionPlanReport model, bool contract, bool addition)
+    {
+        DataSource = new List<ProductionPlanReport> { model };
+        _contract = contract;
+        _addition = addition;
+    }
+}
