@@ -6,7 +6,6 @@ using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Infrastructure.Interfaces;
 using Misazo.MeldeVan.ResourceBank.Views.ResourceBank;
 using Misazo.MeldeVan.ResourceBank.Views.Workers;
-using Misazo.MeldeVan.ResourceBank.Views.Worktypes;
 
 namespace Misazo.MeldeVan.ResourceBank
 {

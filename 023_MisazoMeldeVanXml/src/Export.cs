@@ -107,7 +107,7 @@ namespace Misazo.MeldeVan.Xml
             if (subcontractorId != null)
             {
                 await using var ctx = await _dbContextFactory.CreateDbContextAsync().ConfigureAwait(false);
-                foreach (var post in await ctx.TenderBudget.Where(c => c.SubcontractorId == subcontractorId).ToListAsync().ConfigureAwait(false))
+                foreach (var post in await ctx.TenderBudget.Where(c => c.Tender.Subcontractor.Any(s => s.Id == subcontractorId)).ToListAsync().ConfigureAwait(false))
                 {
                     // Tender budgets whose BudgetId is not among the budgets loaded for this
                     // addition and project are skipped, so the subcontractor result is a subset of

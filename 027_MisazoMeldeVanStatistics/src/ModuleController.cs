@@ -5,7 +5,6 @@ using Misazo.MeldeVan.CompositeUI.Extensions;
 using Misazo.MeldeVan.CompositeUI.WinForms.SmartParts;
 using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Infrastructure.EventTargets;
 using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Infrastructure.Interfaces;
 using Misazo.MeldeVan.Statistics.Views.CostGroupStatistics;

@@ -164,9 +164,7 @@ namespace Misazo.MeldeVan.Svc
             builder.Services.AddTransient<ILanguageSet, LanguageSet>();
             builder.Services.AddSingleton(
                 new Config.Net.ConfigurationBuilder<IProduct>().Build());
-            // The endpoints live in Misazo.MeldeVan.Endpoints, which nothing else loads before discovery scans the
-            // loaded assemblies, so it is named here.
-            builder.Services.AddFastEndpoints(o => { o.IncludeAbstractValidators = true; o.Assemblies = [Assembly.Load("Misazo.MeldeVan.Endpoints")]; })
+            builder.Services.AddFastEndpoints(o => { o.IncludeAbstractValidators = true; })
                 .SwaggerDocument(o =>
                 {
                     o.EnableJWTBearerAuth = false;

@@ -1,5 +1,6 @@
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Project.Query;
+using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Xunit;
@@ -13,19 +14,22 @@ public class ProjectTests
     {
         using var app = new AppHost();
 
+        // As the create-project screen does: build it, then save it with its user link.
         var project = await app.Mediator.Send(new CreateProject(app.User.Id));
-        project.Name = "  Bridge  ";
+        project.Name = "Bridge";
         project.Number = "P-1";
-        await app.Mediator.Send(new SaveProject(project));
+        await app.Mediator.Send(new Save(project, true));
 
         var loaded = await app.Mediator.Send(new GetProjectById(project.Id) { IncludeUserProject = true });
-
-        Assert.Equal("Bridge", loaded.Name);
-        Assert.Equal("P-1", loaded.Number);
+        Assert.Equal(("Bridge", "P-1", "1"), (loaded.Name, loaded.Number, loaded.OfferNumber));
         Assert.Equal(ProjectStatus.Created, loaded.ProjectStatus);
-        Assert.Equal("1", loaded.OfferNumber);
         var link = Assert.Single(loaded.UserProject);
         Assert.Equal((app.User.Id, Role.ProjectRoleId), (link.UserId, link.RoleId));
+
+        // Later edits go through SaveProject, which trims the name.
+        loaded.Name = "  Bridge 2  ";
+        await app.Mediator.Send(new SaveProject(loaded));
+        Assert.Equal("Bridge 2", (await app.Mediator.Send(new GetProjectById(project.Id))).Name);
     }
 
     [Fact]

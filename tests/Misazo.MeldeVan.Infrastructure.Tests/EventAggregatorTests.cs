@@ -42,29 +42,43 @@ public class EventAggregatorTests
     }
 
     [Fact]
-    public async Task Publish_DeliversTheTopicToEachSubscriberOnItsScheduler()
+    public async Task Publish_RunsSubscribersOnThePublisherThenQueuesTasksOnTheSubscribersContext()
     {
         using var events = new EventAggregator();
         using var ui = new SingleThreadContext();
+        var log = new System.Collections.Concurrent.ConcurrentQueue<string>();
+        var releaseFirst = new TaskCompletionSource();
+        var secondDone = new TaskCompletionSource();
+        int publisher = 0;
+        string Where() => Environment.CurrentManagedThreadId == publisher ? "publisher" : Thread.CurrentThread == ui.Thread ? "ui" : "other";
 
-        // Subscribe: synchronous, on the publishing thread. SubscribeTask: on the context the
-        // subscription was made on.
-        int? syncThread = null;
-        events.Subscribe<Topic>(_ => syncThread = Environment.CurrentManagedThreadId);
-        var received = new TaskCompletionSource<(Topic Topic, Thread Thread)>();
-        await ui.RunAsync(() => events.SubscribeTask<Topic>(t =>
+        events.Subscribe<Topic>(t => log.Enqueue($"sync {t.Value} {Where()}"));
+        events.Subscribe<string>(_ => log.Enqueue("other topic"));
+        // SubscribeTask runs one task at a time; the next one is started on the context the
+        // subscription was made on, once the previous task has finished.
+        await ui.RunAsync(() => events.SubscribeTask<Topic>(async t =>
         {
-            received.SetResult((t, Thread.CurrentThread));
-            return Task.CompletedTask;
+            log.Enqueue($"task {t.Value} {Where()}");
+            if (t.Value == 1)
+            {
+                await releaseFirst.Task;
+            }
+            else
+            {
+                secondDone.SetResult();
+            }
         }));
-        events.Subscribe<string>(_ => throw new InvalidOperationException("other topic"));
 
-        await Task.Run(() => events.Publish(new Topic(42)));
-        var (topic, thread) = await received.Task.WaitAsync(TimeSpan.FromSeconds(10));
+        await Task.Run(() =>
+        {
+            publisher = Environment.CurrentManagedThreadId;
+            events.Publish(new Topic(1));
+            events.Publish(new Topic(2));
+        });
+        Assert.Equal(["sync 1 publisher", "task 1 publisher", "sync 2 publisher"], log);
 
-        Assert.Equal(new Topic(42), topic);
-        Assert.Same(ui.Thread, thread);
-        Assert.NotNull(syncThread);
-        Assert.NotEqual(ui.Thread.ManagedThreadId, syncThread);
+        releaseFirst.SetResult();
+        await secondDone.Task.WaitAsync(TimeSpan.FromSeconds(10));
+        Assert.Equal(["sync 1 publisher", "task 1 publisher", "sync 2 publisher", "task 2 ui"], log);
     }
 }

@@ -15,7 +15,7 @@ public class Ns3459Tests
     [Fact]
     public async Task Ns3459V2009_ExportOfBudget_IsReadBackByImporter()
     {
-        var options = new DbContextOptionsBuilder<DataContext>().UseInMemoryDatabase(Guid.NewGuid().ToString(), o => o.EnableNullChecks(false)).Options;
+        var options = new DbContextOptionsBuilder<DataContext>().UseInMemoryDatabase(Guid.NewGuid().ToString()).Options;
         var factory = new ApplicationDbContextFactory(() => new TestDataContext(options));
         var projectId = Guid.NewGuid();
         var userId = Guid.NewGuid();

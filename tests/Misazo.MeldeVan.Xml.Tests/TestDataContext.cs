@@ -5,7 +5,8 @@ using Misazo.MeldeVan.Domain.Entities;
 namespace Misazo.MeldeVan.Xml.Tests;
 
 /// <summary>
-/// The program's DataContext on the in-memory provider, holding only the tables the NS 3459 export and import read.
+/// The program's DataContext on the in-memory provider, holding only the tables the NS 3459 export and import read
+/// (the full model needs relationship configuration that EF cannot infer).
 /// </summary>
 internal sealed class TestDataContext(DbContextOptions options) : DataContext(options)
 {
@@ -18,9 +19,17 @@ internal sealed class TestDataContext(DbContextOptions options) : DataContext(op
             modelBuilder.Ignore(type);
         }
 
+        // Collections are left out too: the export and import load none of them.
         foreach (var table in Tables)
         {
-            modelBuilder.Entity(table);
+            var entity = modelBuilder.Entity(table);
+            foreach (var collection in table.GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GenericTypeArguments.Any(Tables.Contains)))
+            {
+                entity.Ignore(collection.Name);
+            }
         }
+
+        modelBuilder.Entity<Domain.Entities.Project>().Ignore(p => p.InvoiceCheckCustomer);
+        modelBuilder.Entity<Domain.Entities.Project>().HasOne(p => p.Customer).WithMany().HasForeignKey(p => p.CustomerId);
     }
 }

@@ -1,4 +1,8 @@
 namespace Misazo.MeldeVan.Invoicing.Views.Addition {
+    using Addition = Misazo.MeldeVan.Domain.Entities.Addition;
+    using Project = Misazo.MeldeVan.Domain.Entities.Project;
+    using Worker = Misazo.MeldeVan.Domain.Entities.Worker;
+    using IPrint = Misazo.MeldeVan.Reports.IPrint;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -20,6 +20,8 @@ using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition;
 
+using Entities = Misazo.MeldeVan.Domain.Entities;
+
 /// <summary>
 /// Implements IAdditionViewCommand by forwarding every member to a delegate chosen once, at
 /// construction. Each delegate is either the caller's override or the matching member of the

@@ -15,31 +15,6 @@ using Misazo.MeldeVan.Json;
 
 namespace Misazo.MeldeVan.Invoicing.Views.ImportMapping;
 
-/// <summary>
-/// Each member has an empty default so a command that wires only some delegates still compiles and
-/// returns empty results for the rest.
-/// </summary>
-[DelegatingContractImplementation]
-public interface IImportMappingViewCommand : ICommand
-{
-    Task<List<SpreadsheetMapping>> GetInvoiceMappingsAsync(InvoiceImportMode mode) =>
-        Task.FromResult(new List<SpreadsheetMapping>());
-
-    Task SaveTemplateAsync(InvoiceSpreadsheetMapping mapping) => Task.CompletedTask;
-
-    Task DeleteTemplateAsync(InvoiceSpreadsheetMapping mapping) => Task.CompletedTask;
-
-    Task<InvoiceSpreadsheetMapping> CreateTemplateAsync(string name, InvoiceImportMode mode) =>
-        Task.FromResult(new InvoiceSpreadsheetMapping());
-
-    Task<List<InvoiceSpreadsheetMapping>> GetTemplatesAsync() =>
-        Task.FromResult(new List<InvoiceSpreadsheetMapping>());
-
-    string SerializeTemplate(InvoiceTemplate template) => string.Empty;
-
-    InvoiceTemplate DeserializeTemplate(string json) => new();
-}
-
 public class ImportMappingPresenter : Presenter<IImportMappingView>
 {
     private readonly IMediator _mediator;

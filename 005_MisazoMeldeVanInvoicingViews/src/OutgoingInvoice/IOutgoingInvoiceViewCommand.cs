@@ -26,6 +26,8 @@ using View = Misazo.MeldeVan.Invoicing.Views.AddAdditWork;
 
 namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice;
 
+using Addition = Misazo.MeldeVan.Domain.Entities.Addition;
+
 using OutgoingInvoice = Misazo.MeldeVan.Domain.Entities.OutgoingInvoice;
 
 /// <summary>

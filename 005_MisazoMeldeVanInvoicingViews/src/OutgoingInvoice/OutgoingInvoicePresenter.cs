@@ -13,7 +13,6 @@ using Misazo.MeldeVan.Application.Reports.Query;
 using Misazo.MeldeVan.Application.ServiceBus.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.CompositeUI.Presentation;
-using Misazo.MeldeVan.CompositeUI.Presentation.Extensions;
 using Misazo.MeldeVan.Domain.Comparers;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
@@ -24,7 +23,6 @@ using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Infrastructure.Extensions;
 using Misazo.MeldeVan.Infrastructure.Interfaces;
 using Misazo.MeldeVan.Infrastructure.Reporting;
-using Misazo.MeldeVan.Localization.Message;
 using Misazo.MeldeVan.Messaging.EventTopics;
 using Misazo.MeldeVan.Module.Views.ProjectCustomerData;
 using Misazo.MeldeVan.Module.Views.TimeWork;
@@ -34,6 +32,8 @@ using Misazo.MeldeVan.Reports.XtraReports.InvoiceReports;
 
 namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
 {
+    using OutgoingInvoiceItem = Misazo.MeldeVan.Domain.Entities.OutgoingInvoiceItem;
+    using Timework = Misazo.MeldeVan.Domain.Entities.Timework;
 	public class OutgoingInvoicePresenter : Presenter<IOutgoingInvoiceView>
 	{
 		private readonly Application.Common.Interfaces.IUser _user;

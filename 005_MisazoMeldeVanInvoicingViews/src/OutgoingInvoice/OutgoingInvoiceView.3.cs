@@ -19,28 +19,17 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using Misazo.MeldeVan.Application.OutgoingInvoice.Command;
 using Misazo.MeldeVan.Application.OutgoingInvoice.Query;
-using Misazo.MeldeVan.Application.OutgoingInvoice.QueryRequest;
-using Misazo.MeldeVan.Common.Abstract;
-using Misazo.MeldeVan.Common.Helpers;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Controls.Extensions;
-using Misazo.MeldeVan.Controls.Helpers;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
-using Misazo.MeldeVan.Generator.DBScripts;
 using Misazo.MeldeVan.Infrastructure.Constants;
 using Misazo.MeldeVan.Invoicing.Views.AddAdditWork;
-using Misazo.MeldeVan.Invoicing.Views.InvoicingPlanView;
-using Misazo.MeldeVan.Invoicing.Views.TaxedTimeworkView;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Module;
 using Misazo.MeldeVan.Module.Extensions;
-using Misazo.MeldeVan.Module.Forms;
-using Misazo.MeldeVan.Module.Helpers;
 using Misazo.MeldeVan.Module.Views.Documents;
-using Misazo.MeldeVan.NotesTextBrick;
-using Misazo.MeldeVan.ResourceBank.Views.RBTimeWork;
 
 namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice;
 

@@ -14,7 +14,6 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
 {
     using OutgoingInvoice = Misazo.MeldeVan.Domain.Entities.OutgoingInvoice;
 
-    [Localization("6817f003-fded-4394-9131-330142259b2d")]
     public partial class OutgoingInvoiceView
         : UserControlWithProgressBar, IOutgoingInvoiceView
     {

@@ -3,7 +3,6 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice;
 using DevExpress.XtraBars;
 using Domain.Entities;
 using Domain.Enums;
-using Infrastructure.Messaging.AppMessages;
 using Misazo.MeldeVan.Controls;
 
 public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoingInvoiceView

@@ -11,6 +11,8 @@ using ICommand = Misazo.MeldeVan.CompositeUI.Presentation.ICommand;
 
 namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice;
 
+using Addition = Misazo.MeldeVan.Domain.Entities.Addition;
+
 /// <summary>
 /// Each public member only forwards to the delegate chosen in the constructor. The class therefore
 /// adds no behaviour of its own: exceptions, null results and faulted tasks pass straight through

@@ -24,7 +24,7 @@ public sealed class GeminiUnauthorizedHandler : DelegatingHandler
     protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
     {
         // Short-circuits with a synthetic 401 so no request reaches the service without sign-in.
-        if (!await authenticationClients[Apps.Gemini].IsAuthenticatedAsync().ConfigureAwait(false))
+        if (!await authenticationClients[Apps.GeminiConnected].IsAuthenticatedAsync().ConfigureAwait(false))
         {
             return new HttpResponseMessage(System.Net.HttpStatusCode.Unauthorized);
         }
@@ -33,7 +33,7 @@ public sealed class GeminiUnauthorizedHandler : DelegatingHandler
         if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
         {
             // Sign-out runs before the events, so subscribers already see the signed-out state.
-            await authenticationClients[Apps.Gemini].SignOutAsync().ConfigureAwait(false);
+            await authenticationClients[Apps.GeminiConnected].SignOutAsync().ConfigureAwait(false);
 
             eventAggregator.Publish(new TenantSettingsChangedArgs());
             eventAggregator.Publish(new GeminiConnectedUnauthorizedAccessArgs());

@@ -11,7 +11,7 @@ namespace Misazo.MeldeVan.Infrastructure.Connected;
 /// </summary>
 public interface IProjectUploader
 {
-    Task<UploadProjectResult> UploadProjectAsync(ConnectedProjectScope scope, bool includePosts, CancellationToken ct = default);
+    Task<UploadProjectResult> UploadProjectAsync(ConnectedProjectScope scope, bool includePosts = false, CancellationToken ct = default);
 
     Task<UploadPostsResult> UploadPostsAsync(ConnectedProjectScope scope, List<PostSyncModel>? postSyncModels = null, CancellationToken ct = default);
 

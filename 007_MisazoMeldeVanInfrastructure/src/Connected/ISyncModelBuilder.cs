@@ -13,7 +13,7 @@ public interface ISyncModelBuilder
 {
     Task<ProjectSyncModel> GetProjectSyncModelAsync(ConnectedProjectScope projectScope, CancellationToken ct = default);
 
-    Task<ContractSyncModel> GetContractSyncModelAsync(ConnectedProjectScope projectScope, bool withPostNumberParts = true, CancellationToken ct = default);
+    Task<ContractSyncModel> GetContractSyncModelAsync(ConnectedProjectScope projectScope, bool cache = true, CancellationToken ct = default);
 
     Task<List<PostSyncModel>> GetPostSyncModelsAsync(ConnectedProjectScope projectScope, CancellationToken ct = default);
 }

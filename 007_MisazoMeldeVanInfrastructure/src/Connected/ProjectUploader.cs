@@ -17,6 +17,7 @@ using Misazo.MeldeVan.Infrastructure.Connected.Models;
 
 using IApplicationDbContext = Misazo.MeldeVan.Abstractions.Data.IApplicationDbContext;
 using IApplicationDbContextFactory = Misazo.MeldeVan.Abstractions.Data.IApplicationDbContextFactory;
+using ProjectStatus = Misazo.MeldeVan.Domain.Enums.ProjectStatus;
 
 namespace Misazo.MeldeVan.Infrastructure.Connected
 {

@@ -23,6 +23,7 @@ using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
 using Projects = Misazo.MeldeVan.Connected.Projects;
+using ProjectStatus = Misazo.MeldeVan.Connected.Projects.Models.Enums.ProjectStatus;
 
 namespace Misazo.MeldeVan.Infrastructure.Connected;
 

@@ -70,7 +70,7 @@ namespace Misazo.MeldeVan.Infrastructure.Connected
         /// Undefined and any unlisted contract type become None, which ConvertStandard turns back
         /// into Undefined.
         /// </summary>
-        public static ProjectStandard ConvertContractType(ContractType type) => type switch
+        public static ProjectStandard ConvertContractType(this ContractType type) => type switch
         {
             ContractType.BasicContract => ProjectStandard.NS_2768,
             ContractType.Basic => ProjectStandard.NS_3453_M,
@@ -84,7 +84,7 @@ namespace Misazo.MeldeVan.Infrastructure.Connected
         /// Mirror of ConvertTenantRole. Roles other than Client and Contractor become Undefined on
         /// the service side.
         /// </summary>
-        public static Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject ConvertTenantRoleInProject(Domain.Enums.TenantRoleInProject role) => role switch
+        public static Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject ConvertTenantRoleInProject(this Domain.Enums.TenantRoleInProject role) => role switch
         {
             Domain.Enums.TenantRoleInProject.Client => Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject.Client,
             Domain.Enums.TenantRoleInProject.Contractor => Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject.Contractor,

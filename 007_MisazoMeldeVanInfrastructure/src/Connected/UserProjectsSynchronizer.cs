@@ -28,6 +28,8 @@ using Misazo.MeldeVan.Text;
 using ConnectedModels = Misazo.MeldeVan.Connected.Projects.Models;
 using Role = Misazo.MeldeVan.Connected.Projects.Models.Enums.Role;
 using MeasurementStatus = Misazo.MeldeVan.Domain.Enums.MeasurementStatus;
+using ProjectStatus = Misazo.MeldeVan.Connected.Projects.Models.Enums.ProjectStatus;
+using MeasurementType = Misazo.MeldeVan.Connected.Projects.Models.Enums.MeasurementType;
 
 namespace Misazo.MeldeVan.Infrastructure.Connected;
 

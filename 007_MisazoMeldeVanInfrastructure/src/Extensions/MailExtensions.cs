@@ -31,7 +31,7 @@ public static class MailExtensions
         var message = MimeMessage.CreateFromMailMessage(mail);
         foreach (var attachment in message.Attachments)
         {
-            if (attachment.ContentDisposition.Parameters.TryGetValue("filename", out var v))
+            if (attachment.ContentDisposition.Parameters.TryGetValue("filename", out Parameter v))
             {
                 // Encodes non-ASCII attachment names as RFC 2047 encoded words for mail clients
                 // that do not handle RFC 2231.

@@ -1,9 +1,10 @@
+using System;
 using System.Threading.Tasks;
 using DevExpress.Spreadsheet;
 
 namespace Misazo.MeldeVan.Infrastructure.Interfaces;
 
-public interface IWorkbookEx
+public interface IWorkbookEx : IDisposable
 {
     WorkbookOptions Options { get; }
 

@@ -64,7 +64,7 @@ public class LicenseManager
             return ValidationResult.NoGeminiService;
         }
 
-        var binding = address.Scheme == Uri.UriSchemeHttps
+        System.ServiceModel.Channels.Binding binding = address.Scheme == Uri.UriSchemeHttps
             ? new BasicHttpsBinding()
             : new BasicHttpBinding();
         var client = new ServiceSoapClient(binding, new EndpointAddress(address));

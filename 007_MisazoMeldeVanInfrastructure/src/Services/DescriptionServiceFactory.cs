@@ -7,6 +7,8 @@ using Misazo.MeldeVan.Xml.Description;
 
 namespace Misazo.MeldeVan.Infrastructure.Services;
 
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
+
 public class DescriptionServiceFactory : IDescriptionServiceFactory
 {
     public DescriptionServiceFactory(IDescriptionGenerator descriptionGenerator, IJsonSerializer jsonSerializer)

@@ -21,6 +21,7 @@ using Misazo.MeldeVan.Shared.Extensions;
 using Misazo.MeldeVan.Text;
 using Misazo.MeldeVan.Xml;
 using Misazo.MeldeVan.Xml.Models;
+using Tender = Misazo.MeldeVan.Domain.Entities.Tender;
 using System.IO;
 
 namespace Misazo.MeldeVan.Infrastructure.Services

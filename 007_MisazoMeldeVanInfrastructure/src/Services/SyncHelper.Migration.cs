@@ -15,6 +15,8 @@ using Misazo.MeldeVan.Migration;
 
 namespace Misazo.MeldeVan.Infrastructure.Services;
 
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
+
 [UsedImplicitly]
 public class SyncHelper : ISyncHelper, IDisposable
 {

@@ -38,7 +38,7 @@ namespace Misazo.MeldeVan.Infrastructure.Services
             var standards = new List<Standard>();
             var blobService = new BlobContainerClient(new Uri(Storage));
 
-            await foreach (var blob in blobService.GetBlobsAsync(traits: BlobTraits.Metadata).ConfigureAwait(false))
+            await foreach (var blob in blobService.GetBlobsAsync(traits: BlobTraits.Metadata, states: BlobStates.None, prefix: null, cancellationToken: default).ConfigureAwait(false))
             {
                 // Blobs without metadata cannot describe a standard, so they are skipped. Each
                 // remaining field is filled only when its metadata entry is present and parses.

@@ -12,4 +12,11 @@ namespace Misazo.MeldeVan.Budgeting.Views.ImportProject
        Project project,
        Guid? additionId,
        string file);
+
+    /// <summary>
+    /// Dialog that shows what an NS 3459 XML file holds and imports it into the project.
+    /// </summary>
+    public interface IImportProjectView : IViewWithCommand<IImportProjectViewCommand>, IView
+    {
+    }
 }

@@ -2,6 +2,7 @@ using Misazo.MeldeVan.Budgeting.Views.ImportProject.Models;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Generator;
 using Misazo.MeldeVan.Xml.Models;
+using XmlImportInfo = Misazo.MeldeVan.Budgeting.Views.ImportProject.Models.XmlImportInfo;
 
 namespace Misazo.MeldeVan.Budgeting.Views.ImportProject;
 

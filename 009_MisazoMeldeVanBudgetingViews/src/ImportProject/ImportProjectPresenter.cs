@@ -17,6 +17,7 @@ using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Infrastructure.Interfaces;
 using Misazo.MeldeVan.Xml;
 using Misazo.MeldeVan.Xml.Models;
+using XmlImportInfo = Misazo.MeldeVan.Budgeting.Views.ImportProject.Models.XmlImportInfo;
 using Exception = System.Exception;
 
 namespace Misazo.MeldeVan.Budgeting.Views.ImportProject

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Misazo.MeldeVan.Budgeting.Views.ImportProject.Models;
 using Misazo.MeldeVan.Xml.Models;
+using XmlImportInfo = Misazo.MeldeVan.Budgeting.Views.ImportProject.Models.XmlImportInfo;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 
 namespace Misazo.MeldeVan.Budgeting.Views.ImportProject;

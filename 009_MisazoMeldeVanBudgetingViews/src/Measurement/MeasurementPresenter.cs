@@ -15,7 +15,6 @@ using Misazo.MeldeVan.Application.UserDefinedSchema.Query;
 using Misazo.MeldeVan.Budgeting.Views.MeasurementObjectManager;
 using Misazo.MeldeVan.Budgeting.Views.MeasurementPicture;
 using Misazo.MeldeVan.CompositeUI.Presentation;
-using Misazo.MeldeVan.Controls.Entities;
 using Misazo.MeldeVan.Domain.Comparers;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;

@@ -8,4 +8,13 @@ namespace Misazo.MeldeVan.Budgeting.Views.MeasurementObjectManager
     /// </summary>
     public delegate IPresenter<IMeasurementObjectManagerView>
        MeasurementObjectManagerFactory(Guid projectId);
+
+    /// <summary>
+    /// The list manager dialog for the measurement objects of a project.
+    /// </summary>
+    public interface IMeasurementObjectManagerView :
+        IViewWithCommand<IMeasurementObjectManagerViewCommand>,
+        Module.Views.ListManager.IListManagerView
+    {
+    }
 }

@@ -5,7 +5,7 @@ namespace Misazo.MeldeVan.Budgeting.Views.MeasurementObjectManager
     /// <summary>
     /// Declares no members of its own and only implements the list manager command interface.
     /// </summary>
-    public class MeasurementObjectManagerViewCommand:
+    public partial class MeasurementObjectManagerViewCommand:
         IMeasurementObjectManagerViewCommand
     {
         private class DefaultImplementation : 

@@ -5,7 +5,7 @@ namespace Misazo.MeldeVan.Budgeting.Views.MeasurementPicture
     /// <summary>
     /// Declares no members of its own and only implements the gallery command interface.
     /// </summary>
-    public class MeasurementItemGalleryViewCommand:
+    public partial class MeasurementItemGalleryViewCommand:
         IMeasurementItemGalleryViewCommand
     {
         #region DefaultImplementation

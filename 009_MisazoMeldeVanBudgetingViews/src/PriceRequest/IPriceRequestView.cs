@@ -10,7 +10,7 @@ namespace Misazo.MeldeVan.Budgeting.Views.PriceRequest
     /// </summary>
     public delegate IPresenter<IPriceRequestView> PriceRequestFactory(
         System.Guid projectId,
-        List<Subcontractor> subcontractors,
+        List<Domain.Entities.Subcontractor> subcontractors,
         Tender tender);
 
     public interface IPriceRequestView :

@@ -8,7 +8,7 @@ using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Infrastructure.Interfaces;
-using Misazo.MeldeVan.Infrastructure.Services.EmailComposer;
+using static Misazo.MeldeVan.Infrastructure.Services.EmailComposer;
 
 namespace Misazo.MeldeVan.Budgeting.Views.PriceRequest;
 

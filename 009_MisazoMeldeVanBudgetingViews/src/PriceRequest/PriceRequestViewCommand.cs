@@ -4,13 +4,15 @@ using System.Threading.Tasks;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Enums;
-using Misazo.MeldeVan.Infrastructure.Services.EmailComposer;
+using static Misazo.MeldeVan.Infrastructure.Services.EmailComposer;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Application.Tender.Query;
 
 #nullable enable
 
 namespace Misazo.MeldeVan.Budgeting.Views.PriceRequest;
+
+using Subcontractor = Misazo.MeldeVan.Domain.Entities.Subcontractor;
 
 /// <summary>
 /// Wraps partial operations that need to be implemented at application level.

@@ -48,7 +48,7 @@ namespace Misazo.MeldeVan.Budgeting.Views.Subcontractor
 
         Task PrintAsync(Domain.Entities.Tender tender, Domain.Entities.Subcontractor subcontractor, Guid[] revisionKeys) { return Task.CompletedTask; }
 
-        Task SaveTextAsync(Text text) { return Task.CompletedTask; }
+        Task SaveTextAsync(Domain.Entities.Text text) { return Task.CompletedTask; }
 
         Task SaveTenderAsync(Domain.Entities.Tender tender) { return Task.CompletedTask; }
 

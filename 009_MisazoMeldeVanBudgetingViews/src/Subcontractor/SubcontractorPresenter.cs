@@ -23,7 +23,7 @@ using Misazo.MeldeVan.Infrastructure.Reporting;
 using Misazo.MeldeVan.Module.Views.CreateCustomer;
 using Misazo.MeldeVan.Module.Views.Documents.Tender;
 using Misazo.MeldeVan.Reports;
-using static Misazo.MeldeVan.Infrastructure.Constants;
+using Misazo.MeldeVan.Infrastructure.Constants;
 using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Domain.Entities;

@@ -11,9 +11,8 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Misazo.MeldeVan.Common.Extensions;
-using Misazo.MeldeVan.Controls.Dialogs;
+using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Domain.Extensions;
-using Misazo.MeldeVan.Shared.Helpers;
 using FocusedRowChangedEventArgs = DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs;
 using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
 

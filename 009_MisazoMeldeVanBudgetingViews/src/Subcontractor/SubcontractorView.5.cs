@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Misazo.MeldeVan.Budgeting.Presenters.Subcontractor;
 using Misazo.MeldeVan.Budgeting.Properties;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.CompositeUI.Presentation;

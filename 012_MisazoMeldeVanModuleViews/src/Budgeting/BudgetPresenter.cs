@@ -18,6 +18,7 @@ using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.CostGroup.Query;
 using Misazo.MeldeVan.Application.GeminiConnected.Query;
 using Misazo.MeldeVan.Application.Project.Query;
+using GetProjectById = Misazo.MeldeVan.Application.Project.Query.GetProjectById;
 using Misazo.MeldeVan.Application.Resource.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.Standard.Command;
@@ -243,7 +244,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
                 TryRestoreBudgetSourceWorkCodeAsync,
                 ExportAmaAsync,
                 () => mediator.Send(new GetChapterTree(_projectId, _addition?.Id)),
-                options: null,
+                resolveConnectedProjectAsync: null,
                 GetConnectedContractStatusAsync));
 
             // The permission must be loaded before the view is ready, because the right checks

@@ -15,6 +15,7 @@ using DevExpress.XtraReports.UI;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Common.Interfaces;
 using Misazo.MeldeVan.Controls;
+using GridView = Misazo.MeldeVan.Controls.GridView;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;

@@ -12,6 +12,7 @@ using Misazo.MeldeVan.Module.Views.Budgeting.Calculations;
 using Misazo.MeldeVan.Module.Views.Budgeting.CostGroups;
 using Misazo.MeldeVan.Module.Views.Budgeting.Descriptions;
 using Misazo.MeldeVan.Module.Views.Budgeting.ExpAutoSearch;
+using Misazo.MeldeVan.Module.Views.Budgeting.Forms;
 using Misazo.MeldeVan.Module.Views.Budgeting.Import;
 using Misazo.MeldeVan.Module.Views.Budgeting.Notes;
 using Misazo.MeldeVan.Module.Views.Budgeting.PriceRequest;
@@ -452,11 +453,11 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
             if ((projectStatus == GeminiConnectedProjectStatus.NotConnected && contractStatus == GeminiConnectedContractStatus.NotConnected)
                 || (projectStatus == GeminiConnectedProjectStatus.UpToDate && contractStatus == GeminiConnectedContractStatus.NotConnected && contractInfo.HasMasterProject))
             {
-                await ReloadProjectAsync();
+                await ConnectGeminiProjectAsync();
             }
             else if (projectStatus == GeminiConnectedProjectStatus.UpToDate && (contractStatus == GeminiConnectedContractStatus.UpToDate || contractStatus == GeminiConnectedContractStatus.NotConnected))
             {
-                await JustUploadChangesAsync();
+                await SyncGeminiChangesAsync();
             }
         }
         else

@@ -25,11 +25,13 @@ using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.ActiveDirectory;
+using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Module.Extensions;
 using Misazo.MeldeVan.Module.Properties;
 using Misazo.MeldeVan.Module.Views.Budgeting.Calculations;
 using Misazo.MeldeVan.Module.Views.Budgeting.Descriptions;
+using Misazo.MeldeVan.Module.Views.Budgeting.Forms;
 using Misazo.MeldeVan.Module.Views.Budgeting.Notes;
 using Misazo.MeldeVan.Module.Views.Budgeting.PriceRequest;
 using Misazo.MeldeVan.Module.Views.Budgeting.ProjectResources;
@@ -267,7 +269,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
         private bool CanReadCalculation()
         {
             // Inside an addition, calculations are readable without the cost-price right.
-            return _addition != null || _command.HasReadRight(Right.CostPriceView);
+            return _addition != null || _command.HasReadRight(Domain.Enums.Right.CostPriceView);
         }
 
         public Task ReloadPriceRequestsAsync()
@@ -431,7 +433,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
 
         }
 
-        private async Task FilterFromLeftAsync(SelectedChapterArgs chapter, Guid? tenderId, Guid[] resourceIds)
+        private async Task FilterFromLeftAsync(SelectedChapterArgs chapter, Guid? tenderId = null, Guid[] resourceIds = null)
         {
             _selectedContractTenderId = tenderId;
             _selectedProjectResourceIds = resourceIds;

@@ -87,7 +87,7 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
                 }
                 else if (_checkBudgetArgs.ShowInvalidPosts)
                 {
-                    list = list.Where(p => IsPostInvalid(p.Id, p.PostPrice));
+                    list = list.Where(p => HasPriceDeviation(p.Id, p.PostPrice));
                 }
             }
         }
@@ -286,7 +286,7 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
             RaiseChangeEventsGlobal(true);
             await view.ShowWorkCodeAsync(budget, selectCode);
         }
-        else if (_command.HasWriteRight(Right.Standards))
+        else if (_command.HasWriteRight(Domain.Enums.Right.Standards))
         {
             this.ShowWarning(string.Format(Resources.MissingStandardCheckSettings2, budget?.Standard), null);
         }

@@ -68,12 +68,12 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
         {
             return !Project.IsBudgetLocked
                 && Project.IsTextRedigationAllowed
-                && _command.HasWriteRight(Right.ChangeBudget);
+                && _command.HasWriteRight(Domain.Enums.Right.ChangeBudget);
         }
         else
         {
             return !this.IsReadOnlyAddition()
-                && _command.HasWriteRight(Right.ChangeAdditions);
+                && _command.HasWriteRight(Domain.Enums.Right.ChangeAdditions);
         }
     }
 
@@ -387,29 +387,29 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
         // calculations can still be opened to show them.
         gridView1.OptionsBehavior.Editable = canDescOrPrices || canCalculation;//je må tillate å opne raden om ein kalkyle er readonly for å vise at det finns kalkyler som ikkje skal endrast (komme over nokon forbudne prisar) - indikasjon ligg i visse(1.) celle
         barButtonItem7.Enabled = canDescOrPrices;//new wc post
-        barButtonItem6.Enabled = this.CanWrite(Right.ChangePostCodes);
+        barButtonItem6.Enabled = this.CanWrite(Domain.Enums.Right.ChangePostCodes);
         lock_description.Enabled = this.CanWriteDesc();
         fix_price.Enabled = canPrice;
         lock_budget.Enabled = canPrice;
         lock_cost.Enabled = canPrice;
         LockButton.Enabled = lock_description.Enabled || fix_price.Enabled || lock_budget.Enabled || lock_cost.Enabled;
-        bool canProdRes = _command.HasReadRight(Right.ImportAmaResources);
+        bool canProdRes = _command.HasReadRight(Domain.Enums.Right.ImportAmaResources);
         ProjectTools_ResourceView.Enabled = canProdRes;
-        bool canWriteImport = _command.HasReadRight(Right.ChangeCalculations);
+        bool canWriteImport = _command.HasReadRight(Domain.Enums.Right.ChangeCalculations);
         expAutosearch.Enabled = canWriteImport;
-        ProjectTools_CostGroups.Enabled = _command.HasReadRight(Right.ChangeBudget);
+        ProjectTools_CostGroups.Enabled = _command.HasReadRight(Domain.Enums.Right.ChangeBudget);
         ProjectTools_Revision.Enabled = ProjectTools_CostGroups.Enabled;
         barWorkCodes.Enabled = ProjectTools_CostGroups.Enabled;
         btnToExcel.Enabled = ProjectTools_CostGroups.Enabled;
         bbI_PostnrPlan.Enabled = ProjectTools_CostGroups.Enabled;
         ProjectTools_Rounding.Enabled = canPrice;
-        bool sellCheckRight = _command.HasReadRight(Right.ChangePriceData | Right.ChangeCalculations);
+        bool sellCheckRight = _command.HasReadRight(Domain.Enums.Right.ChangePriceData | Domain.Enums.Right.ChangeCalculations);
         barButtonCheckBudget.Enabled = sellCheckRight;
         if (_addition != null)
         {
             ProjectTools.Enabled = !this.IsReadOnlyAddition();
             barSubItem1.Enabled = !this.IsReadOnlyAddition();
-            barButtonItem13.Enabled = !this.IsReadOnlyAddition() && _command.HasWriteRight(Right.ChangeAdditions);
+            barButtonItem13.Enabled = !this.IsReadOnlyAddition() && _command.HasWriteRight(Domain.Enums.Right.ChangeAdditions);
         }
         else
         {
@@ -457,11 +457,11 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
         {
             if (p.IsInvoiced)
             {
-                Append(Resources.PostIsInvoiced, p.PostNr, ref dic);
+                AddPostNr(Resources.PostIsInvoiced, p.PostNr, dic);
             }
             if (p.IsPriceLocked)
             {
-                Append(Resources.PriceIsLocked, p.PostNr, ref dic);
+                AddPostNr(Resources.PriceIsLocked, p.PostNr, dic);
             }
         }
         using var warningMemo = new WarningMemo();
@@ -528,17 +528,17 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
 
     private bool CanReadDescription()
     {
-        return _addition != null || _command.HasReadRight(Right.ChangeBudget | Right.ChangePriceData);
+        return _addition != null || _command.HasReadRight(Domain.Enums.Right.ChangeBudget | Domain.Enums.Right.ChangePriceData);
     }
 
     private bool CanWriteDesc()
     {
-        return this.CanWrite(Right.ChangeBudget);
+        return this.CanWrite(Domain.Enums.Right.ChangeBudget);
     }
 
     private bool CanWriteDescOrPrices()
     {
-        return this.CanWrite(Right.ChangeBudget | Right.ChangePriceData);
+        return this.CanWrite(Domain.Enums.Right.ChangeBudget | Domain.Enums.Right.ChangePriceData);
     }
 
     private bool CanDeletePosts()
@@ -554,16 +554,16 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
 
     private bool CanReadPrice()
     {
-        return _addition != null || _command.HasReadRight(Right.ChangePriceData | Right.ChangeCalculations);
+        return _addition != null || _command.HasReadRight(Domain.Enums.Right.ChangePriceData | Domain.Enums.Right.ChangeCalculations);
     }
 
     private bool CanWritePrice()
     {
-        return this.CanWrite(Right.ChangePriceData | Right.ChangeCalculations);
+        return this.CanWrite(Domain.Enums.Right.ChangePriceData | Domain.Enums.Right.ChangeCalculations);
     }
     private bool CanWriteCalculation()
     {
-        return this.CanWrite(Right.ChangeCalculations);
+        return this.CanWrite(Domain.Enums.Right.ChangeCalculations);
     }
 
     /// <summary>
@@ -574,7 +574,7 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
     {
         return _addition == null
             ? _command.HasWriteRight(budgetRight)
-            : !this.IsReadOnlyAddition() && _command.HasWriteRight(Right.ChangeAdditions);
+            : !this.IsReadOnlyAddition() && _command.HasWriteRight(Domain.Enums.Right.ChangeAdditions);
     }
 
     /// <summary>

@@ -20,6 +20,7 @@ using Misazo.MeldeVan.Module.Extensions;
 using Misazo.MeldeVan.Module.Views.Budgeting.AmaImport;
 using Misazo.MeldeVan.Module.Views.Budgeting.Calculations;
 using Misazo.MeldeVan.Module.Views.Budgeting.CheckBudget;
+using Misazo.MeldeVan.Module.Views.Budgeting.Forms;
 using Misazo.MeldeVan.Module.Views.Budgeting.ResourceCover;
 using Misazo.MeldeVan.Module.Views.PostnrLevels;
 using Misazo.MeldeVan.Module.Views.PostSelector;
@@ -150,7 +151,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
 
                         // This save runs for every other field, whether or not a sequence number
                         // changed.
-                        await _command.SaveBudgetAsync(budget);
+                        await _command.SaveBudgetAsync(budget, true);
 
                         // BudgetModified is called with Invoke and no null check, so a subscriber
                         // must be attached before lines can be edited.
@@ -164,7 +165,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
                             await _calculationsView.RefreshBudgetAsync(budget);
                         }
                     }
-                    RaiseChangeEventsLocal();
+                    RaiseChangeEventsLocal(true);
                     break;
             }
         }
@@ -284,14 +285,14 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
 
         private Task barListItem1_ItemClickAsync(object sender, ItemClickEventArgs e)
         {
-            return ShowWorkCodesAsync();
+            return ShowWorkCodesAsync(false);
         }
 
         private async Task barButtonItem3_ItemClickAsync(object sender, ItemClickEventArgs e)
         {
             // XML import is blocked for a project connected to Gemini that already has connected
             // posts, unless an addition is open.
-            if (Project.GeminiConnectedProjectStatus != GeminiConnectedStatusEnum.None && await _command.HasConnectedPostsAsync() && _addition is null)
+            if (Project.GeminiConnectedProjectStatus != GeminiConnectedProjectStatus.NotConnected && await _command.HasConnectedPostsAsync() && _addition is null)
             {
                 this.ShowWarning(Properties.Resources.ImportNotPossible);
             }

@@ -46,9 +46,11 @@ public class DocumentsView : UserControlWithProgressBar, IDocumentsView
         _grid.ViewCollection.Add(_gridView);
         _gridView.GridControl = _grid;
         _gridView.OptionsBehavior.Editable = false;
-        _gridView.Columns.AddVisible(nameof(Document.Name));
-        _gridView.Columns.AddVisible(nameof(Document.FileType));
-        _colIsPrinted = _gridView.Columns.AddField(nameof(Document.IsPrinted));
+        _colIsPrinted = new GridColumn { FieldName = nameof(Document.IsPrinted) };
+        _gridView.Columns.AddRange([
+            new GridColumn { FieldName = nameof(Document.Name), Visible = true },
+            new GridColumn { FieldName = nameof(Document.FileType), Visible = true },
+            _colIsPrinted]);
         _gridView.DoubleClick += (_, _) => _ = OpenAsync();
 
         _btnAdd.Click += async (_, _) => await AddAsync();
@@ -151,6 +153,12 @@ public class DocumentsView : UserControlWithProgressBar, IDocumentsView
     }
 
     protected void ShowUpDown() => _btnUp.Visible = _btnDown.Visible = true;
+
+    /// <summary>
+    /// Shows the file name of each document beside its name.
+    /// </summary>
+    protected void ShowFilename() =>
+        _gridView.Columns.Add(new GridColumn { FieldName = nameof(Document.FileName), Visible = true });
 
     /// <summary>
     /// Offers to hand the focused document to the owner (AddSelected).

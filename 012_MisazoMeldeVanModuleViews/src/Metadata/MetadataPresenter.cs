@@ -5,6 +5,7 @@ using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.GeminiConnected.Query;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Project.Query;
+using GetProjectById = Misazo.MeldeVan.Application.Project.Query.GetProjectById;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Tender.Query;

@@ -25,6 +25,7 @@ using Properties;
 using CompositeUI.Presentation;
 using Domain.Custom;
 using Infrastructure;
+using Constants = Misazo.MeldeVan.Infrastructure.Constants;
 using Localization;
 using System.Drawing;
 using CreateCustomer;

@@ -209,4 +209,11 @@ public partial class MetadataViewCommand : IMetadataViewCommand
     public string? GetTileUriTemplate() => _getTileUriTemplate();
     public ICustomerList GetCustomerList() => _getCustomerList();
     public Task<bool> IsGeminiConnectedAsync() => _isGeminiConnectedAsync();
+
+    /// <summary>
+    /// Implements nothing itself, so every call reaches the interface's default bodies.
+    /// </summary>
+    private class DefaultImplementation : IMetadataViewCommand
+    {
+    }
 }

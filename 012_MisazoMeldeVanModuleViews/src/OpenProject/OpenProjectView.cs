@@ -123,7 +123,7 @@ public partial class OpenProjectView : UserControlWithProgressBar, IOpenProjectV
         gridView1.AddSchemaColumns(_userDefinedSchema, addFieldNamePrefix: true);
 
         await _command!.ViewReadyAsync();
-        await CheckRightsAsync();
+        await EnableControlsAsync();
         _layoutManager.ApplyLayout(gridView1);
 
         _projectFilterView = _command.GetProjectFilterView();
@@ -342,7 +342,7 @@ public partial class OpenProjectView : UserControlWithProgressBar, IOpenProjectV
             gridView1.OptionsBehavior.Editable = false;
         }
 
-        return CheckRightsAsync();
+        return EnableControlsAsync();
     }
 
     private Task gridView1_FocusedRowObjectChangedAsync(object sender, FocusedRowObjectChangedEventArgs e) =>
@@ -424,14 +424,14 @@ public partial class OpenProjectView : UserControlWithProgressBar, IOpenProjectV
         }
     }
 
-    private async Task CheckRightsAsync()
+    public async Task EnableControlsAsync()
     {
         // Write access is checked for the focused project only, even when several rows are
         // selected.
         bool enableWrite = CurrentProject is not null &&
-                           await _command!.HasWriteRightAsync(CurrentProject, Right.G5);
+                           await _command!.HasWriteRightAsync(CurrentProject, Domain.Enums.Right.G5);
 
-        bool enableCreate = _command!.HasReadRight(Right.F51);
+        bool enableCreate = _command!.HasReadRight(Domain.Enums.Right.F51);
         int selectedItems = SelectedProjects.Count();
 
         barButtonItem3.Enabled = enableCreate;
@@ -444,7 +444,7 @@ public partial class OpenProjectView : UserControlWithProgressBar, IOpenProjectV
         // disabled while a detail view has focus.
         barButtonItem5.Enabled = enableWrite && gridControl1.FocusedView == gridView1;
         barButtonItem8.Enabled = selectedItems == 1 && CurrentProject != null && await _command.HasReadRightAsync(
-                                                        CurrentProject, Right.H34);
+                                                        CurrentProject, Domain.Enums.Right.H34);
     }
     #endregion
 

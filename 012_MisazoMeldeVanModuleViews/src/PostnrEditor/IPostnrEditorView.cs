@@ -9,11 +9,16 @@ namespace Misazo.MeldeVan.Module.Views.PostnrEditor;
 /// </summary>
 public delegate IPresenter<IPostnrEditorView> PostnrEditorFactory(
 	Guid projectId,
-	Guid? additionId,
-	Revision revision
+	Guid? additionId = null,
+	Revision revision = null
 );
 public interface IPostnrEditorView : IViewWithCommand<IPostnrEditorViewCommand>, IView
 {
+	/// <summary>
+	/// The editor can be switched off as a whole, for example while an addition is chosen.
+	/// </summary>
+	bool Enabled { get; set; }
+
 	/// <summary>
 	/// Write-only; set true to block edits, for example when the budget is locked.
 	/// </summary>

@@ -2,6 +2,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using Microsoft.VisualStudio.Threading;
 using System;
 using System.Collections.Generic;
@@ -124,7 +125,7 @@ public partial class PostnrEditorView : UserControlWithProgressBar, IPostnrEdito
 
         // Write rights are known only after the tree has loaded. Until then IsInRole is false and
         // editing is blocked, and the buttons are refreshed right after this call.
-        IsInRole = await _command.HasWriteRightAsync(Right.Budget_ChapterEditor);
+        IsInRole = await _command.HasWriteRightAsync(Domain.Enums.Right.Budget_ChapterEditor);
         BudgetLocked();
     }
 
@@ -310,7 +311,7 @@ public partial class PostnrEditorView : UserControlWithProgressBar, IPostnrEdito
             .FirstOrDefault(c => c.Tag is string s && s == "Delete");
         if (item is null)
         {
-            item = new DXMenuItem(Controls.Properties.Resources.Delete,
+            item = new DXMenuItem(Misazo.MeldeVan.Controls.Properties.Resources.Delete,
                 delegate { })
             { Tag = "Delete" };
             item.OnAsyncClick((_, _) => TryDeleteChapterAsync(chapter)).DisposeWhen(this);

@@ -33,7 +33,7 @@ public class PostnrLevelsView : UserControlWithProgressBar, IPostnrLevelsView
 
     public List<ListItem> PostnrTypes { set => _gridPostnrTypes.DataSource = value; }
 
-    public event Func<Guid> GetSelectedChapterId = delegate { };
+    public event Func<Guid> GetSelectedChapterId;
 
     public void TableEditable(bool stat) { }
 

@@ -8,6 +8,7 @@ using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.GeminiConnected.Query;
 using Misazo.MeldeVan.Application.Project.Query;
+using GetProjectById = Misazo.MeldeVan.Application.Project.Query.GetProjectById;
 using Misazo.MeldeVan.Application.Statistics.Query;
 using Misazo.MeldeVan.Application.User.Query;
 using Misazo.MeldeVan.Module.Properties;

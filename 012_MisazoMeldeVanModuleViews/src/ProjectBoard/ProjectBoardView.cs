@@ -5,6 +5,7 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
 using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.GeminiConnected.Query;
 using Misazo.MeldeVan.Controls;
@@ -95,20 +96,20 @@ public class ProjectBoardView : UserControlWithProgressBar, IProjectBoardView
 
     public void EnableControls(UserPermission permission)
     {
-        _btnMetadata.Enabled = permission.HasReadRight(Right.ProjectMetadata);
-        _btnBudget.Enabled = _btnNotes.Enabled = permission.HasReadRight(Right.ProjectBudgetDescription)
-            || permission.HasReadRight(Right.ProjectBudgetPrices)
-            || permission.HasReadRight(Right.ProjectBudgetCalculations);
-        _btnAdditions.Enabled = permission.HasReadRight(Right.ProjectAdditions);
-        _btnInvoices.Enabled = permission.HasReadRight(Right.ProjectInvoices);
-        _btnMeasurements.Enabled = permission.HasReadRight(Right.ProjectMeasurements);
-        _btnSubcontracting.Enabled = permission.HasReadRight(Right.ProjectSubcontracting);
-        _btnAccompanyLetters.Enabled = permission.HasReadRight(Right.ProjectAccompanyLetters);
-        _btnProductionPlan.Enabled = permission.HasReadRight(Right.ProjectProductionPlan);
-        _btnLogBook.Enabled = permission.HasReadRight(Right.ProjectLogBook);
-        _btnCostGroupStatistics.Enabled = permission.HasReadRight(Right.ProjectStatisticsCostGroupStatistics);
-        _btnResourceStatistics.Enabled = permission.HasReadRight(Right.ProjectStatisticsResourceStatistics);
-        _btnTimeStatistics.Enabled = _btnProdCodeStatistics.Enabled = permission.HasReadRight(Right.ProjectStatisticsHoursStatistics);
+        _btnMetadata.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectMetadata);
+        _btnBudget.Enabled = _btnNotes.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectBudgetDescription)
+            || permission.HasReadRight(Domain.Enums.Right.ProjectBudgetPrices)
+            || permission.HasReadRight(Domain.Enums.Right.ProjectBudgetCalculations);
+        _btnAdditions.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectAdditions);
+        _btnInvoices.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectInvoices);
+        _btnMeasurements.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectMeasurements);
+        _btnSubcontracting.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectSubcontracting);
+        _btnAccompanyLetters.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectAccompanyLetters);
+        _btnProductionPlan.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectProductionPlan);
+        _btnLogBook.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectLogBook);
+        _btnCostGroupStatistics.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectStatisticsCostGroupStatistics);
+        _btnResourceStatistics.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectStatisticsResourceStatistics);
+        _btnTimeStatistics.Enabled = _btnProdCodeStatistics.Enabled = permission.HasReadRight(Domain.Enums.Right.ProjectStatisticsHoursStatistics);
     }
 
     public Task ShowMetadataAsync(bool showGcTab) => _command.ShowViewAsync(new ShowMetadataArgs { ShowGcTab = showGcTab });
@@ -170,21 +171,24 @@ public class ProjectBoardView : UserControlWithProgressBar, IProjectBoardView
         _lblWarning.Visible = true;
     }
 
-    private static AccordionControlElement Item(string text) => new(ElementStyle.Item) { Text = text };
+    private static AccordionControlElement Item(string text) => new() { Style = ElementStyle.Item, Text = text };
 
     private static Series Series(string name, Dictionary<DateTime, decimal> data)
     {
-        var series = new Series(name, ViewType.Line);
-        series.Points.AddRange(data.OrderBy(p => p.Key).Select(p => new SeriesPoint(p.Key, (double)p.Value)).ToArray());
-        return series;
+        return new Series
+        {
+            Name = name,
+            DataSource = data.OrderBy(p => p.Key).ToList(),
+            ArgumentDataMember = "Key",
+            ValueDataMembersSerializable = "Value",
+        };
     }
 
     private static void InitGrid(GridControl grid, params string[] fields)
     {
         var view = new GridView { GridControl = grid };
         view.OptionsBehavior.Editable = false;
-        foreach (var field in fields)
-            view.Columns.AddVisible(field);
+        view.Columns.AddRange(fields.Select(field => new DevExpress.XtraGrid.Columns.GridColumn { FieldName = field, Visible = true }).ToArray());
         grid.MainView = view;
         grid.ViewCollection.Add(view);
     }

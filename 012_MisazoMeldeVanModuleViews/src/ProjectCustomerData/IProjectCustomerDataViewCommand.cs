@@ -1,6 +1,7 @@
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Generator;
 using Misazo.MeldeVan.Application.Common.Interfaces;
+using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.Module.Views.CreateCustomer;

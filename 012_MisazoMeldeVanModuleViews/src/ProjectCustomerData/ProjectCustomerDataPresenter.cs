@@ -8,6 +8,9 @@ using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Infrastructure.Interfaces;
 using Misazo.MeldeVan.Module.Views.CreateCustomer;
+using Misazo.MeldeVan.Application.Addition.Query;
+using Misazo.MeldeVan.Application.User.Query;
+using GetProjectById = Misazo.MeldeVan.Application.Project.Query.GetProjectById;
 using Misazo.MeldeVan.Module.Views.ProjectFilter;
 
 namespace Misazo.MeldeVan.Module.Views.ProjectCustomerData;

@@ -42,7 +42,7 @@ public class ProjectCustomerDataView : UserControlWithProgressBar, IProjectCusto
 
     public void SetAddition(Addition addition) { }
 
-    public Task SetAdditionsAsync(Guid keys) => Task.CompletedTask;
+    public Task SetAdditionsAsync(Guid[] keys) => Task.CompletedTask;
 
     public void ToggleAddresses(bool show) { }
 

@@ -21,6 +21,12 @@ namespace Misazo.MeldeVan.Module.Views.ProjectFilter;
 public class ProjectFilterView : UserControlWithProgressBar, IProjectFilterView
 {
     private IProjectFilterViewCommand _command;
+
+    public ProjectFilterView(IProjectFilterViewCommand command)
+    {
+        _command = command;
+        InitializeComponent();
+    }
     public void WithCommand(IProjectFilterViewCommand command)
     {
         _command = command;

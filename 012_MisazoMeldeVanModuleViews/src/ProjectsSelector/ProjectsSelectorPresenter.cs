@@ -1,4 +1,5 @@
 using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Application.Project.Query;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Module.Views.ProjectFilter;
 
@@ -23,4 +24,10 @@ public class ProjectsSelectorPresenter : Presenter<IProjectsSelectorView>
         // it; dbcf and withMasterProjects are captured for that later call.
         View.WithCommand(new ProjectsSelectorViewCommand(() => projectFilterFactory(GetProjectRequest(dbcf, withMasterProjects), dbcf).View));
     }
+
+    /// <summary>
+    /// The projects offered: read through the given database, master projects only when asked.
+    /// </summary>
+    private static GetProjects GetProjectRequest(IApplicationDbContextFactory dbcf, bool withMasterProjects) =>
+        new GetProjects { DbContextFactory = dbcf }.WithMasterProjects(withMasterProjects);
 }

@@ -122,7 +122,7 @@ public class ProjectsSelectorView : MeldeVanDialog, IProjectsSelectorView
     /// </summary>
     private void gridView1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
     {
-        var view = (GridView)sender;
+        var view = (Controls.GridView)sender;
         var hitInfo = view.CalcHitInfo(new(e.X, e.Y));
         var cellInfo = gridView1.GetViewInfo().GetGridCellInfo(hitInfo);
         if (cellInfo != null && cellInfo.Column == colSelected && view.FocusedRowHandle >= 0)

@@ -15,4 +15,9 @@ public class SettingsMenu
     public bool IsCategory { get; set; }
 
     public bool IsForm { get; set; }
+
+    /// <summary>
+    /// Whether the entry is shown; the menu sets it from the user's rights each time it is built.
+    /// </summary>
+    public bool Visible { get; set; } = true;
 }

@@ -266,43 +266,43 @@ namespace Misazo.MeldeVan.Module.Views.Settings
                         break;
 
                     case SettingsMenuType.UserDefinedFields:
-                        item.Visible = _command.HasReadRight(Right.User_Defined_Fields);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.User_Defined_Fields);
                         break;
 
                     case SettingsMenuType.Field:
-                        item.Visible = _command.HasReadRight(Right.WorkCode_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.WorkCode_Read);
                         break;
 
                     case SettingsMenuType.Contact:
-                        item.Visible = _command.HasReadRight(Right.Contact_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.Contact_Read);
                         break;
 
                     case SettingsMenuType.UserRights:
-                        item.Visible = _command.HasReadRight(Right.User_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.User_Read);
                         break;
 
                     case SettingsMenuType.CostGroup:
-                        item.Visible = _command.HasReadRight(Right.CostGroup_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.CostGroup_Read);
                         break;
 
                     case SettingsMenuType.FeeCode:
-                        item.Visible = _command.HasReadRight(Right.Fee_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.Fee_Read);
                         break;
 
                     case SettingsMenuType.TimeRegistration:
-                        item.Visible = _command.HasReadRight(Right.TimeRegistration_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.TimeRegistration_Read);
                         break;
 
                     case SettingsMenuType.AccompanyLetter:
-                        item.Visible = _command.HasReadRight(Right.AccompanyLetters);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.AccompanyLetters);
                         break;
 
                     case SettingsMenuType.SetupSmallWork:
-                        item.Visible = _command.HasReadRight(Right.SmallProject_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.SmallProject_Read);
                         break;
 
                     case SettingsMenuType.Risk:
-                        item.Visible = _command.HasReadRight(Right.Risk_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.Risk_Read);
                         break;
 
                     case SettingsMenuType.Diagnostics:
@@ -310,7 +310,7 @@ namespace Misazo.MeldeVan.Module.Views.Settings
                         break;
 
                     case SettingsMenuType.PriceRequestSetting:
-                        item.Visible = _command.HasReadRight(Right.PriceRequest_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.PriceRequest_Read);
                         break;
 
                     case SettingsMenuType.SqlQuery:

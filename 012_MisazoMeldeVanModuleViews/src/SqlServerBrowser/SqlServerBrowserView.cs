@@ -28,6 +28,12 @@ public class SqlServerBrowserView : MeldeVanDialog, ISqlServerBrowserView
 
     public void WithCommand(ISqlServerBrowserViewCommand command) => _command = command;
 
+    public SqlServerBrowserView(ISqlServerBrowserViewCommand command)
+    {
+        _command = command;
+        InitializeComponent();
+    }
+
     public Guid? ActiveServerId { get; set; }
 
     public event EventHandler<CancelEventArgs> ServerSelected;

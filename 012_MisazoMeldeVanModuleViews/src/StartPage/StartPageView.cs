@@ -61,6 +61,33 @@ public class StartPageView : UserControlEx, IStartPageView, IViewWithCommand<ISt
         }
     }
 
+    /// <summary>
+    /// One pin item per recently opened project, built like the conflict items; a click opens the
+    /// project and the pin is saved at once.
+    /// </summary>
+    public List<ProjectRecentOpen> RecentProjects
+    {
+        set
+        {
+            foreach (RecentPinItem item in recentStackProjects.Items.OfType<RecentPinItem>())
+                item.Dispose();
+            recentStackProjects.Items.Clear();
+
+            foreach (var recentOpen in value)
+            {
+                var item = new RecentPinItem
+                {
+                    Caption = recentOpen.Project?.NumberAndName,
+                    Tag = recentOpen,
+                    PinButtonChecked = recentOpen.Pinned,
+                };
+                item.ItemClick += Lbl_ItemClick;
+                this.DisposeWith(item.OnAsyncPinButtonCheckedChanged(Lbl_PinButtonCheckedChangedAsync));
+                recentStackProjects.Items.Add(item);
+            }
+        }
+    }
+
     public bool ServiceWarning 
     {
         set
@@ -190,11 +217,11 @@ public class StartPageView : UserControlEx, IStartPageView, IViewWithCommand<ISt
 
         await _command.ViewReadyAsync();
 
-        btnNewProject.Visible = _command.HasReadRight(Right.CreateProjects);
+        btnNewProject.Visible = _command.HasReadRight(Domain.Enums.Right.CreateProjects);
         // The project list is shown to anyone who can create projects, manage projects, or has any
         // project right.
-        btnProjects.Visible = _command.HasReadRight(Right.CreateProjects) ||
-                              _command.HasReadRight(Right.ManageProjects) ||
+        btnProjects.Visible = _command.HasReadRight(Domain.Enums.Right.CreateProjects) ||
+                              _command.HasReadRight(Domain.Enums.Right.ManageProjects) ||
                               _command.HasProjectAnyRight();
 
         TenantDisplayName = await _command.GetTenantDisplayNameAsync();
@@ -209,12 +236,12 @@ public class StartPageView : UserControlEx, IStartPageView, IViewWithCommand<ISt
         recentPinItem8.Tag = "ShowSettingsArgs";
 
         // Resources are shown for either a global read right or a project-level read right.
-        recentPinItem1.Visible = _command.HasReadRight(Right.Resources) || _command.HasProjectReadRight(Right.Resources);
-        recentPinItem2.Visible = _command.HasReadRight(Right.Customers);
-        recentPinItem3.Visible = _command.HasReadRight(Right.HoursRegistry);
-        recentPinItem6.Visible = _command.HasReadRight(Right.IncomingInvoices);
+        recentPinItem1.Visible = _command.HasReadRight(Domain.Enums.Right.Resources) || _command.HasProjectReadRight(Domain.Enums.Right.Resources);
+        recentPinItem2.Visible = _command.HasReadRight(Domain.Enums.Right.Customers);
+        recentPinItem3.Visible = _command.HasReadRight(Domain.Enums.Right.HoursRegistry);
+        recentPinItem6.Visible = _command.HasReadRight(Domain.Enums.Right.IncomingInvoices);
         // recentPinItem8 (settings) gets no rights check here, so it stays visible for every user.
-        recentPinItem7.Visible = _command.HasReadRight(Right.ProjectReport);
+        recentPinItem7.Visible = _command.HasReadRight(Domain.Enums.Right.ProjectReport);
 
         // A separator is shown only if at least one visible pin item comes after the previous
         // separator. This hides a separator that would sit on top of an empty group. The loop

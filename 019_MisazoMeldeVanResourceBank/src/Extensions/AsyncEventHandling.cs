@@ -27,7 +27,7 @@ public static class AsyncEventHandling
         // IDisposable is disposed.
         return Observable.FromEventPattern<RelationModifiedArgs>(h => view.RelationModified += h, h => view.RelationModified -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
-            .DisposeWhen(view);
+            .DisposeWhen((System.ComponentModel.IComponent)view);
     }
 
     /// <summary>
@@ -37,21 +37,21 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncGroupsModified(this IResourceGroupView view, Func<object, EventArgs, Task> handler)
     {
         return Observable.FromEventPattern(h => view.GroupsModified += h, h => view.GroupsModified -= h)
-            .SubscribeTask(c => handler(c.Sender, c.EventArgs))
-            .DisposeWhen(view);
+            .SubscribeTask(c => handler(c.Sender, (EventArgs)c.EventArgs))
+            .DisposeWhen((System.ComponentModel.IComponent)view);
     }
 
     public static IDisposable OnAsyncMachinesModified(this IMachinesView view, Func<object, EventArgs, Task> handler)
     {
         return Observable.FromEventPattern(h => view.MachinesModified += h, h => view.MachinesModified -= h)
-            .SubscribeTask(c => handler(c.Sender, c.EventArgs))
-            .DisposeWhen(view);
+            .SubscribeTask(c => handler(c.Sender, (EventArgs)c.EventArgs))
+            .DisposeWhen((System.ComponentModel.IComponent)view);
     }
 
     public static IDisposable OnAsyncWorkersModified(this IWorkersView view, Func<object, EventArgs, Task> handler)
     {
         return Observable.FromEventPattern(h => view.WorkersModified += h, h => view.WorkersModified -= h)
-            .SubscribeTask(c => handler(c.Sender, c.EventArgs))
-            .DisposeWhen(view);
+            .SubscribeTask(c => handler(c.Sender, (EventArgs)c.EventArgs))
+            .DisposeWhen((System.ComponentModel.IComponent)view);
     }
 }

@@ -610,4 +610,6 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
                 item.MeasurementObject = new MeasurementObject { Id = item.MeasurementObjectId!.Value, Name = name };
         }
     }
+
+    public List<ProjectSyncInfo> ProjectSyncInfo { get; set; } = [];
 }

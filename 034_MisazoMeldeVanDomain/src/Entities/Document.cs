@@ -153,4 +153,7 @@ public class Document : ChangeTrackingEntity, IEntity
         var content = File ?? FileBody;
         return content is null ? null : Convert.ToHexString(System.Security.Cryptography.MD5.HashData(content));
     }
+
+    public List<AccompanyLetterDocument> AccompanyLetterDocument { get; set; } = [];
+    public List<AdditionDocument> AdditionDocument { get; set; } = [];
 }

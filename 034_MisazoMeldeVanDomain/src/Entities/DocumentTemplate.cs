@@ -16,7 +16,7 @@ public class DocumentTemplate : ChangeTrackingEntity, IEntity
     private byte[] _rowVersion;
     private byte[] _document;
     private string _name;
-    private byte _outputFormat;
+    private ReportOutputFormat _outputFormat;
     private AppModule _module;
 
     public Guid Id
@@ -61,7 +61,7 @@ public class DocumentTemplate : ChangeTrackingEntity, IEntity
         set => SetField(ref _name, value);
     }
 
-    public byte OutputFormat
+    public ReportOutputFormat OutputFormat
     {
         get => _outputFormat;
         set => SetField(ref _outputFormat, value);

@@ -882,10 +882,6 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Sync the contract posts domain as main, add contracts and project as secondary
         /// </summary>
         Posts,
-    None = 1,
-    Post = 2,
-    Project = 3,
-    Forecast = 4
     }
 
     /// <summary>

@@ -5,6 +5,7 @@ using Misazo.MeldeVan.Generator;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsCostSpec
 {
+    using Text = Misazo.MeldeVan.Domain.Entities.Text;
     [DelegatingContractImplementation]
     public partial interface INsCostSpecViewCommand: ICommand
     {

@@ -10,10 +10,11 @@ using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
-using Misazo.MeldeVan.Domain.Linq.Extensions;
 using Misazo.MeldeVan.Localization;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsCostSpec {
+    using Text = Misazo.MeldeVan.Domain.Entities.Text;
+    using Addition = Misazo.MeldeVan.Domain.Entities.Addition;
     [Localization("4b509435-d1a4-47d9-8fe5-c418378f7156")]
     public class Ns8406CostSpecView : UserControlWithProgressBar, INsCostSpecView {
         private INsCostSpecViewCommand _command;

@@ -8,6 +8,7 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsCostSpec
 {
+    using Text = Misazo.MeldeVan.Domain.Entities.Text;
     public class NsCostSpecPresenter: Presenter<INsCostSpecView>
     {
         private readonly IMediator _mediator;

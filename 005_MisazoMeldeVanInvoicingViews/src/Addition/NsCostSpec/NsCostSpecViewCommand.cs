@@ -5,6 +5,8 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsCostSpec;
 
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
+
 public class NsCostSpecViewCommand : INsCostSpecViewCommand, ICommand
 {
     private readonly Func<Domain.Entities.Addition, Task> _additionChangedAsync;

@@ -4,6 +4,9 @@ using Misazo.MeldeVan.Generator;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral;
 
+using Entities = Misazo.MeldeVan.Domain.Entities;
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
+
 [DelegatingContractImplementation]
 public interface INsGeneralViewCommand : ICommand
 {

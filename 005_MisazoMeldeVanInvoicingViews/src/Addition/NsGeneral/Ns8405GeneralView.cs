@@ -15,6 +15,8 @@ using Misazo.MeldeVan.Module.Controls2;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral;
 
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
+
 /// <summary>
 /// Editing panel for one contract change notice. Field edits are saved as soon as the bound item
 /// changes, and other versions of the notice are listed at the top.

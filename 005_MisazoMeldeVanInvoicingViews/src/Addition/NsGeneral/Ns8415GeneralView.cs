@@ -19,6 +19,8 @@ using Misazo.MeldeVan.Module.Controls2;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral;
 
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
+
 [Localization("47786371-ad53-4173-a9f4-e304f99fa176")]
 public partial class Ns8415GeneralView : UserControlWithProgressBar, INsGeneralView
 {

@@ -15,6 +15,8 @@ using Misazo.MeldeVan.Module.Controls2;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral;
 
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
+
 using Addition = Misazo.MeldeVan.Domain.Entities.Addition;
 
 #pragma warning disable MA0051 // Method is too long

@@ -8,6 +8,7 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral
 {
+    using Text = Misazo.MeldeVan.Domain.Entities.Text;
     public class NsGeneralPresenter : Presenter<INsGeneralView>
     {
         private readonly Project _project;

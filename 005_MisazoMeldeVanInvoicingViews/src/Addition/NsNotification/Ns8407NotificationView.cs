@@ -15,6 +15,8 @@ using Misazo.MeldeVan.Localization;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsNotification;
 
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
+
 [Localization("aad3d57e-e3b7-4e7e-bf65-5ee7d31a4802")]
 public class Ns8407NotificationView
     : UserControlWithProgressBar, INsNotificationView, IViewWithCommand<INsNotificationViewCommand>, IAddition

@@ -10,6 +10,8 @@ using Misazo.MeldeVan.Localization;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsNotification;
 
+using Entities = Misazo.MeldeVan.Domain.Entities;
+
 /// <summary>
 /// Notice view for a contract addition. Each edit of the reason is saved at once, and the addition
 /// is then linked to that text.

@@ -7,6 +7,8 @@ using Misazo.MeldeVan.CompositeUI.Presentation;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsNotification;
 
+using Entities = Misazo.MeldeVan.Domain.Entities;
+
 public class NsNotificationPresenter : Presenter<INsNotificationView>
 {
     public NsNotificationPresenter(IMediator mediator)

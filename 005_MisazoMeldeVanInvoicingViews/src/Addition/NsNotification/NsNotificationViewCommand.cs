@@ -2,6 +2,9 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsNotification;
 
+using Entities = Misazo.MeldeVan.Domain.Entities;
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
+
 public class NsNotificationViewCommand : INsNotificationViewCommand
 {
     /// <summary>

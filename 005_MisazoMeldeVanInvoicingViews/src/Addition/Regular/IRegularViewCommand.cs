@@ -2,10 +2,11 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Domain.ValueObjects;
 using Misazo.MeldeVan.Generator;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.Regular;
+
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
 
 /// <summary>
 /// Every member has a harmless default, so a delegating implementation may override only some of

@@ -9,11 +9,12 @@ using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.Shared.Query;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Domain.ValueObjects;
 using Misazo.MeldeVan.Invoicing.Views.Addition.Regular;
 using Misazo.MeldeVan.Module.Controls2;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.Regular;
+
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
 
 public class RegularPresenter : Presenter<IRegularView>
 {

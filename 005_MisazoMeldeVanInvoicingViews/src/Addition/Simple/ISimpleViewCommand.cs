@@ -9,11 +9,8 @@ using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Generator;
-using Misazo.MeldeVan.Images.Resources;
 using Misazo.MeldeVan.Localization;
-using Misazo.MeldeVan.Localization.Extensions;
 using Misazo.MeldeVan.Shared;
-using Misazo.MeldeVan.Shared.Logging;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.Simple;
 

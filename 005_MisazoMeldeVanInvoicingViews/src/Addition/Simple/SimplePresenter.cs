@@ -4,14 +4,11 @@ using System.Linq.Expressions;
 using Misazo.MeldeVan.Application.Addition.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.Shared.Query;
-using Misazo.MeldeVan.CompositeUI.Mediator;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Generator;
 using Misazo.MeldeVan.Localization;
-using Misazo.MeldeVan.Localization.Extensions;
 using Misazo.MeldeVan.Shared;
-using Misazo.MeldeVan.Shared.Logging;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.Simple;
 

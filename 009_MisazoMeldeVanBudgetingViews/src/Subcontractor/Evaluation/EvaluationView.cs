@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Misazo.MeldeVan.Budgeting.Core;
 using Misazo.MeldeVan.Budgeting.Properties;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls;

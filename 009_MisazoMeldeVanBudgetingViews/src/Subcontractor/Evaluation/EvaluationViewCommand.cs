@@ -1,4 +1,3 @@
-using Misazo.MeldeVan.Abstractions.Mapping;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.CompositeUI.Presentation;

@@ -36,7 +36,7 @@ public interface IOffersViewCommand : ICommand
     {
     }
 
-    void SubcontractorSelected(Subcontractor subcontractor)
+    void SubcontractorSelected(Domain.Entities.Subcontractor subcontractor)
     {
     }
 

@@ -15,7 +15,6 @@ using Misazo.MeldeVan.Application.Tender.Query;
 using Misazo.MeldeVan.Domain.Comparers;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
-using Misazo.MeldeVan.Domain.Exceptions;
 using Resources = Misazo.MeldeVan.Budgeting.Properties.Resources;
 using Misazo.MeldeVan.Application.User.Query;
 using Misazo.MeldeVan.Domain.Entities;

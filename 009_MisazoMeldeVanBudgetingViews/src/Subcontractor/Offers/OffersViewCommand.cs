@@ -10,7 +10,6 @@ using Misazo.MeldeVan.Module.Views.Documents.Subcontractor;
 using Misazo.MeldeVan.Module.Views.PostnrEditor;
 using Misazo.MeldeVan.ResourceBank.Views.ResourceSelector;
 using Misazo.MeldeVan.Application.Common.Interfaces;
-using Misazo.MeldeVan.Application.PriceRequestFeature.Queries;
 
 namespace Misazo.MeldeVan.Budgeting.Views.Subcontractor.Offers;
 

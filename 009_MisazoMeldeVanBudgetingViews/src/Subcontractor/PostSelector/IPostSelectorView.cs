@@ -8,4 +8,11 @@ namespace Misazo.MeldeVan.Budgeting.Views.Subcontractor.PostSelector
     /// </summary>
     public delegate IPresenter<IPostSelectorView> PostSelectorFactory(
         Guid projectId, Guid tenderId, Guid? additionId);
+
+    /// <summary>
+    /// Dialog that picks the budget posts of a tender.
+    /// </summary>
+    public interface IPostSelectorView : IViewWithCommand<IPostSelectorViewCommand>, IView, Controls.IDialog
+    {
+    }
 }

@@ -1,6 +1,5 @@
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Tender.Command;
-using Misazo.MeldeVan.Budgeting.Views.Budget;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain;
 using Misazo.MeldeVan.Domain.Comparers;

@@ -45,7 +45,7 @@ public class AmaImportPresenter : Presenter<IAmaImportView>
         // The view gets callbacks bound to this presenter's project and addition; the same rich
         // text factory instance is returned on every call.
         View.WithCommand(new AmaImportViewCommand(
-            importMappingView: GetImportMappingView,
+            getImportMappingView: GetImportMappingView,
             importAsync: ImportAsync,
             raiseBudgetChanged: RaiseBudgetChanged,
             getBudgetSchemaAsync: GetBudgetSchemaAsync,

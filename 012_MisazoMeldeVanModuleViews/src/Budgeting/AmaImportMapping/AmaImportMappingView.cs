@@ -82,7 +82,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.AmaImportMapping
 			_command = command;
 			InitializeComponent();
 			grdcTemplate.OnAsyncProcessGridKey(grdcTemplate_ProcessGridKeyAsync);
-			btnNew.OnAsyncItemClick(btnNew_ItemClickAsync, dataLoading: true);
+			btnNew.OnAsyncItemClick(btnNew_ItemClickAsync, autoEnable: true);
 		}
 
         protected override async Task ViewReadyAsync()

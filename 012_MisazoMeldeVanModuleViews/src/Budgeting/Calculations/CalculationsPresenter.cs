@@ -80,7 +80,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
                                         pasteCalculationsToAsync: PasteCalculationsToAsync,
                                         copySpecificCalculations: CopySpecificCalculations,
                                         copyCalculations: CopyCalculations,
-                                        getCalculations: () => _clipboard.GetCalculations(),
+                                        getClipboardCalculations: () => _clipboard.GetCalculations(),
                                         loadPeripheryAsync: LoadPeripheryAsync,
                                         hasWriteRight: r => _permission!.HasWriteRight(r),
                                         hasReadRight: r => _permission!.HasReadRight(r),

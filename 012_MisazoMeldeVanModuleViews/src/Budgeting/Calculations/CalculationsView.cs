@@ -923,9 +923,9 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 			}
 		}
 
-		private bool CanWritePricesOrDescription() => !_readOnlyAddition && _command.HasWriteRight(Right.Price | Right.Description);
+		private bool CanWritePricesOrDescription() => !_readOnlyAddition && _command.HasWriteRight(Domain.Enums.Right.Price | Domain.Enums.Right.Description);
 
-		private bool CanWriteCalculation() => !_readOnlyAddition && _command.HasWriteRight(Right.Calculation);
+		private bool CanWriteCalculation() => !_readOnlyAddition && _command.HasWriteRight(Domain.Enums.Right.Calculation);
 
 		private bool CanDeleteCalculation(Calculation c) => CanDeleteCalculations([c]);
 
@@ -965,6 +965,6 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 		/// <summary>
 		/// Budgets that belong to an addition can always be read.
 		/// </summary>
-		private bool CanReadPriceAndCalculations() => _command.GetBudget()?.AdditionId is not null || _command.HasReadRight(Right.Calculation | Right.Price);
+		private bool CanReadPriceAndCalculations() => _command.GetBudget()?.AdditionId is not null || _command.HasReadRight(Domain.Enums.Right.Calculation | Domain.Enums.Right.Price);
 	}
 }

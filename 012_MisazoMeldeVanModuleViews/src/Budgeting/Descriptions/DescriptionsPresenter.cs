@@ -10,6 +10,7 @@ using Misazo.MeldeVan.Application.User.Query;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Infrastructure.Interfaces;

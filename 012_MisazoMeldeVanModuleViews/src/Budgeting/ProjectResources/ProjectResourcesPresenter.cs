@@ -32,9 +32,9 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.ProjectResources
             View
                 .WithCommand(
                 new ProjectResourcesViewCommand(
-                    viewReadyCommand: ViewReadyAsync,
-                    getResourceGroupViewCommand: () => resourceGroupFactory.Invoke().View,
-                    additionChangedCommand: AdditionChangedAsync
+                    viewReadyAsync: ViewReadyAsync,
+                    getResourceGroupView: () => resourceGroupFactory.Invoke().View,
+                    additionChangedAsync: AdditionChangedAsync
                 )
             );
         }

@@ -46,7 +46,7 @@ public class AccompanyLetterDocPresenter : Presenter<IAccompanyLetterDocView>
 
         // Deleted is reported as true whenever the dispatcher call returns; if it throws, the
         // exception propagates and no result is returned.
-        return new DeleteDocumentResult(Deleted: true);
+        return new DeleteDocumentResult(Success: true);
     }
 
     private Task SaveAsync(Document document)

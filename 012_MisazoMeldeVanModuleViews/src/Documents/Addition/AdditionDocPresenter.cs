@@ -24,7 +24,7 @@ public class AdditionDocPresenter : Presenter<IAdditionDocView>
                 await mediator.Send(new DeleteAdditionDocument(documentId));
                 // Deleted is reported as true whenever the dispatcher call returns; if it throws,
                 // the exception propagates and no result is returned.
-                return new DeleteDocumentResult(Deleted: true);
+                return new DeleteDocumentResult(Success: true);
             },
             saveAsync: doc =>
                 View.AdditionId.HasValue

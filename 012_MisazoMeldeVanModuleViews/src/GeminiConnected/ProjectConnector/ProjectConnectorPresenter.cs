@@ -7,6 +7,7 @@ using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.GeminiConnected.Query;
 using Misazo.MeldeVan.Application.Project.Query;
+using GetProjectById = Misazo.MeldeVan.Application.Project.Query.GetProjectById;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Custom;

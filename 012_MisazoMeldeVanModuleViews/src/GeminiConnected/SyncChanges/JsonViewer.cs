@@ -13,6 +13,11 @@ namespace Misazo.MeldeVan.Module.Views.GeminiConnected.SyncChanges;
 [Localization("d9c81ec9-206c-4fe4-be22-3c80152afb4e")]
 public class JsonViewer : MeldeVanDialog
 {
+    public JsonViewer()
+    {
+        InitializeComponent();
+    }
+
     public string Json
     {
         get => memoEdit1.Text;

@@ -1,21 +1,9 @@
-using System;
-using System.Threading.Tasks;
-using Misazo.MeldeVan.Domain.Comparers;
-using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Generator;
-using Misazo.MeldeVan.Module.Views.PostnrEditor;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 
 namespace Misazo.MeldeVan.Module.Views.PostSelector.Measurement;
 
 /// <summary>
-/// Every member has a default body, so an implementation supplies only what it uses; the defaults
-/// do nothing or return an empty value.
+/// The measurement post selector asks only what every post selector asks; the members and their
+/// defaults come from IPostSelectorViewCommand.
 /// </summary>
-[DelegatingContractImplementation]
-public interface IMeasurementPostSelectorViewCommand : ICommand
-{
-    public IPostnrEditorView GetPostnrEditor() => default!;
-
-    public Task<BudgetComparer> GetBudgetComparerAsync() => Task.FromResult<BudgetComparer>(default!);
-}
+public interface IMeasurementPostSelectorViewCommand : IPostSelectorViewCommand, ICommand;

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using MediatR;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.ProductionPlan.Query;
+using GetBudgets = Misazo.MeldeVan.Application.ProductionPlan.Query.GetBudgets;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Comparers;
 using Misazo.MeldeVan.Domain.Entities;

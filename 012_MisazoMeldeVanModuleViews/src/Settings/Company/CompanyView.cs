@@ -21,7 +21,7 @@ public class CompanyView : UserControlWithProgressBar, ICompanyView
         var save = new DevExpress.XtraEditors.SimpleButton { Dock = DockStyle.Bottom, Text = Module.Properties.Resources.Save };
         save.Click += async (_, _) =>
         {
-            if (_command.HasWriteRight(Right.SettingsCompany))
+            if (_command.HasWriteRight(Domain.Enums.Right.SettingsCompany))
                 await WithProgressBarAsync(_command.SaveAsync);
         };
         Controls.Add(save);

@@ -18,6 +18,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls;
+using GridView = Misazo.MeldeVan.Controls.GridView;
 using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
@@ -34,6 +35,8 @@ using Misazo.MeldeVan.Shared.Extensions;
 using DevExpress.DataAccess.Sql;
 
 namespace Misazo.MeldeVan.Module.Views.Settings.DocumentTemplates;
+
+using Binding = System.Windows.Forms.Binding;
 
 [Localization("ab6e1a26-01e3-4d34-b856-4d7a39ea73d2")]
 public class DocumentTemplatesView : UserControlWithProgressBar, IDocumentTemplatesView, IViewWithCommand<IDocumentTemplatesViewCommand>

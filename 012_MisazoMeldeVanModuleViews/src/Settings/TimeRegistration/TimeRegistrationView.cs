@@ -24,7 +24,7 @@ public class TimeRegistrationView : UserControlWithProgressBar, ITimeRegistratio
         var save = new DevExpress.XtraEditors.SimpleButton { Dock = DockStyle.Bottom, Text = Module.Properties.Resources.Save };
         save.Click += async (_, _) =>
         {
-            if (_command.HasWriteRight(Right.SettingsTimeReg))
+            if (_command.HasWriteRight(Domain.Enums.Right.SettingsTimeReg))
                 await WithProgressBarAsync(_command.SaveAsync);
         };
         Controls.Add(save);

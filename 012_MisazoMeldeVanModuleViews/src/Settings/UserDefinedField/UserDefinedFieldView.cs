@@ -18,6 +18,12 @@ public class UserDefinedFieldView : MeldeVan.Controls.UserControlWithProgressBar
 {
     private IUserDefinedFieldViewCommand _command = null!;
 
+    public UserDefinedFieldView(IUserDefinedFieldViewCommand command)
+    {
+        _command = command;
+        InitializeComponent();
+    }
+
     private System.ComponentModel.IContainer components = null!;
     private DevExpress.XtraGrid.GridControl gridControl1 = null!;
     private GroupControl groupControl1 = null!;
@@ -76,7 +82,7 @@ public class UserDefinedFieldView : MeldeVan.Controls.UserControlWithProgressBar
         // Selecting the first entity raises SelectedIndexChanged, which loads its fields into the
         // grid.
         listBoxControl1.SelectedValue = Entities[0].Value;
-        gridView1.OptionsBehavior.Editable = _command.HasWriteRight(Right.Write);
+        gridView1.OptionsBehavior.Editable = _command.HasWriteRight(Domain.Enums.Right.Write);
     }
 
     private void listBoxControl1_SelectedIndexChanged(object sender, EventArgs e)

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Controls;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Custom;
-using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Infrastructure.Constants;
 using Misazo.MeldeVan.Reports.Properties;
 using AccompanyLetterEntity = Misazo.MeldeVan.Domain.Entities.AccompanyLetter;
@@ -129,7 +128,7 @@ public class AccompanyLetterView : UserControlWithProgressBar, IAccompanyLetterV
     protected override async Task ViewReadyAsync()
     {
         await WithProgressBarAsync(_command.ViewReadyAsync);
-        btnSave.Enabled = memoLetter1.Enabled = memoLetter2.Enabled = _command.HasWriteRight(Right.SettingsAccompanyLetter);
+        btnSave.Enabled = memoLetter1.Enabled = memoLetter2.Enabled = _command.HasWriteRight(Domain.Enums.Right.SettingsAccompanyLetter);
     }
 
     protected override void OnKeyDown(KeyEventArgs e)

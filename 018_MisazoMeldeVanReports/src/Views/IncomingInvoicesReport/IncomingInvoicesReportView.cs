@@ -6,6 +6,7 @@ using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Reports.Properties;
+using CustomerEntity = Misazo.MeldeVan.Domain.Entities.Customer;
 
 namespace Misazo.MeldeVan.Reports.Views.IncomingInvoicesReport
 {
@@ -38,7 +39,7 @@ namespace Misazo.MeldeVan.Reports.Views.IncomingInvoicesReport
             Controls.Add(panelFilters);
 
             SetLookUp(lookUpDateType, nameof(ListItem.Text), nameof(ListItem.Value));
-            SetLookUp(lookUpCustomer, nameof(Customer.Name), nameof(Customer.Id));
+            SetLookUp(lookUpCustomer, nameof(CustomerEntity.Name), nameof(CustomerEntity.Id));
             SetLookUp(lookUpResourceGroup, nameof(ResourceGroup.Name), nameof(ResourceGroup.Id));
             SetLookUp(lookUpCostGroup, nameof(CostGroup.Code), nameof(CostGroup.Id));
             SetLookUp(lookUpProject, nameof(ProjectLookupItem.Name), nameof(ProjectLookupItem.Id));

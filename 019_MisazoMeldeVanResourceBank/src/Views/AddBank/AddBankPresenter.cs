@@ -14,6 +14,9 @@ using Misazo.MeldeVan.ResourceBank.Properties;
 
 namespace Misazo.MeldeVan.ResourceBank.Views.AddBank;
 
+using ResourceBank = Misazo.MeldeVan.Domain.Entities.ResourceBank;
+using ResourceGroup = Misazo.MeldeVan.Domain.Entities.ResourceGroup;
+
 public class AddBankPresenter : Presenter<IAddBankView>
 {
     private readonly IMediator _mediator;

@@ -13,6 +13,8 @@ using ImportResources = Misazo.MeldeVan.Application.Resource.Command.ImportResou
 
 namespace Misazo.MeldeVan.ResourceBank.Views.Import;
 
+using ResourceGroup = Misazo.MeldeVan.Domain.Entities.ResourceGroup;
+
 /// <summary>
 /// The default bodies here do no work and return empty results, so a command built without a
 /// delegate for a member still answers with no error.

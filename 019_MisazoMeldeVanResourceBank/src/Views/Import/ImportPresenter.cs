@@ -8,6 +8,7 @@ using Misazo.MeldeVan.Application.Resource.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
 using Misazo.MeldeVan.Application.UserDefinedSchema.Query;
 using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Controls.Excel;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Infrastructure.EventTopics;
@@ -17,6 +18,8 @@ using ResourceBankEntity = Misazo.MeldeVan.Domain.Entities.ResourceBank;
 using ImportResources = Misazo.MeldeVan.Application.Resource.Command.ImportResources;
 
 namespace Misazo.MeldeVan.ResourceBank.Views.Import;
+
+using ResourceGroup = Misazo.MeldeVan.Domain.Entities.ResourceGroup;
 
 /// <summary>
 /// Presenter for importing resources from a spreadsheet; it hands the view a command whose

@@ -23,10 +23,11 @@ using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.ResourceBank.Forms;
 using Misazo.MeldeVan.Shared.Extensions;
-using Misazo.MeldeVan.Shared.Extensions.DataTypes;
 using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
 
 namespace Misazo.MeldeVan.ResourceBank.Views.Import;
+
+using ResourceGroup = Misazo.MeldeVan.Domain.Entities.ResourceGroup;
 
 [Localization("e2be037f-496b-4238-bf04-4b0e24f7af25")]
 public partial class ImportView : UserControlWithProgressBar, IImportView
@@ -115,7 +116,7 @@ public partial class ImportView : UserControlWithProgressBar, IImportView
     /// <inheritdoc />
     protected override async Task ViewReadyAsync()
     {
-        ResourceBanks = await WithProgressBarAsync(_command.GetResourceBanksAsync, suppressException: false);
+        ResourceBanks = await WithProgressBarAsync(_command.GetResourceBanksAsync);
         var workbook = spreadsheetControl1.Document;
         Resources = new List<Domain.Entities.Resource>();
 
@@ -189,7 +190,7 @@ public partial class ImportView : UserControlWithProgressBar, IImportView
         });
         DisposeWith(_mappingView, readResources, mappingChanged);
 
-        dockPanel1.Controls.Add(_mappingView);
+        dockPanel1.Controls.Add((Control)_mappingView);
 
         chkAddNewResources.EditValue = true;
         chkUpdateResources.EditValue = true;
@@ -255,8 +256,7 @@ public partial class ImportView : UserControlWithProgressBar, IImportView
             // so the bound grids do not react to changes partway through.
             RaiseListChangedEvents(false);
 
-            await WithProgressBarAsync(() => _command.ImportAsync(Identities, GetMappedProperties(), group, resources, add, update, delete),
-                suppressException: false);
+            await WithProgressBarAsync(() => _command.ImportAsync(Identities, GetMappedProperties(), group, resources, add, update, delete));
 
             btnImport.Enabled = true;
             HideProgressBar();
@@ -644,7 +644,7 @@ public partial class ImportView : UserControlWithProgressBar, IImportView
     private SpreadsheetMapping[] GetMappedProperties()
         => _mappingView.ResourceMappings.Where(c => string.IsNullOrEmpty(c.Heading) is false && c.IsDynamic is false).ToArray();
 
-    private async Task PopulateColumnsAsync(GridView view)
+    private async Task PopulateColumnsAsync(Misazo.MeldeVan.Controls.GridView view)
     {
         foreach (var column in _mappingView.ResourceMappings.Where(c => c.IsDynamic is false))
         {

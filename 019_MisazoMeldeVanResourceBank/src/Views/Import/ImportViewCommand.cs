@@ -5,6 +5,8 @@ using Microsoft.OpenApi;
 
 namespace Misazo.MeldeVan.ResourceBank.Views.Import;
 
+using ResourceGroup = Misazo.MeldeVan.Domain.Entities.ResourceGroup;
+
 /// <summary>
 /// Command object for the import view: each operation runs a delegate supplied by the presenter,
 /// and any delegate left null falls back to the default interface implementation.

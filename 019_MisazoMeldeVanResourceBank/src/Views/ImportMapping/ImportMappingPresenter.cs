@@ -9,6 +9,7 @@ using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Json;
+using Misazo.MeldeVan.ResourceBank.Models;
 using Resources = Misazo.MeldeVan.ResourceBank.Properties.Resources;
 
 namespace Misazo.MeldeVan.ResourceBank.Views.ImportMapping;

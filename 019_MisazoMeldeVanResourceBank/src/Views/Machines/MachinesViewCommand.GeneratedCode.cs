@@ -14,7 +14,6 @@ using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
-using Misazo.MeldeVan.Domain.Permissions;
 using Misazo.MeldeVan.Generator;
 using Misazo.MeldeVan.Infrastructure.Constants;
 using Misazo.MeldeVan.Infrastructure.Reporting;

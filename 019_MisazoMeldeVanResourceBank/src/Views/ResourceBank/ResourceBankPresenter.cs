@@ -18,7 +18,6 @@ using Misazo.MeldeVan.CompositeUI.WinForms.Workspaces;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
-using Misazo.MeldeVan.Infrastructure.Commands;
 using Misazo.MeldeVan.Infrastructure.Constants;
 using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Infrastructure.Interfaces;

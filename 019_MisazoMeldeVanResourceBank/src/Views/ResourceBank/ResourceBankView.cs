@@ -13,26 +13,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.ComponentModel;
 using Misazo.MeldeVan.Application.Common.Models;
-using Misazo.MeldeVan.Application.Features.ResourceBanks.Commands.Delete;
-using Misazo.MeldeVan.Application.Features.ResourceBanks.Commands.Save;
-using Misazo.MeldeVan.Application.Features.ResourceBanks.Queries.GetAll;
-using Misazo.MeldeVan.Application.Features.ResourceBanks.Queries.GetCustomReports;
-using Misazo.MeldeVan.Application.Features.ResourceGroups.Queries.GetById;
-using Misazo.MeldeVan.Application.Features.ResourcePackages.Commands.Save;
-using Misazo.MeldeVan.Application.Features.ResourcePackages.Queries.GetById;
-using Misazo.MeldeVan.Application.Features.Resources.Commands.Save;
-using Misazo.MeldeVan.Application.Features.Resources.Queries.GetAll;
-using Misazo.MeldeVan.Application.Features.Resources.Queries.GetById;
-using Misazo.MeldeVan.Application.Features.ResourceTrees.Queries.CalculateResources;
 using Misazo.MeldeVan.Common.Extensions;
-using Misazo.MeldeVan.CompositeUI.Attributes;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.CompositeUI.WinForms.SmartParts;
 using Misazo.MeldeVan.CompositeUI.WinForms.Workspaces;
 using Misazo.MeldeVan.Controls;
-using Misazo.MeldeVan.Controls.CustomClasses;
 using Misazo.MeldeVan.Controls.Extensions;
-using Misazo.MeldeVan.Controls.Forms;
 using Misazo.MeldeVan.Controls.Services;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Extensions;
@@ -47,7 +33,6 @@ using Misazo.MeldeVan.ResourceBank.Views.Import;
 using Misazo.MeldeVan.ResourceBank.Views.ResourceGroup;
 using Misazo.MeldeVan.ResourceBank.Views.ResourcePackage;
 using Misazo.MeldeVan.ResourceBank.Views.ResourceSelector;
-using Misazo.MeldeVan.Shared.Helpers;
 using Misazo.MeldeVan.Domain.Custom;
 using Microsoft.OpenApi;
 using DevExpress.Utils.Menu;
@@ -169,7 +154,7 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
         });
 
         bindSrcVATRate.DataSource = VatRateExtensions.Values(VatRate.NoVat);
-        bindSrcResourceType.DataSource = ResourceType.None.ToListItem(excludeNone: false);
+        bindSrcResourceType.DataSource = ResourceType.None.ToListItem(includeDefaultValue: true);
         repositoryItemLookUpEditResourceGroup.EditValueChanged += RepositoryItemLookUpEditResourceGroup_EditValueChanged;
         bindSrcResource.AddingNew += BindSrcResource_AddingNew;
         bindSrcResource.PositionChanged += BindSrcResource_PositionChanged;
@@ -223,7 +208,7 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
             return Task.CompletedTask;
         });
         _resourceGroupView.CreateControl();
-        dockGroups.Controls.Add(_resourceGroupView);
+        dockGroups.Controls.Add((Control)_resourceGroupView);
 
         _resourcePackageView = _command.GetResourcePackageView();
         _resourcePackageView.Dock = DockStyle.Fill;
@@ -234,7 +219,7 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
             return Task.CompletedTask;
         });
         _resourcePackageView.CreateControl();
-        dockPackages.Controls.Add(_resourcePackageView);
+        dockPackages.Controls.Add((Control)_resourcePackageView);
 
         // Continuing before both views are ready would make LoadGroups and FilterResources read
         // empty group and package lists.
@@ -275,7 +260,7 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
         {
             // Only active resources not yet tied to a project are added, so adding a package twice
             // does not duplicate budget lines already created.
-            var ids = p.Resources.Select(p => p.Id).ToArray();
+            var ids = p.Resources.Select(p => p.ResourceId).ToArray();
             _command.AddResourcesToBudget(
                 Resources.FindAll(w => ids.Contains(w.Id) && w.IsActive && !w.ProjectId.HasValue),
                 true);
@@ -325,7 +310,7 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
                 return Task.CompletedTask;
             });
 
-            dockRelated.Controls.Add(_resourceSelectorView);
+            dockRelated.Controls.Add((Control)_resourceSelectorView);
             btnAddResToBudget.Visibility = BarItemVisibility.Never;
         }
         else
@@ -1118,12 +1103,12 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
             if (pid == ResourcePackage.AllId)
             {
                 // All packages means the union of every package's resources, without duplicates.
-                ids = _resourcePackageView.Packages.SelectMany(p => p.Resources.Select(p => p.Id)).Distinct().ToArray();
+                ids = _resourcePackageView.Packages.SelectMany(p => p.Resources.Select(p => p.ResourceId)).Distinct().ToArray();
                 groupFilteredBy.Text = $"{Properties.Resources.ResourcePackage}: {Properties.Resources.All}";
             }
             else
             {
-                ids = FocusedPackage?.Resources.Select(p => p.Id).ToArray() ?? [];
+                ids = FocusedPackage?.Resources.Select(p => p.ResourceId).ToArray() ?? [];
                 groupFilteredBy.Text = $"{Properties.Resources.ResourcePackage}: {FocusedPackage?.Name}";
             }
 
@@ -1185,11 +1170,11 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
     public void CheckRights()
     {
         // A global or project write right on the resource bank grants editing of global banks.
-        _globalResWriteEnabled = _command.HasWriteRight(Right.ResourceBank) || _command.HasProjectWriteRight(Right.ResourceBank);
+        _globalResWriteEnabled = _command.HasWriteRight(Domain.Enums.Right.ResourceBank) || _command.HasProjectWriteRight(Domain.Enums.Right.ResourceBank);
         if (ProjectMode)
         {
-            _projectResWriteEnabled = _command.HasWriteRight(Right.ProjectResourceBank);
-            btnAddResToBudget.Enabled = _command.HasWriteRight(Right.CreateArt);
+            _projectResWriteEnabled = _command.HasWriteRight(Domain.Enums.Right.ProjectResourceBank);
+            btnAddResToBudget.Enabled = _command.HasWriteRight(Domain.Enums.Right.CreateArt);
         }
         else
         {
@@ -1265,7 +1250,7 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
             btnImport.Visibility = BarItemVisibility.Never;
         }
         editResBankButton.Enabled = resWriteEnabled;
-        btnImport.Enabled = resWriteEnabled && _command.HasWriteRight(Right.ResourceBankImportExcel);
+        btnImport.Enabled = resWriteEnabled && _command.HasWriteRight(Domain.Enums.Right.ResourceBankImportExcel);
         btnEditResName.Enabled = resWriteEnabled && Editable;
         gridView1.OptionsBehavior.Editable = resWriteEnabled && Editable;
         // The new-item row appears only when the grid is editable.

@@ -187,7 +187,7 @@ public class ResourceGroupView : UserControlWithProgressBar, IResourceGroupView
         {
             if (HasActiveChildResource(FocusedGroup.Id))
             {
-                ShowWarning(ResourceBank.Properties.Resources.GroupWithSubresourceCannotDeactivate);
+                ShowWarning(Properties.Resources.GroupWithSubresourceCannotDeactivate);
                 gridGroups.HideEditor();
             }
         }
@@ -223,7 +223,7 @@ public class ResourceGroupView : UserControlWithProgressBar, IResourceGroupView
             // The question is asked only when the markup actually changed, and the answer decides
             // whether the save passes the new markup on to the resources.
             var markupPercentModified = group.IsModified(p => p.DefaultMarkupPercent) &&
-                ShowYesNoWarning(ResourceBank.Properties.Resources.ChangeMarkupInRes);
+                ShowYesNoWarning(Properties.Resources.ChangeMarkupInRes);
 
             await SaveGroupAsync(group, null, markupPercentModified);
 
@@ -272,7 +272,7 @@ public class ResourceGroupView : UserControlWithProgressBar, IResourceGroupView
         _readOnly = readOnly;
         // Editing needs both the view not being read-only and write rights; adding rows also needs
         // a real bank.
-        gridGroups.OptionsBehavior.Editable = !readOnly && _command.HasWriteRight(Right.LicensingProduct);
+        gridGroups.OptionsBehavior.Editable = !readOnly && _command.HasWriteRight(Domain.Enums.Right.LicensingProduct);
 
         gridGroups.OptionsView.NewItemRowPosition = _bank is { IsReal: true } && !readOnly
             ? NewItemRowPosition.Bottom

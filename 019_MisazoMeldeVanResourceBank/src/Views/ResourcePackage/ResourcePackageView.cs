@@ -77,7 +77,7 @@ public partial class ResourcePackageView : UserControlWithProgressBar, IResource
     public Misazo.MeldeVan.Domain.Entities.ResourcePackage FocusedPackage => bindSrcResourcePackage.Current as Misazo.MeldeVan.Domain.Entities.ResourcePackage;
 
     protected override async Task ViewReadyAsync()
-        => await WithProgressBarAsync(_command.ViewReadyAsync, enabled: false);
+        => await WithProgressBarAsync(_command.ViewReadyAsync);
 
     /// <summary>
     /// The built-in group compares as smaller in ascending order and larger in descending order, so
@@ -265,7 +265,7 @@ public partial class ResourcePackageView : UserControlWithProgressBar, IResource
     {
         // Editing needs both a non-read-only view and the write right; adding new rows depends
         // only on readOnly.
-        gridPackages.OptionsBehavior.Editable = !readOnly && _command.HasWriteRight(Right.PriceAreaInHourly);
+        gridPackages.OptionsBehavior.Editable = !readOnly && _command.HasWriteRight(Domain.Enums.Right.PriceAreaInHourly);
         gridPackages.OptionsView.NewItemRowPosition = readOnly ? NewItemRowPosition.None : NewItemRowPosition.Bottom;
     }
 }

@@ -15,7 +15,9 @@ namespace Misazo.MeldeVan.ResourceBank.Views.ResourceSelector
 	{
 		ResourcePackage,
 		Offer,
-		RelatedResources
+		RelatedResources,
+		Normal,
+		TenderBankList
 	}
 
 

@@ -23,8 +23,6 @@ using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.ResourceBank.Forms;
 using Misazo.MeldeVan.ResourceBank.Views.ResourceGroup;
 using Misazo.MeldeVan.ResourceBank.Views.ResourcePackage;
-using Misazo.MeldeVan.Shared.Forms;
-using Misazo.MeldeVan.Shared.UserControls;
 using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
 
 namespace Misazo.MeldeVan.ResourceBank.Views.ResourceSelector;
@@ -132,7 +130,7 @@ public class ResourceSelectorView : MeldeVanDialog, IResourceSelectorView
             _resourcePackageView?.Reset();
             FilterResources(closePanel: true);
         };
-        dockGroups.Controls.Add(_resourceGroupView);
+        dockGroups.Controls.Add((Control)_resourceGroupView);
 
         if (ViewLayout == ResourceSelectorLayout.Normal)
         {
@@ -155,7 +153,7 @@ public class ResourceSelectorView : MeldeVanDialog, IResourceSelectorView
                 _resourceGroupView?.Reset();
                 FilterResources(closePanel: true);
             };
-            dockPackages.Controls.Add(_resourcePackageView);
+            dockPackages.Controls.Add((Control)_resourcePackageView);
         }
 
         // Configure related resource mode
@@ -225,7 +223,7 @@ public class ResourceSelectorView : MeldeVanDialog, IResourceSelectorView
             // Checking or unchecking a sub-resource of a calculated main resource affects the main
             // resource and every calculated parent above it. The list includes the main resource,
             // so a count of one means only the main resource is affected and no prompt is shown.
-            var parents = _resourceTree.GetAllParents(_mainResource.Id, onlyCalculated: true, addMain: true);
+            var parents = _resourceTree.GetAllParents(_mainResource.Id, onlyCalculated: true, includeItself: true);
             if (parents.Count > 1 && !ConfirmChange(parents))
             {
                 // Hiding the editor drops the pending value, so the Selected flag stays as it was.
@@ -356,8 +354,8 @@ public class ResourceSelectorView : MeldeVanDialog, IResourceSelectorView
                 // alters the related resource itself, so only its calculated parents are collected
                 // and the related resource is left out.
                 var parents = gridSelected.FocusedColumn == colQuantity ? 
-                    _resourceTree.GetAllParents(rr.ResourceId, onlyCalculated: true, addMain: true) : 
-                    _resourceTree.GetAllParents(rr.RelatedResourceId, onlyCalculated: true, addMain: false);
+                    _resourceTree.GetAllParents(rr.ResourceId, onlyCalculated: true, includeItself: true) : 
+                    _resourceTree.GetAllParents(rr.RelatedResourceId, onlyCalculated: true, includeItself: false);
                 if (parents.Count > 1 && !ConfirmChange(parents))
                 {
                     gridSelected.HideEditor();
@@ -378,7 +376,7 @@ public class ResourceSelectorView : MeldeVanDialog, IResourceSelectorView
             else if (row is ResourceResourceRelation rr)
             {
                 //make sure we can remove the resource from the parent. (can not remove resource that is part of more than one tree)
-                var parents = _mainResource.IsCalculated ? _resourceTree.GetAllParents(rr.ResourceId, onlyCalculated: true, addMain: true) : new List<Domain.Entities.Resource>();
+                var parents = _mainResource.IsCalculated ? _resourceTree.GetAllParents(rr.ResourceId, onlyCalculated: true, includeItself: true) : new List<Domain.Entities.Resource>();
                 if (parents.Count < 2 || ConfirmChange(parents))
                 {
                     //update db
@@ -403,7 +401,7 @@ public class ResourceSelectorView : MeldeVanDialog, IResourceSelectorView
                 // Turning calculation on only asks when some calculated resource above this one
                 // would be affected. addMain is false, so a resource with no calculated parents
                 // changes without a prompt.
-                var parents = _resourceTree.GetAllParents(_mainResource.Id, onlyCalculated: true, addMain: false);
+                var parents = _resourceTree.GetAllParents(_mainResource.Id, onlyCalculated: true, includeItself: false);
                 if (parents.Count > 0 && !ConfirmChange(parents))
                 {
                     // When the user declines, the check box is reset to the resource's current
@@ -455,8 +453,8 @@ public class ResourceSelectorView : MeldeVanDialog, IResourceSelectorView
             // The "All" package takes the union of resources from all packages. Distinct is used
             // because one resource can belong to several packages.
             var rids = package.Id == Domain.Entities.ResourcePackage.AllId ?
-                _resourcePackageView.Packages.SelectMany(w => w.Resources.Select(e => e.Id)).Distinct().ToHashSet() :
-                package.Resources.Select(e => e.Id).Distinct().ToHashSet();
+                _resourcePackageView.Packages.SelectMany(w => w.Resources.Select(e => e.ResourceId)).Distinct().ToHashSet() :
+                package.Resources.Select(e => e.ResourceId).Distinct().ToHashSet();
             query = query.Where(w => rids.Contains(w.Id));
         }
         bindSrcResource.DataSource = query.ToList();
@@ -475,7 +473,7 @@ public class ResourceSelectorView : MeldeVanDialog, IResourceSelectorView
             gridControl2.DataSource = _mainResource?.Children?.ToList();
             // Without a tree or a main resource, the parent grid gets an empty list instead of
             // null, so the parent check in gridResources_CustomRowCellEdit keeps working.
-            gridControl3.DataSource = _mainResource is not null && _resourceTree is not null ? _resourceTree.GetAllParents(_mainResource.Id, onlyCalculated: false, addMain: false) : new List<Domain.Entities.Resource>();
+            gridControl3.DataSource = _mainResource is not null && _resourceTree is not null ? _resourceTree.GetAllParents(_mainResource.Id, onlyCalculated: false, includeItself: false) : new List<Domain.Entities.Resource>();
         }
         else
         {

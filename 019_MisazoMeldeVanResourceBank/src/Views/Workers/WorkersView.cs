@@ -17,7 +17,6 @@ using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.ResourceBank.Forms;
-using Misazo.MeldeVan.ResourceBank.Presentation.Workers;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.ResourceBank.Properties;
 using ListItem = Misazo.MeldeVan.Domain.Custom.ListItem;
@@ -139,7 +138,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
 
         protected override async Task ViewReadyAsync()
         {
-            await WithProgressBarAsync(_command.ViewReadyAsync, useSplash: false);
+            await WithProgressBarAsync(_command.ViewReadyAsync);
 
             // Address categories come from the enum AddressCategory, read through its default
             // value.
@@ -160,7 +159,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
             bindSrcWorkerAdditionalFeeCode.OnAsyncListChanged(bindSrcWorkerAdditionalFeeCode_ListChangedAsync);
 
             barButtonItem1.AddCustomReportsMenu(await _command.GetCustomReportsAsync(), 
-                progress: t => WithProgressBarAsync(t, useSplash: false));
+                callback: t => WithProgressBarAsync(t));
 
             repositoryItemGridLookUpEdit1View.CustomUnboundColumnData += repositoryItemGridLookUpEdit1View_CustomUnboundColumnData;
 
@@ -175,7 +174,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
         }
 
         ///<inheritdoc />
-        public override Task ReloadAsync() => WithProgressBarAsync(_command.ViewReadyAsync, useSplash: false);
+        public override Task ReloadAsync() => WithProgressBarAsync(_command.ViewReadyAsync);
 
         /// <summary>
         /// New workers start with Guid.Empty so the ListChanged handlers skip saving them until
@@ -339,7 +338,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
             // If no data row is focused, disable tabs.
             if (grdvWorker.FocusedRowHandle > -1)
             {
-                await WithProgressBarAsync(() => _command.SelectedWorkerChangedAsync(CurrentWorker), useSplash: false);
+                await WithProgressBarAsync(() => _command.SelectedWorkerChangedAsync(CurrentWorker));
                 xtraTabControlWorkers.Enabled = true;
             }
             else
@@ -580,7 +579,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
         {
             // Bulk delete of unused workers needs write rights and at least one loaded worker. A
             // null Workers list counts as empty.
-            barButtonItem2.Enabled = _command.HasWriteRight(Right.ResourceBank_Workers) && Workers?.Any() == true;
+            barButtonItem2.Enabled = _command.HasWriteRight(Domain.Enums.Right.ResourceBank_Workers) && Workers?.Any() == true;
         }
 
 
@@ -590,7 +589,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
         /// </summary>
         private void CheckRights()
         {
-            var hasRight = _command.HasWriteRight(Right.ResourceBank_Workers);
+            var hasRight = _command.HasWriteRight(Domain.Enums.Right.ResourceBank_Workers);
 
             grdvWorker.OptionsBehavior.Editable = hasRight;
             ToggleDeleteUnused();

@@ -111,7 +111,7 @@ namespace Misazo.MeldeVan.Application.Reports.Models
             {
                 // Null when no addition type is set; otherwise a temporary Addition builds the
                 // full name.
-                return AdditionType == null ? null : new Addition() { Name = AdditionName, AdditionType = AdditionType.Value, Number = AdditionNumber }.Fullname;
+                return AdditionType == null ? null : new Domain.Entities.Addition() { Name = AdditionName, AdditionType = AdditionType.Value, Number = AdditionNumber }.Fullname;
             }
         }
 

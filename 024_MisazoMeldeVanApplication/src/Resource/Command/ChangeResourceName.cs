@@ -29,9 +29,9 @@ public class ChangeResourceNameHandler : IRequestHandler<ChangeResourceName>
     {
         return _db.ExecuteInTransactionAsync(async () =>
         {
-            var p = await _db.Resource.FindAsync(request.ResourceId, cancel).ConfigureAwait(false);
+            var p = await _db.Resource.FirstOrDefaultAsync(c => c.Id == request.ResourceId, cancel).ConfigureAwait(false);
             // A null Name or ShortName leaves that field unchanged, so either one can be changed
-            // on its own. FindAsync returns null for an unknown id, and this code does not check
+            // on its own. The lookup returns null for an unknown id, and this code does not check
             // for that before assigning.
             if (request.Name != null)
                 p.Name = request.Name;

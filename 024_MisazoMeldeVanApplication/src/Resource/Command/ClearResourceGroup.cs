@@ -40,7 +40,7 @@ public class ClearResourceGroupHandler : IRequestHandler<ClearResourceGroup, boo
             // Only resources with no project and no dependants of any kind are soft-deleted here.
             // Anything still referenced stays and goes on to the relation pass below.
             await _db.SoftDeleteAsync<Domain.Entities.Resource>(p => p.ResourceGroupId == request.Id && p.ProjectId == null
-                        && !p.InverseParent.Any() && !p.Worker.Any() && !p.Machine.Any() && !p.TenderBudget.Any() && !p.ResourcePackageRelation.Any() && !p.Calculation.Any() && !p.ResourceResourceRelationResource.Any() && !p.ResourceResourceRelationRelatedResource.Any(), cancel)
+                        && !p.InverseParent.Any() && !p.Worker.Any() && !p.Machine.Any() && !p.TenderBudget.Any() && !p.ResourcePackageRelation.Any() && !p.Calculation.Any() && !p.Children.Any() && !p.ResourceResourceRelationRelatedResource.Any(), cancel)
                         .ConfigureAwait(false);
 
             var all = await _db.Resource.Where(p => p.ResourceGroupId == request.Id && p.ProjectId == null && p.IsActive)

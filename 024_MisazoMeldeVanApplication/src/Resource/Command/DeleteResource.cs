@@ -33,7 +33,7 @@ public class DeleteResourceHandler : IRequestHandler<DeleteResource, bool>
         // relation in either direction blocks the delete. An unknown id passes this check, and the
         // delete count of zero then gives false.
         return !await _db.Resource.AnyAsync(p => p.Id == request.ResourceId
-                                    && (p.InverseParent.Any() || p.Calculation.Any() || p.Machine.Any() || p.Worker.Any() || p.TenderBudget.Any() || p.ResourcePackageRelation.Any() || p.ResourceResourceRelationResource.Any() || p.ResourceResourceRelationRelatedResource.Any()),
+                                    && (p.InverseParent.Any() || p.Calculation.Any() || p.Machine.Any() || p.Worker.Any() || p.TenderBudget.Any() || p.ResourcePackageRelation.Any() || p.Children.Any() || p.ResourceResourceRelationRelatedResource.Any()),
                                     cancel).ConfigureAwait(false) 
             && await _db.SoftDeleteAsync<Domain.Entities.Resource>(p => p.Id == request.ResourceId, cancel).ConfigureAwait(false) == 1;
     }

@@ -35,7 +35,7 @@ namespace Misazo.MeldeVan.Statistics.Views.CostGroupStatistics
 				PrintAsync,
 				PrintWrongAdditionAsync,
 				help.Open,
-				() => customReport.GetReportsAsync(AppModule.CostGroupStatistics, c => c.ProjectId = projectId)));
+				() => customReport.GetReportsAsync(AppModule.CostGroups, c => c.ProjectId = projectId)));
 		}
 
 		private async Task ViewReadyAsync()

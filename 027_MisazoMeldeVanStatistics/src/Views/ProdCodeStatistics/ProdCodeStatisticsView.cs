@@ -25,6 +25,7 @@ using Misazo.MeldeVan.Infrastructure;
 using Misazo.MeldeVan.Infrastructure.Constants;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Statistics.Properties;
+using GridView = Misazo.MeldeVan.Controls.GridView;
 
 #endregion
 

@@ -131,7 +131,7 @@ namespace Misazo.MeldeVan.Statistics.Views.TimeStatistics
         {
             // Only reports registered for the time summary are offered, with the project id filled
             // in before they run.
-            return _customReport.GetReportsAsync(AppModule.TimeSumStat, c => { c.ProjectId = _projectId; });
+            return _customReport.GetReportsAsync(AppModule.TimeStatistics, c => { c.ProjectId = _projectId; });
         }
     }
 }

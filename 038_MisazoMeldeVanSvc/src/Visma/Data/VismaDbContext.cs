@@ -10,6 +10,9 @@ public class VismaDbContext : DbContext
     public VismaDbContext(DbContextOptions options)
         : base(options)
     {
+        // Rows are only read here, or written as whole detached objects (Add/Update of an exported
+        // invoice after its existing row was looked up), so queries do not track.
+        ChangeTracker.QueryTrackingBehavior = QueryTrackingBehavior.NoTracking;
     }
 
     public DbSet<RegnskapImportDatabase> RegnskapImportDatabase => Set<RegnskapImportDatabase>();

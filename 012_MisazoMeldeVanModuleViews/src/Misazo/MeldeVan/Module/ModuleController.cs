@@ -7,6 +7,7 @@ using Misazo.MeldeVan.Module.Views.Budgeting;
 using Misazo.MeldeVan.Module.Views.CopyProject;
 using Misazo.MeldeVan.Module.Views.ExportBudgetToXml;
 using Misazo.MeldeVan.Module.Views.ExportBudgetToXml.Models;
+using Appearance = Misazo.MeldeVan.Module.Views.ExportBudgetToXml.Models.Appearance;
 using Misazo.MeldeVan.Module.Views.GeminiConnected.Trace;
 using Misazo.MeldeVan.Module.Views.InternalSettings;
 using Misazo.MeldeVan.Module.Views.MediatorMessaging;

@@ -25,8 +25,9 @@ public class ProjectManagerView : MeldeVanDialog, IProjectManagerView
         _gridView.GridControl = _grid;
         _grid.MainView = _gridView;
         _grid.ViewCollection.Add(_gridView);
-        _gridView.Columns.AddVisible(nameof(Project.Number));
-        _gridView.Columns.AddVisible(nameof(Project.Name));
+        _gridView.Columns.AddRange([
+            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = nameof(Project.Number), Visible = true },
+            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = nameof(Project.Name), Visible = true }]);
         _gridView.CellValueChanged += async (_, e) =>
         {
             if (_gridView.GetRow(e.RowHandle) is Project project)

@@ -385,6 +385,30 @@ namespace Misazo.MeldeVan.Budgeting.Properties
             }
         }
 
+        internal static string ImportDescriptions
+        {
+            get
+            {
+                return ResourceManager.GetString("ImportDescriptions", resourceCulture);
+            }
+        }
+
+        internal static string ImportNewPosts
+        {
+            get
+            {
+                return ResourceManager.GetString("ImportNewPosts", resourceCulture);
+            }
+        }
+
+        internal static string ImportPrices
+        {
+            get
+            {
+                return ResourceManager.GetString("ImportPrices", resourceCulture);
+            }
+        }
+
         internal static string ImportProject
         {
             get

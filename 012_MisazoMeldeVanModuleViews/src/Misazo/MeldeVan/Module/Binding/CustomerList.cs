@@ -7,6 +7,7 @@ using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Infrastructure.EventTopics;
 using Misazo.MeldeVan.Infrastructure.Interfaces;

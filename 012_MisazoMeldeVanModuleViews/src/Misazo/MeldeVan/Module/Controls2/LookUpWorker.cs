@@ -1,3 +1,4 @@
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Misazo.MeldeVan.CompositeUI.Presentation;

@@ -56,9 +56,9 @@ namespace Misazo.MeldeVan.Customer.Views.Customer
             // The permission comes from a cached query, so a changed right may not show until that
             // cache is refreshed.
             var permission = await _mediator.Send(new GetCachedUserPermission(_user.Id));
-            // Write access here depends only on Right_32; any other rights the user holds do not
-            // grant it.
-            return permission.HasWriteRight(Right.Right_32);
+            // Write access here depends only on the contacts right; any other rights the user holds
+            // do not grant it.
+            return permission.HasWriteRight(Right.ContactsContacts);
         }
 
         private Task<List<ICustomReportSource>> GetCustomReportsAsync()

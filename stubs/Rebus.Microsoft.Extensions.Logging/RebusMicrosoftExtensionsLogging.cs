@@ -1,6 +1,6 @@
 // Stand-in for the package Rebus.Microsoft.Extensions.Logging, which no registry here serves (Rebus.ServiceProvider keeps its
 // logger adapter internal). It gives Program the one member it calls: RebusLoggingConfigurer.MicrosoftExtensionsLogging,
-// which routes Rebus's log output to Microsoft.Extensions.Logging. Move it to stubs/ when a stand-in package is made there.
+// which routes Rebus's log output to Microsoft.Extensions.Logging.
 using System;
 using Microsoft.Extensions.Logging;
 using Rebus.Logging;
