@@ -73,6 +73,8 @@ using Misazo.MeldeVan.CompositeUI;
 using Misazo.MeldeVan.CompositeUI.Extensions;
 using Misazo.MeldeVan.CompositeUI.WinForms.Workspaces;
 using Misazo.MeldeVan.Http.Extensions;
+using Clipboard = Misazo.MeldeVan.Infrastructure.Services.Clipboard;
+using IApplicationLifetime = Misazo.MeldeVan.Infrastructure.Interfaces.IApplicationLifetime;
 
 namespace Misazo.MeldeVan.Shell;
 

@@ -27,6 +27,7 @@ using Microsoft.Extensions.Logging.ApplicationInsights;
 using Microsoft.Extensions.Options;
 using Microsoft.Identity.Client;
 using LogLevel = Microsoft.Extensions.Logging.LogLevel;
+using IAccount = Misazo.MeldeVan.Application.Common.Interfaces.IAccount;
 using Microsoft.Data.SqlClient;
 using Semver;
 using System.Diagnostics;
@@ -204,7 +205,7 @@ namespace Misazo.MeldeVan.Shell
 
             var settings = InvokeSync(() => mediator.Send(new GetCachedDefaultProjectSettings()));
             RichEditControlEx.DefaultFormatting.FontName = settings.DescriptionFontName;
-            RichEditControlEx.DefaultFormatting.FontSize = settings.DescriptionFontSize;
+            RichEditControlEx.DefaultFormatting.FontSize = (float)settings.DescriptionFontSize;
 
             var tenant = InvokeSync(() => mediator.Send(new GetOrCreateTenant()));
             // A database that belongs to another tenant must not be used; every branch of the

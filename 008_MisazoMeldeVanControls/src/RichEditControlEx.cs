@@ -30,7 +30,7 @@ public class RichEditControlEx : RichEditControl
         if (!skipToolbar)
             this.AddToolbar();
 
-        Document.RemoveRtfExtendedInfo();
+        this.RemoveRtfExtendedInfo();
         Options.Behavior.FontSource = RichEditBaseValueSource.Document;
         // Images are fitted 0.3 seconds after the last content change, back on the constructing
         // thread, so construct on a thread with a synchronization context.

@@ -14,15 +14,15 @@ namespace Misazo.MeldeVan.Controls;
 public class RichEditToolbar : UserControl
 {
     private readonly BarManager _barManager;
-    private readonly Bar _bar;
+    private readonly ToolStrip _bar;
 
     public event Action<RichEditControlEx>? ExpandEdit;
 
     public RichEditToolbar()
     {
         _barManager = new BarManager { Form = this };
-        _bar = new Bar(_barManager, nameof(RichEditToolbar)) { DockStyle = BarDockStyle.Top };
-        _barManager.Bars.Add(_bar);
+        _bar = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
+        Controls.Add(_bar);
 
         AddButton("B", cp => cp.Bold = !(cp.Bold ?? false));
         AddButton("I", cp => cp.Italic = !(cp.Italic ?? false));
@@ -64,8 +64,6 @@ public class RichEditToolbar : UserControl
 
     private void AddButton(string caption, Action onClick)
     {
-        var item = new BarButtonItem(_barManager, caption);
-        item.ItemClick += (_, _) => onClick();
-        _bar.AddItem(item);
+        _bar.Items.Add(caption, null, (_, _) => onClick());
     }
 }

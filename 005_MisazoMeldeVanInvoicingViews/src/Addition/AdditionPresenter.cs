@@ -1,4 +1,5 @@
 namespace Misazo.MeldeVan.Invoicing.Views.Addition {
+    using GetProjectById = Misazo.MeldeVan.Application.Project.Query.GetProjectById;
     using Addition = Misazo.MeldeVan.Domain.Entities.Addition;
     using Project = Misazo.MeldeVan.Domain.Entities.Project;
     using Worker = Misazo.MeldeVan.Domain.Entities.Worker;

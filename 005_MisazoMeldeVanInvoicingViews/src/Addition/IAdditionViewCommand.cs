@@ -178,10 +178,10 @@ public interface IAdditionViewCommand : ICommand
         // shows real data must override this member rather than rely on the default.
         var command = new NsCostSpec.NsCostSpecViewCommand(null, null);
 
-        // The default always returns the 8405 variant of the cost specification view, whatever
+        // The default always returns the cost specification view there is (NS 8406), whatever
         // contract standard the specification carries; callers that need another standard get it
         // only from an implementing class.
-        return new NsCostSpec.Ns8405CostSpecView(command);
+        return new NsCostSpec.Ns8406CostSpecView(command);
     }
 
     /// <summary>
@@ -199,7 +199,7 @@ public interface IAdditionViewCommand : ICommand
     /// <param name="spec">Tilājuma specifikācija</param>
     /// <returns>Iepriekšēja paziņojuma skats</returns>
     public Invoicing.Views.Addition.NsNotification.INsNotificationView GetNsNotificationView(AdditionSpec spec) => 
-        new NsNotification.Ns8405NotificationView(new NsNotification.NsNotificationViewCommand(null, null));
+        new NsNotification.Ns8407NotificationView(new NsNotification.NsNotificationViewCommand(null, null));
 
     /// <summary>
     /// Iegūt parasto tilājuma skatu

@@ -15,7 +15,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.HoursResources;
 /// commands, and both access checks return false so the machines and workers tabs stay disabled
 /// unless overridden.
 /// </summary>
-[LocalizationContext<Invoicing.Resources.Localization>]
+[LocalizationContext<Invoicing.Properties.Resources>]
 [DelegatingContractImplementation]
 public interface IHoursResourcesViewCommand : ICommand
 {

@@ -12,7 +12,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.ImportMapping;
 /// Each member has a default body returning an empty or new value, so the contract works without a
 /// separate implementation; an empty template list or mapping list is a valid result.
 /// </summary>
-[LocalizationContext<Invoicing.Resources.Localization>]
+[LocalizationContext<Invoicing.Properties.Resources>]
 [DelegatingContractImplementation]
 public interface IImportMappingViewCommand : ICommand
 {

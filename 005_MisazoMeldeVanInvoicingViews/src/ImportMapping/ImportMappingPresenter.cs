@@ -40,13 +40,13 @@ public class ImportMappingPresenter : Presenter<IImportMappingView>
     }
 
     private Task SaveTemplateAsync(InvoiceSpreadsheetMapping mapping) =>
-        _mediator.Send(new Command.Save(mapping));
+        _mediator.Send(new Application.Shared.Command.Save(mapping));
 
     /// <summary>
     /// Templates are soft-deleted, not removed.
     /// </summary>
     private Task DeleteTemplateAsync(InvoiceSpreadsheetMapping mapping) =>
-        _mediator.Send(new Command.SoftDelete(mapping));
+        _mediator.Send(new Application.Shared.Command.SoftDelete(mapping));
 
     private async Task<List<SpreadsheetMapping>> GetInvoiceMappingsAsync(InvoiceImportMode mode)
     {
@@ -80,7 +80,7 @@ public class ImportMappingPresenter : Presenter<IImportMappingView>
                 // User-defined columns come from the vendor invoice schema here and from the
                 // customer invoice schema for Income. They are appended after the fixed columns,
                 // so the fixed columns always come first.
-                var schemaExpense = await _mediator.Send(new UserDefinedSchema.Query.GetCachedUserDefinedSchema(UserDefinedFieldType.VendorInvoice));
+                var schemaExpense = await _mediator.Send(new Application.UserDefinedSchema.Query.GetCachedUserDefinedSchema(UserDefinedFieldType.VendorInvoice));
                 AddUserDefinedProperties(mappings, schemaExpense);
                 break;
             case InvoiceImportMode.Income:
@@ -111,7 +111,7 @@ public class ImportMappingPresenter : Presenter<IImportMappingView>
                 mappings.Add(
                     SpreadsheetMapping.Create<SpreadsheetInvoice>(c => c.InvoiceDeadline).WithLabel(Resources.InvoiceDeadline).WithOptional());
 
-                var schemaIncome = await _mediator.Send(new UserDefinedSchema.Query.GetCachedUserDefinedSchema(UserDefinedFieldType.CustomerInvoice));
+                var schemaIncome = await _mediator.Send(new Application.UserDefinedSchema.Query.GetCachedUserDefinedSchema(UserDefinedFieldType.CustomerInvoice));
                 AddUserDefinedProperties(mappings, schemaIncome);
                 break;
         }
@@ -149,7 +149,7 @@ public class ImportMappingPresenter : Presenter<IImportMappingView>
     }
 
     private Task<List<InvoiceSpreadsheetMapping>> GetTemplatesAsync() =>
-        _mediator.Send(new IncomingInvoice.Query.GetInvoiceSpreadsheetMappings());
+        _mediator.Send(new Application.IncomingInvoice.Query.GetInvoiceSpreadsheetMappings());
 
     /// <summary>
     /// Every user-defined property becomes an optional column keyed by its schema name and labelled

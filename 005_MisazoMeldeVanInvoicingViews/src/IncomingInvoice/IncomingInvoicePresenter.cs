@@ -85,6 +85,14 @@ public partial class IncomingInvoicePresenter : Presenter<IIncomingInvoiceView>
         return _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.IncomingInvoiceLine));
     }
 
+    /// <summary>
+    /// All projects, for the project column of the invoice rows.
+    /// </summary>
+    private Task<List<Application.Project.Query.ProjectLookupItem>> GetProjectLookupItemsAsync()
+    {
+        return _mediator.Send(new Application.Project.Query.GetProjectLookupItems());
+    }
+
     private Task<List<CostGroup>> GetCostGroupsAsync()
     {
         return _mediator.Send(new GetCostGroups(null, true));

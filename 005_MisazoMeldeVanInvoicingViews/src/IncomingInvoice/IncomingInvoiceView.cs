@@ -299,8 +299,8 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
 
         // Delete is always offered in the context menu. The confirmation prompt happens inside the
         // delete method.
-        grdvIncomingInvoice.AddAsyncDeleteMenuItem(condition: () => true, action: TryDeleteSelectedInvoicesAsync);
-        grdvIncomingInvoiceItem.AddAsyncDeleteMenuItem(condition: () => true, action: TryDeleteSelectedItemsAsync);
+        grdvIncomingInvoice.AddAsyncDeleteMenuItem(enabled: () => true, func: TryDeleteSelectedInvoicesAsync);
+        grdvIncomingInvoiceItem.AddAsyncDeleteMenuItem(enabled: () => true, func: TryDeleteSelectedItemsAsync);
         // Cost groups tied to a project are marked with a project icon in the lookup.
         gridView3.ApplyIconForRowIndicator<CostGroup>(p => p.ProjectId is not null ? Misazo.MeldeVan.Images.Properties.Resources.project_16x16 : default);
 
@@ -323,7 +323,7 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
     protected override async Task ViewReadyAsync()
     {
         // Runs the first load without a visible progress bar.
-        ShowProgressBar(show: false);
+        HideProgressBar();
         await LoadInternalsAsync();
 
         // The default filter starts at the first day of the current month. For example, the 15th
@@ -354,7 +354,7 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
         bindSrcIncomingInvoiceItem.OnAsyncListChanged(bindSrcIncomingInvoiceItem_ListChangedAsync);
 
         var reports = await _command.GetCustomReportsAsync();
-        btnPrint.AddCustomReportsMenu(reports, beforePreview: null, invokeWrapper: t => WithProgressBarAsync(t, show: false));
+        btnPrint.AddCustomReportsMenu(reports, callback: t => WithProgressBarAsync(t));
 
         // Must run after LoadInternalsAsync, which sets CanWrite and CanImport.
         CheckRights();
@@ -398,7 +398,7 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
         {
             await LoadInternalsAsync();
             await FilterChangedAsync();
-        }, show: false);
+        });
     }
 
 
@@ -477,9 +477,9 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
 
             // A customer change alters which price requests apply, so tenders are reloaded.
             if (result.CustomerChanged)
-                Tenders = await _command.GetTenderPriceRequestsAsync(CurrentIncomingInvoice.Id);
+                Tenders = await _command.GetTenderPriceRequestsAsync(CurrentIncomingInvoice.Id, false);
 
-        }, show: false);
+        });
 
         // Turns change events back on only after the save has finished, then redraws the item grid
         // to show any values the save changed.
@@ -523,7 +523,7 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
                     CurrentIncomingInvoice.MissingProject = IncomingInvoiceItems.Any(p => !p.ProjectId.HasValue);
 
                     source.RaiseListChangedEvents = false;
-                    await WithProgressBarAsync(() => _command.SaveIncomingInvoiceItemAsync(CurrentIncomingInvoice, CurrentIncomingInvoiceItem), show: false);
+                    await WithProgressBarAsync(() => _command.SaveIncomingInvoiceItemAsync(CurrentIncomingInvoice, CurrentIncomingInvoiceItem));
                     source.RaiseListChangedEvents = true;
                     // While the no-project filter is on, the invoice list is rebuilt after each
                     // item save, so an invoice drops out once all its items have a project.
@@ -587,7 +587,7 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
 
     private async Task grdvIncomingInvoice_FocusedRowChangedAsync(object sender, FocusedRowObjectChangedEventArgs e)
     {
-        await WithProgressBarAsync(CurrentIncomingInvoiceChangedAsync, show: false);
+        await WithProgressBarAsync(CurrentIncomingInvoiceChangedAsync);
 
         // The item grid is usable only while an invoice is focused.
         grdcIncomingInvoiceItem.Enabled = (CurrentIncomingInvoice != null);
@@ -634,7 +634,7 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
                 {
                     // only contains tenders that have a price request,
                     // so we filter out those with an empty ordernr.
-                    var tenders = await _command.GetTenderPriceRequestsAsync(invoice.Id);
+                    var tenders = await _command.GetTenderPriceRequestsAsync(invoice.Id, false);
                     // Price requests with an empty order number are hidden here. The tender column
                     // on items still lists them through Tenders.
                     edit.Properties.DataSource = tenders.FindAll(p => !string.IsNullOrEmpty(p.OrderNr));
@@ -727,7 +727,7 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
 
     private Task Filter_EditValueChangedAsync(object sender, EventArgs e)
     {
-        return WithProgressBarAsync(FilterChangedAsync, show: false);
+        return WithProgressBarAsync(FilterChangedAsync);
     }
 
     private void BtnNoProject_ItemClick(object sender, ItemClickEventArgs e)
@@ -828,7 +828,7 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
         {
             bindSrcIncomingInvoice.RaiseListChangedEvents = false;
 
-            await WithProgressBarAsync(() => _command.DeleteIncomingInvoiceAsync(SelectedIncomingInvoices), show: false);
+            await WithProgressBarAsync(() => _command.DeleteIncomingInvoiceAsync(SelectedIncomingInvoices));
 
             // Removes the rows from the bound list only after the delete call has returned. The
             // selection is read again from the grid.
@@ -847,7 +847,7 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
         {
             bindSrcIncomingInvoiceItem.RaiseListChangedEvents = false;
 
-            await WithProgressBarAsync(() => _command.DeleteIncomingInvoiceItemAsync(SelectedIncomingInvoiceItems), show: false);
+            await WithProgressBarAsync(() => _command.DeleteIncomingInvoiceItemAsync(SelectedIncomingInvoiceItems));
 
             foreach (var item in SelectedIncomingInvoiceItems)
                 IncomingInvoiceItems.Remove(item);
@@ -915,7 +915,7 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
         if (CurrentIncomingInvoice is not null && !CurrentIncomingInvoice.IsAdded())
         {
             // Here tenders without an order number are included, unlike the order-number editor.
-            Tenders = await _command.GetTenderPriceRequestsAsync(CurrentIncomingInvoice.Id, showPriceRequestWithoutOrderNr: true);
+            Tenders = await _command.GetTenderPriceRequestsAsync(CurrentIncomingInvoice.Id, includeFromItems: true);
             IncomingInvoiceItems = await _command.GetIncomingInvoiceItemsAsync(CurrentIncomingInvoice.Id);
         }
         else

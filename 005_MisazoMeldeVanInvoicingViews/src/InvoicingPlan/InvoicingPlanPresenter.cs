@@ -77,17 +77,17 @@ public class InvoicingPlanPresenter : Presenter<IInvoicingPlanView>
         // The command is handed to the view in the constructor, so the view can call back as soon
         // as the presenter exists; all fields must be assigned before this call.
         View.WithCommand(new InvoicingPlanViewCommand(
-            getProject: GetProjectAsync,
-            getInvoicingPlanCalculator: GetInvoicingPlanCalculatorAsync,
-            getInvoicingPlans: GetInvoicingPlansAsync,
+            getProjectAsync: GetProjectAsync,
+            getInvoicingPlanCalculatorAsync: GetInvoicingPlanCalculatorAsync,
+            getInvoicingPlansAsync: GetInvoicingPlansAsync,
             print: Print,
-            addInvoicingPlan: AddInvoicingPlanAsync,
-            fillPlan: FillPlanAsync,
-            generateFromProdPlan: () => _mediator.Send(new GenerateInvoicingPlanFromProdPlan(_projectId)),
-            deleteInvoicingPlan: DeleteInvoicingPlanAsync,
-            saveInvoicingPlan: SaveInvoicingPlanAsync,
-            saveProject: SaveProjectAsync,
-            generateMessagePrefix: GetMessagePrefix));
+            addInvoicingPlanAsync: AddInvoicingPlanAsync,
+            fillPlanAsync: FillPlanAsync,
+            generateFromProdPlanAsync: () => _mediator.Send(new GenerateInvoicingPlanFromProdPlan(_projectId)),
+            deleteInvoicingPlanAsync: DeleteInvoicingPlanAsync,
+            saveInvoicingPlanAsync: SaveInvoicingPlanAsync,
+            saveProjectAsync: SaveProjectAsync,
+            getMessagePrefix: GetMessagePrefix));
     }
 
     private Task<Domain.Entities.Project> GetProjectAsync() =>

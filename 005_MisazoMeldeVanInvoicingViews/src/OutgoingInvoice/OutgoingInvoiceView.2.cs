@@ -56,12 +56,12 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
         _timeWorkView = _command.GetTimeWorkView();
         _timeWorkView!.IsOutgoingInvoiceView = true;
         _timeWorkView.Dock = DockStyle.Fill;
-        xtraTabPageTimer.Controls.Add(_timeWorkView);
+        xtraTabPageTimer.Controls.Add((Control)_timeWorkView);
         xtraTabPageTimer.PageEnabled = true;
 
         _invoicingPlanView = _command.GetInvoicingPlanView();
         _invoicingPlanView.Dock = DockStyle.Fill;
-        tabPageInvoicingPlan.Controls.Add(_invoicingPlanView);
+        tabPageInvoicingPlan.Controls.Add((Control)_invoicingPlanView);
         tabPageInvoicingPlan.PageEnabled = true;
 
         OutgoingInvoiceGridView.ShowingEditor += OutgoingInvoiceGridViewShowingEditor;
@@ -433,7 +433,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
         // the same row, so items are not filtered again for nothing.
         if (item.PrevFocusedRowHandle < 0 || item.FocusedRowHandle < 0 || item.FocusedRowHandle == item.PrevFocusedRowHandle)
             return;
-        var focusedAddition = (sender as GridView)?.GetRow(e.FocusedRowHandle) as InvoiceAddition;
+        var focusedAddition = (sender as DevExpress.XtraGrid.Views.Grid.GridView)?.GetRow(e.FocusedRowHandle) as InvoiceAddition;
         _selectedAdditionId = focusedAddition?.AdditionId;
         FilterInvoiceItems();
     }

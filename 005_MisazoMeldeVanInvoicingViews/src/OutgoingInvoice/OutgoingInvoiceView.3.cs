@@ -253,7 +253,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 	private async Task btnMarkCompleted_ItemClickAsync(object sender, ItemClickEventArgs e)
 	{
 		DisableBindingEvents(disable: true);
-		await _command.UpdateIsCompletedAsync(OutgoingInvoiceItemGridView.GetSelectedRows<OutgoingInvoiceItem>().ToArray(), isCompleted: true);
+		await _command.UpdateIsCompletedAsync(OutgoingInvoiceItemGridView.GetSelectedRows<OutgoingInvoiceItem>().ToArray(), completed: true);
 		DisableBindingEvents(disable: false);
 		ToggleIsCompletedColumn();
 		OutgoingInvoiceItemGridView.RefreshData();
@@ -262,7 +262,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 	private async Task btnUnmarkCompleted_ItemClickAsync(object sender, ItemClickEventArgs e)
 	{
 		DisableBindingEvents(disable: true);
-		await _command.UpdateIsCompletedAsync(OutgoingInvoiceItemGridView.GetSelectedRows<OutgoingInvoiceItem>().ToArray(), isCompleted: false);
+		await _command.UpdateIsCompletedAsync(OutgoingInvoiceItemGridView.GetSelectedRows<OutgoingInvoiceItem>().ToArray(), completed: false);
 		DisableBindingEvents(disable: false);
 		ToggleIsCompletedColumn();
 		OutgoingInvoiceItemGridView.RefreshData();
@@ -442,7 +442,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 				_prognosisView.Dock = DockStyle.Fill;
 				_prognosisView.SetPermission(CanWrite);
 				_prognosisView.SetAdditionKeys(invoice?.AdditionIds);
-				tabPrognose.Controls.Add(_prognosisView);
+				tabPrognose.Controls.Add((Control)_prognosisView);
 				await LoadPrognosisAsync();
 			}
 		}
@@ -452,7 +452,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 			{
 				_contactsView = await _command.GetProjectCustomerDataViewAsync();
 				_contactsView.Dock = DockStyle.Fill;
-				panelContacts.Controls.Add(_contactsView);
+				panelContacts.Controls.Add((Control)_contactsView);
 				await ToggleContactsViewAsync();
 			}
 		}
@@ -464,7 +464,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 				await _documentsView.LoadDocumentsAsync(invoice?.Id);
 				_documentsView.Dock = DockStyle.Fill;
 				_documentsView.ReadOnly = !CanWrite;
-				splitContainerControl2.Panel1.Controls.Add(_documentsView);
+				splitContainerControl2.Panel1.Controls.Add((Control)_documentsView);
 			}
 			if (_iiDocumentsView == null)
 			{
@@ -473,7 +473,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 				// The subscription is disposed together with this view.
 				_iiDocumentsView.OnAsyncAddSelected(AddExistingDocumentAsync).DisposeWhen(this);
 				_iiDocumentsView.Dock = DockStyle.Fill;
-				splitContainerControl2.Panel2.Controls.Add(_iiDocumentsView);
+				splitContainerControl2.Panel2.Controls.Add((Control)_iiDocumentsView);
 			}
 		}
 	}

@@ -40,7 +40,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
                     // DisableTree and BestFit act on a created control.
                     _postnrEditor.CreateControl();
                     _postnrEditor.ChapterSelected += EditorChapterSelected;
-                    dockPanel1.ControlContainer.Controls.Add(_postnrEditor);
+                    dockPanel1.ControlContainer.Controls.Add((Control)_postnrEditor);
 
                     var invoice = GetFocusedOutgoingInvoice();
 
@@ -77,7 +77,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
                     _budgetChat.Dock = DockStyle.Fill;
                     _budgetChat.DoSaveBudget = true;
 
-                    groupPostNotes.Controls.Add(_budgetChat);
+                    groupPostNotes.Controls.Add((Control)_budgetChat);
 
                     // Setting the budget waits until the chat view reports ready, since the view
                     // loads asynchronously.
@@ -114,11 +114,11 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
         /// True suspends list-changed notifications on all three binding sources, false restores
         /// them; calls are paired around bulk reloads and deletes.
         /// </summary>
-        private void DisableBindingEvents(bool stat)
+        private void DisableBindingEvents(bool disable)
         {
-            bindSrcOutgoingInvoice.RaiseListChangedEvents = !stat;
-            bindSrcOutgoingInvoiceItem.RaiseListChangedEvents = !stat;
-            bindSrcOutgoingInvoiceSubItem.RaiseListChangedEvents = !stat;
+            bindSrcOutgoingInvoice.RaiseListChangedEvents = !disable;
+            bindSrcOutgoingInvoiceItem.RaiseListChangedEvents = !disable;
+            bindSrcOutgoingInvoiceSubItem.RaiseListChangedEvents = !disable;
         }
 
         // Methods to simplify GetCurrent access

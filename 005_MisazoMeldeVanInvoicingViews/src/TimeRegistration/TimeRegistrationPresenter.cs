@@ -74,15 +74,10 @@ namespace Misazo.MeldeVan.Invoicing.Views.TimeRegistration
 
         private async Task<List<ProjectLookupItem>> GetProjectsAsync()
         {
-            // The cached permission is passed to the query so the project list is built with the
-            // current user's permission.
-            var user = await _mediator.Send(new GetCachedUserPermission(_user.Id));
-
-            var query = new GetProjects
+            // The list is built for the current user.
+            var query = new GetProjectLookupItems
             {
-                SearchStrategy = new AllStrategy(),
-                OrderBy = Projects_Columns.FIELD_PROJECT_ID,
-                User = user
+                UserId = _user.Id
             };
 
             var response = await _mediator.Send(query);

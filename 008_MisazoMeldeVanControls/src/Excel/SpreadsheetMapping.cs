@@ -32,7 +32,7 @@ public class SpreadsheetMapping : INotifyPropertyChanged
     #region Extensions
     public static SpreadsheetMapping Create<TSource>(Expression<Func<TSource, object>> propertyExpression) where TSource : class
     {
-        return new(new(propertyExpression.GetPropertyInfo()));
+        return new(new(PropertyExtensions.GetPropertyInfo(propertyExpression)));
     }
 
     /// <summary>
@@ -44,7 +44,7 @@ public class SpreadsheetMapping : INotifyPropertyChanged
         var parameterExpression = Expression.Parameter(typeof(TSource), "source");
         var memberExpression = Expression.Property(parameterExpression, typeof(IJsonProperties).GetMethod("get_" + nameof(IJsonProperties.DynamicProperties), Type.EmptyTypes)!);
 
-        return new(new DynamicColumnInfo(Expression.Lambda<Func<TSource, object>>(memberExpression, parameterExpression).GetPropertyInfo(), index, subType));
+        return new(new DynamicColumnInfo(PropertyExtensions.GetPropertyInfo(Expression.Lambda<Func<TSource, object>>(memberExpression, parameterExpression)), index, subType));
     }
     #endregion
 

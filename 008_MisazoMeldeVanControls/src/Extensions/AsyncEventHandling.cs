@@ -31,6 +31,8 @@ using Misazo.MeldeVan.Shared.Extensions;
 
 namespace Misazo.MeldeVan.Controls.Extensions;
 
+using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
+
 /// <summary>
 /// Each method turns one event into an observable and runs an asynchronous handler per event
 /// through SubscribeTask. Except where noted, the subscription ends when its component is disposed.
@@ -69,7 +71,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncDisposed(this IComponent component, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => component.Disposed += h, h => component.Disposed -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => component.Disposed += h, h => component.Disposed -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(component);
     }
@@ -99,7 +101,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncPositionChanged(this BindingSource source, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => source.PositionChanged += h, h => source.PositionChanged -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => source.PositionChanged += h, h => source.PositionChanged -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(source);
     }
@@ -107,7 +109,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncCurrentChanged(this BindingSource source, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => source.CurrentChanged += h, h => source.CurrentChanged -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => source.CurrentChanged += h, h => source.CurrentChanged -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(source);
     }
@@ -126,7 +128,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncShown(this MeldeVanDialog dialog, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => dialog.Shown += h, h => dialog.Shown -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => dialog.Shown += h, h => dialog.Shown -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(dialog);
     }
@@ -134,7 +136,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncSelectedIndexChanged(this RadioGroup radioGroup, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => radioGroup.SelectedIndexChanged += h, h => radioGroup.SelectedIndexChanged -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => radioGroup.SelectedIndexChanged += h, h => radioGroup.SelectedIndexChanged -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(radioGroup);
     }
@@ -171,7 +173,7 @@ public static class AsyncEventHandling
         // IEventFiring takes effect from the next event on without resubscribing.
         EventState eventState = new EventState();
         var dispose = Observable
-            .FromEventPattern(h => barItem.EditValueChanged += h, h => barItem.EditValueChanged -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => barItem.EditValueChanged += h, h => barItem.EditValueChanged -= h)
             .Where(_ => eventState.RaiseEvents)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(barItem);
@@ -194,7 +196,7 @@ public static class AsyncEventHandling
         // read at each event.
         EventState eventState = new EventState();
         var dispose = Observable
-            .FromEventPattern(h => edit.EditValueChanged += h, h => edit.EditValueChanged -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => edit.EditValueChanged += h, h => edit.EditValueChanged -= h)
             .Where(_ => eventState.RaiseEvents)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(edit);
@@ -289,7 +291,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncLostFocus(this Control ctrl, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => ctrl.LostFocus += h, h => ctrl.LostFocus -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => ctrl.LostFocus += h, h => ctrl.LostFocus -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(ctrl);
     }
@@ -297,7 +299,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncLeave(this Control ctrl, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => ctrl.Leave += h, h => ctrl.Leave -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => ctrl.Leave += h, h => ctrl.Leave -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(ctrl);
     }
@@ -387,7 +389,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncColumnFilterChanged(this ColumnView view, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => view.ColumnFilterChanged += h, h => view.ColumnFilterChanged -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => view.ColumnFilterChanged += h, h => view.ColumnFilterChanged -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(view);
     }
@@ -456,7 +458,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncOrderChanged(this DraggableGalleryControl ctrl, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => ctrl.OrderChanged += h, h => ctrl.OrderChanged -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => ctrl.OrderChanged += h, h => ctrl.OrderChanged -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(ctrl);
     }
@@ -573,7 +575,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncEditValueChanged(this RepositoryItem item, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => item.EditValueChanged += h, h => item.EditValueChanged -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => item.EditValueChanged += h, h => item.EditValueChanged -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(item);
     }
@@ -581,7 +583,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncCheckedChanged(this CheckEdit edit, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => edit.CheckedChanged += h, h => edit.CheckedChanged -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => edit.CheckedChanged += h, h => edit.CheckedChanged -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(edit);
     }
@@ -605,7 +607,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncAdded(this Chat chat, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => chat.Added += h, h => chat.Added -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => chat.Added += h, h => chat.Added -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(chat);
     }
@@ -634,7 +636,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncCheckedChanged(this RepositoryItemCheckEdit checkEdit, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => checkEdit.CheckedChanged += h, h => checkEdit.CheckedChanged -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => checkEdit.CheckedChanged += h, h => checkEdit.CheckedChanged -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(checkEdit);
     }
@@ -642,7 +644,7 @@ public static class AsyncEventHandling
     public static IDisposable OnAsyncClick(this AccordionControlElementBase ctrl, Func<object, EventArgs, Task> handler)
     {
         return Observable
-            .FromEventPattern(h => ctrl.Click += h, h => ctrl.Click -= h)
+            .FromEventPattern<EventHandler, EventArgs>(h => ctrl.Click += h, h => ctrl.Click -= h)
             .SubscribeTask(c => handler(c.Sender, c.EventArgs))
             .DisposeWhen(ctrl);
     }

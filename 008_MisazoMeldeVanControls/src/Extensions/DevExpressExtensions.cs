@@ -35,6 +35,8 @@ using Misazo.MeldeVan.Infrastructure.Reporting;
 
 namespace Misazo.MeldeVan.Controls.Extensions
 {
+    using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
+
     public static class DevExpressExtensions
     {
         public static void AddClearButton(this LookUpEdit edit, object defaultValue = null)
@@ -195,7 +197,7 @@ namespace Misazo.MeldeVan.Controls.Extensions
         /// skipped, and a column whose name already exists is not added again, so a repeated call
         /// adds only new properties. A null schema adds nothing.
         /// </summary>
-        public static void AddSchemaColumns(this GridView view, IOpenApiSchema schema, bool allowEdit, bool updateUnderlying = false, bool defaultVisible = false)
+        public static void AddSchemaColumns(this GridView view, IOpenApiSchema schema, bool allowEdit = false, bool updateUnderlying = false, bool defaultVisible = false)
         {
             if (schema is null) {
                 return;
@@ -276,7 +278,7 @@ namespace Misazo.MeldeVan.Controls.Extensions
             view.CustomUnboundColumnData += (_, args) => {
                 if (args.Column.Name.StartsWith("dynCol")) {
                     if (args.Row is IJsonProperties jsonProps) {
-                        var jsonDoc = jsonProps.DynamicProperties;
+                        IDictionary<string, object?> jsonDoc = jsonProps.DynamicProperties;
                         string key = args.Column.FieldName;
 
                         if (args.IsGetData) {

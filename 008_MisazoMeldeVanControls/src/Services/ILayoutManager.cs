@@ -7,6 +7,8 @@ using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Controls.Services;
 
+using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
+
 /// <summary>
 /// Saved user layouts are addressed by Guid; the name is a label set on save and changed by
 /// RenameUserLayout.

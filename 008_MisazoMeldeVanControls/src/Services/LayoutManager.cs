@@ -14,6 +14,9 @@ using Misazo.MeldeVan.Shared.Extensions;
 
 namespace Misazo.MeldeVan.Controls.Services
 {
+    using BandedGridView = DevExpress.XtraGrid.Views.BandedGrid.BandedGridView;
+    using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
+
     public class LayoutManager : ILayoutManager, IDisposable
     {
         private static readonly Guid ManageItemId = Guid.CreateVersion7();

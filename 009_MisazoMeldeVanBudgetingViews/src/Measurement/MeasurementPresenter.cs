@@ -4,6 +4,7 @@ using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.GeminiConnected.Query;
+using GetProjectById = Misazo.MeldeVan.Application.Project.Query.GetProjectById;
 using Misazo.MeldeVan.Application.Measurement.Command;
 using Misazo.MeldeVan.Application.Measurement.Query;
 using Misazo.MeldeVan.Application.OutgoingInvoice.Query;
@@ -128,9 +129,9 @@ public class MeasurementPresenter : Presenter<IMeasurementView>
     {
         var permission = await _mediator.Send(new GetCachedUserPermission(_user.Id, _projectId));
         // Budget write rights always grant access; the addition right counts only while an
-        // addition is selected, so with no addition PostsManageAddition alone gives read-only
+        // addition is selected, so with no addition ProjectAdditions alone gives read-only
         // access.
-        return permission.HasWriteRight(Right.PostsManageBudget) || _additionId.HasValue && permission.HasWriteRight(Right.PostsManageAddition);
+        return permission.HasWriteRight(Right.ProjectMeasurements) || _additionId.HasValue && permission.HasWriteRight(Right.ProjectAdditions);
     }
     private Task<List<MeasurementObject>> GetMeasurementObjectsAsync()
     {

@@ -342,7 +342,7 @@ namespace Misazo.MeldeVan.Budgeting.Views.Measurement
                 // Notifications stay off during the save and are turned back on before the
                 // measurement list is rebuilt.
                 RaiseListChangedEvents(false);
-                await _command.CloseMeasurementAsync(CurrentBudget, b2);
+                await _command.CloseMeasurementAsync(CurrentBudget, b2, null);
                 RaiseListChangedEvents(true);
                 FilterMeasurements();
             }
@@ -738,7 +738,7 @@ namespace Misazo.MeldeVan.Budgeting.Views.Measurement
                 editor.ReadOnly = true;
                 editor.ChapterSelected += EditorChapterSelected;
                 editor.CreateControl();
-                dockChapters.ControlContainer.Controls.Add(editor);
+                dockChapters.ControlContainer.Controls.Add((Control)editor);
             }
             ((IPostnrEditorView)dockChapters.ControlContainer.Controls[0]).BestFit();
         }
@@ -752,7 +752,7 @@ namespace Misazo.MeldeVan.Budgeting.Views.Measurement
                 _subQuantitiesView = _command.GetSubQuantitiesView();
                 _subQuantitiesView.Dock = DockStyle.Fill;
                 _subQuantitiesView.HideHeader();
-                _budgetDescription.DockSubquantities.ControlContainer.Controls.Add(_subQuantitiesView);
+                _budgetDescription.DockSubquantities.ControlContainer.Controls.Add((Control)_subQuantitiesView);
                 _subQuantitiesView.SetBudget(CurrentBudget);
             }
         }

@@ -61,7 +61,7 @@ public class PriceRequestPresenter : Presenter<IPriceRequestView>
 
     private Task<ProjectType> GetProjectTypeAsync()
     {
-        return _mediator.Send(new GetProjectType(_projectId));
+        return _mediator.Send(new GetProjectType(_projectId, _tender.AdditionId));
     }
 
     private Task<Dictionary<Guid, string>> GetTenderDocumentsAsync(bool sendOrderMode)

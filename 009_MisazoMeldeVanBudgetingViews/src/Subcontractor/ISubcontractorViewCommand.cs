@@ -98,5 +98,9 @@ namespace Misazo.MeldeVan.Budgeting.Views.Subcontractor
         Task<IOpenApiSchema> GetSubcontractorUserSchemaAsync() { return Task.FromResult<IOpenApiSchema>(new OpenApiSchema()); }
 
         Task ValidateTendersAsync(List<Domain.Entities.Tender> tenders) { return Task.CompletedTask; }
+
+        IEditCustomerContactPersonView GetEditCustomerContactPersonView() { return new EditCustomerContactPersonView(); }
+
+        Task NewCustomerContactPersonAsync(Domain.Entities.Customer customer) { return Task.CompletedTask; }
     }
 }

@@ -45,6 +45,7 @@ public class SubcontractorPresenter : Presenter<ISubcontractorView>
     private readonly ChangedPostsFactory _changedPostsFactory;
     private readonly CreateCustomerFactory _createCustomerFactory;
     private readonly PriceRequestFactory _priceRequestFactory;
+    private IEditCustomerContactPersonView _editCustomerContactPersonView;
     private readonly ICustomReportService _customReport;
     private readonly IEventAggregator _events;
     private readonly IMediator _mediator;
@@ -81,7 +82,7 @@ public class SubcontractorPresenter : Presenter<ISubcontractorView>
         // The three subscriptions are tied to the view's lifetime, so closing the view ends event
         // handling; each handler ignores events for other projects.
         view.DisposeWith(events.SubscribeTask<TendersModifiedArgs>(this.TendersModifiedAsync), events.SubscribeTask<RefreshPostnrEditorArgs>(this.RefreshPostnrEditorAsync), events.SubscribeTask<RefreshTenderArgs>(this.RefreshTenderAsync));
-        this.View.WithCommand(new SubcontractorViewCommand(() => this.HasWriteAccessAsync(), this.GetOffersView, this.GetChangedPostsView, () => evaluationFactory.Invoke(this._projectId).View, this.GetCreateCustomerView, () => documentsFactory.Invoke().View, this.PrintAsync, this.SaveTextAsync, this.SaveTenderAsync, this.SaveWorkerAsync, this.SelectedTenderChangedAsync, this.SaveSubcontractorAsync, this.SubcontractorHasCalculationsAsync, this.DeleteSubcontractorAsync, this.RemovePriceRequestAsync, this.ReloadTenderAsync, this.GetPriceRequestView, help.Open, this.GetCustomReportsAsync, (Func<ICustomerList>)(() => customerList), this.GetWorkersAsync, this.GetTendersAsync, this.GetTenderAdditionsAsync, this.GetTenderUserSchemaAsync, this.GetSubcontractorUserSchemaAsync, this.ValidateTendersAsync));
+        this.View.WithCommand(new SubcontractorViewCommand(() => this.HasWriteAccessAsync(), this.GetOffersView, this.GetChangedPostsView, () => evaluationFactory.Invoke(this._projectId).View, this.GetCreateCustomerView, () => documentsFactory.Invoke().View, this.PrintAsync, this.SaveTextAsync, this.SaveTenderAsync, this.SaveWorkerAsync, this.SelectedTenderChangedAsync, this.SaveSubcontractorAsync, this.SubcontractorHasCalculationsAsync, this.DeleteSubcontractorAsync, this.RemovePriceRequestAsync, this.ReloadTenderAsync, this.GetPriceRequestView, help.Open, this.GetCustomReportsAsync, (Func<ICustomerList>)(() => customerList), this.GetWorkersAsync, this.GetTendersAsync, this.GetTenderAdditionsAsync, this.GetTenderUserSchemaAsync, this.GetSubcontractorUserSchemaAsync, this.ValidateTendersAsync, this.GetEditCustomerContactPersonView, customer => this.NewCustomerContactPersonAsync(customer, customerList)));
     }
 
     private async Task<bool> HasWriteAccessAsync()
@@ -89,7 +90,7 @@ public class SubcontractorPresenter : Presenter<ISubcontractorView>
         // Permission is read per project, so the same user may have write access in one project
         // and not in another.
         UserPermission tenderPermission = await this._mediator.Send(new GetCachedUserPermission(this._user.Id, new Guid?(this._projectId)));
-        return tenderPermission.HasWriteRight(Right.Am_Subcontractor_ReadWrite_);
+        return tenderPermission.HasWriteRight(Right.ProjectSubcontracting);
     }
 
     private Task<IOpenApiSchema> GetTenderUserSchemaAsync()
@@ -260,6 +261,22 @@ public class SubcontractorPresenter : Presenter<ISubcontractorView>
     private ICreateCustomerView GetCreateCustomerView()
     {
         return this._createCustomerFactory.Invoke().View;
+    }
+
+    private IEditCustomerContactPersonView GetEditCustomerContactPersonView()
+    {
+        return this._editCustomerContactPersonView = new EditCustomerContactPersonView();
+    }
+
+    /// <summary>
+    /// Adds the person entered in the last contact person dialog to the customer, through the
+    /// customer list, so the lookups see it at once.
+    /// </summary>
+    private Task NewCustomerContactPersonAsync(Domain.Entities.Customer customer, ICustomerList customerList)
+    {
+        var person = this._editCustomerContactPersonView.CustomerContactPerson;
+        person.CustomerId = customer.Id;
+        return customerList.AddPersonAsync(person);
     }
 
     private Task<bool> SubcontractorHasCalculationsAsync(Domain.Entities.Subcontractor subcontractor)

@@ -11,7 +11,9 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Misazo.MeldeVan.Common.Extensions;
+using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Controls;
+using Misazo.MeldeVan.Module.Views.CreateCustomer;
 using Misazo.MeldeVan.Domain.Extensions;
 using FocusedRowChangedEventArgs = DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs;
 using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
@@ -169,7 +171,7 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
 
         // update the documents view to reference the newly selected tender.
         if (_tenderDocumentsView is not null) {
-            await _tenderDocumentsView.LoadDocumentsAsync(CurrentTender?.Id);
+            await _tenderDocumentsView.LoadDocumentsAsync(CurrentTender?.Id, false);
         }
 
         // update the order documents view to reference the newly selected tender.

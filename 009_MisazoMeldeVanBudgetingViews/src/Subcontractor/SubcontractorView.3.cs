@@ -33,7 +33,7 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
         var edit = (LookUpEdit)sender;
         if (e.Button.Kind == ButtonPredefines.Plus)
         {
-            using var dlg = new Controls.CreateContactPerson();
+            using var dlg = new Module.Views.CreateCustomer.CreateContactPerson();
             dlg.Caption = Resources.AddCustomerPerson;
             if (dlg.Show() == DialogResult.OK)
             {

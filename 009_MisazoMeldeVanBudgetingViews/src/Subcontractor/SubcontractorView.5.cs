@@ -7,6 +7,7 @@ using Misazo.MeldeVan.Budgeting.Properties;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls;
+using Misazo.MeldeVan.Module.Views.CreateCustomer;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Images;
 using Misazo.MeldeVan.Localization;

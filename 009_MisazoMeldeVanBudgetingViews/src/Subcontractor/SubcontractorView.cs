@@ -381,7 +381,7 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
         _evaluationView = _command.GetEvaluationView();
         _evaluationView.Title = tabEvaluation.Text;
         _evaluationView.Dock = DockStyle.Fill;
-        tabEvaluation.Controls.Add(_evaluationView);
+        tabEvaluation.Controls.Add((Control)_evaluationView);
 
         _offersView = _command.GetOffersView();
         _offersView.Dock = DockStyle.Fill;
@@ -407,12 +407,12 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
             await RefreshTenderAsync(CurrentTender);
             RaiseListChangedEvents(true);
         }).DisposeWhen(this);
-        splitContainerControl2.Panel2.Controls.Add(_offersView);
+        splitContainerControl2.Panel2.Controls.Add((Control)_offersView);
 
         _changedPostsView = _command.GetChangedPostsView();
         _changedPostsView.Dock = DockStyle.Fill;
         _changedPostsView.OnAsyncAccepted((_, __) => RefreshTenderAsync(CurrentTender)).DisposeWhen(this);
-        tabChangedPosts.Controls.Add(_changedPostsView);
+        tabChangedPosts.Controls.Add((Control)_changedPostsView);
 
         await WithProgressBarAsync(LoadDataAsync);
 
@@ -475,7 +475,7 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
 
                 // With no current tender the documents are loaded with a null id.
                 await _tenderDocumentsView.LoadDocumentsAsync(CurrentTender?.Id, false);
-                tabTenderDocuments.Controls.Add(_tenderDocumentsView);
+                tabTenderDocuments.Controls.Add((Control)_tenderDocumentsView);
             }
         }
         else if (e.Page == tabTenderOrderDocs)
@@ -487,7 +487,7 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
                 _tenderOrderDocsView.ReadOnly = !CanWrite;
 
                 await _tenderOrderDocsView.LoadDocumentsAsync(CurrentTender?.Id, true);
-                tabTenderOrderDocs.Controls.Add(_tenderOrderDocsView);
+                tabTenderOrderDocs.Controls.Add((Control)_tenderOrderDocsView);
             }
         }
     }

@@ -45,7 +45,9 @@ public class SubcontractorViewCommand(
     Func<Task<List<Addition>>>? getTenderAdditionsAsync = default,
     Func<Task<IOpenApiSchema>>? getTenderUserSchemaAsync = default,
     Func<Task<IOpenApiSchema>>? getSubcontractorUserSchemaAsync = default,
-    Func<List<Tender>, Task>? validateTendersAsync = default)
+    Func<List<Tender>, Task>? validateTendersAsync = default,
+    Func<IEditCustomerContactPersonView>? getEditCustomerContactPersonView = default,
+    Func<Customer, Task>? newCustomerContactPersonAsync = default)
     : ISubcontractorViewCommand
 {
     // The cast to the interface is required because default interface members are reachable only
@@ -89,6 +91,8 @@ public class SubcontractorViewCommand(
     private readonly Func<Task<IOpenApiSchema>> _getSubcontractorUserSchemaAsync = getSubcontractorUserSchemaAsync ?? ((ISubcontractorViewCommand)new DefaultImplementation()).GetSubcontractorUserSchemaAsync;
     // All fields are readonly and fixed at construction; the routing cannot be swapped afterwards.
     private readonly Func<List<Tender>, Task> _validateTendersAsync = validateTendersAsync ?? ((ISubcontractorViewCommand)new DefaultImplementation()).ValidateTendersAsync;
+    private readonly Func<IEditCustomerContactPersonView> _getEditCustomerContactPersonView = getEditCustomerContactPersonView ?? ((ISubcontractorViewCommand)new DefaultImplementation()).GetEditCustomerContactPersonView;
+    private readonly Func<Customer, Task> _newCustomerContactPersonAsync = newCustomerContactPersonAsync ?? ((ISubcontractorViewCommand)new DefaultImplementation()).NewCustomerContactPersonAsync;
 
     // Every public member only forwards to its field, so behaviour lives entirely in the supplied
     // delegates or the interface defaults.
@@ -135,6 +139,8 @@ public class SubcontractorViewCommand(
     public Task<IOpenApiSchema> GetTenderUserSchemaAsync() { return _getTenderUserSchemaAsync(); }
     public Task<IOpenApiSchema> GetSubcontractorUserSchemaAsync() { return _getSubcontractorUserSchemaAsync(); }
     public Task ValidateTendersAsync(List<Tender> tenders) { return _validateTendersAsync(tenders); }
+    public IEditCustomerContactPersonView GetEditCustomerContactPersonView() { return _getEditCustomerContactPersonView(); }
+    public Task NewCustomerContactPersonAsync(Customer customer) { return _newCustomerContactPersonAsync(customer); }
 
     // Empty on purpose: it inherits only the default members of ISubcontractorViewCommand and
     // exists to supply the fallback delegates.

@@ -13,6 +13,7 @@ using Misazo.MeldeVan.Common.Interfaces;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.Infrastructure.Constants;
 using Misazo.MeldeVan.Infrastructure.EventTopics;

@@ -215,7 +215,7 @@ namespace Misazo.MeldeVan.Module.Views.OpenProject
         /// True when the post number schema has at least one active level. An empty level array
         /// gives false.
         /// </summary>
-        private async Task<bool> HasLevelsAsync(Domain.Entities.Project project) => (await _mediator.Send(new GetPostNrSchema(project.Id))).ActiveLevels.Length > 0;
+        private async Task<bool> HasLevelsAsync(Domain.Entities.Project project) => (await _mediator.Send(new GetPostNrSchema(project.Id, null))).ActiveLevels.Length > 0;
         private Task<bool> IsProjectCreatorAsync() => _mediator.Send(new IsProjectCreator());
         /// <summary>
         /// A tenant settings change can alter which actions are allowed, so the controls are

@@ -231,7 +231,7 @@ namespace Misazo.MeldeVan.Module.Views.ProjectMigration
                 CurrentSourceDatabase!, 
                 CurrentTargetDatabase!, 
                 projectIds,
-                copyCommonDtos: false,
+                deleteSourceProjects: false,
                 _cancellationSource.Token)
             );
             // The result has three cases: success closes the dialog, a known error shows its

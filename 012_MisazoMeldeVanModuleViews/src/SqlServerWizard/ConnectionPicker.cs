@@ -74,7 +74,7 @@ public class ConnectionPicker(
                 var serverInfo = (ISqlServerInfo)s;
 
                 var connectionChecker = DatabaseFacade.CheckConnection(serverInfo.GetConnectionString(), 5);
-                if (connectionChecker.TryPickT0(out _, out var connectionCheckError))
+                if (connectionChecker.TryPickT0(out var _, out var connectionCheckError))
                 {
                     server = serverInfo;
                     return;

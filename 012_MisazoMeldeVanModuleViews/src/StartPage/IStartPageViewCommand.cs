@@ -35,7 +35,7 @@ public interface IStartPageViewCommand: ICommand
     async Task<IProjectListView> GetGeminiProjectsViewAsync()
     {
         await Task.CompletedTask;
-        return new ProjectListView(projectListCommand: new ProjectListViewCommand());
+        return new ProjectListView(command: new ProjectListViewCommand());
     }
 
     ICreateProjectView GetCreateProjectView()

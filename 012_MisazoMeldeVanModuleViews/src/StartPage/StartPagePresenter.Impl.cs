@@ -11,6 +11,7 @@ using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.Customer.Query;
 using Misazo.MeldeVan.Application.GeminiConnected.Query;
 using Misazo.MeldeVan.Application.Project.Query;
+using GetProjectById = Misazo.MeldeVan.Application.Project.Query.GetProjectById;
 using Misazo.MeldeVan.Application.ServiceBus.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.Tenant.Query;

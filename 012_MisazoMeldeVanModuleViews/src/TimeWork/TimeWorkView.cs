@@ -84,7 +84,7 @@ public partial class TimeWorkView : UserControlWithProgressBar, ITimeWorkView
             // The command's view setup runs before the first filter.
             await _command.ViewReadyAsync();
             await _command.FilterChangedAsync();
-        }, showProgressPanel: false);
+        }, overlay: false);
 
         // Subscribed only after the first load, so filling the lists in ViewReadyAsync does not
         // trigger saves or extra filter runs.
@@ -155,7 +155,7 @@ public partial class TimeWorkView : UserControlWithProgressBar, ITimeWorkView
                 if (CurrentTimework.IsModified(p => p.WorktimeToPrinted) && CurrentTimework.WorktimeToPrinted.HasValue && CurrentTimework.WorktimeFrom.HasValue)
                     CurrentTimework.WorktimeToPrinted = CurrentTimework.WorktimeFrom.Value.Date.Add(CurrentTimework.WorktimeToPrinted.Value.TimeOfDay);
 
-                await WithProgressBarAsync(() => _command.SaveTimeworkAsync(CurrentTimework), showProgressPanel: false);
+                await WithProgressBarAsync(() => _command.SaveTimeworkAsync(CurrentTimework), overlay: false);
                 source.RaiseListChangedEvents = true;
                 break;
         }

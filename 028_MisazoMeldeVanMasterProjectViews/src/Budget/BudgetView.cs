@@ -172,7 +172,7 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
         set
         {
             _chapterTree = value;
-            treeChapter.DataSource = _chapterTree.GetChildren();
+            treeChapter.DataSource = _chapterTree.GetChildren(null);
             // With no nodes the focus never changes, so the grid keeps its previous rows.
             if  (treeChapter.Nodes.Count > 0)
             {

@@ -42,7 +42,7 @@ public class ProjectBoardPresenter : Presenter<IProjectBoardView>
         // Permission comes from a cached query keyed by user and master project, so it may not
         // reflect a change made since caching.
         var userPermission = await _mediator.Send(new GetCachedUserPermission(_user.Id, _masterProjectId));
-        return userPermission.HasWriteRight(Right.Project);
+        return userPermission.HasWriteRight(Right.ProjectMetadata);
     }
 
     private void ShowView(ProjectWorkspaceArgs args)

@@ -37,10 +37,10 @@ public class
 
 	private async Task<Application.Common.Models.ProjectStatistics> GetProjectStatisticsAsync()
 	{
-		// Users with read right on the project status board see statistics for all linked projects
+		// Users with read right on the project list see statistics for all linked projects
 		// (owner null); others only for projects they own.
 		var projectOwnerId =
-			(await _mediator.Send(new GetCachedUserPermission(_user.Id))).HasReadRight(Right.ProjectStatusBoard)
+			(await _mediator.Send(new GetCachedUserPermission(_user.Id))).HasReadRight(Right.EconomicsProjectList)
 				? null
 				: (Guid?)_user.Id;
 

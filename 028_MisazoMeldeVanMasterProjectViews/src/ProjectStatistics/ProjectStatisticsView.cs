@@ -60,13 +60,13 @@ public partial class ProjectStatisticsView : UserControlWithProgressBar, IProjec
         // Saved grid layout is applied before the first load so it is in place when rows appear.
         _layoutManager.ApplyLayout(grdvStatistics);
 
-        // runInTask is false so the load and the binding it triggers stay on the UI thread.
-        return WithProgressBarAsync(LoadDataAsync, runInTask: false);
+        // No overlay: the load and the binding it triggers stay on the UI thread.
+        return WithProgressBarAsync(LoadDataAsync, false);
     }
 
     public override Task ReloadAsync()
     {
-        return WithProgressBarAsync(LoadDataAsync, runInTask: false);
+        return WithProgressBarAsync(LoadDataAsync, false);
     }
 
     private void BindSrcStatistics_PositionChanged(object sender, EventArgs e)
@@ -158,7 +158,7 @@ public partial class ProjectStatisticsView : UserControlWithProgressBar, IProjec
 
     private Task btnRefresh_ItemClickAsync(object sender, ItemClickEventArgs e)
     {
-        return WithProgressBarAsync(LoadDataAsync, runInTask: false);
+        return WithProgressBarAsync(LoadDataAsync, false);
     }
 
     private void grdvStatistics_DoubleClick(object sender, EventArgs e)
@@ -183,25 +183,25 @@ public partial class ProjectStatisticsView : UserControlWithProgressBar, IProjec
             {
                 var item = datasource[e.ListSourceRowIndex];
 
-                if (item.ResourceType == ResourceType.Worker && item.Type == SummaryTimeStatType.Main)
+                if (item.ResourceType == ResourceType.Worker && item.Type == SummaryTimeStatType.Budget)
                 {
                     e.Value = Properties.Resources.MainWorkerHours;
                     return;
                 }
 
-                if (item.ResourceType == ResourceType.Vehicle && item.Type == SummaryTimeStatType.Main)
+                if (item.ResourceType == ResourceType.Vehicle && item.Type == SummaryTimeStatType.Budget)
                 {
                     e.Value = Properties.Resources.MainMachineHours;
                     return;
                 }
 
-                if (item.ResourceType == ResourceType.Worker && item.Type == SummaryTimeStatType.Add)
+                if (item.ResourceType == ResourceType.Worker && item.Type == SummaryTimeStatType.Addition)
                 {
                     e.Value = Properties.Resources.AdditionWorkerHours;
                     return;
                 }
 
-                if (item.ResourceType == ResourceType.Vehicle && item.Type == SummaryTimeStatType.Add)
+                if (item.ResourceType == ResourceType.Vehicle && item.Type == SummaryTimeStatType.Addition)
                 {
                     e.Value = Properties.Resources.AdditionMachineHours;
                     return;

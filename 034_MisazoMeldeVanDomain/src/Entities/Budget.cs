@@ -612,4 +612,12 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     }
 
     public List<ProjectSyncInfo> ProjectSyncInfo { get; set; } = [];
+
+    /// <summary>
+    /// Measured quantity, closing measurement date and invoiced price of the line; filled by the
+    /// query that loads it.
+    /// </summary>
+    [NotMapped] public decimal ProducedQuantity { get; set; }
+    [NotMapped] public DateTime? ClosingMeasurementDate { get; set; }
+    [NotMapped] public decimal InvoicedPrice { get; set; }
 }

@@ -52,7 +52,7 @@ public enum AdditionCostBasis : byte
 
     [Display(Name = "AdditionCostBasis_NEWORDER_NS8417", ResourceType = typeof(Resources))]
     NewOrderNs8417,
-    AdditionalOrder = 1,
-    Deviation = 2,
-    Order = 3
+    AdditionalOrder = 13,
+    Deviation = 14,
+    Order = 15
 }

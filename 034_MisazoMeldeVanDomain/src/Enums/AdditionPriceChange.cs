@@ -54,15 +54,15 @@ public enum AdditionPriceChange : byte
 
     [Display(Name = "AdditionPriceChange_REALCOST_NS8417", ResourceType = typeof(Resources))]
     RealCostNs8417,
-    Accepted_PriceChange_Addition = 1,
-    AutomaticPrice = 2,
-    AvBudget = 3,
-    AvOffer = 4,
-    BothUnknown = 5,
-    CalculatedPrice = 6,
-    KnownOrPartialKnown = 7,
-    NewUnknown = 8,
-    NyePrisBestemmelser = 9,
-    NyttEnhetspris = 10,
-    Rejected_PriceChange_Addition = 11
+    Accepted_PriceChange_Addition = 16,
+    AutomaticPrice = 17,
+    AvBudget = 18,
+    AvOffer = 19,
+    BothUnknown = 20,
+    CalculatedPrice = 21,
+    KnownOrPartialKnown = 22,
+    NewUnknown = 23,
+    NyePrisBestemmelser = 24,
+    NyttEnhetspris = 25,
+    Rejected_PriceChange_Addition = 26
 }

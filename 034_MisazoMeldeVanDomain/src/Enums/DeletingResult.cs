@@ -9,8 +9,8 @@ public enum DeletingResult
     None,
     Success,
     NotAllowed,
-    Done = 1,
-    Failed = 2,
-    Protected = 3,
-    Succeed = 4
+    Done = 3,
+    Failed = 4,
+    Protected = 5,
+    Succeed = 6
 }

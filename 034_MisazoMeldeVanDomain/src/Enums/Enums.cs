@@ -903,9 +903,7 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// <summary>
         /// Tenant is contractor in the project
         /// </summary>
-        Contractor,
-    Client = 1,
-    Undefined = 2
+        Contractor
     }
 
     /// <summary>
@@ -1114,19 +1112,15 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// This is 9. It must stay last unless explicit values are added.
         /// </summary>
         Customer,
-    Assets = 1,
-    Boolean = 2,
-    BudgetItem = 3,
-    Cost = 4,
-    CustomerInvoice = 5,
-    Datetime = 6,
-    Enum = 7,
-    IncomingInvoiceHeader = 8,
-    IncomingInvoiceLine = 9,
-    Integer = 10,
-    Number = 11,
-    String = 12,
-    VendorInvoice = 13
+    Boolean = 10,
+    Cost = 11,
+    CustomerInvoice = 12,
+    Datetime = 13,
+    Enum = 14,
+    Integer = 15,
+    Number = 16,
+    String = 17,
+    VendorInvoice = 18
     }
 
     /// <summary>

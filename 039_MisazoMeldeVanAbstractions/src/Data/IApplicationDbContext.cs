@@ -32,6 +32,7 @@ public interface IApplicationDbContext : IDisposable, IAsyncDisposable
     Task<int> SaveChangesAsync(CancellationToken cancellationToken = default);
     Task<int> CommitAsync(CancellationToken cancellationToken = default);
     Task<int> Execute(string sql, params object[] parameters);
+    Task<int> ExecuteNativeSqlAsync(string sql, object[] parameters, CancellationToken ct = default);
     EntityEntry<TEntity> Entry<TEntity>(TEntity entity) where TEntity : class;
     void UpdateProperties<TEntity>(TEntity entity, params string[] propertyNames) where TEntity : class;
     Task<int> SoftDeleteAsync<TEntity>(Expression<Func<TEntity, bool>> predicate, CancellationToken cancellationToken = default) where TEntity : class, IEntity;

@@ -8,8 +8,10 @@ namespace Misazo.MeldeVan.CompositeUI.Extensions;
 public static class ContainerBuilderExtensions
 {
     /// <summary>
-    /// Registers the assembly's views (as themselves and as their view interfaces) and presenters
-    /// (as IPresenter&lt;TView&gt;), a new instance per resolve. The assembly's
+    /// Registers the assembly's views (as themselves and as their view interfaces), presenters
+    /// (as IPresenter&lt;TView&gt;) and view commands (as their command interfaces; a view's
+    /// constructor takes one, which the presenter then replaces through WithCommand), a new
+    /// instance per resolve. The assembly's
     /// <c>delegate IPresenter&lt;IXView&gt; XxxFactory(...)</c> types then resolve as Autofac
     /// delegate factories, their arguments matched to the presenter's constructor by name.
     /// <paramref name="onActivated"/> runs for each view created. Views are owned by whoever shows
@@ -31,6 +33,14 @@ public static class ContainerBuilderExtensions
                 .OnActivated(onActivated);
         }
 
+        foreach (Type commandType in types.Where(t => typeof(ICommand).IsAssignableFrom(t)))
+        {
+            builder.RegisterType(commandType)
+                .AsSelf()
+                .As(CommandInterfaces(commandType))
+                .InstancePerDependency();
+        }
+
         foreach (Type presenterType in types)
         {
             if (PresentedView(presenterType) is { } viewType)
@@ -47,6 +57,13 @@ public static class ContainerBuilderExtensions
     {
         return viewType.GetInterfaces()
             .Where(i => typeof(IView).IsAssignableFrom(i) && i.Assembly != typeof(IView).Assembly)
+            .ToArray();
+    }
+
+    private static Type[] CommandInterfaces(Type commandType)
+    {
+        return commandType.GetInterfaces()
+            .Where(i => typeof(ICommand).IsAssignableFrom(i) && i != typeof(ICommand))
             .ToArray();
     }
 

@@ -1,10 +1,12 @@
+using System.ComponentModel;
+
 namespace Misazo.MeldeVan.CompositeUI.Presentation;
 
 /// <summary>
 /// A screen part. Views are WinForms controls; these members are the ones the modules call
 /// through the view interfaces. Disposing a view ends its presenter's lifetime scope.
 /// </summary>
-public interface IView : IDisposable
+public interface IView : IComponent
 {
     DockStyle Dock { get; set; }
 

@@ -14,6 +14,12 @@ public abstract class Presenter<TView> : IPresenter<TView>
 
     public TView View { get; }
 
+    /// <summary>
+    /// True once the view is disposed or being disposed; late callbacks check it before touching
+    /// the view.
+    /// </summary>
+    protected bool IsViewDisposed => View is Control { IsDisposed: true } or Control { Disposing: true };
+
     protected void Invoke(Action action)
     {
         if (View is Control { InvokeRequired: true } control)

@@ -13,7 +13,7 @@ namespace Misazo.MeldeVan.ProductionPlan.Views.Prognosis
 {
     public class PrognosisPresenter : Presenter<IPrognosisView>
     {
-        private Project _project;
+        private Domain.Entities.Project _project;
 
         private readonly IPrint _print;
         private readonly IMediator _mediator;

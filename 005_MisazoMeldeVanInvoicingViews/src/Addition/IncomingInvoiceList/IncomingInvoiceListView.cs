@@ -102,8 +102,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.IncomingInvoiceList
                     // Assigning the list rebinds the grid, which keeps its ascending invoice date
                     // sort.
                     return InvoiceList = info;
-                },
-                changeScreenMode: false);
+                });
         }
     }
 }

@@ -4,6 +4,7 @@ using MediatR;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.Shared.Query;
 using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsCostSpec
@@ -13,6 +14,16 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsCostSpec
     {
         private readonly IMediator _mediator;
         private Domain.Entities.Addition _addition;
+
+        /// <summary>
+        /// The spec only selects the view variant (NsCostSpecFactory); the view gets the presenter's
+        /// methods as its command.
+        /// </summary>
+        public NsCostSpecPresenter(AdditionSpec spec, INsCostSpecView view, IMediator mediator) : base(view)
+        {
+            _mediator = mediator;
+            View.WithCommand(new NsCostSpecViewCommand(AdditionChangedAsync, SaveTextAsync));
+        }
 
         private async Task AdditionChangedAsync(Domain.Entities.Addition addition)
         {

@@ -134,9 +134,7 @@ public partial class Ns8416GeneralView : UserControlWithProgressBar, INsGeneralV
         RaiseListChangedEvents(raise: false);
 
         await WithProgressBarAsync(
-                () => _command!.SaveAdditionNsAsync()
-              , raiseListChangesEvent: false
-            );
+                () => _command!.SaveAdditionNsAsync());
 
         RaiseListChangedEvents(raise: true);
     }
@@ -162,9 +160,7 @@ public partial class Ns8416GeneralView : UserControlWithProgressBar, INsGeneralV
         DescriptionText.Plain = richDescriptionText.Text;
 
         await WithProgressBarAsync(
-                () => _command!.SaveTextAsync(DescriptionText)
-              , raiseListChangesEvent: false
-            );
+                () => _command!.SaveTextAsync(DescriptionText));
 
         RaiseListChangedEvents(raise: true);
 
@@ -192,7 +188,7 @@ public partial class Ns8416GeneralView : UserControlWithProgressBar, INsGeneralV
         switch (e.Button?.Tag?.ToString())
         {
             case "ADD":
-                return WithProgressBarAsync(() => AddAdditionGroupAsync("", Addition), raiseListChangesEvent: false);
+                return WithProgressBarAsync(() => AddAdditionGroupAsync("", Addition));
 
             case "DELETE":
             {
@@ -303,7 +299,7 @@ public partial class Ns8416GeneralView : UserControlWithProgressBar, INsGeneralV
                      .Add(new RadioGroupItem(AdditionPriceChange.KnownOrPartialKnown,
                                  AdditionPriceChange.KnownOrPartialKnown.GetName()));
 
-        AdditionCostSpecification.None.ToListItem(translateList: false)
+        AdditionCostSpecification.None.ToListItem()
                                  .ForEach(p => rgCostSpec.Properties
                                                          .Items.Add(new RadioGroupItem(p.Value, p.Text)));
     }

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using MediatR;
 using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral
@@ -16,6 +17,19 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral
         private AdditionNs _additionNs;
         private readonly IUser _user;
         private readonly IMediator _mediator;
+
+        /// <summary>
+        /// The spec only selects the view variant (NsGeneralFactory); the view gets the presenter's
+        /// methods as its command.
+        /// </summary>
+        public NsGeneralPresenter(AdditionSpec spec, Project project, INsGeneralView view, IUser user, IMediator mediator) : base(view)
+        {
+            _project = project;
+            _user = user;
+            _mediator = mediator;
+            View.WithCommand(new NsGeneralViewCommand(AdditionChangedAsync, SaveTextAsync, SaveAdditionNsAsync, UseAdditionGroups,
+                SaveAdditionGroupAsync, IsGroupNameInUseAsync, IsGroupInUseAsync, GetMessagePrefix));
+        }
 
         /// <summary>
         /// Loads AdditionNs and DescriptionText before storing them, so _additionNs reflects the

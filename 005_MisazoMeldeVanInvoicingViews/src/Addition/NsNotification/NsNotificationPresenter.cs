@@ -4,6 +4,7 @@ using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.Shared.Query;
 using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsNotification;
 
@@ -11,9 +12,10 @@ using Entities = Misazo.MeldeVan.Domain.Entities;
 
 public class NsNotificationPresenter : Presenter<INsNotificationView>
 {
-    public NsNotificationPresenter(IMediator mediator)
+    public NsNotificationPresenter(AdditionSpec spec, INsNotificationView view, IMediator mediator) : base(view)
     {
         _mediator = mediator;
+        View.WithCommand(new NsNotificationViewCommand(SaveTextAsync, AdditionChangedAsync));
     }
 
     #region dedicated methods

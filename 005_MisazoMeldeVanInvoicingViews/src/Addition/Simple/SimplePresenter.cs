@@ -12,6 +12,8 @@ using Misazo.MeldeVan.Shared;
 
 namespace Misazo.MeldeVan.Invoicing.Views.Addition.Simple;
 
+using Text = Misazo.MeldeVan.Domain.Entities.Text;
+
 public class SimplePresenter : Presenter<ISimpleView>
 {
     private Domain.Entities.Addition _addition;
@@ -43,7 +45,7 @@ public class SimplePresenter : Presenter<ISimpleView>
         {
             // Loads the simple part and description text before the fields are assigned, so later
             // saves never see an item whose related data is still unloaded.
-            await _mediator.Send(new Load<Domain.Entities.Addition>(addition, replaceContext: true, x => x.AdditionSimple, x => x.DescriptionText));
+            await _mediator.Send(new Load<Domain.Entities.Addition>(addition, loadSynchronously: true, x => x.AdditionSimple, x => x.DescriptionText));
         }
         // A null item clears both fields; the save methods then dereference them, so saving is
         // only valid after a non-null item was set.

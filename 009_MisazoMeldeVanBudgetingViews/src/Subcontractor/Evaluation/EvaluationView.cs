@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;

@@ -90,7 +90,7 @@ public interface IOffersViewCommand : ICommand
         return Task.FromResult(0);
     }
 
-    Task SendToBudgetAsync(OfferRevision revision, decimal markupPercent, bool includeRisks, bool generateOrderNr, bool keepCalculation)
+    Task SendToBudgetAsync(OfferRevision revision, decimal markupPercent = 0, bool includeRisks = false, bool generateOrderNr = false, bool keepCalculation = false)
     {
         return Task.CompletedTask;
     }

@@ -228,7 +228,7 @@ namespace Misazo.MeldeVan.Budgeting.Views.Subcontractor.Offers
         private async Task<bool> HasWriteAccessAsync()
         {
             var userPermission = await GetUserPermissionAsync();
-            return userPermission.HasWriteRight(Right.BudgetCalculation);
+            return userPermission.HasWriteRight(Right.ProjectBudgetCalculations);
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace Misazo.MeldeVan.Budgeting.Views.Subcontractor.Offers
         private async Task<bool> HasExportAccessAsync()
         {
             var userPermission = await GetUserPermissionAsync();
-            return userPermission.HasReadRight(Right.BudgetExport);
+            return userPermission.HasReadRight(Right.ProjectExport);
         }
 
         /// <summary>

@@ -127,7 +127,7 @@ public partial class OffersView : UserControlWithProgressBar, IOffersView
             _postnrEditor.ReadOnly = true;
             _postnrEditor.CreateControl();
             _postnrEditor.ChapterSelected += EditorChapterSelected;
-            dockChapters.ControlContainer.Controls.Add(_postnrEditor);
+            dockChapters.ControlContainer.Controls.Add((Control)_postnrEditor);
             DisposeWith(_postnrEditor);
         }
         _postnrEditor.BestFit();
@@ -151,7 +151,7 @@ public partial class OffersView : UserControlWithProgressBar, IOffersView
                     _subcontractor.HasDocuments = _subcontractorDocumentsView.HasDocuments;
                 }
             };
-            dockSubcontractorDocuments.ControlContainer.Controls.Add(_subcontractorDocumentsView);
+            dockSubcontractorDocuments.ControlContainer.Controls.Add((Control)_subcontractorDocumentsView);
         }
     }
 

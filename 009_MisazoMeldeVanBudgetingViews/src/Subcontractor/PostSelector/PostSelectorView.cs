@@ -189,7 +189,7 @@ public class PostSelectorView : MeldeVanDialog, IPostSelectorView
             
         // A refused removal only shows a warning; the dialog still closes with OK once the save
         // returns.
-        if(saveResult.DeletingResult == TenderBudgetDeletingResult.AssociatedWithExecutedTimeLog)
+        if(saveResult.DeletingResult == TenderBudgetDeletingResult.DeletingTenderBudgetNotAllowed)
             this.ShowWarning(Resources.DeletingTenderBudgetNotAllowed);
             
         DialogResult = DialogResult.OK;

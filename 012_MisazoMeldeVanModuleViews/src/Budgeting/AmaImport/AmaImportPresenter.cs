@@ -49,7 +49,7 @@ public class AmaImportPresenter : Presenter<IAmaImportView>
             importAsync: ImportAsync,
             raiseBudgetChanged: RaiseBudgetChanged,
             getBudgetSchemaAsync: GetBudgetSchemaAsync,
-            createFactory: () => richTextFactory));
+            getRichTextFactory: () => richTextFactory));
     }
 
     /// <summary>

@@ -84,7 +84,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
                                         loadPeripheryAsync: LoadPeripheryAsync,
                                         hasWriteRight: r => _permission!.HasWriteRight(r),
                                         hasReadRight: r => _permission!.HasReadRight(r),
-                                        isGlobalBudget: () => _addition == null && _project.IsBudgetLocked
+                                        isBudgetLocked: () => _addition == null && _project.IsBudgetLocked
                                    ));
         }
 

@@ -110,7 +110,7 @@ public partial class CostGroupView : UserControlWithProgressBar, ICostGroupView
                 return null;
             }
 
-            return Resources.project_16x16;
+            return Misazo.MeldeVan.Images.Properties.Resources.project_16x16;
         });
 
         // Groups are split once per load. General groups (null ProjectId) and groups of the

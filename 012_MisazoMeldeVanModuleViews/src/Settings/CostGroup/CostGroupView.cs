@@ -34,8 +34,8 @@ namespace Misazo.MeldeVan.Module.Views.Settings.CostGroup
 
             groupControl1.Text = Resources.CostGroups;
             grdvCostGroup.AddAsyncDeleteMenuItem(
-                canDelete: () => true,
-                deleteAsync: TryDeleteSelectedCostGroupsAsync);
+                enabled: () => true,
+                func: TryDeleteSelectedCostGroupsAsync);
 
             grdvCostGroup.OnAsyncKeyUp(grdvCostGroup_KeyUpAsync);
             grdvCostGroup.ValidateRow += grdvCostGroup_ValidateRow;

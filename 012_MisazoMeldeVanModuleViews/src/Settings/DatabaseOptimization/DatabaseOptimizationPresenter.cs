@@ -75,5 +75,5 @@ public class DatabaseOptimizationPresenter: Presenter<IDatabaseOptimizationView>
     }
 
     private Task<List<IndexStats>> GetFragmentationAsync()
-        => _dbMaintenance.GetFragmentationInfoAsync();
+        => _dbMaintenance.GetFragmentationInfoAsync(0);
 }

@@ -78,7 +78,7 @@ namespace Misazo.MeldeVan.Module.Views.Settings.UserRights {
             barManageProjects.OnAsyncItemClick(barManageProjects_ItemClickAsync);
             barManageRoles.OnAsyncItemClick(barManageRoles_ItemClickAsync, true);
             gvUserProject.OnAsyncValidateRow(gvUserProject_ValidateRowAsync);
-            barManageProjects2.OnAsyncItemClick(barManageProjects2_ItemClickAsync, silence: true);
+            barManageProjects2.OnAsyncItemClick(barManageProjects2_ItemClickAsync, autoEnable: true);
         }
 
         protected override async Task ViewReadyAsync() {

@@ -9,7 +9,6 @@ using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.GeminiConnected.Query
 {
-    public record HasConnectedPosts(Guid ProjectId) : IRequest<bool>;
 
     public class HasConnectedPostsHandler : IRequestHandler<HasConnectedPosts, bool>
     {

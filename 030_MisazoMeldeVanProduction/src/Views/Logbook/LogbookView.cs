@@ -67,7 +67,7 @@ public partial class LogbookView : UserControlWithProgressBar, ILogbookView
         bindSrcLogbook.OnAsyncListChanged(bindSrcLogbook_ListChangedAsync);
 
         grdvLogbook.AddAsyncDeleteMenuItem(
-            () => CurrentLogbook != null && CurrentLogbook.Id != Guid.Empty && _command.CheckRight(Right.WRITE),
+            () => CurrentLogbook != null && CurrentLogbook.Id != Guid.Empty && _command.CheckRight(Domain.Enums.Right.ProjectLogBook),
             TryDeleteSelectedLogsAsync);
 
         // Trigger a delete to Logbook through key press.
@@ -122,7 +122,7 @@ public partial class LogbookView : UserControlWithProgressBar, ILogbookView
         // An empty Id marks an entry that was never saved. Only saved entries can be deleted, with
         // the same test as the context menu item.
         if (e.KeyCode == Keys.Delete && CurrentLogbook != null && CurrentLogbook.Id != Guid.Empty &&
-            _command.CheckRight(Right.WRITE))
+            _command.CheckRight(Domain.Enums.Right.ProjectLogBook))
         {
             return TryDeleteSelectedLogsAsync();
         }
@@ -183,7 +183,7 @@ public partial class LogbookView : UserControlWithProgressBar, ILogbookView
 
     private void CheckRights()
     {
-        var canWrite = _command.CheckRight(Right.WRITE);
+        var canWrite = _command.CheckRight(Domain.Enums.Right.ProjectLogBook);
         grdvLogbook.OptionsBehavior.Editable = canWrite;
         // Disabling the whole panel outranks the per-control Enabled set on row focus, so users
         // without write access cannot edit there.

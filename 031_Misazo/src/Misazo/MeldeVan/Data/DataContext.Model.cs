@@ -3,6 +3,7 @@ using System.Linq.Expressions;
 using System.Reflection;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Query;
+using Microsoft.EntityFrameworkCore.Storage;
 using Misazo.MeldeVan.Domain.Interfaces;
 using Misazo.MeldeVan.EntityFramework.Extensions;
 
@@ -131,6 +132,48 @@ namespace Misazo.MeldeVan.Data
         /// </summary>
         public Task<int> Execute(string sql, params object[] parameters)
             => Database.ExecuteSqlRawAsync(sql, parameters);
+
+        /// <summary>
+        /// Runs a stored procedure call (T-SQL, e.g. "proc @p0,@p1") with the values sent as the
+        /// parameters @p0, @p1 ... inside the current transaction, and returns the procedure's return value.
+        /// </summary>
+        public async Task<int> ExecuteNativeSqlAsync(string sql, object[] parameters, CancellationToken ct = default)
+        {
+            var connection = Database.GetDbConnection();
+            var opened = connection.State != System.Data.ConnectionState.Open;
+            if (opened)
+            {
+                await Database.OpenConnectionAsync(ct).ConfigureAwait(false);
+            }
+
+            try
+            {
+                await using var command = connection.CreateCommand();
+                command.CommandText = "DECLARE @return int; EXEC @return = " + sql + "; SELECT @return;";
+                command.Transaction = Database.CurrentTransaction?.GetDbTransaction();
+                if (Database.GetCommandTimeout() is { } timeout)
+                {
+                    command.CommandTimeout = timeout;
+                }
+
+                for (var i = 0; i < parameters.Length; i++)
+                {
+                    var parameter = command.CreateParameter();
+                    parameter.ParameterName = "@p" + i;
+                    parameter.Value = parameters[i] ?? DBNull.Value;
+                    command.Parameters.Add(parameter);
+                }
+
+                return Convert.ToInt32(await command.ExecuteScalarAsync(ct).ConfigureAwait(false));
+            }
+            finally
+            {
+                if (opened)
+                {
+                    await Database.CloseConnectionAsync().ConfigureAwait(false);
+                }
+            }
+        }
 
         public Task<int> CommitAsync(CancellationToken cancellationToken = default)
             => SaveChangesAsync(cancellationToken);

@@ -97,6 +97,14 @@ namespace Misazo.MeldeVan.Budgeting.Properties
             }
         }
 
+        internal static string ChangePercent
+        {
+            get
+            {
+                return ResourceManager.GetString("ChangePercent", resourceCulture);
+            }
+        }
+
         internal static string CheckBudget
         {
             get
@@ -270,6 +278,14 @@ namespace Misazo.MeldeVan.Budgeting.Properties
             get
             {
                 return ResourceManager.GetString("DoYouWishChangeProjectName", resourceCulture);
+            }
+        }
+
+        internal static string CurrentChapter
+        {
+            get
+            {
+                return ResourceManager.GetString("CurrentChapter", resourceCulture);
             }
         }
 
@@ -721,6 +737,14 @@ namespace Misazo.MeldeVan.Budgeting.Properties
             }
         }
 
+        internal static string SelectedRows
+        {
+            get
+            {
+                return ResourceManager.GetString("SelectedRows", resourceCulture);
+            }
+        }
+
         internal static string Send
         {
             get
@@ -806,6 +830,14 @@ namespace Misazo.MeldeVan.Budgeting.Properties
             get
             {
                 return ResourceManager.GetString("Type", resourceCulture);
+            }
+        }
+
+        internal static string UnitCostChange
+        {
+            get
+            {
+                return ResourceManager.GetString("UnitCostChange", resourceCulture);
             }
         }
 

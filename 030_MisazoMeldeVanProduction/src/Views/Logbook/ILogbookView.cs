@@ -1,0 +1,7 @@
+using Misazo.MeldeVan.CompositeUI.Presentation;
+
+namespace Misazo.MeldeVan.Production.Views.Logbook;
+
+public interface ILogbookView : IViewWithCommand<ILogbookViewCommand>, IView
+{
+}
