@@ -8,4 +8,10 @@ namespace Misazo.MeldeVan.Generator;
 [AttributeUsage(AttributeTargets.Interface)]
 public class DelegatingContractImplementationAttribute : Attribute
 {
+    public DelegatingContractImplementationAttribute(bool hasDefaultImplementation = false)
+    {
+        HasDefaultImplementation = hasDefaultImplementation;
+    }
+
+    public bool HasDefaultImplementation { get; }
 }

@@ -77,12 +77,12 @@ public partial class IncomingInvoicePresenter : Presenter<IIncomingInvoiceView>
 
     private Task<Microsoft.OpenApi.IOpenApiSchema> GetIncomingInvoiceSchemaAsync()
     {
-        return _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.IncomingInvoiceHeader));
+        return _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.IncomingInvoice));
     }
 
     private Task<Microsoft.OpenApi.IOpenApiSchema> GetIncomingInvoiceItemSchemaAsync()
     {
-        return _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.IncomingInvoiceLine));
+        return _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.IncomingInvoiceItem));
     }
 
     /// <summary>

@@ -189,7 +189,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
 			var result = await _mediator.Send(new SaveOutgoingInvoice(invoice), CancellationToken.None);
 			// Listeners are told about the additions only after a successful save, and only when
 			// the invoice is linked to at least one addition.
-			if (result.StoreResult == InvoiceStoreResult.OK && invoice.AdditionIds.Length != 0)
+			if (result.StoreResult == InvoiceStoreResult.Success && invoice.AdditionIds.Length != 0)
 			{
 				_events.Publish(new OutgoingInvoiceModifiedArgs{AdditionIds = invoice.AdditionIds});
 			}
@@ -201,7 +201,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
 		{
 			var result = await _mediator.Send(new SaveOutgoingInvoiceItem(invoice, invoiceItem), CancellationToken.None);
 			
-			if (result.StoreResult == InvoiceStoreResult.OK)
+			if (result.StoreResult == InvoiceStoreResult.Success)
 			{
 				// Budget and measurement listeners are refreshed only when the item save actually
 				// changed the budget.
@@ -226,7 +226,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
 		{
 			var result = await _mediator.Send(new SaveOutgoingInvoiceSubItem(invoice, invoiceItem, invoiceSubItem), CancellationToken.None);
 
-			if (result.StoreResult == InvoiceStoreResult.OK)
+			if (result.StoreResult == InvoiceStoreResult.Success)
 			{
 				// Unlike an item save, a sub-item save refreshes only the budget and does not
 				// announce a measurement change.
@@ -255,7 +255,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
 
 			// Listeners are notified only after a successful delete. Budget and measurement views
 			// are always refreshed then, while the project itself is announced only if it changed.
-			if (deleteResult.DeleteResult == InvoiceDeleteResult.OK)
+			if (deleteResult.DeleteResult == InvoiceDeleteResult.Success)
 			{
 				if (deleteResult.ProjectChanged)
 				{
@@ -277,7 +277,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
 			var result = await _mediator.Send(
 				new UpdateTotalPercentages(invoice, invoiceItems, percent), CancellationToken.None);
 			
-			if (result.StoreResult == InvoiceStoreResult.OK)
+			if (result.StoreResult == InvoiceStoreResult.Success)
 			{
 				if (result.BudgetChanged)
 				{

@@ -196,7 +196,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
                 // same row.
                 DisableBindingEvents(true);
                 var invoice = GetFocusedOutgoingInvoice();
-                if (await _command.SaveOutgoingInvoiceItemAsync(invoice, invoiceItem) == InvoiceStoreResult.OK)
+                if (await _command.SaveOutgoingInvoiceItemAsync(invoice, invoiceItem) == InvoiceStoreResult.Success)
                 {
                     // Only after a successful save does the sub-item grid switch to the sub-items
                     // of the edited item, and only then are the prognosis figures reloaded.
@@ -232,7 +232,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
                 DisableBindingEvents(true);
                 var outgoingInvoice = GetFocusedOutgoingInvoice();
                 var outgoingInvoiceItem = GetFocusedOutgoingInvoiceItem();
-                if (await _command.SaveOutgoingInvoiceSubItemAsync(outgoingInvoice, outgoingInvoiceItem!, invoiceSubItem) == InvoiceStoreResult.OK)
+                if (await _command.SaveOutgoingInvoiceSubItemAsync(outgoingInvoice, outgoingInvoiceItem!, invoiceSubItem) == InvoiceStoreResult.Success)
                 {
                     RefreshInvoiceTable();
                     RefreshInvoiceItemTable();

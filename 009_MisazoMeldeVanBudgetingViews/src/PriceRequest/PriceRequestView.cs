@@ -80,7 +80,7 @@ public class PriceRequestView : MeldeVanDialog, IPriceRequestView
 
     private async Task ButtonSend_ClickAsync(object sender, EventArgs e)
     {
-        var documentIds = lstDocuments.CheckedItems.Cast<Guid>().ToArray();
+        var documentIds = CheckedValues(lstDocuments).ToArray();
         var replyTo = txtReplyTo.Text.Split([';', ','], StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).ToList();
 
         if (_sendOrderMode)
@@ -89,7 +89,7 @@ public class PriceRequestView : MeldeVanDialog, IPriceRequestView
             return;
         }
 
-        var chosen = lstRecipients.CheckedItems.Cast<Guid>().ToHashSet();
+        var chosen = CheckedValues(lstRecipients).ToHashSet();
         var version = cmbNs3459Version.EditValue is Ns3459Version v ? v : Ns3459Version.Ns34592023;
         foreach (var subcontractor in _command.GetSubcontractors().Where(s => chosen.Contains(s.Id)))
         {
@@ -105,6 +105,9 @@ public class PriceRequestView : MeldeVanDialog, IPriceRequestView
             OpenLink(result.EmlFile);
         }
     }
+
+    private static IEnumerable<Guid> CheckedValues(CheckedListBoxControl list) =>
+        list.Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => (Guid)i.Value);
 
     protected override void Dispose(bool disposing)
     {

@@ -52,12 +52,13 @@ public class ContractStandard : ChangeTrackingEntity, IEntity
     }
 
 
-    public static readonly Guid Ns3430Id = new("00000000-0000-0000-0000-000000003430");
-    public static readonly Guid Ns8405Id = new("00000000-0000-0000-0000-000000008405");
-    public static readonly Guid Ns8406Id = new("00000000-0000-0000-0000-000000008406");
-    public static readonly Guid Ns8407Id = new("00000000-0000-0000-0000-000000008407");
-    public static readonly Guid Ns8415Id = new("00000000-0000-0000-0000-000000008415");
+    // Ids as M20120912090400 inserts them into tbl_ContractStandard (and maps Addition.DimContractID onto).
+    public static readonly Guid Ns3430Id = new("00000000-0000-0000-0000-000000000001");
+    public static readonly Guid Ns8405Id = new("00000000-0000-0000-0000-000000000002");
+    public static readonly Guid Ns8406Id = new("00000000-0000-0000-0000-000000000003");
+    public static readonly Guid Ns8407Id = new("00000000-0000-0000-0000-000000000004");
+    public static readonly Guid Ns8415Id = new("00000000-0000-0000-0000-000000000005");
     public static readonly Guid Ns8416Id = new("00000000-0000-0000-0000-000000008416");
     public static readonly Guid Ns8417Id = new("00000000-0000-0000-0000-000000008417");
-    public static readonly Guid HousingActId = new("00000000-0000-0000-0000-00000000b01a");
+    public static readonly Guid HousingActId = new("00000000-0000-0000-0000-000000000006");
 }

@@ -1,4 +1,5 @@
 using Misazo.MeldeVan.Common;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
@@ -15,7 +16,7 @@ public class InvoiceSpreadsheetMapping : ChangeTrackingEntity, IEntity
     private byte[] _rowVersion;
     private string _templateName;
     private string _map;
-    private byte _importMode;
+    private InvoiceImportMode _importMode;
 
     public Guid Id
     {
@@ -59,7 +60,7 @@ public class InvoiceSpreadsheetMapping : ChangeTrackingEntity, IEntity
         set => SetField(ref _map, value);
     }
 
-    public byte ImportMode
+    public InvoiceImportMode ImportMode
     {
         get => _importMode;
         set => SetField(ref _importMode, value);

@@ -399,6 +399,30 @@ namespace DevExpress.XtraBars.Docking
         public event VisibilityChangedEventHandler VisibilityChanged;
         public event DevExpress.XtraBars.Docking2010.ButtonEventHandler CustomButtonClick;
         public event DevExpress.XtraBars.Docking2010.ButtonEventHandler CustomButtonChecked;
+        private string _tabText;
+        public string TabText { get => _tabText ?? Text; set => _tabText = value; }
+        public DockManager DockManager { get; internal set; }
+        // Docks this panel as a tab beside the given one; returns the tab container holding both.
+        public DockPanel DockAsTab(DockPanel panel)
+        {
+            DockPanel container = panel.ParentPanel is { Tabbed: true } tabs ? tabs : null;
+            if (container == null)
+            {
+                container = new DockPanel { Dock = panel.Dock, Tabbed = true, DockManager = panel.DockManager };
+                if (container.DockManager != null)
+                {
+                    container.DockManager.Panels.Add(container);
+                    container.DockManager.RootPanels.Remove(panel);
+                    container.DockManager.RootPanels.Add(container);
+                }
+                container.Controls.Add(panel);
+            }
+            DockManager?.RootPanels.Remove(this);
+            Dock = container.Dock;
+            container.Controls.Add(this);
+            container.ActiveChild = this;
+            return container;
+        }
     }
     public class DockPanelImageOptions
     {
@@ -437,6 +461,30 @@ namespace DevExpress.XtraBars.Docking
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void ForceInitialize() { }
+        public DockPanel ActivePanel
+        {
+            get => _activePanel;
+            set { if (_activePanel == value) return; var old = _activePanel; _activePanel = value; ActivePanelChanged?.Invoke(this, new ActivePanelChangedEventArgs(value, old)); }
+        }
+        public DockPanel AddPanel(DockingStyle dock)
+        {
+            var panel = new DockPanel { Dock = dock, DockManager = this };
+            panel.Controls.Add(new ControlContainer { Dock = System.Windows.Forms.DockStyle.Fill });
+            Panels.Add(panel);
+            RootPanels.Add(panel);
+            return panel;
+        }
+        // Removes the panel from the manager and disposes it (as DevExpress does).
+        public void RemovePanel(DockPanel panel)
+        {
+            if (panel == null) return;
+            if (ActivePanel == panel) ActivePanel = null;
+            Panels.Remove(panel);
+            RootPanels.Remove(panel);
+            panel.Parent?.Controls.Remove(panel);
+            panel.Dispose();
+        }
+        public event DockPanelEventHandler ClosedPanel;
         public event ActivePanelChangedEventHandler ActivePanelChanged;
         public event DockPanelEventHandler Collapsed;
         public event VisibilityChangedEventHandler VisibilityChanged;

@@ -69,5 +69,5 @@ public class ImportPresenter : Presenter<IImportView>
 
     private Task<List<ResourceBankEntity>> GetResourceBanksAsync() => _mediator.Send(new GetImportingResourceBanks());
 
-    private Task<IOpenApiSchema> GetResourceSchemaAsync() => _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.Assets));
+    private Task<IOpenApiSchema> GetResourceSchemaAsync() => _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.Resource));
 }

@@ -105,7 +105,7 @@ public class DownloadExternalProjectHandler : IRequestHandler<DownloadExternalPr
         {
             Id = Guid.CreateVersion7(),
             ProjectId = project.Id,
-            Resource = SyncResource.Project,
+            Resource = SyncResource.Projects,
             RequestBody = externalProject.AsJson(),
         });
 

@@ -80,7 +80,7 @@ public class LinkExternalProjectHandler : IRequestHandler<LinkExternalProject, P
         {
             Id = Guid.CreateVersion7(),
             ProjectId = project.Id,
-            Resource = SyncResource.Project,
+            Resource = SyncResource.Projects,
             RequestBody = externalProject.AsJson(),
         };
 

@@ -9,6 +9,7 @@ using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.GeminiConnected.Query
 {
+    public record HasConnectedPosts(Guid ProjectId) : IRequest<bool>;
 
     public class HasConnectedPostsHandler : IRequestHandler<HasConnectedPosts, bool>
     {
@@ -26,7 +27,7 @@ namespace Misazo.MeldeVan.Application.GeminiConnected.Query
         {
             return db.ProjectSyncInfo.Where(c =>
                 c.Budget.ProjectId == request.ProjectId
-                && c.Resource == SyncResource.Forecast
+                && c.Resource == SyncResource.Posts
                 && !string.IsNullOrEmpty(c.RequestBody)
             ).AnyAsync(cancellationToken: cancel);
         }

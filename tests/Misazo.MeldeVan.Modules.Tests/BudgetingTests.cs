@@ -1,0 +1,85 @@
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
+using Misazo.MeldeVan.Application.Measurement.Command;
+using Misazo.MeldeVan.Application.Measurement.Query;
+using Misazo.MeldeVan.Common.Extensions;
+using Misazo.MeldeVan.Data;
+using Misazo.MeldeVan.Domain.Entities;
+using Xunit;
+
+namespace Misazo.MeldeVan.Modules.Tests;
+
+/// <summary>
+/// The measurement objects list of the measurement tab (MeasurementObjectManagerPresenter): listed
+/// per project by name, renamed, and deleted only while no measurement item uses them.
+/// </summary>
+public sealed class BudgetingTests : IDisposable
+{
+    private readonly ModuleDb _db = new();
+
+    public void Dispose() => _db.Dispose();
+
+    [Fact]
+    public async Task MeasurementObjects_AreRenamedAndDeletedOnlyWhenUnused()
+    {
+        var project = new Project { Id = Guid.NewGuid(), Name = "Project", Number = "P1" };
+        var budget = new Budget { Id = Guid.NewGuid(), ProjectId = project.Id };
+        var used = new MeasurementObject { Id = Guid.NewGuid(), ProjectId = project.Id, Name = "Bridge" };
+        var unused = new MeasurementObject { Id = Guid.NewGuid(), ProjectId = project.Id, Name = "Axis 1" };
+        await _db.AddAsync(project, budget, used, unused,
+            new MeasurementItem { Id = Guid.NewGuid(), BudgetId = budget.Id, MeasurementObjectId = used.Id, Quantity = 2 });
+
+        await using var db = _db.NewContext();
+        await new ChangeMeasurementObjectNameHandler(db).Handle(new ChangeMeasurementObjectName(unused.Id, "Culvert"), default);
+        var names = (await new GetMeasurementObjectsHandler(db).Handle(new GetMeasurementObjects(project.Id), default)).Select(o => o.Name);
+        Assert.Equal(new[] { "Bridge", "Culvert" }, names);
+
+        // The presenter reports false to the grid, which keeps the row of an object still in use.
+        Assert.False(await new DeleteMeasurementObjectHandler(db).Handle(new DeleteMeasurementObject(used.Id), default));
+        Assert.True(await new DeleteMeasurementObjectHandler(db).Handle(new DeleteMeasurementObject(unused.Id), default));
+    }
+}
+
+/// <summary>
+/// The program's DataContext on an in-memory SQLite database (SQL Server cannot run here); rows are
+/// written through the context's own Track/SaveChanges.
+/// </summary>
+public sealed class ModuleDb : IDisposable
+{
+    private readonly SqliteConnection _connection = new("DataSource=:memory:");
+
+    public ModuleDb()
+    {
+        _connection.Open();
+        using var db = NewContext();
+        db.Database.EnsureCreated();
+    }
+
+    public DataContext NewContext() => new SqliteDataContext(new DbContextOptionsBuilder<DataContext>().UseSqlite(_connection).Options);
+
+    public async Task AddAsync(params Common.Interfaces.IObjectWithChangeTracker[] rows)
+    {
+        await using var db = NewContext();
+        foreach (var row in rows)
+        {
+            row.MarkAsAdded();
+            db.Track(row);
+        }
+        await db.SaveChangesAsync();
+    }
+
+    public void Dispose() => _connection.Dispose();
+
+    // SQLite has no rowversion type: the column gets a default so inserts succeed.
+    private sealed class SqliteDataContext(DbContextOptions options) : DataContext(options)
+    {
+        protected override void OnModelCreating(ModelBuilder modelBuilder)
+        {
+            base.OnModelCreating(modelBuilder);
+            foreach (var property in modelBuilder.Model.GetEntityTypes().Select(t => t.FindProperty("RowVersion")).OfType<Microsoft.EntityFrameworkCore.Metadata.IMutableProperty>())
+            {
+                property.SetDefaultValueSql("randomblob(8)");
+            }
+        }
+    }
+}
