@@ -1,8 +1,8 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Dynamic;
+using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Common.Interfaces;
-using System.Dynamic;
-using System.ComponentModel.DataAnnotations.Schema;
-using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
