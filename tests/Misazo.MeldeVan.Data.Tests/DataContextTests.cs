@@ -31,10 +31,24 @@ public sealed class DataContextTests : IDisposable
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
             base.OnModelCreating(modelBuilder);
-            foreach (var property in modelBuilder.Model.GetEntityTypes().Select(t => t.FindProperty("RowVersion")).OfType<Microsoft.EntityFrameworkCore.Metadata.IMutableProperty>())
-            {
-                property.SetDefaultValueSql("randomblob(8)");
-            }
+            DefaultRowVersions(modelBuilder);
+        }
+    }
+
+    private sealed class SqliteSoftDeleteFilterContext(DbContextOptions options) : DataContextWithSoftDeleteFilter(options)
+    {
+        protected override void OnModelCreating(ModelBuilder modelBuilder)
+        {
+            base.OnModelCreating(modelBuilder);
+            DefaultRowVersions(modelBuilder);
+        }
+    }
+
+    private static void DefaultRowVersions(ModelBuilder modelBuilder)
+    {
+        foreach (var property in modelBuilder.Model.GetEntityTypes().Select(t => t.FindProperty("RowVersion")).OfType<Microsoft.EntityFrameworkCore.Metadata.IMutableProperty>())
+        {
+            property.SetDefaultValueSql("randomblob(8)");
         }
     }
 
@@ -115,6 +129,35 @@ public sealed class DataContextTests : IDisposable
 
             // A bulk delete still reaches the soft-deleted row.
             Assert.Equal(2, await db.Customer.ExecuteDeleteAsync());
+        }
+    }
+
+    [Fact]
+    public async Task SoftDeleteFilterContext_LeavesDeletedRowsOutOfIncludedNavigations()
+    {
+        var customerId = await AddCustomerAsync("Customer", null);
+        await using (var db = NewContext())
+        {
+            foreach (var (name, deleted) in new[] { ("Kept", false), ("Gone", true) })
+            {
+                var person = new CustomerContactPerson { Id = Guid.NewGuid(), CustomerId = customerId, FullName = name, IsDeleted = deleted };
+                person.MarkAsAdded();
+                db.Track(person);
+            }
+
+            await db.SaveChangesAsync();
+        }
+
+        await using (var db = NewContext())
+        {
+            var all = await db.Customer.Include(c => c.CustomerContactPerson).SingleAsync();
+            Assert.Equal(2, all.CustomerContactPerson.Count);
+        }
+
+        await using (var db = new SqliteSoftDeleteFilterContext(new DbContextOptionsBuilder<DataContextWithSoftDeleteFilter>().UseSqlite(_connection).Options))
+        {
+            var customer = await db.Customer.Include(c => c.CustomerContactPerson).SingleAsync();
+            Assert.Equal(["Kept"], customer.CustomerContactPerson.Select(p => p.FullName));
         }
     }
 }

@@ -248,7 +248,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition {
         }
         private async Task<bool> HasWriteAccessAsync() {
             var permission = await _mediator.Send(new GetCachedUserPermission(_user.Id, _projectId));
-            return permission.HasWriteRight(Right.Additions);
+            return permission.HasWriteRight(Right.ProjectAdditions);
         }
         private ITimeWorkView GetTimeWorkView() {
             return _timeWorkFactory(_projectId).View;

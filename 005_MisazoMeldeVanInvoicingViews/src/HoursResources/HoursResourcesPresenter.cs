@@ -48,12 +48,12 @@ public class HoursResourcesPresenter : Presenter<IHoursResourcesView>
     private async Task<bool> HasMachinesReadAccessAsync()
     {
         var r = await _mediator.Send(new GetCachedUserPermission(_user.Id));
-        return r.HasReadRight(Right.TimeregistrationMachines);
+        return r.HasReadRight(Right.MachinesMachines);
     }
 
     private async Task<bool> HasWorkersReadAccessAsync()
     {
         var r = await _mediator.Send(new GetCachedUserPermission(_user.Id));
-        return r.HasReadRight(Right.TimeregistrationWorkers);
+        return r.HasReadRight(Right.WorkersWorkers);
     }
 }

@@ -138,7 +138,7 @@ public class ImportMappingPresenter : Presenter<IImportMappingView>
             Id = Guid.CreateVersion7(),
             TemplateName = name?.Trim(),
             Map = _jsonSerializer.Serialize(template),
-            ImportMode = (byte)mode
+            ImportMode = mode
         };
 
         // The template is saved before it is returned, so the caller gets a mapping that already

@@ -158,7 +158,7 @@ public partial class ImportMappingView : UserControlWithProgressBar, IImportMapp
         var row = (InvoiceSpreadsheetMapping)view.GetRow(e.RowHandle);
         if (e.Column == colImportMode)
         {
-            row.ImportMode = (byte)(InvoiceImportMode)e.Value;
+            row.ImportMode = (InvoiceImportMode)e.Value;
         }
         else if (e.Column == colTemplateName)
         {
@@ -265,7 +265,7 @@ public partial class ImportMappingView : UserControlWithProgressBar, IImportMapp
         if (CurrentTemplate != null)
         {
             var map = _command.DeserializeTemplate(CurrentTemplate.Map);
-            InvoiceMappings = await _command.GetInvoiceMappingsAsync((InvoiceImportMode)CurrentTemplate.ImportMode);
+            InvoiceMappings = await _command.GetInvoiceMappingsAsync(CurrentTemplate.ImportMode);
             foreach (var prop in InvoiceMappings)
             {
                 // Fields missing from the stored map get a null heading, so headings from the

@@ -66,13 +66,13 @@ public partial class IncomingInvoicePresenter : Presenter<IIncomingInvoiceView>
     private async Task<bool> HasWriteAccessAsync()
     {
         UserPermission rights = await GetUserPermissionAsync();
-        return rights.HasWriteRight(Right.Importing_Update);
+        return rights.HasWriteRight(Right.IncInvoicesIncInvoicesImport);
     }
 
     private async Task<bool> HasImportAccessAsync()
     {
         UserPermission rights = await GetUserPermissionAsync();
-        return rights.HasWriteRight(Right.Archive_Update);
+        return rights.HasWriteRight(Right.IncInvoicesIncInvoices);
     }
 
     private Task<Microsoft.OpenApi.IOpenApiSchema> GetIncomingInvoiceSchemaAsync()

@@ -542,7 +542,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
 		private async Task<bool> HasWriteAccessAsync()
 		{
 			var userPermission = await GetUserPermissionAsync();
-			return userPermission.HasWriteRight(Right.ProjectInvoice);
+			return userPermission.HasWriteRight(Right.ProjectInvoices);
 		}
 		
 		private async Task<bool> HasProjectExportAccessAsync()

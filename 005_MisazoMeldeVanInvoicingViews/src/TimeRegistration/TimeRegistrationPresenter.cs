@@ -107,7 +107,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.TimeRegistration
         {
             var userDetails = await GetUserPermissionAsync();
 
-            return userDetails.HasWriteRight(Right.TIME_REGISTRATION);
+            return userDetails.HasWriteRight(Right.TimeRegGlobal);
         }
 
         private async Task DeleteTimeWorksAsync(List<Timework> timeWorks)

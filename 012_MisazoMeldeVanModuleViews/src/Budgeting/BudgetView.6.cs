@@ -68,12 +68,12 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
         {
             return !Project.IsBudgetLocked
                 && Project.IsTextRedigationAllowed
-                && _command.HasWriteRight(Domain.Enums.Right.ChangeBudget);
+                && _command.HasWriteRight(Domain.Enums.Right.ProjectBudgetDescription);
         }
         else
         {
             return !this.IsReadOnlyAddition()
-                && _command.HasWriteRight(Domain.Enums.Right.ChangeAdditions);
+                && _command.HasWriteRight(Domain.Enums.Right.ProjectAdditions);
         }
     }
 
@@ -395,21 +395,21 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
         LockButton.Enabled = lock_description.Enabled || fix_price.Enabled || lock_budget.Enabled || lock_cost.Enabled;
         bool canProdRes = _command.HasReadRight(Domain.Enums.Right.ImportAmaResources);
         ProjectTools_ResourceView.Enabled = canProdRes;
-        bool canWriteImport = _command.HasReadRight(Domain.Enums.Right.ChangeCalculations);
+        bool canWriteImport = _command.HasReadRight(Domain.Enums.Right.ProjectBudgetCalculations);
         expAutosearch.Enabled = canWriteImport;
-        ProjectTools_CostGroups.Enabled = _command.HasReadRight(Domain.Enums.Right.ChangeBudget);
+        ProjectTools_CostGroups.Enabled = _command.HasReadRight(Domain.Enums.Right.ProjectBudgetDescription);
         ProjectTools_Revision.Enabled = ProjectTools_CostGroups.Enabled;
         barWorkCodes.Enabled = ProjectTools_CostGroups.Enabled;
         btnToExcel.Enabled = ProjectTools_CostGroups.Enabled;
         bbI_PostnrPlan.Enabled = ProjectTools_CostGroups.Enabled;
         ProjectTools_Rounding.Enabled = canPrice;
-        bool sellCheckRight = _command.HasReadRight(Domain.Enums.Right.ChangePriceData | Domain.Enums.Right.ChangeCalculations);
+        bool sellCheckRight = _command.HasReadRight(Domain.Enums.Right.ProjectBudgetPrices | Domain.Enums.Right.ProjectBudgetCalculations);
         barButtonCheckBudget.Enabled = sellCheckRight;
         if (_addition != null)
         {
             ProjectTools.Enabled = !this.IsReadOnlyAddition();
             barSubItem1.Enabled = !this.IsReadOnlyAddition();
-            barButtonItem13.Enabled = !this.IsReadOnlyAddition() && _command.HasWriteRight(Domain.Enums.Right.ChangeAdditions);
+            barButtonItem13.Enabled = !this.IsReadOnlyAddition() && _command.HasWriteRight(Domain.Enums.Right.ProjectAdditions);
         }
         else
         {
@@ -528,17 +528,17 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
 
     private bool CanReadDescription()
     {
-        return _addition != null || _command.HasReadRight(Domain.Enums.Right.ChangeBudget | Domain.Enums.Right.ChangePriceData);
+        return _addition != null || _command.HasReadRight(Domain.Enums.Right.ProjectBudgetDescription | Domain.Enums.Right.ProjectBudgetPrices);
     }
 
     private bool CanWriteDesc()
     {
-        return this.CanWrite(Domain.Enums.Right.ChangeBudget);
+        return this.CanWrite(Domain.Enums.Right.ProjectBudgetDescription);
     }
 
     private bool CanWriteDescOrPrices()
     {
-        return this.CanWrite(Domain.Enums.Right.ChangeBudget | Domain.Enums.Right.ChangePriceData);
+        return this.CanWrite(Domain.Enums.Right.ProjectBudgetDescription | Domain.Enums.Right.ProjectBudgetPrices);
     }
 
     private bool CanDeletePosts()
@@ -554,16 +554,16 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
 
     private bool CanReadPrice()
     {
-        return _addition != null || _command.HasReadRight(Domain.Enums.Right.ChangePriceData | Domain.Enums.Right.ChangeCalculations);
+        return _addition != null || _command.HasReadRight(Domain.Enums.Right.ProjectBudgetPrices | Domain.Enums.Right.ProjectBudgetCalculations);
     }
 
     private bool CanWritePrice()
     {
-        return this.CanWrite(Domain.Enums.Right.ChangePriceData | Domain.Enums.Right.ChangeCalculations);
+        return this.CanWrite(Domain.Enums.Right.ProjectBudgetPrices | Domain.Enums.Right.ProjectBudgetCalculations);
     }
     private bool CanWriteCalculation()
     {
-        return this.CanWrite(Domain.Enums.Right.ChangeCalculations);
+        return this.CanWrite(Domain.Enums.Right.ProjectBudgetCalculations);
     }
 
     /// <summary>
@@ -574,7 +574,7 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
     {
         return _addition == null
             ? _command.HasWriteRight(budgetRight)
-            : !this.IsReadOnlyAddition() && _command.HasWriteRight(Domain.Enums.Right.ChangeAdditions);
+            : !this.IsReadOnlyAddition() && _command.HasWriteRight(Domain.Enums.Right.ProjectAdditions);
     }
 
     /// <summary>

@@ -118,7 +118,7 @@ public class BudgetViewCommand : IBudgetViewCommand
   private readonly Func<Budget, Task> _tryRestoreBudgetSourceWorkCodeAsync;
   private readonly Func<Task<IWorkbookEx>> _exportAmaAsync;
   private readonly Func<Task<PostnrChapterTree>> _getChapterTreeAsync;
-  private readonly Func<Task<ConnectedProject>> _resolveConnectedProjectAsync;
+  private readonly Func<Task<ConnectedProject?>> _resolveConnectedProjectAsync;
   private readonly Func<Task<GeminiConnectedContractInfo>> _getConnectedContractStatusAsync;
 
   /// <summary>
@@ -198,7 +198,7 @@ public class BudgetViewCommand : IBudgetViewCommand
     Func<Budget, Task> tryRestoreBudgetSourceWorkCodeAsync = null,
     Func<Task<IWorkbookEx>> exportAmaAsync = null,
     Func<Task<PostnrChapterTree>> getChapterTreeAsync = null,
-    Func<Task<ConnectedProject>> resolveConnectedProjectAsync = null,
+    Func<Task<ConnectedProject?>> resolveConnectedProjectAsync = null,
     Func<Task<GeminiConnectedContractInfo>> getConnectedContractStatusAsync = null)
   {
     // Each delegate is resolved once here and stored in a readonly field, so the choice between
@@ -482,7 +482,7 @@ public class BudgetViewCommand : IBudgetViewCommand
 
   public Task<PostnrChapterTree> GetChapterTreeAsync() => _getChapterTreeAsync();
 
-  public Task<ConnectedProject> ResolveConnectedProjectAsync() => _resolveConnectedProjectAsync();
+  public Task<ConnectedProject?> ResolveConnectedProjectAsync() => _resolveConnectedProjectAsync();
 
   public Task<GeminiConnectedContractInfo> GetConnectedContractStatusAsync() => _getConnectedContractStatusAsync();
 }

@@ -146,17 +146,17 @@ public class MetadataPresenter : Presenter<IMetadataView>
 
     private Task<Microsoft.OpenApi.IOpenApiSchema> GetUserDefinedSchemaAsync() => _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.Project));
 
-    private async Task<bool> HasMetadataWriteAccessAsync() => (await GetUserPermissionAsync()).HasWriteRight(Right.Metadata);
+    private async Task<bool> HasMetadataWriteAccessAsync() => (await GetUserPermissionAsync()).HasWriteRight(Right.ProjectMetadata);
 
-    private async Task<bool> HasMeasurementsWriteAccessAsync() => (await GetUserPermissionAsync()).HasWriteRight(Right.Measurements);
+    private async Task<bool> HasMeasurementsWriteAccessAsync() => (await GetUserPermissionAsync()).HasWriteRight(Right.ProjectMeasurements);
 
-    private async Task<bool> HasBudgetDescriptionWriteAccessAsync() => (await GetUserPermissionAsync()).HasWriteRight(Right.BudgetDescription);
+    private async Task<bool> HasBudgetDescriptionWriteAccessAsync() => (await GetUserPermissionAsync()).HasWriteRight(Right.ProjectBudgetDescription);
 
-    private async Task<bool> HasUsersWriteAccessAsync() => (await GetUserPermissionAsync()).HasWriteRight(Right.Users);
+    private async Task<bool> HasUsersWriteAccessAsync() => (await GetUserPermissionAsync()).HasWriteRight(Right.ProjectUsers);
 
-    private async Task<bool> HasMeasurementsReadAccessAsync() => (await GetUserPermissionAsync()).HasReadRight(Right.Measurements);
+    private async Task<bool> HasMeasurementsReadAccessAsync() => (await GetUserPermissionAsync()).HasReadRight(Right.ProjectMeasurements);
 
-    private async Task<bool> HasUsersReadAccessAsync() => (await GetUserPermissionAsync()).HasReadRight(Right.Users);
+    private async Task<bool> HasUsersReadAccessAsync() => (await GetUserPermissionAsync()).HasReadRight(Right.ProjectUsers);
 
     private async Task<SaveProjectResult> SaveProjectAsync(Project project)
     {

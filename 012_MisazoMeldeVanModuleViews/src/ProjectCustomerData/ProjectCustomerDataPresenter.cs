@@ -93,7 +93,7 @@ public class ProjectCustomerDataPresenter : Presenter<IProjectCustomerDataView>
 			return false;
 		}
 		var userRightsHelper = await _mediator.Send(new GetCachedUserPermission(_user.Id, _project!.Id));
-		return userRightsHelper.HasWriteRight(Right.Contact);
+		return userRightsHelper.HasWriteRight(Right.ContactsContacts);
 	}
 
 	private void LoadProjectData()

@@ -8,6 +8,7 @@ using Microsoft.Extensions.Logging;
 using OneOf;
 using OneOf.Types;
 using Misazo.MeldeVan.Data;
+using Misazo.MeldeVan.Data.Extensions;
 using Misazo.MeldeVan.Database;
 using Misazo.MeldeVan.Database.Interfaces;
 using Misazo.MeldeVan.Abstractions.Sql;

@@ -123,8 +123,8 @@ public partial class ProjectReportView : UserControlWithProgressBar, IProjectRep
 
         ProjectFilterDateTypes = new List<ListItem>
         {
-            new() { Value = ProjectFilterDateType.StartDate, Text = Resources.StartDate },
-            new() { Value = ProjectFilterDateType.EndDate, Text = Resources.EndDate },
+            new() { Value = ProjectFilterDateType.ProjectStartDate, Text = Resources.StartDate },
+            new() { Value = ProjectFilterDateType.ProjectEndDate, Text = Resources.EndDate },
             new() { Value = ProjectFilterDateType.OfferActualDate, Text = Resources.OfferActualDate },
             new() { Value = ProjectFilterDateType.OfferDeadline, Text = ProjectFilterDateType.OfferDeadline.GetName() },
             new() { Value = ProjectFilterDateType.LastOpenedDate, Text = Resources.LastOpenedDate }

@@ -266,43 +266,43 @@ namespace Misazo.MeldeVan.Module.Views.Settings
                         break;
 
                     case SettingsMenuType.UserDefinedFields:
-                        item.Visible = _command.HasReadRight(Domain.Enums.Right.User_Defined_Fields);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.SettingsUserDefinedFields);
                         break;
 
                     case SettingsMenuType.Field:
-                        item.Visible = _command.HasReadRight(Domain.Enums.Right.WorkCode_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.SettingsWorkCode);
                         break;
 
                     case SettingsMenuType.Contact:
-                        item.Visible = _command.HasReadRight(Domain.Enums.Right.Contact_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.ContactsContacts);
                         break;
 
                     case SettingsMenuType.UserRights:
-                        item.Visible = _command.HasReadRight(Domain.Enums.Right.User_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.AdminUserRights);
                         break;
 
                     case SettingsMenuType.CostGroup:
-                        item.Visible = _command.HasReadRight(Domain.Enums.Right.CostGroup_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.SettingsCostGroups);
                         break;
 
                     case SettingsMenuType.FeeCode:
-                        item.Visible = _command.HasReadRight(Domain.Enums.Right.Fee_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.SettingsFeeCodes);
                         break;
 
                     case SettingsMenuType.TimeRegistration:
-                        item.Visible = _command.HasReadRight(Domain.Enums.Right.TimeRegistration_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.SettingsTimeReg);
                         break;
 
                     case SettingsMenuType.AccompanyLetter:
-                        item.Visible = _command.HasReadRight(Domain.Enums.Right.AccompanyLetters);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.SettingsAccompanyLetter);
                         break;
 
                     case SettingsMenuType.SetupSmallWork:
-                        item.Visible = _command.HasReadRight(Domain.Enums.Right.SmallProject_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.SettingsSmallProject);
                         break;
 
                     case SettingsMenuType.Risk:
-                        item.Visible = _command.HasReadRight(Domain.Enums.Right.Risk_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.SettingsRisks);
                         break;
 
                     case SettingsMenuType.Diagnostics:
@@ -310,7 +310,7 @@ namespace Misazo.MeldeVan.Module.Views.Settings
                         break;
 
                     case SettingsMenuType.PriceRequestSetting:
-                        item.Visible = _command.HasReadRight(Domain.Enums.Right.PriceRequest_Read);
+                        item.Visible = _command.HasReadRight(Domain.Enums.Right.SettingsPriceRequest);
                         break;
 
                     case SettingsMenuType.SqlQuery:

@@ -440,8 +440,8 @@ public class SqlServerWizardView : FormWithProgressBar, ISqlServerWizardView
                     }
                 }
                 break;
-            case DbAccessStatus.Inaccessible:
-                // Inaccessible is taken to mean the database is missing, so creating it through
+            case DbAccessStatus.NotFound:
+                // NotFound is taken to mean the database is missing, so creating it through
                 // migration is offered.
                 if (XtraMessageBox.Show(string.Format(Resources.DbNotExistCreateNew, databaseName), Resources.Warning, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
@@ -460,7 +460,7 @@ public class SqlServerWizardView : FormWithProgressBar, ISqlServerWizardView
             case DbAccessStatus.Offline:
                 XtraMessageBox.Show(string.Format(Messages.DatabaseOffline, databaseName), Messages.DatabaseOfflineCaption, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 break;
-            case DbAccessStatus.Denied:
+            case DbAccessStatus.NoAccess:
                 XtraMessageBox.Show(string.Format(Messages.DatabaseAccessDenied, databaseName), Messages.DatabaseAccessDeniedCaption, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 break;
         }

@@ -217,10 +217,10 @@ public class StartPageView : UserControlEx, IStartPageView, IViewWithCommand<ISt
 
         await _command.ViewReadyAsync();
 
-        btnNewProject.Visible = _command.HasReadRight(Domain.Enums.Right.CreateProjects);
+        btnNewProject.Visible = _command.HasReadRight(Domain.Enums.Right.ProjectCreateProjects);
         // The project list is shown to anyone who can create projects, manage projects, or has any
         // project right.
-        btnProjects.Visible = _command.HasReadRight(Domain.Enums.Right.CreateProjects) ||
+        btnProjects.Visible = _command.HasReadRight(Domain.Enums.Right.ProjectCreateProjects) ||
                               _command.HasReadRight(Domain.Enums.Right.ManageProjects) ||
                               _command.HasProjectAnyRight();
 
@@ -237,9 +237,9 @@ public class StartPageView : UserControlEx, IStartPageView, IViewWithCommand<ISt
 
         // Resources are shown for either a global read right or a project-level read right.
         recentPinItem1.Visible = _command.HasReadRight(Domain.Enums.Right.Resources) || _command.HasProjectReadRight(Domain.Enums.Right.Resources);
-        recentPinItem2.Visible = _command.HasReadRight(Domain.Enums.Right.Customers);
+        recentPinItem2.Visible = _command.HasReadRight(Domain.Enums.Right.ContactsContacts);
         recentPinItem3.Visible = _command.HasReadRight(Domain.Enums.Right.HoursRegistry);
-        recentPinItem6.Visible = _command.HasReadRight(Domain.Enums.Right.IncomingInvoices);
+        recentPinItem6.Visible = _command.HasReadRight(Domain.Enums.Right.IncInvoicesIncInvoices);
         // recentPinItem8 (settings) gets no rights check here, so it stays visible for every user.
         recentPinItem7.Visible = _command.HasReadRight(Domain.Enums.Right.ProjectReport);
 

@@ -18,4 +18,16 @@ public static class DocumentQueryExtensions
     /// </summary>
     public static Task<int> RemoveDocument(this IQueryable<OutgoingInvoiceDocument> links, Guid documentId, CancellationToken cancel = default) =>
         links.Where(d => d.DocumentId == documentId).ExecuteDeleteAsync(cancel);
+
+    /// <summary>
+    /// Deletes the measurement item links to the document with the given id.
+    /// </summary>
+    public static Task<int> RemoveDocument(this IQueryable<MeasurementItemDocument> links, Guid documentId, CancellationToken cancel = default) =>
+        links.Where(d => d.DocumentId == documentId).ExecuteDeleteAsync(cancel);
+
+    /// <summary>
+    /// Deletes the link of one measurement item to the document with the given id.
+    /// </summary>
+    public static Task<int> RemoveDocument(this IQueryable<MeasurementItemDocument> links, Guid documentId, Guid measurementItemId, CancellationToken cancel = default) =>
+        links.Where(d => d.DocumentId == documentId && d.MeasurementItemId == measurementItemId).ExecuteDeleteAsync(cancel);
 }

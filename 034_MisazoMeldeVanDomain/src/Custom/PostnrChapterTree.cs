@@ -199,7 +199,7 @@ public class PostnrChapterTree
         return false;
     }
     
-    public string GetCodePath(Guid? id, string separator)
+    public string GetCodePath(Guid? id, string separator = ".")
     {
         var reverse = new List<string>();
 
@@ -221,7 +221,7 @@ public class PostnrChapterTree
         return parent == null ? _roots : parent.Children;
     }
 
-    public List<PostnrChapter> GetChildren(Guid? id)
+    public List<PostnrChapter> GetChildren(Guid? id = null)
     {
         // No id gives a copy of the roots; an id gives that chapter's live Children list; an
         // unknown id gives a new empty list.

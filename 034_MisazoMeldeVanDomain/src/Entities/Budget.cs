@@ -80,7 +80,6 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     private Guid _prevProjectId;
     private Guid? _prevAdditionId;
     private bool _hasMeasurementAfterClosing;
-    private bool _vatIncluded;
     private decimal _markupAmount;
 
     [NotMapped] public bool NeglectDescriptionChanges { get; set; }
@@ -484,11 +483,12 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
         set => SetField(ref _hasMeasurementAfterClosing, value);
     }
 
-    public bool VatIncluded
-    {
-        get => _vatIncluded;
-        set => SetField(ref _vatIncluded, value);
-    }
+    /// <summary>
+    /// Post price with VAT. The VatIncluded column was dropped (M20211014092600); the value is
+    /// computed as the reports' Budget model computes it.
+    /// </summary>
+    [NotMapped]
+    public decimal VatIncluded => PostPrice + VatAmount;
 
     public decimal MarkupAmount
     {

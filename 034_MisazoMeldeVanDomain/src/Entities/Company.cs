@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
@@ -122,4 +123,10 @@ public class Company : ChangeTrackingEntity, IEntity
         set => SetField(ref _logoAlignment, value);
     }
 
+
+    /// <summary>
+    /// Logo decoded as an image (Windows only, like System.Drawing); null without a logo.
+    /// </summary>
+    [NotMapped]
+    public System.Drawing.Image LogoImage => Logo is null ? null : System.Drawing.Image.FromStream(new MemoryStream(Logo));
 }

@@ -1,5 +1,8 @@
 using System.ComponentModel.DataAnnotations.Schema;
+using System.Dynamic;
 using Misazo.MeldeVan.Common;
+using Misazo.MeldeVan.Common.Extensions;
+using Misazo.MeldeVan.Common.Interfaces;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
@@ -7,7 +10,7 @@ namespace Misazo.MeldeVan.Domain.Entities;
 /// <summary>
 /// A row of the Customer table; mapped fields report their changes through SetField.
 /// </summary>
-public class Customer : ChangeTrackingEntity, IEntity
+public class Customer : ChangeTrackingEntity, IEntity, IJsonProperties
 {
     private Guid _id;
     private DateTime _created;
@@ -38,6 +41,7 @@ public class Customer : ChangeTrackingEntity, IEntity
     private string _visitPlace;
     private int? _vismaVendorNumber;
     private Guid? _customerCategoryId;
+    private string _jsonProperties;
 
     public Guid Id
     {
@@ -213,6 +217,12 @@ public class Customer : ChangeTrackingEntity, IEntity
         set => SetField(ref _customerCategoryId, value);
     }
 
+    public string JsonProperties
+    {
+        get => _jsonProperties;
+        set => SetField(ref _jsonProperties, value);
+    }
+
 
     /// <summary>
     /// Address lines, then zip and place, one per line; empty parts are left out.
@@ -229,4 +239,9 @@ public class Customer : ChangeTrackingEntity, IEntity
     public List<Subcontractor> Subcontractor { get; set; } = [];
     public List<Resource> Resource { get; set; } = [];
     public List<CustomerContactPerson> CustomerContactPerson { get; set; } = [];
+
+    [NotMapped] public ExpandoObject DynamicProperties => this.GetDynamicProperties();
+
+    public List<Addition> AdditionCustomer { get; set; } = [];
+    public List<Addition> AdditionInvoiceCheckCustomer { get; set; } = [];
 }

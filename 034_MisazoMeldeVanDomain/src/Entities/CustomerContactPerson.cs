@@ -120,4 +120,7 @@ public class CustomerContactPerson : ChangeTrackingEntity, IEntity
     public List<Project> ProjectInvoiceCheckCustomerContactPerson { get; set; } = [];
 
     public Customer Customer { get; set; }
+
+    public List<Addition> AdditionCustomerContactPerson { get; set; } = [];
+    public List<Addition> AdditionInvoiceCheckCustomerContactPerson { get; set; } = [];
 }

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
 
@@ -81,12 +82,14 @@ public class ProductionPlan : ChangeTrackingEntity, IEntity, IReadonlyProduction
         set => SetField(ref _sequenceNr, value);
     }
 
+    [NotMapped] // column dropped by M20140922113123
     public decimal CompletedPercent
     {
         get => _completedPercent;
         set => SetField(ref _completedPercent, value);
     }
 
+    [NotMapped] // column dropped by M20140922113123
     public decimal CorrectedPostCost
     {
         get => _correctedPostCost;

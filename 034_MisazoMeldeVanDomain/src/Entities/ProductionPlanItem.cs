@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
 
@@ -62,6 +63,7 @@ public class ProductionPlanItem : ChangeTrackingEntity, IEntity
         set => SetField(ref _originalTaskQuantity, value);
     }
 
+    [NotMapped] // column dropped by M20140922113123
     public decimal TaskQuantity
     {
         get => _taskQuantity;
@@ -80,6 +82,7 @@ public class ProductionPlanItem : ChangeTrackingEntity, IEntity
         set => SetField(ref _taskPercent, value);
     }
 
+    [NotMapped] // column dropped by M20140922113123
     public decimal CompletedTaskQuantity
     {
         get => _completedTaskQuantity;

@@ -1,6 +1,9 @@
 using System.ComponentModel.DataAnnotations.Schema;
+using System.Dynamic;
 using System.Linq.Expressions;
 using Misazo.MeldeVan.Common;
+using Misazo.MeldeVan.Common.Extensions;
+using Misazo.MeldeVan.Common.Interfaces;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Domain.Interfaces;
@@ -11,7 +14,7 @@ namespace Misazo.MeldeVan.Domain.Entities;
 /// A row of the Project table; mapped fields report their changes through SetField.
 /// The NotMapped members are working state that is never stored.
 /// </summary>
-public class Project : ChangeTrackingEntity, IEntity, IReadonlyProject
+public class Project : ChangeTrackingEntity, IEntity, IReadonlyProject, IJsonProperties, IContactInfo
 {
     private Guid _id;
     private DateTime _created;
@@ -441,4 +444,6 @@ public class Project : ChangeTrackingEntity, IEntity, IReadonlyProject
     /// </summary>
     [NotMapped] public Project MasterProject { get; set; }
     [NotMapped] public Guid? MasterProjectId { get; set; }
+
+    [NotMapped] public ExpandoObject DynamicProperties => this.GetDynamicProperties();
 }

@@ -184,9 +184,17 @@ namespace DevExpress.Utils.Drawing
         public void DrawString(string text, Font font, Brush brush, Rectangle rect, StringFormat format) { }
         public void DrawImage(Image image, Rectangle rect) { }
         public void DrawImage(Image image, Point point) { }
+        public void DrawImage(Image image, int x, int y, int width, int height) { }
         public Brush GetSolidBrush(Color color) => new SolidBrush(color);
         public void Dispose() { }
     }
+
+    public class ObjectPainter
+    {
+        public virtual void DrawObject(ObjectInfoArgs e) { }
+    }
+    public class DrawElementInfo { }
+    public class DrawElementInfoCollection : List<DrawElementInfo> { }
 
     public class ObjectInfoArgs
     {

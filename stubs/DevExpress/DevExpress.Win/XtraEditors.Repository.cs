@@ -59,8 +59,9 @@ namespace DevExpress.XtraEditors.Controls
         public void Dispose() { }
     }
 
-    public class EditorButtonCollection : CollectionBase
+    public class EditorButtonCollection : CollectionBase, IEnumerable<EditorButton>
     {
+        IEnumerator<EditorButton> IEnumerable<EditorButton>.GetEnumerator() => List.Cast<EditorButton>().GetEnumerator();
         public EditorButton this[int index] => (EditorButton)List[index];
         public int Add(EditorButton button) { button.Index = Count; return List.Add(button); }
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
@@ -304,6 +305,8 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean AllowNullInput { get; set; }
         public bool ValidateOnEnterKey { get; set; }
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
+        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
+        public event EventHandler Click;
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -332,12 +335,16 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
+        public DevExpress.XtraEditors.VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
     }
 
     public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
     {
     }
     public class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
+    {
+    }
+    public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit
     {
     }
 

@@ -34,6 +34,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
         public bool ShowGroupPanelColumnsAsSingleRow { get; set; }
+        public bool AllowCellMerge { get; set; }
+        public GroupFooterShowMode GroupFooterShowMode { get; set; } = GroupFooterShowMode.VisibleIfExpanded;
     }
     public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
 
@@ -83,6 +85,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool SynchronizeClones { get; set; } = true;
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
         public GridColumnReadOnlyCollection SortedColumns => new GridColumnReadOnlyCollection(Columns.Cast<GridColumn>().Where(c => c.SortOrder != DevExpress.Data.ColumnSortOrder.None));
+        public bool GetMasterRowExpanded(int rowHandle) => _expandedMasterRows.Contains(rowHandle);
         public void SetMasterRowExpanded(int rowHandle, bool expand) { if (expand) _expandedMasterRows.Add(rowHandle); else _expandedMasterRows.Remove(rowHandle); }
         public void CollapseMasterRow(int rowHandle) => SetMasterRowExpanded(rowHandle, false);
         public void ExpandGroupRow(int rowHandle) { }
@@ -141,14 +144,14 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object Info { get; set; }
+        public DevExpress.XtraGrid.Drawing.FooterCellInfoArgs Info { get; set; } = new DevExpress.XtraGrid.Drawing.FooterCellInfoArgs();
     }
     public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
     public class RowIndicatorCustomDrawEventArgs : CustomDrawObjectEventArgs
     {
         public int RowHandle { get; }
         public IndicatorObjectInfoArgs Info { get; }
-        public object Painter { get; set; }
+        public DevExpress.Utils.Drawing.ObjectPainter Painter { get; set; } = new DevExpress.Utils.Drawing.ObjectPainter();
     }
     public class IndicatorObjectInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs
     {
@@ -362,6 +365,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public new BandedGridColumnCollection Columns => (BandedGridColumnCollection)base.Columns;
         public GridBandCollection Bands { get; } = new GridBandCollection();
         public new BandedGridOptionsView OptionsView { get; } = new BandedGridOptionsView();
+        public DevExpress.XtraGrid.Views.Base.ScrollVisibility HorzScrollVisibility { get; set; }
         public new DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo CalcHitInfo(Point point) => new DevExpress.XtraGrid.Views.BandedGrid.ViewInfo.BandedGridHitInfo { HitPoint = point };
     }
 }

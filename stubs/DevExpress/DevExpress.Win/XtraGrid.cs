@@ -31,8 +31,9 @@ namespace DevExpress.XtraGrid
     }
     public class GridLevelTree : GridLevelNode { }
 
-    public class ViewRepositoryCollection : CollectionBase
+    public class ViewRepositoryCollection : CollectionBase, IEnumerable<BaseView>
     {
+        IEnumerator<BaseView> IEnumerable<BaseView>.GetEnumerator() => List.Cast<BaseView>().GetEnumerator();
         public int Add(BaseView view) => List.Contains(view) ? List.IndexOf(view) : List.Add(view);
         public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
     }
@@ -222,6 +223,8 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
     {
         public GridColumnSortInfo Add(GridColumn column, ColumnSortOrder sortOrder) { var i = new GridColumnSortInfo(column, sortOrder); Add(i); column.SortOrder = sortOrder; return i; }
+        public GridColumnSortInfo Insert(int index, GridColumn column, ColumnSortOrder sortOrder) { var i = new GridColumnSortInfo(column, sortOrder); Insert(index, i); column.SortOrder = sortOrder; return i; }
+        public void ClearAndAddRange(GridColumnSortInfo[] sortInfos) { Clear(); foreach (var i in sortInfos) Add(i.Column, i.SortOrder); }
     }
 
 }
@@ -294,6 +297,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { }
         public virtual void ExportToXlsx(Stream stream, DevExpress.XtraPrinting.XlsxExportOptions options) { }
         internal virtual void OnDataSourceChanged() { }
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event EventHandler DataSourceChanged;
         public event EventHandler Layout;
         public event KeyEventHandler KeyDown;
@@ -456,7 +460,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CellValueChangedEventHandler CellValueChanging;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
-        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event InvalidValueExceptionEventHandler InvalidValueException;
         public event ValidateRowEventHandler ValidateRow;
         public event InvalidRowExceptionEventHandler InvalidRowException;
@@ -593,10 +596,23 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnHeaderCustomDrawEventArgs : CustomDrawObjectEventArgs
     {
         public GridColumn Column { get; }
-        public object Info { get; set; }
-        public object Painter { get; set; }
+        public DevExpress.XtraGrid.Drawing.GridColumnInfoArgs Info { get; set; } = new DevExpress.XtraGrid.Drawing.GridColumnInfoArgs();
+        public DevExpress.Utils.Drawing.ObjectPainter Painter { get; set; } = new DevExpress.Utils.Drawing.ObjectPainter();
     }
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Drawing
+{
+    public class GridColumnInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs
+    {
+        public string Caption { get; set; }
+        public DevExpress.Utils.Drawing.DrawElementInfoCollection InnerElements { get; } = new DevExpress.Utils.Drawing.DrawElementInfoCollection();
+    }
+    public class FooterCellInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs
+    {
+        public bool AllowDrawBackground { get; set; } = true;
+    }
 }
 
 namespace DevExpress.XtraGrid

@@ -56,6 +56,8 @@ namespace DevExpress.XtraTab
 
     public class TabPageEventArgs : EventArgs
     {
+        public TabPageEventArgs() { }
+        public TabPageEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
     public delegate void TabPageEventHandler(object sender, TabPageEventArgs e);
@@ -88,6 +90,7 @@ namespace DevExpress.XtraTab
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public int ImageIndex { get; set; } = -1;
         public XtraTabPageImageOptions ImageOptions { get; } = new XtraTabPageImageOptions();
+        public DefaultBoolean ShowCloseButton { get; set; }
     }
     public class PageAppearance
     {
@@ -132,12 +135,16 @@ namespace DevExpress.XtraTab
                 if (changing.Cancel) return;
                 _selected = value;
                 SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, value));
+                Selected?.Invoke(this, new TabPageEventArgs(value));
             }
         }
         public int SelectedTabPageIndex { get => _selected == null ? -1 : TabPages.IndexOf(_selected); set => SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null; }
         public DevExpress.XtraTab.Buttons.CustomHeaderButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraTab.Buttons.CustomHeaderButtonCollection();
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
+        public event TabPageEventHandler Selected;
+        public DefaultBoolean MultiLine { get; set; }
+        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public event EventHandler CloseButtonClick;
         public event DevExpress.XtraTab.ViewInfo.CustomHeaderButtonEventHandler CustomHeaderButtonClick;
         protected void RaiseCloseButtonClick(EventArgs e) => CloseButtonClick?.Invoke(this, e);

@@ -49,7 +49,7 @@ public class ProductionPlanPresenter : Presenter<IProductionPlanView>
 
         // Delegate order must match the constructor's parameter order; the write-right check is
         // passed straight from the user permission.
-        View.WithCommand<IProductionPlanViewCommand>(new ProductionPlanViewCommand(
+        View.WithCommand(new ProductionPlanViewCommand(
             GetBudgetsCountAsync,
             GetProductionPlansAsync,
             GetProjectStartDateAsync,

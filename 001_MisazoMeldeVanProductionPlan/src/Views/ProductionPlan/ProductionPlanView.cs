@@ -182,7 +182,7 @@ namespace Misazo.MeldeVan.ProductionPlan.Views.ProductionPlan
         {
             // The edit right is read once when the view is ready and gates the delete menu, the
             // Delete key, the add buttons and grid editing.
-            _canEdit = _command.CheckRight(Right.ProductionPlanEdit);
+            _canEdit = _command.CheckRight(Domain.Enums.Right.ProjectProductionPlan);
 
             ProductionPlanItems = new List<ProductionPlanItem>();
 

@@ -2,6 +2,7 @@ using DevExpress.XtraEditors.Repository;
 using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls;
+using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Localization;
 using System.ComponentModel;

@@ -62,7 +62,7 @@ public class ResourcesPrognosisView : UserControlWithProgressBar, IResourcesProg
 
         await LoadDataAsync(true);
 
-        repositoryLookupType.DataSource = ResourceType.Material.ToListItem(setDefaultValue: false);
+        repositoryLookupType.DataSource = ResourceType.Material.ToListItem(includeDefaultValue: false);
         repositoryLookupType.AddClearButton();
         repositoryComboGroup.AddClearButton();
 
@@ -287,7 +287,7 @@ public class ResourcesPrognosisView : UserControlWithProgressBar, IResourcesProg
         {
             pivotGridControl1.ExportToXlsx(dialog.FileName, options);
             
-            if (ShowYesNoQuestion(Controls.Properties.Resources.DoYouWantOpenFile)) 
+            if (ShowYesNoQuestion(Misazo.MeldeVan.Controls.Properties.Resources.DoYouWantOpenFile)) 
                 OpenLink(dialog.FileName);
         }
         catch (Exception x)

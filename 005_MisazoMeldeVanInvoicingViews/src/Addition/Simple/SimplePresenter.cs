@@ -4,6 +4,7 @@ using System.Linq.Expressions;
 using Misazo.MeldeVan.Application.Addition.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.Shared.Query;
+using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Generator;

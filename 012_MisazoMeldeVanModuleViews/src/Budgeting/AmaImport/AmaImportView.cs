@@ -25,6 +25,7 @@ using Misazo.MeldeVan.Module.Properties;
 using Misazo.MeldeVan.Module.Views.Budgeting.AmaImportMapping;
 using Misazo.MeldeVan.Shared.Extensions;
 using Misazo.MeldeVan.Text;
+using Misazo.MeldeVan.Text.Extensions;
 #pragma warning disable VSTHRD101 // Avoid unsupported async delegates
 
 namespace Misazo.MeldeVan.Module.Views.Budgeting.AmaImport;
@@ -88,7 +89,7 @@ public class AmaImportView : UserControlWithProgressBar, IAmaImportView
             spreadsheetControl1.CustomDrawColumnHeader += SpreadsheetOnCustomDrawColumnHeader;
         });
 
-        dockPanel1.Controls.Add(_mappingView);
+        dockPanel1.Controls.Add((Control)_mappingView);
 
         var sheetChangeObservable = Observable.FromEventPattern<ActiveSheetChangedEventHandler, ActiveSheetChangedEventArgs>(
                 h => workbook.ActiveSheetChanged += h,

@@ -248,7 +248,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
                 // Each target budget has its calculations loaded before pasting, because the paste
                 // acts on the loaded budget.
                 await FillBudgetAsync(budget);
-                var pasteResult = await _mediator.Send(new PasteCalculations(View.ResourceTree, budget, _project, calculations));
+                var pasteResult = await _mediator.Send(new PasteCalculations(View.ResourceTree, budget, _project, calculations, null));
                 if (pasteResult.ReloadResourceBank)
                 {
                     reloadResBank = true;

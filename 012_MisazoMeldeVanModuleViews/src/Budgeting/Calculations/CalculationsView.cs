@@ -632,7 +632,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 			CalculationGroup group = CurrentCalculationGroup;
 			// Sequence numbers are set over the whole budget before filtering, so a filtered group
 			// keeps its numbers from the full list.
-			list.SetCalculationSequence();
+			BudgetCalculator.SetCalculationSequence(list);
 
 			if (group is not null)
 			{
@@ -923,9 +923,9 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 			}
 		}
 
-		private bool CanWritePricesOrDescription() => !_readOnlyAddition && _command.HasWriteRight(Domain.Enums.Right.Price | Domain.Enums.Right.Description);
+		private bool CanWritePricesOrDescription() => !_readOnlyAddition && _command.HasWriteRight(Domain.Enums.Right.ProjectBudgetPrices | Domain.Enums.Right.ProjectBudgetDescription);
 
-		private bool CanWriteCalculation() => !_readOnlyAddition && _command.HasWriteRight(Domain.Enums.Right.Calculation);
+		private bool CanWriteCalculation() => !_readOnlyAddition && _command.HasWriteRight(Domain.Enums.Right.ProjectBudgetCalculations);
 
 		private bool CanDeleteCalculation(Calculation c) => CanDeleteCalculations([c]);
 
@@ -965,6 +965,6 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 		/// <summary>
 		/// Budgets that belong to an addition can always be read.
 		/// </summary>
-		private bool CanReadPriceAndCalculations() => _command.GetBudget()?.AdditionId is not null || _command.HasReadRight(Domain.Enums.Right.Calculation | Domain.Enums.Right.Price);
+		private bool CanReadPriceAndCalculations() => _command.GetBudget()?.AdditionId is not null || _command.HasReadRight(Domain.Enums.Right.ProjectBudgetCalculations | Domain.Enums.Right.ProjectBudgetPrices);
 	}
 }

@@ -69,7 +69,7 @@ public class ImportMappingPresenter : Presenter<IImportMappingView>
 
         // Custom fields come from the cached budget-item schema and are appended after the fixed
         // fields, so they always appear after them.
-        var schema = await _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.BudgetItem));
+        var schema = await _mediator.Send(new GetCachedUserDefinedSchema(UserDefinedFieldType.Budget));
         AddUserDefinedProperties(mappings, schema);
 
         return mappings;

@@ -34,7 +34,7 @@ public partial class AccompanyLetterView
         await WithProgressBarAsync(_command.ViewReadyAsync);
         // Checked after loading because HasWriteRight needs the permission fetched above; without
         // write right the whole view, editors included, is disabled.
-        Enabled = _command.HasWriteRight(Domain.Enums.Right.AccompanyLetter);
+        Enabled = _command.HasWriteRight(Domain.Enums.Right.SettingsAccompanyLetter);
 
         richText1.Title = groupControl1.Text;
         richText2.Title = groupControl2.Text;

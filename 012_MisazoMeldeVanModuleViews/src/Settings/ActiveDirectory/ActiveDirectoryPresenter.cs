@@ -165,7 +165,7 @@ public class ActiveDirectoryPresenter : Presenter<IActiveDirectoryView>
         foreach (var tenant in tenants)
         {
             rtc.Clear()
-                .AppendPlain(tenant.Name, fontName: "Tahoma", fontSize: 10, fontBold: true)
+                .AppendPlain(tenant.Name, fontName: "Tahoma", fontSize: 10, bold: true)
                 .AppendPlain(Environment.NewLine).AppendPlain(tenant.Domain);
 
             if (tenant.Id != Guid.Empty)

@@ -68,7 +68,7 @@ namespace Misazo.MeldeVan.Module.Views.Settings.CostGroup
             // binding never triggers a save.
             bindSrcCostGroup.AddingNew += bindSrcCostGroup_AddingNew;
             bindSrcCostGroup.OnAsyncListChanged(bindSrcCostGroup_ListChangedAsync);
-            grdvCostGroup.OptionsBehavior.Editable = _command.HasWriteRight(Domain.Enums.Right.MerkRdWr);
+            grdvCostGroup.OptionsBehavior.Editable = _command.HasWriteRight(Domain.Enums.Right.SettingsCostGroups);
             _layoutManager.ApplyLayout(grdvCostGroup);
         }
 

@@ -89,7 +89,7 @@ public class FeeCodeView : UserControlWithProgressBar, IFeeCodeView
 
         // The grid is read-only unless the user holds the update right. The default command
         // implementation returns false.
-        grdvFeeCode.OptionsBehavior.Editable = await _command.HasWriteRightAsync(Domain.Enums.Right.Update);
+        grdvFeeCode.OptionsBehavior.Editable = await _command.HasWriteRightAsync(Domain.Enums.Right.SettingsFeeCodes);
 
         this.HideProgressBar();
 

@@ -64,7 +64,7 @@ public partial class RiskView : UserControlWithProgressBar, IRiskView
 		bindSrcRisk.OnAsyncListChanged(bindSrcRisk_ListChangedAsync);
 		// Editing is only decided after ViewReadyAsync, because that is when the command can
 		// answer the rights check.
-		grdvRisk.OptionsBehavior.Editable = _command.HasWriteRight(Domain.Enums.Right.Risk);
+		grdvRisk.OptionsBehavior.Editable = _command.HasWriteRight(Domain.Enums.Right.SettingsRisks);
 		_layoutManager.ApplyLayout(grdvRisk);
 	}
 

@@ -3,6 +3,7 @@ using Microsoft.Extensions.Logging;
 using Misazo.MeldeVan.Abstractions.Sql;
 using Misazo.MeldeVan.Application.Tenant.Query;
 using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Data.Extensions;
 using Misazo.MeldeVan.Database;
 using Misazo.MeldeVan.Database.Interfaces;
 using Misazo.MeldeVan.Domain.Custom;
@@ -150,7 +151,7 @@ public class ServerConnectionPresenter : Presenter<IServerConnectionView>
 
     private bool IsDatabaseManager()
     {
-        return _permission.HasReadRight(Right.DatabaseManagement);
+        return _permission.HasReadRight(Right.SettingsDatabaseManagement);
     }
 
     private void DeleteServer(ISqlServerInfo serverInfo)

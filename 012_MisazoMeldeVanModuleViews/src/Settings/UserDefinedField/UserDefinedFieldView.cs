@@ -82,7 +82,7 @@ public class UserDefinedFieldView : MeldeVan.Controls.UserControlWithProgressBar
         // Selecting the first entity raises SelectedIndexChanged, which loads its fields into the
         // grid.
         listBoxControl1.SelectedValue = Entities[0].Value;
-        gridView1.OptionsBehavior.Editable = _command.HasWriteRight(Domain.Enums.Right.Write);
+        gridView1.OptionsBehavior.Editable = _command.HasWriteRight(Domain.Enums.Right.SettingsUserDefinedFields);
     }
 
     private void listBoxControl1_SelectedIndexChanged(object sender, EventArgs e)

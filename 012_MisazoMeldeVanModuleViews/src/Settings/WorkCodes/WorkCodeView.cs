@@ -171,7 +171,7 @@ public partial class WorkCodeView : UserControlWithProgressBar, IWorkCodeView, I
 
     private void CheckRights()
     {
-        var hasWriteRights = _command.HasWriteRight(Domain.Enums.Right.MODULE_ACCESS_WORKCODETAB);
+        var hasWriteRights = _command.HasWriteRight(Domain.Enums.Right.SettingsWorkCode);
         grdvWorkCodeStandard.OptionsBehavior.Editable = hasWriteRights;
         grdvUser.OptionsBehavior.Editable = hasWriteRights;
         // Apply is enabled only when some standard's Selected differs from Installed, and

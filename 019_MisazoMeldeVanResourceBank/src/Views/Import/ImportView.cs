@@ -636,7 +636,7 @@ public partial class ImportView : UserControlWithProgressBar, IImportView
         };
         foreach (var kvp in res.DynamicProperties)
         {
-            clone.DynamicProperties[kvp.Key] = kvp.Value;
+            ((IDictionary<string, object?>)clone.DynamicProperties)[kvp.Key] = kvp.Value;
         }
         return clone;
     }

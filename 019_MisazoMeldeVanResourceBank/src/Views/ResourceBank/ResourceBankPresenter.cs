@@ -151,7 +151,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.ResourceBank
         {
             // Adding to the budget needs project mode and the AddResources right; otherwise
             // nothing happens and the caller gets no message.
-            if (_projectId.HasValue && HasWriteRight(Right.AddResources))
+            if (_projectId.HasValue && HasWriteRight(Right.ProjectBudgetCalculations))
             {
                 _events.Publish(new AddResourceToBudgetArgs
                 {
@@ -306,8 +306,8 @@ namespace Misazo.MeldeVan.ResourceBank.Views.ResourceBank
             // Global banks are readable through the resource bank right, or outside project mode
             // through the project permission's right as well. Project resources need the archive
             // right.
-            var globalResources = _permission.HasReadRight(Right.ResourceBank) || (!_projectId.HasValue && _projectPermission.HasReadRight(Right.ResourceBank));
-            var projectResources = _permission.HasReadRight(Right.OpenArchive);
+            var globalResources = _permission.HasReadRight(Right.ResourcesGlobal) || (!_projectId.HasValue && _projectPermission.HasReadRight(Right.ResourcesGlobal));
+            var projectResources = _permission.HasReadRight(Right.ResourcesProject);
             var result = await _mediator.Send(new GetResourceTree(_projectId)
             {
                 GlobalResources = globalResources,

@@ -1170,11 +1170,11 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
     public void CheckRights()
     {
         // A global or project write right on the resource bank grants editing of global banks.
-        _globalResWriteEnabled = _command.HasWriteRight(Domain.Enums.Right.ResourceBank) || _command.HasProjectWriteRight(Domain.Enums.Right.ResourceBank);
+        _globalResWriteEnabled = _command.HasWriteRight(Domain.Enums.Right.ResourcesGlobal) || _command.HasProjectWriteRight(Domain.Enums.Right.ResourcesGlobal);
         if (ProjectMode)
         {
-            _projectResWriteEnabled = _command.HasWriteRight(Domain.Enums.Right.ProjectResourceBank);
-            btnAddResToBudget.Enabled = _command.HasWriteRight(Domain.Enums.Right.CreateArt);
+            _projectResWriteEnabled = _command.HasWriteRight(Domain.Enums.Right.ResourcesProject);
+            btnAddResToBudget.Enabled = _command.HasWriteRight(Domain.Enums.Right.ProjectBudgetCalculations);
         }
         else
         {
@@ -1250,7 +1250,7 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
             btnImport.Visibility = BarItemVisibility.Never;
         }
         editResBankButton.Enabled = resWriteEnabled;
-        btnImport.Enabled = resWriteEnabled && _command.HasWriteRight(Domain.Enums.Right.ResourceBankImportExcel);
+        btnImport.Enabled = resWriteEnabled && _command.HasWriteRight(Domain.Enums.Right.ResourcesImport);
         btnEditResName.Enabled = resWriteEnabled && Editable;
         gridView1.OptionsBehavior.Editable = resWriteEnabled && Editable;
         // The new-item row appears only when the grid is editable.

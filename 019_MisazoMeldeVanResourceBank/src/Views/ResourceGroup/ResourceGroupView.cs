@@ -272,7 +272,7 @@ public class ResourceGroupView : UserControlWithProgressBar, IResourceGroupView
         _readOnly = readOnly;
         // Editing needs both the view not being read-only and write rights; adding rows also needs
         // a real bank.
-        gridGroups.OptionsBehavior.Editable = !readOnly && _command.HasWriteRight(Domain.Enums.Right.LicensingProduct);
+        gridGroups.OptionsBehavior.Editable = !readOnly && _command.HasWriteRight(Domain.Enums.Right.ResourcesGlobal);
 
         gridGroups.OptionsView.NewItemRowPosition = _bank is { IsReal: true } && !readOnly
             ? NewItemRowPosition.Bottom

@@ -265,7 +265,7 @@ public partial class ResourcePackageView : UserControlWithProgressBar, IResource
     {
         // Editing needs both a non-read-only view and the write right; adding new rows depends
         // only on readOnly.
-        gridPackages.OptionsBehavior.Editable = !readOnly && _command.HasWriteRight(Domain.Enums.Right.PriceAreaInHourly);
+        gridPackages.OptionsBehavior.Editable = !readOnly && _command.HasWriteRight(Domain.Enums.Right.ResourcesGlobal);
         gridPackages.OptionsView.NewItemRowPosition = readOnly ? NewItemRowPosition.None : NewItemRowPosition.Bottom;
     }
 }

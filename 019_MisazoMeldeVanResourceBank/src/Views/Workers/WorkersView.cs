@@ -579,7 +579,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
         {
             // Bulk delete of unused workers needs write rights and at least one loaded worker. A
             // null Workers list counts as empty.
-            barButtonItem2.Enabled = _command.HasWriteRight(Domain.Enums.Right.ResourceBank_Workers) && Workers?.Any() == true;
+            barButtonItem2.Enabled = _command.HasWriteRight(Domain.Enums.Right.WorkersWorkers) && Workers?.Any() == true;
         }
 
 
@@ -589,7 +589,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
         /// </summary>
         private void CheckRights()
         {
-            var hasRight = _command.HasWriteRight(Domain.Enums.Right.ResourceBank_Workers);
+            var hasRight = _command.HasWriteRight(Domain.Enums.Right.WorkersWorkers);
 
             grdvWorker.OptionsBehavior.Editable = hasRight;
             ToggleDeleteUnused();

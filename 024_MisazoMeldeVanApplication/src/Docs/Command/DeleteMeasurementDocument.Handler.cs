@@ -18,7 +18,7 @@ public class DeleteMeasurementDocumentHandler : IRequestHandler<DeleteMeasuremen
 		{
 			// Links go first so no link row points at a removed document. Sharing one transaction
 			// means a failure keeps both the link and the document.
-			await _db.MeasurementDocument.RemoveDocument(request.DocumentId, request.MeasurementItemId, cancel)
+			await _db.MeasurementItemDocument.RemoveDocument(request.DocumentId, request.MeasurementItemId, cancel)
 			    .ConfigureAwait(false);
 			await _db.Document.RemoveDocument(request.DocumentId, cancel)
 			    .ConfigureAwait(false);

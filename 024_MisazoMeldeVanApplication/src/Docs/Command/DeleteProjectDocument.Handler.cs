@@ -18,7 +18,7 @@ public class DeleteProjectDocumentHandler : IRequestHandler<DeleteProjectDocumen
 		{
 			// Removes every measurement link to the document, not one item's, then the document
 			// itself. Both changes are committed together or not at all.
-			await _db.MeasurementDocument.RemoveDocument(request.DocumentId, cancel)
+			await _db.MeasurementItemDocument.RemoveDocument(request.DocumentId, cancel)
 			    .ConfigureAwait(false);
 			await _db.Document.RemoveDocument(request.DocumentId, cancel)
 			    .ConfigureAwait(false);

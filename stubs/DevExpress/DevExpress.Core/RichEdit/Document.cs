@@ -648,6 +648,8 @@ namespace DevExpress.XtraRichEdit.API.Native
         public Bookmark this[string name] => _doc.BookmarkList.FirstOrDefault(b => b.Name == name);
         public Bookmark Create(DocumentRange range, string name) { var b = new Bookmark { Name = name, Range = range }; _doc.BookmarkList.Add(b); return b; }
         public void Remove(Bookmark bookmark) => _doc.BookmarkList.Remove(bookmark);
+        /// <summary>Selects the bookmark's range in the document.</summary>
+        public void Select(Bookmark bookmark) { if (_doc is Document d && bookmark != null) d.Selection = bookmark.Range; }
         public IEnumerator<Bookmark> GetEnumerator() => _doc.BookmarkList.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }

@@ -140,71 +140,71 @@ public class RightTree : UserControlEx
         // Project users and global machines are cut from the project group because they have rows
         // elsewhere: under the root and under the resources group. Without this, the parent rule
         // at the end would nest them under the project group.
-        var projectRight = (Role.ProjectRight.RemoveFlags(Domain.Enums.Right.ProjectUsers | Domain.Enums.Right.Globalmachinesandresources));
+        var projectRight = (Role.ProjectRight.RemoveFlags(Domain.Enums.Right.ProjectUsers | Domain.Enums.Right.ResourcesProject));
         var costsRight = Role.BudgetRight;
         var statsRight = Role.StatisticsRight;
         // long.MaxValue contains every other mask, so this row becomes the root of every row that
         // has no smaller group above it.
         res.Add(new UserRight { Right = long.MaxValue, Name = Infrastructure.Properties.Resources.AllRights });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.CreateProjects, Name = Infrastructure.Properties.Resources.CreateProjects });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectCreateProjects, Name = Infrastructure.Properties.Resources.CreateProjects });
         res.Add(new UserRight { Right = (long)Domain.Enums.Right.ViewAllProjects, Name = Resources.RoleViewAllProjects });
         res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectUsers, Name = Module.Properties.Resources.ProjectUsers });
         res.Add(new UserRight { Right = (long)projectRight, Name = Infrastructure.Properties.Resources.RGProject });
         res.Add(new UserRight { Right = (long)Domain.Enums.Right.Project, Name = Infrastructure.Properties.Resources.ProjectList });
         res.Add(new UserRight { Right = (long)costsRight, Name = Infrastructure.Properties.Resources.RGBudget });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Projectdesc, Name = Infrastructure.Properties.Resources.BudgetDescription });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectBudgetDescription, Name = Infrastructure.Properties.Resources.BudgetDescription });
         res.Add(new UserRight { Right = 16384L,
             Name = Infrastructure.Properties.Resources.BudgetPrices });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectCalc, Name = Infrastructure.Properties.Resources.BudgetCalculations });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Projectexport, Name = Infrastructure.Properties.Resources.BudgetExport });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Letters, Name = Infrastructure.Properties.Resources.AccompanyLetters });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Subcontractors, Name = Infrastructure.Properties.Resources.Metadata });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectBudgetCalculations, Name = Infrastructure.Properties.Resources.BudgetCalculations });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectExport, Name = Infrastructure.Properties.Resources.BudgetExport });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectAccompanyLetters, Name = Infrastructure.Properties.Resources.AccompanyLetters });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectMetadata, Name = Infrastructure.Properties.Resources.Metadata });
         // response is different but the resource is the same, that might be weird, but it is what we did for rights
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.SubcontractorsResponse, Name = Infrastructure.Properties.Resources.Subcontracting });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.LocalProjectChanges, Name = Infrastructure.Properties.Resources.Corrections });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.LocalProjectAdditions, Name = Infrastructure.Properties.Resources.Additions });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Invoices, Name = Infrastructure.Properties.Resources.Invoices });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Protocol, Name = Infrastructure.Properties.Resources.LogBook });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.PlannCalc, Name = Infrastructure.Properties.Resources.ProductionPlan });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectSubcontracting, Name = Infrastructure.Properties.Resources.Subcontracting });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectMeasurements, Name = Infrastructure.Properties.Resources.Corrections });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectAdditions, Name = Infrastructure.Properties.Resources.Additions });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectInvoices, Name = Infrastructure.Properties.Resources.Invoices });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectLogBook, Name = Infrastructure.Properties.Resources.LogBook });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectProductionPlan, Name = Infrastructure.Properties.Resources.ProductionPlan });
         res.Add(new UserRight { Right = (long)statsRight, Name = Infrastructure.Properties.Resources.RGStatistics });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Occupancy, Name = Infrastructure.Properties.Resources.HoursStatistics });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Occupation, Name = Infrastructure.Properties.Resources.ResourceStatistics });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Costgroupcalculation, Name = Infrastructure.Properties.Resources.CostgroupStatistics });
-        res.Add(new UserRight { Right = (long)(Domain.Enums.Right.GlobalImportResources | Domain.Enums.Right.Globalmachinesandresources | Domain.Enums.Right.Neogolistsglobal), Name = Infrastructure.Properties.Resources.RGResources });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Neogolistsglobal, Name = Infrastructure.Properties.Resources.ResourcesGlobal });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Globalmachinesandresources, Name = Infrastructure.Properties.Resources.ResourcesProject });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.GlobalImportResources, Name = Infrastructure.Properties.Resources.SettingsResourcesImport });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.CompanyCRM, Name = Infrastructure.Properties.Resources.Contacts });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Employee, Name = Infrastructure.Properties.Resources.Workers });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Machine, Name = Infrastructure.Properties.Resources.Machines });
-        res.Add(new UserRight { Right = (long)(Domain.Enums.Right.TimeRegistrationGlobal | Domain.Enums.Right.M8OwnProjects | Domain.Enums.Right.TRegReview), Name = Infrastructure.Properties.Resources.RGTimeReg });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.TimeRegistrationGlobal, Name = Infrastructure.Properties.Resources.TimeRegistrationGlobal });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.M8OwnProjects, Name = Infrastructure.Properties.Resources.SyncronizationOwnProjects });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.TRegReview, Name = Infrastructure.Properties.Resources.TimeRegistrationReview });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectStatisticsHoursStatistics, Name = Infrastructure.Properties.Resources.HoursStatistics });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectStatisticsResourceStatistics, Name = Infrastructure.Properties.Resources.ResourceStatistics });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectStatisticsCostGroupStatistics, Name = Infrastructure.Properties.Resources.CostgroupStatistics });
+        res.Add(new UserRight { Right = (long)(Domain.Enums.Right.ResourcesImport | Domain.Enums.Right.ResourcesProject | Domain.Enums.Right.ResourcesGlobal), Name = Infrastructure.Properties.Resources.RGResources });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ResourcesGlobal, Name = Infrastructure.Properties.Resources.ResourcesGlobal });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ResourcesProject, Name = Infrastructure.Properties.Resources.ResourcesProject });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ResourcesImport, Name = Infrastructure.Properties.Resources.SettingsResourcesImport });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ContactsContacts, Name = Infrastructure.Properties.Resources.Contacts });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.WorkersWorkers, Name = Infrastructure.Properties.Resources.Workers });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.MachinesMachines, Name = Infrastructure.Properties.Resources.Machines });
+        res.Add(new UserRight { Right = (long)(Domain.Enums.Right.TimeRegGlobal | Domain.Enums.Right.TimeRegOwnProjects | Domain.Enums.Right.TimeRegReview), Name = Infrastructure.Properties.Resources.RGTimeReg });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.TimeRegGlobal, Name = Infrastructure.Properties.Resources.TimeRegistrationGlobal });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.TimeRegOwnProjects, Name = Infrastructure.Properties.Resources.SyncronizationOwnProjects });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.TimeRegReview, Name = Infrastructure.Properties.Resources.TimeRegistrationReview });
         // The group row and the ReceivedInvoice row share a caption. They are still kept apart by
         // their masks, which are the tree keys.
-        res.Add(new UserRight { Right = (long)(Domain.Enums.Right.IncomingInvoicesImport | Domain.Enums.Right.ReceivedInvoice), Name = Infrastructure.Properties.Resources.IncomingInvoices });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ReceivedInvoice, Name = Infrastructure.Properties.Resources.IncomingInvoices });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.IncomingInvoicesImport, Name = Infrastructure.Properties.Resources.IncomingInvoicesImport });
+        res.Add(new UserRight { Right = (long)(Domain.Enums.Right.IncInvoicesIncInvoicesImport | Domain.Enums.Right.IncInvoicesIncInvoices), Name = Infrastructure.Properties.Resources.IncomingInvoices });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.IncInvoicesIncInvoices, Name = Infrastructure.Properties.Resources.IncomingInvoices });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.IncInvoicesIncInvoicesImport, Name = Infrastructure.Properties.Resources.IncomingInvoicesImport });
 
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.GlobalSettings, Name = Infrastructure.Properties.Resources.UserRights });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.AdminUserRights, Name = Infrastructure.Properties.Resources.UserRights });
         // The group mask has to include every bit listed below it, including the raw 512 and 2048
         // rows, or those rows would be attached to a different parent.
-        res.Add(new UserRight { Right = (long)(Domain.Enums.Right.UserDefinedFields | Domain.Enums.Right.DefaultProjectSettings | Domain.Enums.Right.GlobalWorkcodes | Domain.Enums.Right.GeneralSettings |
-                                               Domain.Enums.Right.Economyeditrates | Domain.Enums.Right.GlobalCostgroups | Domain.Enums.Right.GlobalFeecodes | Domain.Enums.Right.TimeRegistrationSettings |
-                                               Domain.Enums.Right.SmallProject | Domain.Enums.Right.HasRisk) | 512L | 2048L, Name = Infrastructure.Properties.Resources.RGSettings });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.GeneralSettings, Name = Infrastructure.Properties.Resources.SettingsDatabaseManagement });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.GlobalWorkcodes, Name = Infrastructure.Properties.Resources.WorkCode });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.UserDefinedFields, Name = Module.Properties.Resources.UserDefinedFields });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Economyeditrates, Name = Infrastructure.Properties.Resources.Company });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.GlobalCostgroups, Name = Infrastructure.Properties.Resources.CostGroups });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.GlobalFeecodes, Name = Infrastructure.Properties.Resources.Feecodes });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.TimeRegistrationSettings, Name = Infrastructure.Properties.Resources.TimeRegistrationSettings });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.DefaultProjectSettings, Name = Infrastructure.Properties.Resources.DefaultProjectSettings });
+        res.Add(new UserRight { Right = (long)(Domain.Enums.Right.SettingsUserDefinedFields | Domain.Enums.Right.ProjectDefaultProjectSettings | Domain.Enums.Right.SettingsWorkCode | Domain.Enums.Right.SettingsDatabaseManagement |
+                                               Domain.Enums.Right.SettingsCompany | Domain.Enums.Right.SettingsCostGroups | Domain.Enums.Right.SettingsFeeCodes | Domain.Enums.Right.SettingsTimeReg |
+                                               Domain.Enums.Right.SettingsSmallProject | Domain.Enums.Right.SettingsRisks) | 512L | 2048L, Name = Infrastructure.Properties.Resources.RGSettings });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.SettingsDatabaseManagement, Name = Infrastructure.Properties.Resources.SettingsDatabaseManagement });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.SettingsWorkCode, Name = Infrastructure.Properties.Resources.WorkCode });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.SettingsUserDefinedFields, Name = Module.Properties.Resources.UserDefinedFields });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.SettingsCompany, Name = Infrastructure.Properties.Resources.Company });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.SettingsCostGroups, Name = Infrastructure.Properties.Resources.CostGroups });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.SettingsFeeCodes, Name = Infrastructure.Properties.Resources.Feecodes });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.SettingsTimeReg, Name = Infrastructure.Properties.Resources.TimeRegistrationSettings });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectDefaultProjectSettings, Name = Infrastructure.Properties.Resources.DefaultProjectSettings });
         res.Add(new UserRight { Right = 512L, Name = Infrastructure.Properties.Resources.AccompanyLetters });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.SmallProject, Name = Infrastructure.Properties.Resources.SmallProject });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.SettingsSmallProject, Name = Infrastructure.Properties.Resources.SmallProject });
         res.Add(new UserRight { Right = 2048L, Name = Infrastructure.Properties.Resources.PriceRequest });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.HasRisk, Name = Infrastructure.Properties.Resources.Risks });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.SettingsRisks, Name = Infrastructure.Properties.Resources.Risks });
 
         res.ForEach(p =>
         {
