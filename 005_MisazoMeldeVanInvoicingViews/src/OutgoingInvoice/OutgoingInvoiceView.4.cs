@@ -251,7 +251,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
 
                 // Only a complete delete is mirrored locally; any other result reloads everything
                 // from the data source so the screen matches what remains.
-                if (deleteResponse.DeleteResult == InvoiceDeleteResult.Complete)
+                if (deleteResponse.DeleteResult == InvoiceDeleteResult.Success)
                 {
                     Invoices.Remove(invoice);
                     // When the last invoice is gone, its lines would otherwise stay visible with

@@ -223,8 +223,9 @@ namespace DevExpress.XtraEditors.Controls
         public CheckState CheckState { get; set; }
         public bool Enabled { get; set; } = true;
     }
-    public class CheckedListBoxItemCollection : ListBoxItemCollection
+    public class CheckedListBoxItemCollection : ListBoxItemCollection, IEnumerable<CheckedListBoxItem>
     {
+        IEnumerator<CheckedListBoxItem> IEnumerable<CheckedListBoxItem>.GetEnumerator() => List.Cast<CheckedListBoxItem>().GetEnumerator();
         internal object Owner { get; set; }
         public new CheckedListBoxItem this[int index] => (CheckedListBoxItem)List[index];
         public void Add(object value, bool isChecked) => Add(new CheckedListBoxItem(value, isChecked));

@@ -224,7 +224,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public GridColumnSortInfo Add(GridColumn column, ColumnSortOrder sortOrder) { var i = new GridColumnSortInfo(column, sortOrder); Add(i); column.SortOrder = sortOrder; return i; }
         public GridColumnSortInfo Insert(int index, GridColumn column, ColumnSortOrder sortOrder) { var i = new GridColumnSortInfo(column, sortOrder); Insert(index, i); column.SortOrder = sortOrder; return i; }
-        public void ClearAndAddRange(GridColumnSortInfo[] sortInfos) { Clear(); foreach (var i in sortInfos) Add(i.Column, i.SortOrder); }
+        public void ClearAndAddRange(params GridColumnSortInfo[] sortInfos) { Clear(); foreach (var i in sortInfos) Add(i.Column, i.SortOrder); }
     }
 
 }
