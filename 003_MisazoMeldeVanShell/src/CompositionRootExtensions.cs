@@ -157,7 +157,7 @@ public static class CompositionRootExtensions
                 var sqlServerInfo = c.Resolve<ISqlServerInfo>();
                 return sqlServerInfo.GetApplicationDbContextFactory<DataContext>(loggerFactory);
             })
-            .Keyed<IApplicationDbContextFactory>(DbContextModel.General)
+            .Keyed<IApplicationDbContextFactory>(DbContextModel.Default)
             .SingleInstance();
 
         builder
@@ -167,7 +167,7 @@ public static class CompositionRootExtensions
                 var sqlServerInfo = c.Resolve<ISqlServerInfo>();
                 return sqlServerInfo.GetApplicationDbContextFactory<DataContextWithSoftDeleteFilter>(loggerFactory);
             })
-            .Keyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+            .Keyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             .SingleInstance();
 
         builder
@@ -241,7 +241,7 @@ public static class CompositionRootExtensions
             .As<IEmailComposer>()
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
 
         builder
@@ -253,7 +253,7 @@ public static class CompositionRootExtensions
             .As<ICustomReportService>()
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
 
         builder
@@ -268,11 +268,11 @@ public static class CompositionRootExtensions
     private static void AddConnectedApp(this ContainerBuilder builder)
     {
         // A single singleton instance serves both as IGeminiConnectedApp and as the
-        // IAuthenticationClient keyed by Apps.Gemini.
+        // IAuthenticationClient keyed by Apps.GeminiConnected.
         builder
             .RegisterType<GeminiConnectedApp>()
             .As<IGeminiConnectedApp>()
-            .Keyed<IAuthenticationClient>(Apps.Gemini)
+            .Keyed<IAuthenticationClient>(Apps.GeminiConnected)
             .SingleInstance();
 
         // A single shared Subject collects traced HTTP calls. Every TracingHandler below publishes
@@ -377,7 +377,7 @@ public static class CompositionRootExtensions
             .As<ISyncModelBuilder>()
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
     }
 
@@ -539,7 +539,7 @@ public static class CompositionRootExtensions
             .Keyed<IImportNs3459>(Ns3459Version.YEAR_2009)
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
 
         builder
@@ -547,7 +547,7 @@ public static class CompositionRootExtensions
             .Keyed<IImportNs3459>(Ns3459Version.YEAR_2012)
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
 
         builder
@@ -555,7 +555,7 @@ public static class CompositionRootExtensions
             .Keyed<IImportNs3459>(Ns3459Version.YEAR_2023)
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
 
         builder
@@ -563,7 +563,7 @@ public static class CompositionRootExtensions
             .Keyed<IExportNs3459>(Ns3459Version.YEAR_2009)
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
 
         builder
@@ -571,7 +571,7 @@ public static class CompositionRootExtensions
             .Keyed<IExportNs3459>(Ns3459Version.YEAR_2012)
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
 
         builder
@@ -579,7 +579,7 @@ public static class CompositionRootExtensions
             .Keyed<IExportNs3459>(Ns3459Version.YEAR_2023)
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
 
         builder
@@ -587,7 +587,7 @@ public static class CompositionRootExtensions
             .Keyed<IImportOffers>(Ns3459Version.YEAR_2009)
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
 
         builder
@@ -595,7 +595,7 @@ public static class CompositionRootExtensions
             .Keyed<IImportOffers>(Ns3459Version.YEAR_2012)
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
 
         builder
@@ -603,7 +603,7 @@ public static class CompositionRootExtensions
             .Keyed<IImportOffers>(Ns3459Version.YEAR_2023)
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             );
 
         builder
@@ -648,7 +648,7 @@ public static class CompositionRootExtensions
             .As<IRequestHandler<DeletePersonalInfo>>()
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContext),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.General)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.Default)
                     .CreateDbContext()
             );
 
@@ -657,7 +657,7 @@ public static class CompositionRootExtensions
             .As<IRequestHandler<UninstallStandard>>()
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContext),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.General)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.Default)
                     .CreateDbContext()
             );
 
@@ -666,7 +666,7 @@ public static class CompositionRootExtensions
             .As<IRequestHandler<DeleteCustomStandard, bool>>()
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContext),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.General)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.Default)
                     .CreateDbContext()
             );
 
@@ -679,7 +679,7 @@ public static class CompositionRootExtensions
         // General factory, which is DataContext without the soft-delete filter. That context is
         // created fresh for each handler resolution.
         builder
-            .Register(c => c.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+            .Register(c => c.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
                 .CreateDbContext())
             .As<IApplicationDbContext>()
             .InstancePerLifetimeScope();
@@ -722,7 +722,7 @@ public static class CompositionRootExtensions
             .As<ICustomerList>()
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
-                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.SoftDelete)
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
             )
             .SingleInstance();
 

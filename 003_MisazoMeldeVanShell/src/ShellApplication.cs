@@ -245,7 +245,7 @@ namespace Misazo.MeldeVan.Shell
                     case DialogResult.No:
                         // No signs out of the connected client and restarts, so the next start
                         // asks for sign-in again.
-                        var app = container.ResolveKeyed<IAuthenticationClient>(Apps.Connected);
+                        var app = container.ResolveKeyed<IAuthenticationClient>(Apps.GeminiConnected);
                         InvokeSync(() => app.SignOutAsync());
                         RestartApplication();
                         break;

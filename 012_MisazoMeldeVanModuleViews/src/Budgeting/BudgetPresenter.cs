@@ -237,7 +237,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
                 () => _budgetComparer,
                 HasConnectedPostsAsync,
                 RecalculateBudgetAsync,
-                () => customReport.GetReportsAsync(AppModule.BudgetAndCost, c =>
+                () => customReport.GetReportsAsync(AppModule.Budget, c =>
                 {
                     c.ProjectId = _project.Id;
                 }),

@@ -85,7 +85,7 @@ public partial class OpenProjectView : UserControlWithProgressBar, IOpenProjectV
 
         InitializeComponent();
 
-        bindSrcProjectStatus.DataSource = ProjectStatusExtensions.ToProjectStatusList();
+        bindSrcProjectStatus.DataSource = ProjectStatusExtensions.ToProjectStatusList(default);
         btnDisconnectFromSmartDok.OnAsyncItemClick(btnDisconnectFromSmartDok_ItemClickAsync, true);
         barButtonItem3.OnAsyncItemClick(barButtonItem3_ItemClickAsync);
         btnGeminiProjects.OnAsyncItemClick(btnGeminiProjects_ItemClickAsync);

@@ -35,7 +35,7 @@ namespace Misazo.MeldeVan.Module.Views.PostnrEditor
         /// </summary>
         /// <param name="chapter">The Chapter to delete.</param>
         /// <returns>Yes if success, No if there is a chapter or post connected to item.</returns>
-        Task<DeleteChapterResult> DeleteChapterAsync(PostnrChapter chapter) => Task.FromResult(DeleteChapterResult.Deleted);
+        Task<DeleteChapterResult> DeleteChapterAsync(PostnrChapter chapter) => Task.FromResult(DeleteChapterResult.Success);
 
         /// <summary>
         /// Gets the post nr schema.

@@ -178,7 +178,7 @@ namespace Misazo.MeldeVan.Module.Views.PostnrEditor
             // The command receives the in-memory tree. On success the view is rebuilt from
             // _chapterTree without fetching it again.
             var result = await this._mediator.Send(new DeleteChapter(chapter, this._chapterTree));
-            if (result == Application.Budget.Command.DeleteChapterResult.Deleted)
+            if (result == Application.Budget.Command.DeleteChapterResult.Success)
             {
                 this.LoadTreeView(null);
                 this._events.Publish(new ReloadBudgetArgs { PreventPeripheryLoading = true, ProjectId = this._projectId });

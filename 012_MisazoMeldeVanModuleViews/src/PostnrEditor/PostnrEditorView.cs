@@ -178,10 +178,10 @@ public partial class PostnrEditorView : UserControlWithProgressBar, IPostnrEdito
             {
                 switch (result.ErrorCode)
                 {
-                    case AddNewChapterErrorCode.DuplicatedCodes:
+                    case AddNewChapterErrorCode.DuplicatedCode:
                         this.ShowWarning(Properties.Resources.DoubleCodeNamesNotAllowed);
                         break;
-                    case AddNewChapterErrorCode.CodeTypeMismatch:
+                    case AddNewChapterErrorCode.CodeDoesNotMatchLevelRequirements:
                         this.ShowError(Properties.Resources.CodeNotMatchType);
                         break;
                 }
@@ -191,10 +191,10 @@ public partial class PostnrEditorView : UserControlWithProgressBar, IPostnrEdito
         {
             switch (validation.ErrorCode)
             {
-                case ChapterAddingValidationErrorCode.ForbiddenLevelCount:
+                case ChapterAddingValidationErrorCode.MaximumNumberOfLevelsExceeded:
                     this.ShowWarning(Properties.Resources.NoMoreThan6Level);
                     break;
-                case ChapterAddingValidationErrorCode.ImportedChaptersNotAllowed:
+                case ChapterAddingValidationErrorCode.ImportedChaptersDetected:
                     this.ShowError(Properties.Resources.ImportedChaptersNotAllowed);
                     break;
             }
@@ -649,10 +649,10 @@ public partial class PostnrEditorView : UserControlWithProgressBar, IPostnrEdito
             {
                 // Deleting a chapter that still holds content, or one whose deletion would create
                 // duplicates, is refused and a message is shown.
-                case DeleteChapterResult.ChapterNotEmpty:
+                case DeleteChapterResult.NodeNotEmpty:
                     this.ShowError(Properties.Resources.NodeNotEmpty);
                     break;
-                case DeleteChapterResult.Duplicated:
+                case DeleteChapterResult.DuplicatesNotAllowed:
                     this.ShowError(Properties.Resources.DuplicatesNotAllowed);
                     break;
             }

@@ -111,9 +111,9 @@ public class PostnrLevelsPresenter : Presenter<IPostnrLevelsView>
 
     private async Task LoadDataAsync()
     {
-        // Undefined and false go to the shared enum helper; each item's text is then replaced by
+        // None and false go to the shared enum helper; each item's text is then replaced by
         // the type's NS3459 2012 name from the mapper.
-        var schemaTypes = EnumExtensions.ToListItem(Undefined, false);
+        var schemaTypes = EnumExtensions.ToListItem(PostnrType.None, false);
         foreach (var type in schemaTypes)
             type.Text = _typeMapper.ToNs3459V2012((PostnrType)type.Value).ToString();
 

@@ -83,12 +83,12 @@ public class ProjectBoardPresenter : Presenter<IProjectBoardView>
         foreach (var summaryTimeStat in stat.HourStat)
         {
             if (summaryTimeStat.ResourceType == Domain.Enums.ResourceType.Worker &&
-                summaryTimeStat.Type == Domain.Custom.SummaryTimeStatType.Main)
+                summaryTimeStat.Type == Domain.Custom.SummaryTimeStatType.Budget)
             {
                 summaryTimeStat.TypeName = Resources.MainWorkerHours;
             }
             else if (summaryTimeStat.ResourceType == Domain.Enums.ResourceType.Machine &&
-                     summaryTimeStat.Type == Domain.Custom.SummaryTimeStatType.Main)
+                     summaryTimeStat.Type == Domain.Custom.SummaryTimeStatType.Budget)
             {
                 summaryTimeStat.TypeName = Resources.MainMachineHours;
             }

@@ -65,7 +65,7 @@ public class InvoiceReportView : UserControlWithProgressBar, IInvoiceReportView
         // From defaults to January 1 of the current year; To starts empty.
         dateFrom.EditValue = new DateTime(DateTime.Now.Year, 1, 1);
 
-        repositoryItemCheckedComboBoxEdit1.DataSource = ProjectStatusExtensions.ToProjectStatusList(ProjectStatus.None, isWithNoneValue: true);
+        repositoryItemCheckedComboBoxEdit1.DataSource = ProjectStatusExtensions.ToProjectStatusList(ProjectStatus.None, skipEmpty: false);
         // The data source and value type are set before the default selection is assigned.
         repositoryItemCheckedComboBoxEdit1.EditValueType = EditValueTypeCollection.List;
         barEditItem1.EditValue = new List<ProjectStatus> { ProjectStatus.InProgress, ProjectStatus.Approved, ProjectStatus.Summary, ProjectStatus.Closed };

@@ -139,7 +139,7 @@ public partial class ProjectReportView : UserControlWithProgressBar, IProjectRep
         _detailView = new Misazo.MeldeVan.Controls.GridView();
         gridControlProjectList.ViewCollection.Add(_detailView);
 
-        repositoryItemCheckedComboBoxEdit1.DataSource = ProjectStatusExtensions.ToProjectStatusList();
+        repositoryItemCheckedComboBoxEdit1.DataSource = ProjectStatusExtensions.ToProjectStatusList(default);
         // Statuses relies on this: the checked items come back as a list, not as a delimited
         // string.
         repositoryItemCheckedComboBoxEdit1.EditValueType = EditValueTypeCollection.List;

@@ -256,7 +256,7 @@ public class StartPagePresenter : Presenter<IStartPageView>
     {
         // ConfigureAwait(false) means the publish below may run off the UI thread; handlers such
         // as TenantSettingsChangedAsync marshal their view updates through Invoke.
-        await _apps[Apps.PortalConnector].SignInAsync().ConfigureAwait(false);
+        await _apps[Apps.GeminiConnected].SignInAsync().ConfigureAwait(false);
         // Publishing this event makes TenantSettingsChangedAsync re-read creator status and
         // organization so the page reflects the new sign-in state.
         _events.Publish(new TenantSettingsChangedArgs());
@@ -264,7 +264,7 @@ public class StartPagePresenter : Presenter<IStartPageView>
 
     private async Task SighOutFromGeminiConnectedAsync()
     {
-        await _apps[Apps.PortalConnector].SignOutAsync().ConfigureAwait(false);
+        await _apps[Apps.GeminiConnected].SignOutAsync().ConfigureAwait(false);
         _events.Publish(new TenantSettingsChangedArgs());
     }
 
@@ -272,7 +272,7 @@ public class StartPagePresenter : Presenter<IStartPageView>
     {
         // The stored tenant and username are cleared after sign-out and written to disk, so the
         // next start has no remembered account.
-        await _apps[Apps.Default].SignOutAsync().ConfigureAwait(false);
+        await _apps[Apps.MeldeVan].SignOutAsync().ConfigureAwait(false);
         _settings.LastSignedInTenantId = null;
         _settings.LastSignedInUsername = null;
         _settings.Write();

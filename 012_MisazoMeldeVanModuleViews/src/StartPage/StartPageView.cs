@@ -597,10 +597,10 @@ public class StartPageView : UserControlEx, IStartPageView, IViewWithCommand<ISt
         // rest of the panel keeps whatever it showed before.
         switch (organization.Status)
         {
-            case OrganizationStatus.None:
-            case OrganizationStatus.OrganizationNotRegistered:
-            case OrganizationStatus.OrganizationNotFound:
-            case OrganizationStatus.OrganizationDeleted:
+            case OrganizationStatus.Unknown:
+            case OrganizationStatus.NotRegistered:
+            case OrganizationStatus.NotFound:
+            case OrganizationStatus.Disabled:
                 layoutControlItem12.Visibility = LayoutVisibility.Never;
                 return;
             default:
@@ -632,7 +632,7 @@ public class StartPageView : UserControlEx, IStartPageView, IViewWithCommand<ISt
         {
             switch (organization.Status)
             {
-                case OrganizationStatus.Selected:
+                case OrganizationStatus.Active:
                     lblOrganization.ImageOptions.Image = Images.Properties.Resources.apply_16x16;
                     lblOrganization.Text = organization.OrganizationName;
                     break;
@@ -653,15 +653,15 @@ public class StartPageView : UserControlEx, IStartPageView, IViewWithCommand<ISt
             // text.
             lblOrganization.Text = organization.Status switch
             {
-                OrganizationStatus.OrganizationNotRegistered => Resources.OrganizationNotRegistered,
-                OrganizationStatus.OrganizationNotFound => Resources.OrganizationNotFound,
-                OrganizationStatus.NeedToRelogin => Resources.OrganizationNotSelected,
+                OrganizationStatus.NotRegistered => Resources.OrganizationNotRegistered,
+                OrganizationStatus.NotFound => Resources.OrganizationNotFound,
+                OrganizationStatus.NotSelected => Resources.OrganizationNotSelected,
                 _ => string.Empty
             };
         }
 
         // The link to choose an organisation is shown only when a re-login is needed.
-        layoutItemSelectOrg.Visibility = organization.Status == OrganizationStatus.NeedToRelogin ? LayoutVisibility.Always : LayoutVisibility.Never;
+        layoutItemSelectOrg.Visibility = organization.Status == OrganizationStatus.NotSelected ? LayoutVisibility.Always : LayoutVisibility.Never;
         lblPermissions.Text = Resources.ProjectCreator;
         // When the organisation is not connected, the warning image is shown whatever
         // isProjectCreator is. The apply or cancel image is used only when it is connected.

@@ -20,5 +20,8 @@ public enum XmlDataFormat : byte
     PriceOffer,
 
     [Display(Description = "Avregning")]
-    Invoice
+    Invoice,
+
+    [Display(Description = "CSV")]
+    CommaSeparatedValues
 }

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Linq;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
 
@@ -63,6 +66,34 @@ public class ProjectTender : ChangeTrackingEntity, IEntity
     {
         get => _projectId;
         set => SetField(ref _projectId, value);
+    }
+
+    /// <summary>
+    /// Rank by amount, lowest first (set by Arrange; no column).
+    /// </summary>
+    [NotMapped]
+    public int Place { get; set; }
+
+    /// <summary>
+    /// Percent above the lowest tender (set by Arrange; no column).
+    /// </summary>
+    [NotMapped]
+    public decimal PersOverOne { get; set; }
+
+    /// <summary>
+    /// Orders the tenders by amount and numbers them, each with its percent above the lowest one.
+    /// </summary>
+    public static List<ProjectTender> Arrange(IEnumerable<ProjectTender> tenders)
+    {
+        var list = tenders.OrderBy(t => t.Amount).ToList();
+        var lowest = list.Count > 0 ? list[0].Amount : 0m;
+        for (var i = 0; i < list.Count; i++)
+        {
+            list[i].Place = i + 1;
+            list[i].PersOverOne = lowest != 0 ? (list[i].Amount - lowest) / lowest * 100 : 0;
+        }
+
+        return list;
     }
 
 }

@@ -14,4 +14,13 @@ public enum ContractStatus
 
     [JsonStringEnumMemberName(nameof(Closed))]
     Closed,
+
+    [JsonStringEnumMemberName(nameof(NotConnected))]
+    NotConnected,
+
+    [JsonStringEnumMemberName(nameof(ActiveCollaboration))]
+    ActiveCollaboration,
+
+    [JsonStringEnumMemberName(nameof(Locked))]
+    Locked,
 }

@@ -21,4 +21,19 @@ public enum MeasurementType
     /// </summary>
     [JsonStringEnumMemberName(nameof(Total))]
     Total,
+
+    [JsonStringEnumMemberName(nameof(AccumulatedValue))]
+    AccumulatedValue,
+
+    [JsonStringEnumMemberName(nameof(DailyValue))]
+    DailyValue,
+
+    [JsonStringEnumMemberName(nameof(MinMaxWithTimeStamp))]
+    MinMaxWithTimeStamp,
+
+    [JsonStringEnumMemberName(nameof(Budget))]
+    Budget,
+
+    [JsonStringEnumMemberName(nameof(Additional))]
+    Additional,
 }

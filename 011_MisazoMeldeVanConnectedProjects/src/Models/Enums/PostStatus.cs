@@ -13,5 +13,8 @@ public enum PostStatus
     Active,
 
     [JsonStringEnumMemberName(nameof(Closed))]
-    Closed
+    Closed,
+
+    [JsonStringEnumMemberName(nameof(Deleted))]
+    Deleted,
 }

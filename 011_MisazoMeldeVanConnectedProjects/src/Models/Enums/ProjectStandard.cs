@@ -30,5 +30,23 @@ public enum ProjectStandard
     Ns8416,
 
     [JsonStringEnumMemberName("NS8417")]
-    Ns8417
+    Ns8417,
+
+    [JsonStringEnumMemberName(nameof(NS_2768))]
+    NS_2768,
+
+    [JsonStringEnumMemberName(nameof(NS_3453_M))]
+    NS_3453_M,
+
+    [JsonStringEnumMemberName(nameof(NS_3453))]
+    NS_3453,
+
+    [JsonStringEnumMemberName(nameof(NS_3420))]
+    NS_3420,
+
+    [JsonStringEnumMemberName(nameof(NS_3459_1))]
+    NS_3459_1,
+
+    [JsonStringEnumMemberName(nameof(NS_3459_2))]
+    NS_3459_2,
 }

@@ -13,5 +13,17 @@ public enum ProjectStatus
     Active,
 
     [JsonStringEnumMemberName(nameof(Closed))]
-    Closed
+    Closed,
+
+    [JsonStringEnumMemberName(nameof(Draft))]
+    Draft,
+
+    [JsonStringEnumMemberName(nameof(NotConnected))]
+    NotConnected,
+
+    [JsonStringEnumMemberName(nameof(ActiveCollaboration))]
+    ActiveCollaboration,
+
+    [JsonStringEnumMemberName(nameof(Deleted))]
+    Deleted,
 }

@@ -42,5 +42,8 @@ public enum Role
     Foreman,
 
     [Display(Name = nameof(Resources.GC_Role_FieldWorker), ResourceType = typeof(Resources))]
-    FieldWorker
+    FieldWorker,
+
+    [Display(Name = nameof(Resources.GC_Role_Customer), ResourceType = typeof(Resources))]
+    Customer
 }

@@ -196,10 +196,10 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
             // counts as success.
             switch (await _mediator.Send(new DeleteCalculations(list, _budget, _project)))
             {
-                case DeleteCalculationsResult.TenderCalculationCanNotBeDeleted:
+                case DeleteCalculationsResult.CannotDeleteTenderCalculations:
                     View.ShowError(Properties.Resources.CannotDeleteTenderCalculations);
                     break;
-                case DeleteCalculationsResult.Failed:
+                case DeleteCalculationsResult.ErrorDeletingCalculation:
                     View.ShowError(Properties.Resources.ErrorDeletingCalculation);
                     break;
                 default:

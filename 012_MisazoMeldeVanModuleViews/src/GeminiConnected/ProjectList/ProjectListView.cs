@@ -114,9 +114,9 @@ public partial class ProjectListView : MeldeVanDialog, IProjectListView
                     {
                         var errorMessage = result.ErrorCode switch
                         {
-                            ProjectLinkingErrorCode.PartOfMaster => Resources.MeldeVanProjectPartOfMasterCannotLinkToConnected,
-                            ProjectLinkingErrorCode.IsMaster => Resources.MeldeVanProjectIsMasterCannotLinkToConnected,
-                            ProjectLinkingErrorCode.Unknown => Resources.ProjectDownloadError,
+                            ProjectLinkingErrorCode.HasMasterProject => Resources.MeldeVanProjectPartOfMasterCannotLinkToConnected,
+                            ProjectLinkingErrorCode.IsMasterProject => Resources.MeldeVanProjectIsMasterCannotLinkToConnected,
+                            ProjectLinkingErrorCode.ProjectIsNotEmpty => Resources.ProjectDownloadError,
                             _ => "Unknown"
                         };
 
@@ -138,7 +138,7 @@ public partial class ProjectListView : MeldeVanDialog, IProjectListView
                 {
                     var message = downloadProjectResult.ErrorCode switch
                     {
-                        DownloadProjectErrorCode.Unknown => Resources.ProjectDownloadError,
+                        DownloadProjectErrorCode.ProjectIsNotEmpty => Resources.ProjectDownloadError,
                         _ => "Unknown"
                     };
 

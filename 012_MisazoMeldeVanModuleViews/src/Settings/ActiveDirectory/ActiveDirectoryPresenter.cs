@@ -118,7 +118,7 @@ public class ActiveDirectoryPresenter : Presenter<IActiveDirectoryView>
             : null)).ConfigureAwait(false);
         // The stored tenant and username are cleared only after sign-out completes, so the next
         // sign-in starts without them.
-        await _apps[Apps.Reporter].SignOutAsync().ConfigureAwait(false);
+        await _apps[Apps.MeldeVan].SignOutAsync().ConfigureAwait(false);
 
         _settings.LastSignedInTenantId = null;
         _settings.LastSignedInUsername = null;

@@ -12,7 +12,8 @@ public readonly record struct ConnectedProject(
 	Guid GeminiConnectedProjectId,
 	GeminiConnectedProjectStatus GeminiConnectedProjectStatus,
 	bool IsMasterProject,
-	bool HasMasterProject)
+	bool HasMasterProject,
+	string? ProjectNumber = null)
 {
 	/// <summary>
 	/// Binds this project to an organization and optional addition; the result copies this struct
@@ -36,7 +37,7 @@ public readonly record struct ConnectedProjectScope(Guid OrganizationId, Connect
 	public bool HasMasterProject => Project.HasMasterProject;
 
 	public ConnectedProjectScope WithProject(ConnectedProject project) => this with { Project = project };
-	public ConnectedProjectScope WithAdditionId(Guid? additionId) => this with { AdditionId = additionId };
+	public ConnectedProjectScope WithAdditionId(Guid? additionId = null) => this with { AdditionId = additionId };
 	/// <summary>
 	/// Nested with-expression rebuilds the inner project, since a readonly struct field cannot be
 	/// assigned in place.

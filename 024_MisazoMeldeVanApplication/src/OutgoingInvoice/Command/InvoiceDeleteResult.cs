@@ -7,5 +7,6 @@ namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command;
 public enum InvoiceDeleteResult
 {
     Success,
-    IsLastInvoice
+    IsLastInvoice,
+    Nothing
 }

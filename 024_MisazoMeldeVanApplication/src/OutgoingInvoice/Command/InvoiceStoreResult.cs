@@ -8,5 +8,7 @@ namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command;
 public enum InvoiceStoreResult
 {
     Success,
-    OnlyLastAllowed
+    OnlyLastAllowed,
+    Error,
+    NoFieldValueChanged
 }

@@ -87,5 +87,11 @@ namespace Misazo.MeldeVan.Connected.Properties {
                 return ResourceManager.GetString("GC_Role_FieldWorker", resourceCulture);
             }
         }
+        
+        public static string GC_Role_Customer {
+            get {
+                return ResourceManager.GetString("GC_Role_Customer", resourceCulture);
+            }
+        }
     }
 }
