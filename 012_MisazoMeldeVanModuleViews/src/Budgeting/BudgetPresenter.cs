@@ -589,7 +589,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
         {
             // Calculations are loaded into the posts so the clipboard holds complete copies. An
             // empty list, or no read right, leaves the previous clipboard untouched.
-            if (budgets.Count <= 0 || !HasReadRight(Right.BudgetAndCost)) return;
+            if (budgets.Count <= 0 || !HasReadRight(Right.ProjectBudgetCalculations)) return;
 
             foreach (Budget b in budgets)
             {
@@ -1107,8 +1107,8 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
         /// </summary>
         private bool CanWriteDesc()
         {
-            return ((_addition == null) && HasWriteRight(Right.Budget))
-                   || ((_addition != null) && HasWriteRight(Right.Addition));
+            return ((_addition == null) && HasWriteRight(Right.ProjectBudgetDescription))
+                   || ((_addition != null) && HasWriteRight(Right.ProjectAdditions));
         }
 
         /// <summary>

@@ -269,7 +269,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
         private bool CanReadCalculation()
         {
             // Inside an addition, calculations are readable without the cost-price right.
-            return _addition != null || _command.HasReadRight(Domain.Enums.Right.CostPriceView);
+            return _addition != null || _command.HasReadRight(Domain.Enums.Right.ProjectBudgetCalculations);
         }
 
         public Task ReloadPriceRequestsAsync()

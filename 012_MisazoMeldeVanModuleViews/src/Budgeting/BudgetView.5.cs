@@ -286,7 +286,7 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
             RaiseChangeEventsGlobal(true);
             await view.ShowWorkCodeAsync(budget, selectCode);
         }
-        else if (_command.HasWriteRight(Domain.Enums.Right.Standards))
+        else if (_command.HasWriteRight(Domain.Enums.Right.SettingsWorkCode))
         {
             this.ShowWarning(string.Format(Resources.MissingStandardCheckSettings2, budget?.Standard), null);
         }

@@ -387,13 +387,13 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
         // calculations can still be opened to show them.
         gridView1.OptionsBehavior.Editable = canDescOrPrices || canCalculation;//je må tillate å opne raden om ein kalkyle er readonly for å vise at det finns kalkyler som ikkje skal endrast (komme over nokon forbudne prisar) - indikasjon ligg i visse(1.) celle
         barButtonItem7.Enabled = canDescOrPrices;//new wc post
-        barButtonItem6.Enabled = this.CanWrite(Domain.Enums.Right.ChangePostCodes);
+        barButtonItem6.Enabled = this.CanWrite(Domain.Enums.Right.ProjectBudgetDescription);
         lock_description.Enabled = this.CanWriteDesc();
         fix_price.Enabled = canPrice;
         lock_budget.Enabled = canPrice;
         lock_cost.Enabled = canPrice;
         LockButton.Enabled = lock_description.Enabled || fix_price.Enabled || lock_budget.Enabled || lock_cost.Enabled;
-        bool canProdRes = _command.HasReadRight(Domain.Enums.Right.ImportAmaResources);
+        bool canProdRes = _command.HasReadRight(Domain.Enums.Right.ResourcesProject);
         ProjectTools_ResourceView.Enabled = canProdRes;
         bool canWriteImport = _command.HasReadRight(Domain.Enums.Right.ProjectBudgetCalculations);
         expAutosearch.Enabled = canWriteImport;

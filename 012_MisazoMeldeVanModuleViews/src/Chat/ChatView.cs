@@ -70,8 +70,8 @@ public partial class ChatView : UserControlEx, IChatView
         _users = await _command!.GetBudgetUsersAsync();
         _leaderId = _users.FirstOrDefault(p => p.IsProjectLeader)?.Id;
         repositoryItemCheckedComboBoxEdit1.DataSource = _users;
-        _canWriteBudget = await _command.HasWriteRightAsync(Domain.Enums.Right.Budget);
-        _canWriteAddition = await _command.HasWriteRightAsync(Domain.Enums.Right.Addition);
+        _canWriteBudget = await _command.HasWriteRightAsync(Domain.Enums.Right.ProjectBudgetDescription);
+        _canWriteAddition = await _command.HasWriteRightAsync(Domain.Enums.Right.ProjectAdditions);
     }
 
     private void ToolTipController1_GetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)

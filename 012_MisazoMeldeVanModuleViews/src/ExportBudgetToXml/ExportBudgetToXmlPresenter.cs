@@ -121,12 +121,12 @@ public class ExportBudgetToXmlPresenter : Presenter<IExportBudgetToXmlView>
             subcontractorId = _subcontractorId;
             // Subcontractor and outgoing invoice exports force their own data format, so the
             // format chosen in the view applies only to budgets and additions.
-            dataFormat = XmlDataFormat.Subcontractor;
+            dataFormat = XmlDataFormat.PriceRequest;
         }
         else if (_outgoingInvoiceId != null)
         {
             outgoingInvoiceId = _outgoingInvoiceId;
-            dataFormat = XmlDataFormat.OutgoingInvoice;
+            dataFormat = XmlDataFormat.Invoice;
         }
 
         List<XmlExportResult> results = new();
@@ -183,7 +183,7 @@ public class ExportBudgetToXmlPresenter : Presenter<IExportBudgetToXmlView>
     private async Task<bool> HasWriteAccessAsync()
     {
         UserPermission userPermission = await _mediator.Send(new GetCachedUserPermission(_user.Id, _projectId));
-        return userPermission.HasWriteRight(Right.BudgetFunctions);
+        return userPermission.HasWriteRight(Right.ProjectExport);
     }
 
     private void SaveXmlExportPath(string path)

@@ -296,7 +296,7 @@ public partial class MetadataView : UserControlWithProgressBar, IMetadataView
         gridCustomFields.CellValueChanged += (_, _) =>
         {
             gridCustomFields.PostEditor();
-            Project.UpdateJsonProperties();
+            ((IJsonProperties)Project).UpdateJsonProperties();
         };
     }
 
@@ -317,10 +317,10 @@ public partial class MetadataView : UserControlWithProgressBar, IMetadataView
         xtraTabControl1.OnAsyncSelected(xtraTabControl1_SelectedAsync);
         lookUpMeasurementSt.EditValueChanging += (_, e) =>
         {
-            // Only a change from Register to Calculation or Invoiced asks for confirmation, and
-            // answering No keeps Register. Every other change passes without asking.
-            if (e.OldValue is MeasurementStatus.Register &&
-                e.NewValue is MeasurementStatus.Calculation or MeasurementStatus.Invoiced)
+            // Only a change from NotStarted to Calculation or Sent asks for confirmation, and
+            // answering No keeps NotStarted. Every other change passes without asking.
+            if (e.OldValue is MeasurementStatus.NotStarted &&
+                e.NewValue is MeasurementStatus.Calculation or MeasurementStatus.Sent)
             {
                 e.Cancel = !ShowYesNoWarning(Resources.MeasurementWontBeInvoiced, null);
             }

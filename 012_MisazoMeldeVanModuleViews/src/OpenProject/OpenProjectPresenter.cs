@@ -204,7 +204,7 @@ namespace Misazo.MeldeVan.Module.Views.OpenProject
 
             // Users without read rights on read-only mode see only their own projects; others get
             // the unfiltered list.
-            if (!_permission.HasReadRight(Right.ReadOnlyMode))
+            if (!_permission.HasReadRight(Right.ViewAllProjects))
             {
                 request = request.WithUser(_user.Id);
             }

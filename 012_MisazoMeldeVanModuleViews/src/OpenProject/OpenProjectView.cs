@@ -429,9 +429,9 @@ public partial class OpenProjectView : UserControlWithProgressBar, IOpenProjectV
         // Write access is checked for the focused project only, even when several rows are
         // selected.
         bool enableWrite = CurrentProject is not null &&
-                           await _command!.HasWriteRightAsync(CurrentProject, Domain.Enums.Right.G5);
+                           await _command!.HasWriteRightAsync(CurrentProject, Domain.Enums.Right.ProjectMetadata);
 
-        bool enableCreate = _command!.HasReadRight(Domain.Enums.Right.F51);
+        bool enableCreate = _command!.HasReadRight(Domain.Enums.Right.ProjectCreateProjects);
         int selectedItems = SelectedProjects.Count();
 
         barButtonItem3.Enabled = enableCreate;
@@ -444,7 +444,7 @@ public partial class OpenProjectView : UserControlWithProgressBar, IOpenProjectV
         // disabled while a detail view has focus.
         barButtonItem5.Enabled = enableWrite && gridControl1.FocusedView == gridView1;
         barButtonItem8.Enabled = selectedItems == 1 && CurrentProject != null && await _command.HasReadRightAsync(
-                                                        CurrentProject, Domain.Enums.Right.H34);
+                                                        CurrentProject, Domain.Enums.Right.ProjectExport);
     }
     #endregion
 

@@ -125,7 +125,7 @@ public partial class PostnrEditorView : UserControlWithProgressBar, IPostnrEdito
 
         // Write rights are known only after the tree has loaded. Until then IsInRole is false and
         // editing is blocked, and the buttons are refreshed right after this call.
-        IsInRole = await _command.HasWriteRightAsync(Domain.Enums.Right.Budget_ChapterEditor);
+        IsInRole = await _command.HasWriteRightAsync(Domain.Enums.Right.ProjectBudgetDescription);
         BudgetLocked();
     }
 

@@ -35,7 +35,7 @@ public class InvoiceReportPresenter : Presenter<IInvoiceReportView>
     {
         // A null user id widens the query to all projects; without the right it is limited to the
         // current user's own.
-        var userId = _permission.HasReadRight(Right.ReportConsultantAllProjects) ? null : (Guid?)_user.Id;
+        var userId = _permission.HasReadRight(Right.ViewAllProjects) ? null : (Guid?)_user.Id;
         View.StatItems = await _mediator.Send(new GetInvoiceStatistics(userId, View.From, View.To, View.Statuses,
             View.Regular, View.Addition));
     }

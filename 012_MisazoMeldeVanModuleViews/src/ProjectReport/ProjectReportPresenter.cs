@@ -47,7 +47,7 @@ public class ProjectReportPresenter : Presenter<IProjectReportView>
     {
         // A null user id fetches every project; without the right, only this user's projects are
         // fetched.
-        Guid? expertUserId = _permission.HasReadRight(Right.R24_Project_StatisticsReportAllowed) ? null : _user.Id;
+        Guid? expertUserId = _permission.HasReadRight(Right.ViewAllProjects) ? null : _user.Id;
         var result = await _mediator.Send(new GetProjectStatistics(expertUserId,
             View.Statuses, View.DateFrom, View.DateTo, View.ProjectFilterDateType));
 

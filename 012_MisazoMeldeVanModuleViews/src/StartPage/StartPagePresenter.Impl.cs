@@ -130,7 +130,7 @@ public class StartPagePresenter : Presenter<IStartPageView>
         // The third argument is true only when the user lacks the TenantRecentProjectSpecialist
         // read right, so specialists get the wider list; at most 20 projects are requested, and
         // this depends on _permission having been loaded just above.
-        var recentProjects = await _mediator.Send(new GetLastOpenedProjects(_user.Id, 20, !_permission.HasReadRight(Right.TenantRecentProjectSpecialist)));
+        var recentProjects = await _mediator.Send(new GetLastOpenedProjects(_user.Id, 20, !_permission.HasReadRight(Right.ViewAllProjects)));
         foreach (var recent in recentProjects)        
         {
             // Each recent project is resolved one after another, so the page waits for one portal
@@ -150,7 +150,7 @@ public class StartPagePresenter : Presenter<IStartPageView>
         var isProjectCreator            = await IsGeminiProjectCreatorAsync();
         // Gemini projects are shown only when the user has the tenant read right and the portal
         // also reports them as a project creator.
-        View.GeminiProjectsEnabled      = _permission.HasReadRight(Right.TenantGeminiProject) && isProjectCreator;
+        View.GeminiProjectsEnabled      = _permission.HasReadRight(Right.ProjectCreateProjects) && isProjectCreator;
 
         View.Conflicts = await _mediator.Send(new GetConnectedProjectsWithConflicts());
 
@@ -304,7 +304,7 @@ public class StartPagePresenter : Presenter<IStartPageView>
         {
             // This relies on _permission loaded in ViewReadyAsync; the rights themselves are not
             // reloaded here.
-            View.GeminiProjectsEnabled = _permission.HasReadRight(Right.TenantGeminiProject) && isProjectCreator;
+            View.GeminiProjectsEnabled = _permission.HasReadRight(Right.ProjectCreateProjects) && isProjectCreator;
             View.SetOrganization(organization, isProjectCreator);
         });
     }

@@ -221,7 +221,7 @@ public class StartPageView : UserControlEx, IStartPageView, IViewWithCommand<ISt
         // The project list is shown to anyone who can create projects, manage projects, or has any
         // project right.
         btnProjects.Visible = _command.HasReadRight(Domain.Enums.Right.ProjectCreateProjects) ||
-                              _command.HasReadRight(Domain.Enums.Right.ManageProjects) ||
+                              _command.HasReadRight(Domain.Enums.Right.ViewAllProjects) ||
                               _command.HasProjectAnyRight();
 
         TenantDisplayName = await _command.GetTenantDisplayNameAsync();
@@ -236,12 +236,12 @@ public class StartPageView : UserControlEx, IStartPageView, IViewWithCommand<ISt
         recentPinItem8.Tag = "ShowSettingsArgs";
 
         // Resources are shown for either a global read right or a project-level read right.
-        recentPinItem1.Visible = _command.HasReadRight(Domain.Enums.Right.Resources) || _command.HasProjectReadRight(Domain.Enums.Right.Resources);
+        recentPinItem1.Visible = _command.HasReadRight(Domain.Enums.Right.ResourcesGlobal) || _command.HasProjectReadRight(Domain.Enums.Right.ResourcesProject);
         recentPinItem2.Visible = _command.HasReadRight(Domain.Enums.Right.ContactsContacts);
-        recentPinItem3.Visible = _command.HasReadRight(Domain.Enums.Right.HoursRegistry);
+        recentPinItem3.Visible = _command.HasReadRight(Domain.Enums.Right.TimeRegGlobal);
         recentPinItem6.Visible = _command.HasReadRight(Domain.Enums.Right.IncInvoicesIncInvoices);
         // recentPinItem8 (settings) gets no rights check here, so it stays visible for every user.
-        recentPinItem7.Visible = _command.HasReadRight(Domain.Enums.Right.ProjectReport);
+        recentPinItem7.Visible = _command.HasReadRight(Domain.Enums.Right.EconomicsProjectList);
 
         // A separator is shown only if at least one visible pin item comes after the previous
         // separator. This hides a separator that would sit on top of an empty group. The loop

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Misazo.MeldeVan.Common.Extensions;
 using System.Threading.Tasks;
 using MediatR;
 using Misazo.MeldeVan.Application.Budget.Query;

@@ -92,7 +92,7 @@ public partial class CostGroupView : UserControlWithProgressBar, ICostGroupView
     {
         // The delete menu item is added on every call, so it is only added once if LoadGroups runs
         // once. Without the write right, editing and adding are disabled and only viewing is left.
-        if (_command.HasWriteRight(Domain.Enums.Right.CostsChange))
+        if (_command.HasWriteRight(Domain.Enums.Right.SettingsCostGroups))
         {
             gridView1.AddAsyncDeleteMenuItem(TryDeleteSelectedGroupAsync);
         }
@@ -166,7 +166,7 @@ public partial class CostGroupView : UserControlWithProgressBar, ICostGroupView
     {
         // The write right is checked again here because the Delete key bypasses the context menu,
         // which is only added for users with that right.
-        if (e.KeyCode == Keys.Delete && _command.HasWriteRight(Domain.Enums.Right.CostsChange))
+        if (e.KeyCode == Keys.Delete && _command.HasWriteRight(Domain.Enums.Right.SettingsCostGroups))
         {
             return TryDeleteSelectedGroupAsync();
         }

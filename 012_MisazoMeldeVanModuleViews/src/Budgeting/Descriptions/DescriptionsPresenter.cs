@@ -176,12 +176,12 @@ public class DescriptionsPresenter : Presenter<IDescriptionsView>
         {
             var standard = Standard.Create(_budget.Standard);
             var tempprice = View.IsAdditionMode
-                   ? _permission.HasWriteRight(Right.QuantityAdditionPrice)
-                   : _permission.HasWriteRight(Right.QuantityPrice);
+                   ? _permission.HasWriteRight(Right.ProjectAdditions)
+                   : _permission.HasWriteRight(Right.ProjectBudgetPrices);
 
             var tempCost = View.IsAdditionMode
-                   ? _permission.HasWriteRight(Right.QuantityAdditionPrice)
-                   : _permission.HasWriteRight(Right.QuantityCost);
+                   ? _permission.HasWriteRight(Right.ProjectAdditions)
+                   : _permission.HasWriteRight(Right.ProjectBudgetCalculations);
 
             // Process standards are handled the same as NS for the unit and checkbox rules below.
             var isNs = standard.IsNs || standard.IsProcess;

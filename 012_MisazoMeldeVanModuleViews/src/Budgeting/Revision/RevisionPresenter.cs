@@ -155,7 +155,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Revision
             // Only the newest revision of the same XML project within the current addition scope
             // can be cancelled, and only with the CancelRevision write right. When no revision
             // matches, DefaultIfEmpty makes the maximum 0.
-            return revision is { } && HasWriteRight(Right.CancelRevision)
+            return revision is { } && HasWriteRight(Right.ProjectBudgetDescription)
                 ? View.Revisions.FindAll(c => c.XmlProjectId == revision.XmlProjectId && c.AdditionId == _additionId).Select(c => c.RevisionNr).DefaultIfEmpty().Max() ==
                   revision.RevisionNr
                 : false;

@@ -210,7 +210,7 @@ public class SyncChangesPresenter : Presenter<ISyncChangesView>
 
         foreach (var validationError in post.Validate())
         {
-            if (validationError == PostValidationError.InconsistentPostNumberParts)
+            if (validationError == PostValidationError.MissingPostNumberParts)
             {
                 validationErrors.Add(Properties.Resources.PostNumberPartsCannotBeNullOrEmpty);
             }

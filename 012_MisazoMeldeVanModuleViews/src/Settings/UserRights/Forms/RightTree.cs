@@ -150,7 +150,7 @@ public class RightTree : UserControlEx
         res.Add(new UserRight { Right = (long)Domain.Enums.Right.ViewAllProjects, Name = Resources.RoleViewAllProjects });
         res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectUsers, Name = Module.Properties.Resources.ProjectUsers });
         res.Add(new UserRight { Right = (long)projectRight, Name = Infrastructure.Properties.Resources.RGProject });
-        res.Add(new UserRight { Right = (long)Domain.Enums.Right.Project, Name = Infrastructure.Properties.Resources.ProjectList });
+        res.Add(new UserRight { Right = (long)Domain.Enums.Right.EconomicsProjectList, Name = Infrastructure.Properties.Resources.ProjectList });
         res.Add(new UserRight { Right = (long)costsRight, Name = Infrastructure.Properties.Resources.RGBudget });
         res.Add(new UserRight { Right = (long)Domain.Enums.Right.ProjectBudgetDescription, Name = Infrastructure.Properties.Resources.BudgetDescription });
         res.Add(new UserRight { Right = 16384L,
@@ -212,7 +212,7 @@ public class RightTree : UserControlEx
             {
                 // Each entry's parent is the smallest other mask that contains all of its bits, so
                 // a single flag nests under the narrowest group holding it. For example,
-                // Domain.Enums.Right.Project sits under the project group, which sits under long.MaxValue. A
+                // Domain.Enums.Right.EconomicsProjectList sits under the project group, which sits under long.MaxValue. A
                 // mask that no other entry contains gets 0 and becomes a root.
                 p.ParentRight = res.Where(q => q.Right != p.Right && q.Right.HasAllFlags(p.Right)).Min(q => (long?)q.Right).GetValueOrDefault();
             }
