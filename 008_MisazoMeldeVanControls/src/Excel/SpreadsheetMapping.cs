@@ -13,6 +13,8 @@ using Misazo.MeldeVan.Expressions;
 
 namespace Misazo.MeldeVan.Controls.Excel;
 
+using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
+
 
 
 /// <summary>

@@ -197,7 +197,7 @@ namespace Misazo.MeldeVan.Controls.Extensions
         /// skipped, and a column whose name already exists is not added again, so a repeated call
         /// adds only new properties. A null schema adds nothing.
         /// </summary>
-        public static void AddSchemaColumns(this GridView view, IOpenApiSchema schema, bool allowEdit = false, bool updateUnderlying = false, bool defaultVisible = false)
+        public static void AddSchemaColumns(this GridView view, IOpenApiSchema schema, bool allowEdit = false, bool updateUnderlying = false, bool defaultVisible = false, bool addFieldNamePrefix = false)
         {
             if (schema is null) {
                 return;
@@ -211,7 +211,8 @@ namespace Misazo.MeldeVan.Controls.Extensions
                     string colName = $"dynCol{key}";
                     if (!view.Columns.Any(c => c.Name == colName)) {
                         GridColumn column = new GridColumn {
-                            FieldName = key,
+                            // The prefixed field name keeps the column apart from a row property of the same name.
+                            FieldName = addFieldNamePrefix ? colName : key,
                             Name = colName,
                             Caption = property.Title,
                             Visible = defaultVisible
@@ -279,7 +280,7 @@ namespace Misazo.MeldeVan.Controls.Extensions
                 if (args.Column.Name.StartsWith("dynCol")) {
                     if (args.Row is IJsonProperties jsonProps) {
                         IDictionary<string, object?> jsonDoc = jsonProps.DynamicProperties;
-                        string key = args.Column.FieldName;
+                        string key = addFieldNamePrefix ? args.Column.Name["dynCol".Length..] : args.Column.FieldName;
 
                         if (args.IsGetData) {
                             // A key that is missing from the dictionary leaves the cell value

@@ -11,7 +11,7 @@ public static class WinApp
     /// </summary>
     public static void Restart(string args = null)
     {
-        var startInfo = new ProcessStartInfo { FileName = Application.ExecutablePath };
+        var startInfo = new ProcessStartInfo { FileName = System.Windows.Forms.Application.ExecutablePath };
         if (!string.IsNullOrWhiteSpace(args))
         {
             startInfo.Arguments = args;
@@ -34,9 +34,9 @@ public static class WinApp
     /// </summary>
     private static void Exit(Action action)
     {
-        if (Application.MessageLoop)
+        if (System.Windows.Forms.Application.MessageLoop)
         {
-            Application.Exit();
+            System.Windows.Forms.Application.Exit();
             action?.Invoke();
         }
         else

@@ -9,6 +9,11 @@ using Misazo.MeldeVan.Domain.EntityTypeConfigurations;
 
 namespace Misazo.MeldeVan.Application.Standard.Command;
 
+/// <summary>
+/// UninstallStandard request command
+/// </summary>
+/// <param name="StandardId"></param>
+public record UninstallStandard(Guid StandardId) : IRequest;
 
 /// <summary>
 /// UninstallStandardHandler handler, handles <see cref="UninstallStandard"/>
