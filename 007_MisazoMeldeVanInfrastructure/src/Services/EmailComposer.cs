@@ -236,7 +236,7 @@ namespace Misazo.MeldeVan.Infrastructure.Services
                 {
                     // The export goes into a single PXF file named like the PDF and spreadsheet,
                     // so all generated attachments share one base name.
-                    result.XmlExportResults.AddRange(await _xmlExport[r.Ns3459Version].ExportNs3459Async(r.Project.Id, r.UserId, null, r.Subcontractor.Id, null, r.ProjectType, XmlDataFormat.Pxf, false, true, false, true, xmlFile, null).ConfigureAwait(false));
+                    result.XmlExportResults.AddRange(await _xmlExport[r.Ns3459Version].ExportNs3459Async(r.Project.Id, r.UserId, null, r.Subcontractor.Id, null, r.ProjectType, XmlDataFormat.PriceRequest, false, true, false, true, xmlFile, null).ConfigureAwait(false));
                 }
                 catch (Exception ex)
                 {
