@@ -25,7 +25,7 @@ public class GeminiConnectedClient : IGeminiConnectedClient
         // A failed permission lookup is treated as "cannot create", so callers cannot tell denial
         // from a service error.
         return result.Match(
-            permissions => permissions.Contains(Permission.CanCreateProject),
+            permissions => permissions.Contains(Permission.CreateProjects),
             _ => false);
     }
 
@@ -88,7 +88,7 @@ public class GeminiConnectedClient : IGeminiConnectedClient
     /// <summary>
     /// Holding any one of these roles is enough to permit a project sync.
     /// </summary>
-    private static readonly Role[] AdminRoles = { Role.Owner, Role.Customer, Role.Admin };
+    private static readonly Role[] AdminRoles = { Role.ProjectsOwner, Role.Customer, Role.OrganizationAdministrator };
 
     public Task<IList<ProjectPartner>> GetProjectPartnersAsync(Guid organizationId, Guid geminiConnectedProjectId, CancellationToken cancellationToken = default)
     {

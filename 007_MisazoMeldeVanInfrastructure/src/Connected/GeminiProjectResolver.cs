@@ -32,6 +32,7 @@ public class GeminiProjectResolver(IApplicationDbContextFactory dbContextFactory
                     GeminiConnectedProjectStatus = lp.MasterProject.GeminiConnectedProjectStatus
                 }).FirstOrDefault(),
                 IsMaster = p.LinkedProjectMasterProject.Any(),
+                ProjectNumber = p.ProjectNumber,
             })
             .SingleAsync(ct).ConfigureAwait(false);
 
@@ -41,14 +42,16 @@ public class GeminiProjectResolver(IApplicationDbContextFactory dbContextFactory
                 data.Master.MasterProjectId,
                 data.Master.GeminiConnectedProjectId ?? data.Master.MasterProjectId,
                 data.Master.GeminiConnectedProjectStatus,
-                IsMaster: false,
-                IsLinked: true)
+                IsMasterProject: false,
+                HasMasterProject: true,
+                data.ProjectNumber)
             : new ConnectedProject(
                 data.Id,
                 data.Id,
                 data.GeminiConnectedProjectId ?? data.Id,
                 data.GeminiConnectedProjectStatus,
                 data.IsMaster,
-                IsLinked: false);
+                HasMasterProject: false,
+                data.ProjectNumber);
     }
 }

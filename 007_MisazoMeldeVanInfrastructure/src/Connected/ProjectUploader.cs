@@ -296,7 +296,7 @@ namespace Misazo.MeldeVan.Infrastructure.Connected
                     var project = projects.FirstOrDefault(c => Guid.TryParse(c.Id, out var id) && id == scope.GeminiConnectedProjectId);
                     if (project is not null)
                     {
-                        if (project.Status == ProjectStatus.Deleted)
+                        if (project.Status == Misazo.MeldeVan.Connected.Projects.Models.Enums.ProjectStatus.Deleted)
                         {
                             return GeminiConnectedProjectStatus.Deleted;
                         }
@@ -448,7 +448,7 @@ namespace Misazo.MeldeVan.Infrastructure.Connected
                     // so only the sync info goes through SaveChanges.
                     await db.Project.Where(c => c.Id == project.ProjectId).ExecuteUpdateAsync(setters => setters
                         .SetProperty(c => c.ProjectNumber, project.ProjectNumber)
-                        .SetProperty(c => c.ProjectStatus, 2)
+                        .SetProperty(c => c.ProjectStatus, ProjectStatus.BudgetSent)
                         .SetProperty(c => c.GeminiConnectedProjectId, project.GeminiConnectedProjectId)
                         .SetProperty(c => c.GeminiConnectedProjectStatus, project.GeminiConnectedProjectStatus), ct).ConfigureAwait(false);
                     db.Track(syncInfo);
@@ -548,7 +548,7 @@ namespace Misazo.MeldeVan.Infrastructure.Connected
             await using (db.ConfigureAwait(false))
             {
                 var syncInfos = await db.ProjectSyncInfo
-                    .Where(c => c.ProjectId == scope.ProjectId && c.Resource == ProjectSyncResource.Post)
+                    .Where(c => c.ProjectId == scope.ProjectId && c.Resource == SyncResource.Posts)
                     .Select(c => new
                     {
                         c.DownloadModified,

@@ -84,10 +84,10 @@ public class SyncModelBuilder : ISyncModelBuilder
                 connectedProject.GeoJsonBoundary = geoJsonBoundary;
             }
 
-            // The project itself is tracked by the single record with resource None;
+            // The project itself is tracked by the single record with resource Projects;
             // SingleOrDefault throws if more than one exists.
             var projectSyncInfo = await dbContext.ProjectSyncInfo
-                    .Where(e => e.ProjectId == projectScope.EffectiveProjectId && (int)e.Resource == (int)SyncResource.None)
+                    .Where(e => e.ProjectId == projectScope.EffectiveProjectId && (int)e.Resource == (int)SyncResource.Projects)
                     .SingleOrDefaultAsync(ct)
                     .ConfigureAwait(false);
 
@@ -97,7 +97,7 @@ public class SyncModelBuilder : ISyncModelBuilder
                 {
                     Id = Guid.CreateVersion7(),
                     ProjectId = projectScope.EffectiveProjectId,
-                    Resource = SyncResource.None,
+                    Resource = SyncResource.Projects,
                     MasterProjectId = projectScope.HasMasterProject || projectScope.IsMasterProject ? projectScope.EffectiveProjectId : null
                 };
             }
@@ -232,7 +232,7 @@ public class SyncModelBuilder : ISyncModelBuilder
 
             // FirstOrDefault takes whichever matching record comes first if there are several.
             var projectSyncInfo = await dbContext.ProjectSyncInfo
-                .Where(e => e.ProjectId == projectId && e.AdditionId == additionId && (int)e.Resource == (int)SyncResource.Project)
+                .Where(e => e.ProjectId == projectId && e.AdditionId == additionId && (int)e.Resource == (int)SyncResource.Contracts)
                 .FirstOrDefaultAsync(ct)
                 .ConfigureAwait(false);
 
@@ -243,7 +243,7 @@ public class SyncModelBuilder : ISyncModelBuilder
                     Id = Guid.CreateVersion7(),
                     ProjectId = projectId,
                     AdditionId = additionId,
-                    Resource = SyncResource.Project,
+                    Resource = SyncResource.Contracts,
                     MasterProjectId = projectScope.HasMasterProject || projectScope.IsMasterProject ? projectScope.EffectiveProjectId : null
                 };
             }
@@ -426,7 +426,7 @@ public class SyncModelBuilder : ISyncModelBuilder
                         ProjectId = projectId,
                         AdditionId = additionId,
                         BudgetId = budget.Id,
-                        Resource = SyncResource.Post,
+                        Resource = SyncResource.Posts,
                         MasterProjectId = projectScope.HasMasterProject || projectScope.IsMasterProject ? projectScope.EffectiveProjectId : null
                     };
                 }

@@ -51,14 +51,14 @@ namespace Misazo.MeldeVan.Infrastructure.Connected
 
 
         /// <summary>
-        /// Only Client and Contractor carry over. Every other service role becomes Undefined in the
+        /// Only ContractingEntity and Contractor carry over. Every other service role becomes None in the
         /// domain.
         /// </summary>
         public static Domain.Enums.TenantRoleInProject ConvertTenantRole(Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject role) => role switch
         {
-            Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject.Client => Domain.Enums.TenantRoleInProject.Client,
+            Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject.ContractingEntity => Domain.Enums.TenantRoleInProject.ContractingEntity,
             Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject.Contractor => Domain.Enums.TenantRoleInProject.Contractor,
-            _ => Domain.Enums.TenantRoleInProject.Undefined,
+            _ => Domain.Enums.TenantRoleInProject.None,
         };
         public static PostNumberPartCodeType ConvertPostnrType(PostnrType type)
         {
@@ -81,14 +81,14 @@ namespace Misazo.MeldeVan.Infrastructure.Connected
             _ => ProjectStandard.None,
         };
         /// <summary>
-        /// Mirror of ConvertTenantRole. Roles other than Client and Contractor become Undefined on
+        /// Mirror of ConvertTenantRole. Roles other than ContractingEntity and Contractor become None on
         /// the service side.
         /// </summary>
         public static Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject ConvertTenantRoleInProject(this Domain.Enums.TenantRoleInProject role) => role switch
         {
-            Domain.Enums.TenantRoleInProject.Client => Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject.Client,
+            Domain.Enums.TenantRoleInProject.ContractingEntity => Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject.ContractingEntity,
             Domain.Enums.TenantRoleInProject.Contractor => Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject.Contractor,
-            _ => Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject.Undefined,
+            _ => Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject.None,
         };
     }
 }

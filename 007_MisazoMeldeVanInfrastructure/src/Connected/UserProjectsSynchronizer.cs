@@ -186,13 +186,13 @@ public partial class UserProjectsSynchronizer : IUserProjectsSynchronizer
         var db = await _dbContextFactory.CreateDbContextAsync(ct).ConfigureAwait(false);
         await using (db.ConfigureAwait(false))
         {
-            // FirstAsync throws if the project has no Project resource sync info row, so such a
+            // FirstAsync throws if the project has no Projects resource sync info row, so such a
             // row must exist for every connected project.
             var syncInfo = await db
                 .ProjectSyncInfo
                 .Where(c =>
                     c.ProjectId == scope.EffectiveProjectId &&
-                    c.Resource == Resource.Project)
+                    c.Resource == SyncResource.Projects)
                 .Select(c => new
                 {
                     c.DownloadModified,
@@ -350,7 +350,7 @@ public partial class UserProjectsSynchronizer : IUserProjectsSynchronizer
             _ => new Dictionary<Guid, DateTime>());
     }
 
-    private static readonly Role[] AdminRoles;
+    private static readonly Role[] AdminRoles = { Role.ProjectsOwner, Role.Customer, Role.OrganizationAdministrator };
 
     private Task<bool> IsProjectSyncPermittedAsync(ConnectedProjectScope scope, CancellationToken ct = default)
     {
@@ -395,7 +395,7 @@ public partial class UserProjectsSynchronizer : IUserProjectsSynchronizer
                 .ProjectSyncInfo
                 .Where(c => c.ProjectId == projectId &&
                             c.AdditionId != null &&
-                            c.Resource == Resource.Contract)
+                            c.Resource == SyncResource.Contracts)
                 .Select(c => c.AdditionId!.Value)
                 .ToListAsync(ct)
                 .ConfigureAwait(false);
@@ -434,7 +434,7 @@ public partial class UserProjectsSynchronizer : IUserProjectsSynchronizer
         {
             var result = await db
                 .ProjectSyncInfo
-                .Where(c => c.ProjectId == projectId && c.Resource == Resource.Project)
+                .Where(c => c.ProjectId == projectId && c.Resource == SyncResource.Projects)
                 .SingleAsync(ct)
                 .ConfigureAwait(false);
             return result;
@@ -453,7 +453,7 @@ public partial class UserProjectsSynchronizer : IUserProjectsSynchronizer
                 .Where(c =>
                     c.ProjectId == scope.ProjectId &&
                     c.BudgetId != null &&
-                    c.Resource == Resource.Post &&
+                    c.Resource == SyncResource.Posts &&
                     string.IsNullOrEmpty(c.RequestBody) == false)
                 .Select(c => new {BudgetId = c.BudgetId!.Value, c.DownloadModified, c.UploadModified})
                 .ToListAsync(ct)

@@ -26,6 +26,12 @@ public static class DocumentQueryExtensions
         links.Where(d => d.DocumentId == documentId).ExecuteDeleteAsync(cancel);
 
     /// <summary>
+    /// Deletes the small project links to the document with the given id.
+    /// </summary>
+    public static Task<int> RemoveDocument(this IQueryable<SmallProjectDocument> links, Guid documentId, CancellationToken cancel = default) =>
+        links.Where(d => d.DocumentId == documentId).ExecuteDeleteAsync(cancel);
+
+    /// <summary>
     /// Deletes the link of one measurement item to the document with the given id.
     /// </summary>
     public static Task<int> RemoveDocument(this IQueryable<MeasurementItemDocument> links, Guid documentId, Guid measurementItemId, CancellationToken cancel = default) =>

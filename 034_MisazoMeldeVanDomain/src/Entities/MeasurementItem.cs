@@ -38,12 +38,6 @@ public class MeasurementItem : ChangeTrackingEntity, IEntity
     private bool _isClosing;
     private int _sequenceNr2;
     private Guid? _geminiConnectedRelatedMeasurementId;
-    private Guid? _previousCertifiedTextId;
-    private Guid? _currentCertifiedTextId;
-    private Guid? _manufactureTextId;
-    private Guid? _employeeTextId;
-    private Guid? _commentTextId;
-    private Guid? _equipmentTextId;
     /// <summary>
     /// Label built from the closing flag, then both sequence numbers, as in "&lt;closing or regular
     /// text&gt; 3 - 2". The prefix text comes from the Resources class.
@@ -235,42 +229,6 @@ public class MeasurementItem : ChangeTrackingEntity, IEntity
     {
         get => _geminiConnectedRelatedMeasurementId;
         set => SetField(ref _geminiConnectedRelatedMeasurementId, value, nameof(GeminiConnectedRelatedMeasurementId));
-    }
-
-    public Guid? PreviousCertifiedTextId
-    {
-        get => _previousCertifiedTextId;
-        set => SetField(ref _previousCertifiedTextId, value);
-    }
-
-    public Guid? CurrentCertifiedTextId
-    {
-        get => _currentCertifiedTextId;
-        set => SetField(ref _currentCertifiedTextId, value);
-    }
-
-    public Guid? ManufactureTextId
-    {
-        get => _manufactureTextId;
-        set => SetField(ref _manufactureTextId, value);
-    }
-
-    public Guid? EmployeeTextId
-    {
-        get => _employeeTextId;
-        set => SetField(ref _employeeTextId, value);
-    }
-
-    public Guid? CommentTextId
-    {
-        get => _commentTextId;
-        set => SetField(ref _commentTextId, value);
-    }
-
-    public Guid? EquipmentTextId
-    {
-        get => _equipmentTextId;
-        set => SetField(ref _equipmentTextId, value);
     }
 
     public Budget Budget { get; set; }

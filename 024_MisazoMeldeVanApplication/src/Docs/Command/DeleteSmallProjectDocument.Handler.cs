@@ -16,9 +16,9 @@ public class DeleteSmallProjectDocumentHandler : IRequestHandler<DeleteSmallProj
 	{
 		return _db.ExecuteInTransactionAsync(async () => 
 		{
-			// Small measurement links are removed before the document. The shared transaction
+			// Small project links are removed before the document. The shared transaction
 			// means a failure leaves both the links and the document.
-			await _db.SmallMeasurementDocument.RemoveDocument(request.DocumentId, cancel)
+			await _db.SmallProjectDocument.RemoveDocument(request.DocumentId, cancel)
 			    .ConfigureAwait(false);
 			await _db.Document.RemoveDocument(request.DocumentId, cancel)
 			    .ConfigureAwait(false);
