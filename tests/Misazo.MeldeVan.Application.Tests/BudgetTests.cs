@@ -9,6 +9,8 @@ namespace Misazo.MeldeVan.Application.Tests;
 
 using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
 using Resource = Misazo.MeldeVan.Domain.Entities.Resource;
+using Project = Misazo.MeldeVan.Domain.Entities.Project;
+using PostnrChapter = Misazo.MeldeVan.Domain.Entities.PostnrChapter;
 
 public class BudgetTests
 {
@@ -52,5 +54,29 @@ public class BudgetTests
         await using var check = app.Db();
         var stored = await check.Budget.SingleAsync(c => c.Id == post.Id);
         Assert.Equal((120m, 25m, app.User.Id, post.Id.ToString()), (stored.Quantity, stored.PrognosedPercent, stored.CreatedByUserId, stored.PostId));
+    }
+    [Fact]
+    public async Task ExperienceSearchShortensTheWorkCodeAndKeepsOnlyPricedPostsOfPriorityProjects()
+    {
+        using var app = new AppHost();
+        var current = new Project { Id = Guid.CreateVersion7(), Name = "Current", ProjectPriority = true };
+        var other = new Project { Id = Guid.CreateVersion7(), Name = "Other", ProjectPriority = true };
+        var minor = new Project { Id = Guid.CreateVersion7(), Name = "Minor", ProjectPriority = false };
+        BudgetPost Post(Project project, string workCode, decimal unitCost) =>
+            new() { Id = Guid.CreateVersion7(), ProjectId = project.Id, WorkCode = workCode, UnitCost = unitCost, PostNr = workCode };
+        var own = Post(current, "12.345A", 10m);
+        var sameCode = Post(other, "12.345", 7m);
+        var shorterCode = Post(current, "12.34", 5m);
+        BudgetPost[] posts = [own, sameCode, shorterCode, Post(other, "12.345", 0m), Post(minor, "12.345", 3m), Post(other, "13.1", 4m)];
+        await using (var db = app.Db())
+        {
+            foreach (var project in new[] { current, other, minor }) db.Track(project);
+            foreach (var post in posts) db.Track(post);
+            await db.SaveChangesAsync();
+        }
+
+        var found = await app.Mediator.Send(new ExperienceSearch(null, [], own, [PostnrChapter.AllPostsId], current.Id));
+
+        Assert.Equal([sameCode.Id, shorterCode.Id], found.Select(c => c.BudgetId));
     }
 }

@@ -44,5 +44,5 @@ public class ExpAutoSearchView : UserControlWithProgressBar, IExpAutoSearchView
 
     public void SetMenu(bool stat) { }
 
-    public Task SetBudgetAsync(Budget focused, List<Budget> selected) => Task.CompletedTask;
+    public Task SetBudgetAsync(Budget focused, List<Budget> selected) => _command.BudgetChangedAsync(focused, selected);
 }
