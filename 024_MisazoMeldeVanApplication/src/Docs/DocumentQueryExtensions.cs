@@ -20,9 +20,9 @@ public static class DocumentQueryExtensions
         links.Where(d => d.DocumentId == documentId).ExecuteDeleteAsync(cancel);
 
     /// <summary>
-    /// Deletes the measurement item links to the document with the given id.
+    /// Deletes the project links to the document with the given id.
     /// </summary>
-    public static Task<int> RemoveDocument(this IQueryable<MeasurementItemDocument> links, Guid documentId, CancellationToken cancel = default) =>
+    public static Task<int> RemoveDocument(this IQueryable<ProjectDocument> links, Guid documentId, CancellationToken cancel = default) =>
         links.Where(d => d.DocumentId == documentId).ExecuteDeleteAsync(cancel);
 
     /// <summary>

@@ -16,9 +16,9 @@ public class DeleteProjectDocumentHandler : IRequestHandler<DeleteProjectDocumen
 	{
 		return _db.ExecuteInTransactionAsync(async () => 
 		{
-			// Removes every measurement link to the document, not one item's, then the document
-			// itself. Both changes are committed together or not at all.
-			await _db.MeasurementItemDocument.RemoveDocument(request.DocumentId, cancel)
+			// Removes the project links to the document, then the document itself. Both changes are
+			// committed together or not at all.
+			await _db.ProjectDocument.RemoveDocument(request.DocumentId, cancel)
 			    .ConfigureAwait(false);
 			await _db.Document.RemoveDocument(request.DocumentId, cancel)
 			    .ConfigureAwait(false);
