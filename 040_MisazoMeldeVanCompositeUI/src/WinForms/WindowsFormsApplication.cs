@@ -27,11 +27,13 @@ public abstract class WindowsFormsApplication<TShell>
         };
 
         // Creating the shell installs the WinForms synchronization context on this thread; the
-        // joinable task context takes this thread as the UI thread from then on.
+        // joinable task context takes this thread as the UI thread from then on; presenters that
+        // block on async work take its factory from the container.
         Shell = new TShell();
         _joinableTaskFactory = new JoinableTaskContext().Factory;
 
         var builder = new ContainerBuilder();
+        builder.RegisterInstance(_joinableTaskFactory);
         AddServices(builder);
         using IContainer container = builder.Build();
         BeforeStart(container);
