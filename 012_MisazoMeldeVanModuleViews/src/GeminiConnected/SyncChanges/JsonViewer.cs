@@ -16,6 +16,10 @@ public class JsonViewer : MeldeVanDialog
     public JsonViewer()
     {
         InitializeComponent();
+        CreateButtons([DialogResult.OK, DialogResult.Yes], ConfigureButtons);
+        chkDifferential.CheckedChanged += OnCheckedChanged;
+        chkCalcDifferential.CheckedChanged += OnCheckedChanged;
+        chkTotal.CheckedChanged += OnCheckedChanged;
     }
 
     public string Json

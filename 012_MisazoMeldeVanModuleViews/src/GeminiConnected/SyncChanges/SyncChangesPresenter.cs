@@ -201,7 +201,7 @@ public class SyncChangesPresenter : Presenter<ISyncChangesView>
     }
 
     /// <summary>
-    /// Only InconsistentPostNumberParts yields a message; other validation errors produce no text
+    /// Only MissingPostNumberParts yields a message; other validation errors produce no text
     /// here.
     /// </summary>
     private static string[] ValidatePost(Misazo.MeldeVan.Connected.Projects.Models.Post post)
