@@ -177,7 +177,7 @@ public class AdditionView : UserControlWithProgressBar, IAdditionView
 
     private void AddNewAdditionItem(string caption, AdditionSpec spec)
     {
-        var item = new BarButtonItem(barManager, caption) { Tag = spec };
+        var item = new BarButtonItem(barManager, caption);
         barManager.Items.Add(item);
         btnNew.AddItem(item);
         item.OnAsyncItemClick((_, _) => CreateAdditionAsync(spec));

@@ -97,13 +97,13 @@ public partial class ProjectCustomerDataView : UserControlWithProgressBar, IProj
 
     public void SetContactInfo(IContactInfo contact)
     {
-        var prevent = _preventEvents;
-        _preventEvents = true;
-        lookUpCustomer.EditValue = contact?.CustomerId;
-        lookUpPerson.EditValue = contact?.CustomerContactPersonId;
-        lookUpInvoiceCheckCustomer.EditValue = contact?.InvoiceCheckCustomerId;
-        lookUpInvoiceCheckPerson.EditValue = contact?.InvoiceCheckCustomerContactPersonId;
-        _preventEvents = prevent;
+        SetWithoutEvents(() =>
+        {
+            lookUpCustomer.EditValue = contact?.CustomerId;
+            lookUpPerson.EditValue = contact?.CustomerContactPersonId;
+            lookUpInvoiceCheckCustomer.EditValue = contact?.InvoiceCheckCustomerId;
+            lookUpInvoiceCheckPerson.EditValue = contact?.InvoiceCheckCustomerContactPersonId;
+        });
 
         FilterLists();
     }
@@ -124,6 +124,17 @@ public partial class ProjectCustomerDataView : UserControlWithProgressBar, IProj
     {
         txtOrgNr.Focus();
         txtOrgNr.SelectAll();
+    }
+
+    /// <summary>
+    /// Sets editors without the change handlers saving what is set.
+    /// </summary>
+    private void SetWithoutEvents(Action set)
+    {
+        var prevent = _preventEvents;
+        _preventEvents = true;
+        set();
+        _preventEvents = prevent;
     }
 
     private void OnUserEditValueChanged(BaseEdit edit, Func<Task> handler) =>
@@ -166,10 +177,7 @@ public partial class ProjectCustomerDataView : UserControlWithProgressBar, IProj
         var persons = check ? bindSrcInvoiceCheckPerson : bindSrcPerson;
 
         FilterLists();
-        var prevent = _preventEvents;
-        _preventEvents = true;
-        lookUp.EditValue = personId ?? (persons.Count == 1 ? ((CustomerContactPerson)persons[0]).Id : null);
-        _preventEvents = prevent;
+        SetWithoutEvents(() => lookUp.EditValue = personId ?? (persons.Count == 1 ? ((CustomerContactPerson)persons[0]).Id : null));
 
         return check
             ? ChangeContactAsync(() => _command.InvoiceCheckCustomerChangedAsync(FindCustomer(InvoiceCheckCustomerId)))
@@ -201,10 +209,7 @@ public partial class ProjectCustomerDataView : UserControlWithProgressBar, IProj
         using var createCustomer = _command.GetCreateCustomerView();
         if (createCustomer.Show() == DialogResult.OK)
         {
-            var prevent = _preventEvents;
-            _preventEvents = true;
-            (check ? lookUpInvoiceCheckCustomer : lookUpCustomer).EditValue = createCustomer.Customer.Id;
-            _preventEvents = prevent;
+            SetWithoutEvents(() => (check ? lookUpInvoiceCheckCustomer : lookUpCustomer).EditValue = createCustomer.Customer.Id);
 
             // A customer created without a contact person leaves the contact person empty.
             await CustomerSelectedAsync(check, createCustomer.CustomerContactPerson?.Id);

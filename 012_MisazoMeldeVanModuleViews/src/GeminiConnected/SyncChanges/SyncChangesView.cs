@@ -25,10 +25,6 @@ public partial class SyncChangesView : MeldeVanDialog, ISyncChangesView
 
     private ISyncChangesViewCommand _command;
 
-    private bool _permitted;
-
-    private bool _projectOpen;
-
     private List<Post> Posts
     {
         get => bindSrcPosts.DataSource as List<Post> ?? [];
@@ -61,7 +57,7 @@ public partial class SyncChangesView : MeldeVanDialog, ISyncChangesView
             var btnSubmit = (Control)buttons[DialogResult.OK];
             btnSubmit.Text = Resources.Submit;
             // Stays disabled until the permission and project state are loaded.
-            btnSubmit.Enabled = _permitted && _projectOpen;
+            btnSubmit.Enabled = false;
             btnSubmit.OnAsyncClick(btnSubmit_ClickAsync).DisposeWhen(this);
         });
 
@@ -76,12 +72,14 @@ public partial class SyncChangesView : MeldeVanDialog, ISyncChangesView
     protected override async Task ViewReadyAsync()
     {
         GeminiConnectedContractInfo? contract = null;
+        var permitted = false;
+        var projectOpen = false;
 
         await WithProgressBarAsync(async () =>
         {
             Posts = await _command.GetPostsAsync();
-            _permitted = await _command.PermittedSynchronizeAsync();
-            _projectOpen = await _command.IsProjectOpenAsync();
+            permitted = await _command.PermittedSynchronizeAsync();
+            projectOpen = await _command.IsProjectOpenAsync();
             contract = await _command.GetConnectedContractStatusAsync();
         }, true);
 
@@ -98,7 +96,7 @@ public partial class SyncChangesView : MeldeVanDialog, ISyncChangesView
         // Submitting needs the user's permission to synchronize and a project that is open.
         if (Buttons?[DialogResult.OK] is { } btnSubmit)
         {
-            btnSubmit.Enabled = _permitted && _projectOpen;
+            btnSubmit.Enabled = permitted && projectOpen;
         }
     }
 
