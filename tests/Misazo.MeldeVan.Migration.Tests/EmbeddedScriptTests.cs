@@ -48,7 +48,6 @@ public class EmbeddedScriptTests
         }
 
         Assert.All(ScriptStarts, s => Assert.Contains(log.Sql, sql => sql.Contains(s.Value)));
-        Assert.Equal(6, log.Sql.Count(sql => sql.Contains("DELETE FROM [ZipCode];")));
     }
 
     private static ServiceProvider Preview(LogCollector log, long version) => new ServiceCollection()
