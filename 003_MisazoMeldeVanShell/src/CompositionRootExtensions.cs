@@ -629,10 +629,14 @@ public static class CompositionRootExtensions
         // The default IApplicationDbContext comes from the SoftDelete factory, with one context
         // per lifetime scope. The three handlers above override this and get a context from the
         // General factory, which is DataContext without the soft-delete filter. That context is
-        // created fresh for each handler resolution.
+        // created fresh for each handler resolution. The signed-in user is its auditor.
         builder
-            .Register(c => c.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
-                .CreateDbContext())
+            .Register(c =>
+            {
+                var db = c.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter).CreateDbContext();
+                db.GuardedAuditor = new Auditor(c.Resolve<IUser>().Username);
+                return db;
+            })
             .As<IApplicationDbContext>()
             .InstancePerLifetimeScope();
     }

@@ -156,4 +156,25 @@ public class Document : ChangeTrackingEntity, IEntity
 
     public List<AccompanyLetterDocument> AccompanyLetterDocument { get; set; } = [];
     public List<AdditionDocument> AdditionDocument { get; set; } = [];
+
+    private string _keyMetadata;
+    public string KeyMetadata
+    {
+        get => _keyMetadata;
+        set => SetField(ref _keyMetadata, value);
+    }
+
+    private string _deletedBy;
+    public string DeletedBy
+    {
+        get => _deletedBy;
+        set => SetField(ref _deletedBy, value);
+    }
+
+    private DateTimeOffset? _deletedAt;
+    public DateTimeOffset? DeletedAt
+    {
+        get => _deletedAt;
+        set => SetField(ref _deletedAt, value);
+    }
 }

@@ -270,4 +270,13 @@ public class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyOutgoingI
     /// True when no other invoice of the same project has a higher sequence number.
     /// </summary>
     public bool IsLast(IEnumerable<OutgoingInvoice> invoices) => invoices.Where(p => p.ProjectId == ProjectId).All(p => p.SequenceNr <= SequenceNr);
+
+    private Guid? _documentId;
+    public Guid? DocumentId
+    {
+        get => _documentId;
+        set => SetField(ref _documentId, value);
+    }
+
+    public Document Document { get; set; }
 }

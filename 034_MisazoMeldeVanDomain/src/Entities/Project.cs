@@ -446,4 +446,20 @@ public class Project : ChangeTrackingEntity, IEntity, IReadonlyProject, IJsonPro
     [NotMapped] public Guid? MasterProjectId { get; set; }
 
     [NotMapped] public ExpandoObject DynamicProperties => this.GetDynamicProperties();
+
+    private string _smallProjectNo;
+    public string SmallProjectNo
+    {
+        get => _smallProjectNo;
+        set => SetField(ref _smallProjectNo, value);
+    }
+
+    private int? _year;
+    public int? Year
+    {
+        get => _year;
+        set => SetField(ref _year, value);
+    }
+
+    public List<ProjectDocument> ProjectDocument { get; set; } = [];
 }

@@ -65,4 +65,18 @@ public class SubcontractorDocument : ChangeTrackingEntity, IEntity
     public Document Document { get; set; }
 
     public Subcontractor Subcontractor { get; set; }
+
+    private string _deletedBy;
+    public string DeletedBy
+    {
+        get => _deletedBy;
+        set => SetField(ref _deletedBy, value);
+    }
+
+    private DateTimeOffset? _deletedAt;
+    public DateTimeOffset? DeletedAt
+    {
+        get => _deletedAt;
+        set => SetField(ref _deletedAt, value);
+    }
 }

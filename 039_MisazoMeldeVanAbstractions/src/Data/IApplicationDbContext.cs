@@ -138,4 +138,17 @@ public interface IApplicationDbContext : IDisposable, IAsyncDisposable
     IQueryable<TenderCalculationRelation> TenderCalculationRelation { get; }
     IQueryable<TenderDocument> TenderDocument { get; }
     IQueryable<Text> Text { get; }
+    IQueryable<TenderCallDocument> TenderCallDocument { get; }
+
+    /// <summary>
+    /// Who the raw-SQL audit columns (DeletedBy) name; the shell sets it from the signed-in user.
+    /// </summary>
+    Auditor? GuardedAuditor { get; set; }
+
+    /// <summary>
+    /// The values are sent as the parameters @p0, @p1 ... of the SQL.
+    /// </summary>
+    Task<int> ExecuteSqlRawAsync(string sql, params object[] parameters);
 }
+
+public record Auditor(string UserName);

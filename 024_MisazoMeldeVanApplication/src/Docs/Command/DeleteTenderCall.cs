@@ -3,6 +3,7 @@ using Misazo.MeldeVan.Abstractions.Data;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
+public record DeleteTenderDocument(Guid DocumentId) : IRequest;
 
 /// <summary>
 /// Soft-deletes a tender call document by recording the deleting user and time on both its link row

@@ -31,7 +31,9 @@ public class SaveAccompanyLetterDocumentHandler(
             if (request.Document.FileName != null)
             {
                 newDocumentWithContent = request.Document.Adapt<Document>();
-                newDocumentWithContent.Hash = request.Document.GetFileHash()!;
+                newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
+                db.Track(newDocumentWithContent);
+                await db.SaveChangesAsync(cancel);
                 await uploadDocumentStream.Handle(
                     new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
             }

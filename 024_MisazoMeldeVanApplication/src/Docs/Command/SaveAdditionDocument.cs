@@ -6,6 +6,11 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
+/// <summary>
+/// The Document carries the file; a null FileName means the addition's document is removed rather
+/// than replaced.
+/// </summary>
+public record SaveAdditionDocument(Guid AdditionId, Domain.Entities.Document Document) : IRequest;
 
 public class SaveAdditionDocumentHandler(
     IApplicationDbContext db,
@@ -30,7 +35,9 @@ public class SaveAdditionDocumentHandler(
             if (request.Document.FileName != null)
             {
                 newDocumentWithContent = request.Document.Adapt<Document>();
-                newDocumentWithContent.Hash = request.Document.GetFileHash()!;
+                newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
+                db.Track(newDocumentWithContent);
+                await db.SaveChangesAsync(cancel);
                 await uploadDocumentStream.Handle(
                     new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
             }

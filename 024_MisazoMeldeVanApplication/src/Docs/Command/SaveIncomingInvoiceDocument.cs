@@ -6,6 +6,11 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
+/// <summary>
+/// Targets one incoming invoice; the Document's FileName decides between attaching a file and
+/// clearing the current one.
+/// </summary>
+public record SaveIncomingInvoiceDocument(Guid IncomingInvoiceId, Domain.Entities.Document Document) : IRequest;
 
 public class SaveIncomingInvoiceDocumentHandler(
     IApplicationDbContext db,
@@ -31,7 +36,9 @@ public class SaveIncomingInvoiceDocumentHandler(
             if (request.Document.FileName != null)
             {
                 newDocumentWithContent = request.Document.Adapt<Document>();
-                newDocumentWithContent.Hash = request.Document.GetFileHash()!;
+                newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
+                db.Track(newDocumentWithContent);
+                await db.SaveChangesAsync(cancel);
                 await uploadDocumentStream.Handle(
                     new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
             }

@@ -6,6 +6,11 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
+/// <summary>
+/// Targets one outgoing invoice; a null FileName on the Document clears its link instead of
+/// attaching a new file.
+/// </summary>
+public record SaveOutgoingInvoiceDocument(Guid OutgoingInvoiceId, Domain.Entities.Document Document) : IRequest;
 
 public class SaveOutgoingInvoiceDocumentHandler(
     IApplicationDbContext db,
@@ -31,7 +36,9 @@ public class SaveOutgoingInvoiceDocumentHandler(
             if (request.Document.FileName != null)
             {
                 newDocumentWithContent = request.Document.Adapt<Document>();
-                newDocumentWithContent.Hash = request.Document.GetFileHash()!;
+                newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
+                db.Track(newDocumentWithContent);
+                await db.SaveChangesAsync(cancel);
                 await uploadDocumentStream.Handle(
                     new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
             }

@@ -5,6 +5,7 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
+public record SaveProjectDocument(Guid ProjectId, Document Document) : IRequest;
 /// <summary>
 /// Attaches a document to a project's summary slot and uploads its stream, all inside one database
 /// transaction.
@@ -17,15 +18,15 @@ public class SaveProjectDocumentHandler(
     {
         return db.ExecuteInTransactionAsync(async () =>
         {
-            var project = await db.Projects.FindAsync([request.ProjectId], cancel).ConfigureAwait(false);
+            var project = await db.Project.Include(p => p.ProjectDocument).FirstOrDefaultAsync(p => p.Id == request.ProjectId, cancel).ConfigureAwait(false);
             if (project == null)
             {
                 throw new NotFoundException($"Project {request.ProjectId} not found");
             }
             var document = request.Document;
-            // A document that is already the project's summary gets no new metadata or link, only
+            // A document that is already linked to the project gets no new metadata or link, only
             // its stream is uploaded again.
-            if (!document.IsSameAs(project.Summary))
+            if (!document.IsSameAs(project.ProjectDocument))
             {
                 document.CreateKeyMetadata(
                     DocumentExtensions.KeyMetadataKey.SmallProject,
@@ -33,7 +34,7 @@ public class SaveProjectDocumentHandler(
                     DocumentExtensions.KeyMetadataKey.Year,
                     project.Year.ToString());
                 await document.SaveDocumentLinkAsync(
-                    db, project.SummaryId, DocumentUploadType.ProjectSummary, cancel: cancel).ConfigureAwait(false);
+                    db, project.Id, DocumentUploadType.ProjectSummary, cancel: cancel).ConfigureAwait(false);
             }
             // Runs after the link is saved, so a failed upload inside the transaction also
             // discards the link.

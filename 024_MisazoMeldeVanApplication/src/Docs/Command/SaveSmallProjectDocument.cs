@@ -5,6 +5,7 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
+public record SaveSmallProjectDocument(Guid SmallProjectId, Document Document) : IRequest;
 /// <summary>
 /// Attaches a document to a small project's summary, always tagging and linking it before the
 /// stream upload.
@@ -17,7 +18,7 @@ public class SaveSmallProjectDocumentHandler(
     {
         return db.ExecuteInTransactionAsync(async () =>
         {
-            var smallProject = await db.SmallProjects.FindAsync([request.SmallProjectId], cancel).ConfigureAwait(false);
+            var smallProject = await db.SmallProject.Include(p => p.Project).FirstOrDefaultAsync(p => p.Id == request.SmallProjectId, cancel).ConfigureAwait(false);
             if (smallProject == null)
             {
                 throw new NotFoundException($"Small project {request.SmallProjectId} not found");
@@ -27,11 +28,11 @@ public class SaveSmallProjectDocumentHandler(
             // metadata and link are rewritten on every call.
             document.CreateKeyMetadata(
                 DocumentExtensions.KeyMetadataKey.SmallProject,
-                smallProject.SmallProjectNo,
+                smallProject.Project?.SmallProjectNo,
                 DocumentExtensions.KeyMetadataKey.Year,
-                smallProject.Year.ToString());
+                smallProject.Project?.Year.ToString());
             await document.SaveDocumentLinkAsync(
-                db, smallProject.SummaryId, DocumentUploadType.SmallProjectSummary, cancel: cancel).ConfigureAwait(false);
+                db, smallProject.Id, DocumentUploadType.SmallProjectSummary, cancel: cancel).ConfigureAwait(false);
             // Both steps share the transaction, so an upload failure also abandons the link.
             await uploadDocumentStream.Handle(new UploadDocumentStream(new MemoryStream(document.File), document.Id), cancel).ConfigureAwait(false);
         });

@@ -5,6 +5,7 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
+public record SaveTenderDocument(Guid TenderId, Document Document, bool IsOrder) : IRequest;
 /// <summary>
 /// Attaches a document to a tender as either its order or its inquiry, tagged with the project's
 /// number, year and the tender description.
@@ -15,14 +16,14 @@ public class SaveTenderDocumentHandler(IApplicationDbContext db, IRequestHandler
     {
         return db.ExecuteInTransactionAsync(async () =>
         {
-            var tender = await db.Tenders.FindAsync([request.TenderId], cancel).ConfigureAwait(false);
+            var tender = await db.Tender.Include(p => p.DescriptionText).FirstOrDefaultAsync(p => p.Id == request.TenderId, cancel).ConfigureAwait(false);
             if (tender == null)
             {
                 throw new NotFoundException($"Tender {request.TenderId} not found");
             }
             // Loaded by key because the tender's project supplies the small project number and
             // year metadata.
-            var project = await db.Projects.FindAsync([tender.ProjectId], cancel).ConfigureAwait(false);
+            var project = await db.Project.FirstOrDefaultAsync(p => p.Id == tender.ProjectId, cancel).ConfigureAwait(false);
             if (project == null)
             {
                 throw new NotFoundException($"Project {tender.ProjectId} not found");
@@ -34,13 +35,13 @@ public class SaveTenderDocumentHandler(IApplicationDbContext db, IRequestHandler
                 DocumentExtensions.KeyMetadataKey.Year,
                 project.Year.ToString(),
                 DocumentExtensions.KeyMetadataKey.Description,
-                tender.Description);
-            // IsOrder chooses both the target slot and the upload type, so the two must stay
-            // paired; true means order, false means inquiry.
+                tender.DescriptionText?.Plain);
+            // IsOrder chooses the upload type, and with it the kind of link; true means order, false
+            // means inquiry.
             await document.SaveDocumentLinkAsync(
-                db, request.IsOrder ? tender.OrderId : tender.InquiryId, request.IsOrder ? DocumentUploadType.TenderOrder : DocumentUploadType.TenderInquiry, cancel)
+                db, tender.Id, request.IsOrder ? DocumentUploadType.TenderOrder : DocumentUploadType.TenderInquiry, cancel)
                 .ConfigureAwait(false);
-            await uploadDocumentStream.Handle(new(document), cancel).ConfigureAwait(false);
+            await uploadDocumentStream.Handle(new UploadDocumentStream(new MemoryStream(document.File), document.Id), cancel).ConfigureAwait(false);
         });
     }
 }

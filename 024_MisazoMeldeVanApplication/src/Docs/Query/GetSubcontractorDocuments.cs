@@ -26,8 +26,9 @@ public class GetSubcontractorDocumentsHandler : IRequestHandler<GetSubcontractor
     public Task<List<Document>> Handle(GetSubcontractorDocuments request, CancellationToken cancel)
     {
         // Copies only Id, Name, FileType and Checksum from each linked Document and orders by
-        // Name. A SubcontractorId without links yields an empty list rather than failing.
-        return _db.SubcontractorDocument.Where(p => p.SubcontractorId == request.SubcontractorId)
+        // Name. A SubcontractorId without links yields an empty list rather than failing; links
+        // that DeleteSubcontractorDocument stamped deleted are left out.
+        return _db.SubcontractorDocument.Where(p => p.SubcontractorId == request.SubcontractorId && p.DeletedAt == null)
             .Select(p => new Document()
             {
                 Id = p.Document.Id,

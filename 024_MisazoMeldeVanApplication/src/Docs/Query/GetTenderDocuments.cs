@@ -27,8 +27,9 @@ public class GetTenderDocumentsHandler : IRequestHandler<GetTenderDocuments, Lis
     public Task<List<Document>> Handle(GetTenderDocuments request, CancellationToken cancel)
     {
 		// Both TenderId and IsOrder must match, so tender and order documents of the same tender
-		// never mix. Unlike the other lists, FileName is also copied.
-		return _db.TenderDocument.Where(p => p.TenderId == request.TenderId && p.IsOrder == request.IsOrder)
+		// never mix. Unlike the other lists, FileName is also copied. Documents that
+		// DeleteTenderDocument stamped deleted are left out.
+		return _db.TenderDocument.Where(p => p.TenderId == request.TenderId && p.IsOrder == request.IsOrder && p.Document.DeletedAt == null)
             .Select(p => new Document()
             {
                 Id = p.Document.Id,

@@ -348,5 +348,11 @@ namespace Misazo.MeldeVan.Data
         public IQueryable<TenderCalculationRelation> TenderCalculationRelation => Set<TenderCalculationRelation>().AsQueryable();
         public IQueryable<TenderDocument> TenderDocument => Set<TenderDocument>().AsQueryable();
         public IQueryable<Text> Text => Set<Text>().AsQueryable();
+        public IQueryable<TenderCallDocument> TenderCallDocument => Set<TenderCallDocument>().AsQueryable();
+
+        public Auditor? GuardedAuditor { get; set; }
+
+        public Task<int> ExecuteSqlRawAsync(string sql, params object[] parameters)
+            => Database.ExecuteSqlRawAsync(sql, parameters);
     }
 }
