@@ -195,6 +195,7 @@ public class DocumentsView : UserControlWithProgressBar, IDocumentsView
                     FileName = Path.GetFileName(file),
                     FileType = Path.GetExtension(file),
                     FileBody = body,
+                    File = body,
                     FileSize = body.LongLength,
                     Created = DateTime.Now,
                     Modified = DateTime.Now,
