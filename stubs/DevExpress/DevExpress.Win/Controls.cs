@@ -489,8 +489,27 @@ namespace DevExpress.XtraPivotGrid
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public List<PivotGridField> GetFieldsByArea(PivotArea area) => Fields.Where(f => f.Area == area && f.Visible).OrderBy(f => f.AreaIndex).ToList();
-        public void ExportToXlsx(string filePath) { }
-        public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { }
+        public void ExportToXlsx(string filePath) => ExportToXlsx(filePath, null);
+        // No pivot engine: the sheet header rows the options add, then the data rows under the captions of the visible fields.
+        public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options)
+        {
+            var header = new DevExpress.Export.ContextEventArgs();
+            (options as PivotXlsxExportOptions)?.RaiseCustomizeSheetHeader(header);
+            using var link = new DevExpress.XtraPrinting.PrintableComponentLink(new DevExpress.XtraPrinting.PrintingSystem()) { Component = this };
+            link.CreateReportHeaderArea += (_, e) =>
+            {
+                foreach (var row in ((DevExpress.Export.ExportContext)header.ExportContext).Rows) DevExpress.XtraGrid.Views.Base.ColumnView.DrawRow(e.Graph, row.Select(Convert.ToString));
+            };
+            link.CreateDocument();
+            link.ExportToXlsx(filePath, options);
+        }
+        public void CreateArea(string areaName, DevExpress.XtraPrinting.BrickGraphics graph)
+        {
+            var fields = new[] { PivotArea.RowArea, PivotArea.ColumnArea, PivotArea.DataArea }.SelectMany(GetFieldsByArea).ToList();
+            DevExpress.XtraGrid.Views.Base.ColumnView.DrawRow(graph, fields.Select(f => f.Caption ?? f.FieldName));
+            foreach (var row in DataSource is IListSource s ? s.GetList() : DataSource as IEnumerable ?? Array.Empty<object>())
+                DevExpress.XtraGrid.Views.Base.ColumnView.DrawRow(graph, fields.Select(f => f.CellFormat.GetDisplayText(TypeDescriptor.GetProperties(row)[f.FieldName]?.GetValue(row))));
+        }
         public event EventHandler<PivotFieldDisplayTextEventArgs> FieldValueDisplayText;
         public event EventHandler<PivotCellValueEventArgs> CustomCellValue;
         public event EventHandler<PivotCellDisplayTextEventArgs> CustomCellDisplayText;
@@ -504,6 +523,7 @@ namespace DevExpress.XtraPivotGrid
         public DefaultBoolean AllowGrouping { get; set; }
         public event Action<CustomizePivotCellEventArgs> CustomizeCell;
         public event Action<DevExpress.Export.ContextEventArgs> CustomizeSheetHeader;
+        internal void RaiseCustomizeSheetHeader(DevExpress.Export.ContextEventArgs e) => CustomizeSheetHeader?.Invoke(e);
     }
     public class PivotItemInfo
     {

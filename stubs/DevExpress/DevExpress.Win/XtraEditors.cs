@@ -67,36 +67,39 @@ namespace DevExpress.XtraEditors
 
     public class XtraPanel : Panel { }
 
+    // Shown as WinForms message boxes: the answer is the user's.
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) => DialogResult.OK;
-        public static DialogResult Show(string text, string caption) => DialogResult.OK;
-        public static DialogResult Show(IWin32Window owner, string text) => DialogResult.OK;
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => DialogResult.OK;
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => Default(buttons, MessageBoxDefaultButton.Button1);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Default(buttons, MessageBoxDefaultButton.Button1);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => Default(buttons, defaultButton);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => Default(buttons, MessageBoxDefaultButton.Button1);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Default(buttons, MessageBoxDefaultButton.Button1);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => Default(buttons, defaultButton);
-        public static DialogResult Show(XtraMessageBoxArgs args) => args.DefaultButtonIndex >= 0 && args.Buttons != null && args.DefaultButtonIndex < args.Buttons.Length ? args.Buttons[args.DefaultButtonIndex] : DialogResult.OK;
-
-        // No window is shown: the answer is the dialog's default button.
-        private static DialogResult Default(MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton)
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+        // The args' buttons become the nearest standard set, and their default button its place in that set.
+        public static DialogResult Show(XtraMessageBoxArgs args)
         {
-            DialogResult[] results = buttons switch
-            {
-                MessageBoxButtons.OKCancel => [DialogResult.OK, DialogResult.Cancel],
-                MessageBoxButtons.AbortRetryIgnore => [DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore],
-                MessageBoxButtons.YesNoCancel => [DialogResult.Yes, DialogResult.No, DialogResult.Cancel],
-                MessageBoxButtons.YesNo => [DialogResult.Yes, DialogResult.No],
-                MessageBoxButtons.RetryCancel => [DialogResult.Retry, DialogResult.Cancel],
-                MessageBoxButtons.CancelTryContinue => [DialogResult.Cancel, DialogResult.TryAgain, DialogResult.Continue],
-                _ => [DialogResult.OK],
-            };
-            int index = defaultButton switch { MessageBoxDefaultButton.Button2 => 1, MessageBoxDefaultButton.Button3 => 2, _ => 0 };
-            return results[Math.Min(index, results.Length - 1)];
+            var given = args.Buttons ?? [];
+            var buttons = given.Contains(DialogResult.Yes) ? given.Contains(DialogResult.Cancel) ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo
+                : given.Contains(DialogResult.Retry) ? given.Contains(DialogResult.Abort) ? MessageBoxButtons.AbortRetryIgnore : MessageBoxButtons.RetryCancel
+                : given.Contains(DialogResult.Cancel) ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK;
+            var index = args.DefaultButtonIndex >= 0 && args.DefaultButtonIndex < given.Length ? Array.IndexOf(Results(buttons), given[args.DefaultButtonIndex]) : 0;
+            return MessageBox.Show(args.Owner, args.Text, args.Caption, buttons, MessageBoxIcon.None, (MessageBoxDefaultButton)(Math.Max(index, 0) * 256));
         }
+
+        private static DialogResult[] Results(MessageBoxButtons buttons) => buttons switch
+        {
+            MessageBoxButtons.OKCancel => [DialogResult.OK, DialogResult.Cancel],
+            MessageBoxButtons.AbortRetryIgnore => [DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore],
+            MessageBoxButtons.YesNoCancel => [DialogResult.Yes, DialogResult.No, DialogResult.Cancel],
+            MessageBoxButtons.YesNo => [DialogResult.Yes, DialogResult.No],
+            MessageBoxButtons.RetryCancel => [DialogResult.Retry, DialogResult.Cancel],
+            _ => [DialogResult.OK],
+        };
     }
 
     public class XtraBaseArgs
@@ -116,8 +119,9 @@ namespace DevExpress.XtraEditors
     public class MessageButtonCollection
     {
         private readonly Dictionary<DialogResult, SimpleButton> _buttons = new();
-        public MessageButtonCollection(IEnumerable<DialogResult> results) { foreach (var r in results ?? []) _buttons[r] = new SimpleButton { DialogResult = r, Text = r.ToString() }; }
+        public MessageButtonCollection(IEnumerable<DialogResult> results) { foreach (var r in results ?? []) _buttons[r] = new SimpleButton { DialogResult = r, Text = r.ToString(), Size = new Size(75, 23) }; }
         public SimpleButton this[DialogResult result] => _buttons.TryGetValue(result, out var b) ? b : null;
+        internal IEnumerable<SimpleButton> All => _buttons.Values;
     }
     public class XtraMessageShowingArgs : EventArgs
     {
@@ -127,15 +131,30 @@ namespace DevExpress.XtraEditors
     }
     public class XtraDialogForm : XtraForm
     {
+        private Control _content;
         public bool CloseBox { get; set; } = true;
-        public Rectangle ContentRectangle => ClientRectangle;
-        // No window is shown: Showing is raised for the caller's set-up, and the default button is the answer.
+        public Rectangle ContentRectangle => _content?.Bounds ?? ClientRectangle;
+        // The args' content over a row of their buttons, shown modally: the button the user clicks is the answer.
         public DialogResult ShowMessageBoxDialog(XtraBaseArgs args)
         {
+            Text = args.Caption;
+            StartPosition = FormStartPosition.CenterParent;
+            _content = (args as XtraDialogArgs)?.Content;
+            if (_content != null) { _content.Location = new Point(12, 12); Controls.Add(_content); }
             var showing = new XtraMessageShowingArgs(args) { Form = this };
+            var buttons = showing.Buttons.All.ToList();
+            Controls.AddRange(buttons.ToArray());
+            CancelButton = showing.Buttons[DialogResult.Cancel] ?? showing.Buttons[DialogResult.No];
             args.RaiseShowing(this, showing);
-            var buttons = args.Buttons;
-            return buttons is { Length: > 0 } ? buttons[Math.Clamp(args.DefaultButtonIndex, 0, buttons.Length - 1)] : DialogResult.OK;
+            var top = (_content?.Bottom ?? 0) + 12;
+            ClientSize = new Size(Math.Max((_content?.Width ?? 0) + 24, buttons.Sum(b => b.Width + 12) + 12), top + (buttons.FirstOrDefault()?.Height ?? 0) + 12);
+            var right = ClientSize.Width - 12;
+            foreach (var button in Enumerable.Reverse(buttons))
+            {
+                button.Location = new Point(right - button.Width, top);
+                right -= button.Width + 12;
+            }
+            return ShowDialog(args.Owner);
         }
     }
 
@@ -159,6 +178,8 @@ namespace DevExpress.XtraEditors
         public ImageAlignToText ImageAlignToText { get; set; }
         public int IndentBetweenImageAndText { get; set; }
         public event HyperlinkClickEventHandler HyperlinkClick;
+        // Only the text is drawn, so that a dialog's question can be read.
+        protected override void OnPaint(PaintEventArgs e) => TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.WordBreak);
     }
 
     public class HyperlinkLabelControl : LabelControl { public bool LinkVisited { get; set; } }
@@ -177,6 +198,13 @@ namespace DevExpress.XtraEditors
         public bool AutoWidthInLayoutControl { get; set; }
         public void NotifyDefault(bool value) { }
         public void PerformClick() => OnClick(EventArgs.Empty);
+        // As a WinForms button: drawn with its text, and a click gives its form the button's DialogResult.
+        protected override void OnPaint(PaintEventArgs e) { ButtonRenderer.DrawButton(e.Graphics, ClientRectangle, Text, Font, false, System.Windows.Forms.VisualStyles.PushButtonState.Normal); }
+        protected override void OnClick(EventArgs e)
+        {
+            if (DialogResult != DialogResult.None && FindForm() is { } form) form.DialogResult = DialogResult;
+            base.OnClick(e);
+        }
     }
 
     public class SimpleButton : BaseButton

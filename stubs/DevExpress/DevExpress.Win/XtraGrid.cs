@@ -84,6 +84,7 @@ namespace DevExpress.XtraGrid
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public BaseView GetViewAt(Point p) => _mainView;
+        public void CreateArea(string areaName, DevExpress.XtraPrinting.BrickGraphics graph) => MainView?.CreateArea(areaName, graph);
         public event EventHandler DataSourceChanged;
         public event ViewFocusEventHandler FocusedViewChanged;
         public event KeyEventHandler ProcessGridKey;
@@ -270,7 +271,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     // A view reads its rows from the grid's data source (a list, a BindingSource or an IListSource).
-    public class BaseView : Component, ISupportInitialize
+    public class BaseView : Component, ISupportInitialize, DevExpress.XtraPrinting.IPrintable
     {
         private GridControl _gridControl;
         public string Name { get; set; }
@@ -293,9 +294,15 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
         public virtual void Focus() { if (GridControl != null) GridControl.FocusedView = this; }
-        public virtual void ExportToXlsx(string filePath) { }
-        public virtual void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { }
-        public virtual void ExportToXlsx(Stream stream, DevExpress.XtraPrinting.XlsxExportOptions options) { }
+        public virtual void ExportToXlsx(string filePath) => ExportToXlsx(filePath, null);
+        public virtual void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { using var fs = File.Create(filePath); ExportToXlsx(fs, options); }
+        public virtual void ExportToXlsx(Stream stream, DevExpress.XtraPrinting.XlsxExportOptions options)
+        {
+            using var link = new DevExpress.XtraPrinting.PrintableComponentLink(new DevExpress.XtraPrinting.PrintingSystem()) { Component = this };
+            link.CreateDocument();
+            link.PrintingSystem.ExportToXlsx(stream, options);
+        }
+        public virtual void CreateArea(string areaName, DevExpress.XtraPrinting.BrickGraphics graph) { }
         internal virtual void OnDataSourceChanged() { }
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event EventHandler DataSourceChanged;
@@ -453,6 +460,30 @@ namespace DevExpress.XtraGrid.Views.Base
         public void UpdateTotalSummary() { }
         internal override void OnDataSourceChanged() { _selected.Clear(); RaiseDataSourceChanged(); }
 
+        /// <summary>A row of the visible columns' captions, then a row of their display texts for each row.</summary>
+        public override void CreateArea(string areaName, DevExpress.XtraPrinting.BrickGraphics graph)
+        {
+            var columns = VisibleColumns;
+            DrawRow(graph, columns.Select(c => c.GetTextCaption()));
+            for (var i = 0; i < RowCount; i++)
+                DrawRow(graph, columns.Select(c =>
+                {
+                    var value = GetRowCellValue(i, c);
+                    var e = new CustomColumnDisplayTextEventArgs { Column = c, Value = value, ListSourceRowIndex = i,
+                        DisplayText = c.DisplayFormat.IsEmpty ? c.RealColumnEdit.GetDisplayText(value) : c.DisplayFormat.GetDisplayText(value) };
+                    CustomColumnDisplayText?.Invoke(this, e);
+                    return e.DisplayText;
+                }));
+        }
+
+        /// <summary>One printed row: a brick whose inner bricks are its cells.</summary>
+        internal static void DrawRow(DevExpress.XtraPrinting.BrickGraphics graph, IEnumerable<string> cells)
+        {
+            var row = new DevExpress.XtraPrinting.CompositeBrick();
+            row.InnerBricks.AddRange(cells.Select(c => new DevExpress.XtraPrinting.TextBrick { Text = c }));
+            graph.DrawBrick(row);
+        }
+
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
@@ -533,10 +564,10 @@ namespace DevExpress.XtraGrid.Views.Base
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
         public CustomColumnDisplayTextEventArgs() { }
-        public GridColumn Column { get; }
-        public object Value { get; }
+        public GridColumn Column { get; internal set; }
+        public object Value { get; internal set; }
         public string DisplayText { get; set; }
-        public int ListSourceRowIndex { get; }
+        public int ListSourceRowIndex { get; internal set; }
         public int GroupRowHandle { get; }
         public bool IsForGroupRow => GroupRowHandle < 0;
     }

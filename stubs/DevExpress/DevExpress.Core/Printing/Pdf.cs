@@ -1,15 +1,16 @@
 // Stand-in for DevExpress (no registry serves it), written from the project's callers.
 using System;
-using System.Collections.Generic;
 using System.IO;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 
 namespace DevExpress.Pdf
 {
-    /// <summary>Collects PDF documents for one output. There is no PDF engine: on Dispose the output receives the
-    /// first appended document unchanged (or an empty one-page document), so documents are not merged.</summary>
+    /// <summary>Merges PDF documents with PDFsharp: every appended document's pages follow the pages so far.
+    /// A document created for a file or stream is written there on Dispose.</summary>
     public partial class PdfDocumentProcessor : IDisposable
     {
-        readonly List<byte[]> _documents = new List<byte[]>();
+        PdfDocument _document = new PdfDocument();
         Stream _target;
         string _path;
         bool _written;
@@ -17,19 +18,21 @@ namespace DevExpress.Pdf
         public void CreateEmptyDocument(string path) { _path = path; File.WriteAllBytes(path, Array.Empty<byte>()); }
         public void CreateEmptyDocument(Stream stream) { _target = stream; }
         public void CreateEmptyDocument() { }
-        public void LoadDocument(string path) => _documents.Add(File.ReadAllBytes(path));
-        public void LoadDocument(Stream stream) => AppendDocument(stream);
-        public void AppendDocument(string path) => _documents.Add(File.ReadAllBytes(path));
-        public void AppendDocument(Stream stream) { using var ms = new MemoryStream(); stream.CopyTo(ms); _documents.Add(ms.ToArray()); }
-        public void SaveDocument(string path) => File.WriteAllBytes(path, Result());
-        public void SaveDocument(Stream stream) { var b = Result(); stream.Write(b, 0, b.Length); }
-
-        byte[] Result()
+        public void LoadDocument(string path) { using var fs = File.OpenRead(path); LoadDocument(fs); }
+        public void LoadDocument(Stream stream) { _document = new PdfDocument(); AppendDocument(stream); }
+        public void AppendDocument(string path) { using var fs = File.OpenRead(path); AppendDocument(fs); }
+        public void AppendDocument(Stream stream)
         {
-            if (_documents.Count > 0) return _documents[0];
-            using var ms = new MemoryStream();
-            DevExpress.XtraPrinting.ExportWriter.Pdf(ms, null);
-            return ms.ToArray();
+            if (stream.CanSeek) stream.Position = 0;
+            using var source = PdfReader.Open(stream, PdfDocumentOpenMode.Import);
+            foreach (var page in source.Pages) _document.AddPage(page);
+        }
+        public void SaveDocument(string path) { using var fs = File.Create(path); SaveDocument(fs); }
+        public void SaveDocument(Stream stream)
+        {
+            // A PDF has at least one page.
+            if (_document.PageCount == 0) _document.AddPage();
+            _document.Save(stream, false);
         }
 
         public void Dispose()

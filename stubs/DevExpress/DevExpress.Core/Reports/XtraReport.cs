@@ -150,6 +150,62 @@ namespace DevExpress.XtraReports.UI
         public T GetCurrentColumnValue<T>(string columnName) => GetCurrentColumnValue(columnName) is T t ? t : default;
         public object GetPreviousColumnValue(string columnName) => null;
         public object GetNextColumnValue(string columnName) => null;
+
+        /// <summary>Adds a row of text for each band in band order, the detail band and detail reports once for each data row
+        /// (no grouping). A table row is one row of its cells' texts; any other label is a row of its own.</summary>
+        internal void WriteRows(List<Brick> rows)
+        {
+            var bands = Bands.OfType<Band>().ToList();
+            void Write(params BandKind[] kinds)
+            {
+                foreach (var band in bands.Where(b => kinds.Contains(b.BandKind)).OrderBy(b => Array.IndexOf(kinds, b.BandKind)))
+                {
+                    if (!band.Visible || !band.OnBeforePrint(new CancelEventArgs())) continue;
+                    foreach (var control in band.Controls.SelectMany(c => new[] { c }.Concat(c.AllControls<XRControl>())))
+                    {
+                        if (control is XRTableRow row && row.Visible)
+                            rows.Add(Row(row.Controls.Where(c => c.Visible && c.OnBeforePrint(new CancelEventArgs())).Select(TextOf)));
+                        else if (control is XRLabel and not XRTableCell && control.Visible && control.OnBeforePrint(new CancelEventArgs()))
+                            rows.Add(Row([TextOf(control)]));
+                    }
+                }
+            }
+            var count = DataRows().Count;
+            if (count == 0 && DataSource == null) count = ReportPrintOptions.DetailCountOnEmptyDataSource;
+            CurrentRowIndex = 0;
+            Write(BandKind.TopMargin, BandKind.ReportHeader, BandKind.PageHeader, BandKind.GroupHeader);
+            for (; CurrentRowIndex < count; CurrentRowIndex++)
+            {
+                Write(BandKind.Detail);
+                foreach (var detail in bands.OfType<DetailReportBand>().Where(d => d.Visible)) detail.WriteRows(rows);
+            }
+            CurrentRowIndex = count - 1;
+            Write(BandKind.GroupFooter, BandKind.ReportFooter, BandKind.PageFooter, BandKind.BottomMargin);
+        }
+
+        static Brick Row(IEnumerable<string> cells)
+        {
+            var row = new CompositeBrick();
+            row.InnerBricks.AddRange(cells.Select(c => new TextBrick { Text = c }));
+            return row;
+        }
+
+        /// <summary>A label's text, or the value its Text (or Rtf) binding names: a field path such as [A].[B], or ?parameter.</summary>
+        string TextOf(XRControl control)
+        {
+            var binding = control.ExpressionBindings.FirstOrDefault(b => b.PropertyName is "Text" or "Rtf");
+            var expression = binding?.Expression?.Trim() ?? string.Empty;
+            var path = control.DataBindings["Text"]?.DataMember;
+            if (path == null && System.Text.RegularExpressions.Regex.IsMatch(expression, @"^\[[^\]]+\](\.\[[^\]]+\])*$"))
+                path = string.Join(".", expression.Split("].[").Select(p => p.Trim('[', ']')));
+            object value;
+            if (path != null) value = (control.Report ?? this).GetCurrentColumnValue(path);
+            else if (expression.StartsWith('?')) value = (RootReport as XtraReport)?.Parameters[expression[1..]]?.Value;
+            else return control.Text;
+            if (binding?.PropertyName == "Rtf") { using var server = new DevExpress.XtraRichEdit.RichEditDocumentServer { RtfText = value as string }; return server.Text; }
+            var format = string.IsNullOrEmpty(control.TextFormatString) ? control.DataBindings["Text"]?.FormatString : control.TextFormatString;
+            return value == null ? control.NullValueText : string.IsNullOrEmpty(format) ? Convert.ToString(value) : string.Format(format, value);
+        }
     }
 
     public partial class DetailReportBand : XtraReportBase
@@ -164,7 +220,7 @@ namespace DevExpress.XtraReports.UI
         public string OnParametersRequestSubmit { get; set; } = string.Empty;
     }
 
-    /// <summary>A report: bands, parameters, page settings and data; CreateDocument makes no pages (no report engine).</summary>
+    /// <summary>A report: bands, parameters, page settings and data; CreateDocument makes one page of its bands' text rows (no report engine).</summary>
     public partial class XtraReport : XtraReportBase, IDisposable
     {
         PrintingSystemBase _ps;
@@ -215,13 +271,18 @@ namespace DevExpress.XtraReports.UI
         public event EventHandler<ParametersRequestEventArgs> ParametersRequestSubmit;
         public event EventHandler<ParametersRequestValueChangedEventArgs> ParametersRequestValueChanged;
 
-        /// <summary>Runs the report's events in order (data source, BeforePrint on each control); no pages are laid out.</summary>
+        /// <summary>Runs the report's events in order (data source, BeforePrint of the report, then of each band and label as it is written)
+        /// and makes one page of the bands' text rows; nothing is laid out.</summary>
         public void CreateDocument() => CreateDocument(false);
         public void CreateDocument(bool buildPagesInBackground)
         {
+            _created = true;
             DataSourceDemanded?.Invoke(this, EventArgs.Empty);
             PrintingSystem.RaiseStartPrint();
-            OnBeforePrint(new CancelEventArgs());
+            var page = new Page { PaperKind = PaperKind, Landscape = Landscape, Margins = Margins };
+            if (OnBeforePrint(new CancelEventArgs())) WriteRows(page.InnerBricks);
+            PrintingSystem.ClearContent();
+            PrintingSystem.Pages.Add(page);
             PrintingSystem.Document.Name = string.IsNullOrEmpty(DisplayName) ? Name ?? "Document" : DisplayName;
             PrintingSystem.RaiseAfterBuildPages();
         }
@@ -243,7 +304,7 @@ namespace DevExpress.XtraReports.UI
         public Task ExportToXlsxAsync(string path, XlsxExportOptions options = null, CancellationToken token = default) { ExportToXlsx(path, options); return Task.CompletedTask; }
 
         bool _created;
-        void EnsureDocument() { if (!_created) { _created = true; CreateDocument(); } }
+        void EnsureDocument() { if (!_created) CreateDocument(); }
 
         /// <summary>Saves the report's name, display name, page settings and parameters as XML (not the bands).</summary>
         public void SaveLayoutToXml(string fileName) { using var fs = File.Create(fileName); SaveLayoutToXml(fs); }
