@@ -150,7 +150,9 @@ namespace DevExpress.XtraRichEdit.API.Native
         public DocumentRange InsertHtmlText(DocumentPosition pos, string html)
         {
             var wasEmpty = IsEmpty;
-            var range = InsertText(pos, HtmlConverter.Read(html));
+            var other = new SubDocument();
+            HtmlConverter.Read(other, html);
+            var range = InsertDocument(pos, other, 0, other.Content.Length - 1);
             if (wasEmpty) { RawHtml = html; RawRtf = null; }
             return range;
         }
@@ -389,7 +391,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         public string HtmlText
         {
             get => RawHtml ?? HtmlConverter.Write(Text);
-            set { Text = HtmlConverter.Read(value); RawHtml = value; }
+            set { ClearContent(); HtmlConverter.Read(this, value); Touch(); RawHtml = value; }
         }
 
         internal void LoadRtf(string rtf)
