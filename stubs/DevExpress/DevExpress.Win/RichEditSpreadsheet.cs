@@ -51,11 +51,9 @@ namespace DevExpress.XtraRichEdit
         public bool ReadOnly { get; set; }
         public bool Modified { get => _server.Modified; set { if (_server.Modified == value) return; _server.Modified = value; ModifiedChanged?.Invoke(this, EventArgs.Empty); } }
         public float DpiX => _server.DpiX;
-        public float DpiY => _server.DpiY;
         public override string Text { get => _server.Text; set { _server.Text = value; DocumentLoaded?.Invoke(this, EventArgs.Empty); } }
         public string RtfText { get => _server.RtfText; set { _server.RtfText = value; Modified = false; DocumentLoaded?.Invoke(this, EventArgs.Empty); } }
         public string HtmlText { get => _server.HtmlText; set { _server.HtmlText = value; Modified = false; DocumentLoaded?.Invoke(this, EventArgs.Empty); } }
-        public string WordMLText { get => _server.WordMLText; set => _server.WordMLText = value; }
         public byte[] OpenXmlBytes { get => _server.OpenXmlBytes; set => _server.OpenXmlBytes = value; }
         public void CreateNewDocument() => _server.CreateNewDocument();
         public bool CreateNewDocument(bool raiseInvalidOperation) => _server.CreateNewDocument(raiseInvalidOperation);

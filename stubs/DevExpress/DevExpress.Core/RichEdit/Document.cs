@@ -76,9 +76,7 @@ namespace DevExpress.XtraRichEdit.API.Native
 
         public void BeginUpdate() => _updates++;
         public void EndUpdate() { if (_updates > 0) _updates--; }
-        public void CancelUpdate() => EndUpdate();
 
-        public DocumentPosition CreatePosition(int start) => new DocumentPosition(Clamp(start, 0, Content.Length));
         public DocumentRange CreateRange(int start, int length)
         {
             start = Clamp(start, 0, Content.Length);
@@ -105,9 +103,6 @@ namespace DevExpress.XtraRichEdit.API.Native
             return GetTextCore(range.Start.ToInt(), end);
         }
 
-        public string GetRtfText(DocumentRange range) => RtfConverter.Write(this, range.Start.ToInt(), Math.Min(range.End.ToInt(), Content.Length - 1));
-        public string GetHtmlText(DocumentRange range, object uriProvider = null) => HtmlConverter.Write(GetText(range));
-        public string GetPlainText(DocumentRange range) => GetText(range);
 
         internal string GetTextCore(int start, int end)
         {
@@ -132,10 +127,7 @@ namespace DevExpress.XtraRichEdit.API.Native
             return new DocumentRange(p, s.Length);
         }
 
-        public DocumentRange InsertSingleLineText(DocumentPosition pos, string text) => InsertText(pos, text?.Replace("\r", " ").Replace("\n", " "));
-
         public DocumentRange AppendRtfText(string rtf) => InsertRtfText(new DocumentPosition(Content.Length - 1), rtf);
-        public DocumentRange AppendHtmlText(string html) => InsertHtmlText(new DocumentPosition(Content.Length - 1), html);
 
         public DocumentRange InsertRtfText(DocumentPosition pos, string rtf)
         {
@@ -156,9 +148,6 @@ namespace DevExpress.XtraRichEdit.API.Native
             if (wasEmpty) { RawHtml = html; RawRtf = null; }
             return range;
         }
-
-        public DocumentRange InsertDocumentContent(DocumentPosition pos, DocumentRange source) =>
-            InsertDocument(pos, this, source.Start.ToInt(), source.End.ToInt());
 
         /// <summary>Appends a copy of the range after the end of the document; a range ending with a paragraph
         /// mark becomes the new last paragraph.</summary>
@@ -319,23 +308,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         public DocumentRange[] FindAll(string text, SearchOptions options, DocumentRange range) =>
             FindAll(text, options).Where(r => r.Start.ToInt() >= range.Start.ToInt() && r.End.ToInt() <= range.End.ToInt()).ToArray();
 
-        public int ReplaceAll(string text, string replaceWith, SearchOptions options = SearchOptions.None)
-        {
-            var found = FindAll(text, options);
-            foreach (var r in found.Reverse())
-            {
-                Delete(r);
-                InsertText(r.Start, replaceWith);
-            }
-            return found.Length;
-        }
-
-        public void Replace(DocumentRange range, string text)
-        {
-            Delete(range);
-            InsertText(range.Start, text);
-        }
-
         /// <summary>Paragraph spans [start, end) including their marks.</summary>
         internal List<(int Start, int End)> ParagraphSpans()
         {
@@ -366,12 +338,9 @@ namespace DevExpress.XtraRichEdit.API.Native
         }
 
         public CharacterPropertiesBase DefaultCharacterProperties { get; private set; } = new CharacterProperties();
-        public ParagraphPropertiesBase DefaultParagraphProperties { get; private set; } = new ParagraphProperties();
         public TableStyleCollection TableStyles { get; private set; }
         public ParagraphStyleCollection ParagraphStyles { get; private set; }
         public CharacterStyleCollection CharacterStyles { get; private set; }
-        public SectionCollection Sections { get; } = new SectionCollection();
-        public DocumentProperties DocumentProperties { get; } = new DocumentProperties();
         public DocumentUnit Unit { get; set; } = DocumentUnit.Document;
         DocumentRange _selection;
         DocumentPosition _caret;
@@ -409,7 +378,6 @@ namespace DevExpress.XtraRichEdit.API.Native
             ParagraphStyles = new ParagraphStyleCollection();
             CharacterStyles = new CharacterStyleCollection();
             DefaultCharacterProperties = new CharacterProperties();
-            DefaultParagraphProperties = new ParagraphProperties();
             Touch();
         }
 
@@ -459,27 +427,6 @@ namespace DevExpress.XtraRichEdit.API.Native
 
     public enum DocumentUnit { Document, Inch, Millimeter, Centimeter, Point }
 
-    public partial class DocumentProperties
-    {
-        public string Title { get; set; }
-        public string Subject { get; set; }
-        public string Author { get; set; }
-        public string Description { get; set; }
-        public string Keywords { get; set; }
-        public string Category { get; set; }
-        public DateTime Created { get; set; }
-        public DateTime Modified { get; set; }
-    }
-
-    public partial class Section
-    {
-        public SectionPage Page { get; } = new SectionPage();
-        public SectionMargins Margins { get; } = new SectionMargins();
-    }
-    public partial class SectionPage { public float Width { get; set; } = 2550; public float Height { get; set; } = 3300; public bool Landscape { get; set; } }
-    public partial class SectionMargins { public float Left { get; set; } = 300; public float Right { get; set; } = 300; public float Top { get; set; } = 300; public float Bottom { get; set; } = 300; }
-    public partial class SectionCollection : List<Section> { public SectionCollection() { Add(new Section()); } }
-
     public partial class Paragraph
     {
         internal Paragraph(int index, DocumentRange range) { Index = index; Range = range; }
@@ -487,13 +434,9 @@ namespace DevExpress.XtraRichEdit.API.Native
         public DocumentRange Range { get; }
         public ParagraphAlignment Alignment { get; set; }
         public float LeftIndent { get; set; }
-        public float RightIndent { get; set; }
         public float FirstLineIndent { get; set; }
         public ParagraphFirstLineIndent FirstLineIndentType { get; set; }
-        public float SpacingBefore { get; set; }
-        public float SpacingAfter { get; set; }
         public string Style { get; set; }
-        public bool IsInList { get; set; }
         public void Reset() { }
     }
 
@@ -530,9 +473,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         public OfficeImage Image { get; }
         public SizeF Size { get; set; }
         public SizeF OriginalSize => Image.SizeInDocuments;
-        public float ScaleX { get; set; } = 1f;
-        public float ScaleY { get; set; } = 1f;
-        public string Uri { get; set; }
         public DocumentRange Range
         {
             get
@@ -541,7 +481,7 @@ namespace DevExpress.XtraRichEdit.API.Native
                 return new DocumentRange(Math.Max(pos, 0), pos < 0 ? 0 : 1);
             }
         }
-        internal DocumentImage Clone() => new DocumentImage(Image) { Size = Size, ScaleX = ScaleX, ScaleY = ScaleY, Uri = Uri };
+        internal DocumentImage Clone() => new DocumentImage(Image) { Size = Size };
     }
 
     public partial class DocumentImageSource
@@ -549,8 +489,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         internal OfficeImage Image;
         public static DocumentImageSource FromImage(Image image) => new DocumentImageSource { Image = new OfficeImage(image) };
         public static DocumentImageSource FromStream(Stream stream) { using var ms = new MemoryStream(); stream.CopyTo(ms); return new DocumentImageSource { Image = new OfficeImage(ms.ToArray()) }; }
-        public static DocumentImageSource FromFile(string fileName) => new DocumentImageSource { Image = new OfficeImage(File.ReadAllBytes(fileName)) };
-        public static DocumentImageSource FromUri(string uri, object serviceProvider) => new DocumentImageSource { Image = new OfficeImage(Array.Empty<byte>()) };
     }
 
     public partial class DocumentImageCollection : IEnumerable<DocumentImage>
@@ -579,14 +517,12 @@ namespace DevExpress.XtraRichEdit.API.Native
     public partial class Shape
     {
         internal int Position;
-        internal SubDocument Owner;
         public string Name { get; set; }
         public object OleFormat { get; set; }
         public PictureFormat PictureFormat { get; set; }
         public SizeF Size { get; set; }
         public PointF Offset { get; set; }
         public DocumentRange Range => new DocumentRange(Position, 0);
-        public DocumentPosition RangeStart => new DocumentPosition(Position);
     }
 
     public partial class PictureFormat
@@ -600,13 +536,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         internal ShapeCollection(SubDocument doc) { _doc = doc; }
         public int Count => _doc.ShapeList.Count;
         public Shape this[int index] => _doc.ShapeList[index];
-        public Shape InsertPicture(DocumentPosition pos, Image image)
-        {
-            var picture = new PictureFormat { Picture = new OfficeImage(image) };
-            var shape = new Shape { Position = pos.ToInt(), Owner = _doc, PictureFormat = picture, OleFormat = picture };
-            _doc.ShapeList.Add(shape);
-            return shape;
-        }
         public void Remove(Shape shape) => _doc.ShapeList.Remove(shape);
         public IEnumerator<Shape> GetEnumerator() => _doc.ShapeList.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -619,7 +548,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         public string Anchor { get; set; }
         public string ToolTip { get; set; }
         public string Target { get; set; }
-        public bool Visited { get; set; }
     }
 
     public partial class HyperlinkCollection : IEnumerable<Hyperlink>

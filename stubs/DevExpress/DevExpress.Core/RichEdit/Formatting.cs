@@ -8,15 +8,9 @@ using System.Linq;
 namespace DevExpress.XtraRichEdit.API.Native
 {
     public enum UnderlineType { None, Single, Dotted, Dashed, DashDotted, DashDotDotted, Double, HeavyWave, LongDashed, ThickSingle, ThickDotted, ThickDashed, ThickDashDotted, ThickDashDotDotted, ThickLongDashed, DoubleWave, Wave, DashSmallGap }
-    public enum StrikeoutType { None, Single, Double }
     public enum ParagraphAlignment { Left, Right, Center, Justify, Distribute }
     public enum ParagraphFirstLineIndent { None, Indented, Hanging }
-    public enum ParagraphLineSpacing { Single, Sesquialteral, Double, Multiple, Exactly, AtLeast }
     public enum WidthType { None, Auto, FiftiethsOfPercent, Fixed }
-    public enum HeightType { Auto, AtLeast, Exact }
-    public enum TableLayoutType { Fixed, Autofit }
-    public enum TableRowAlignment { Left, Center, Right, Both, Distribute, NumTab }
-    public enum TableCellVerticalAlignment { Top, Center, Bottom }
     public enum BorderLineStyle { None, Single, Thick, Double, Dotted, Dashed, DotDash, DotDotDash, Triple, ThinThickSmallGap, ThickThinSmallGap, ThinThickThinSmallGap, ThinThickMediumGap, ThickThinMediumGap, ThinThickThinMediumGap, ThinThickLargeGap, ThickThinLargeGap, ThinThickThinLargeGap, Wave, DoubleWave, DashSmallGap, DashDotStroked, ThreeDEmboss, ThreeDEngrave, Outset, Inset, Nil, Disabled }
 
     public partial class CharacterPropertiesBase
@@ -26,28 +20,19 @@ namespace DevExpress.XtraRichEdit.API.Native
         public bool? Bold { get; set; }
         public bool? Italic { get; set; }
         public UnderlineType? Underline { get; set; }
-        public Color? UnderlineColor { get; set; }
-        public StrikeoutType? Strikeout { get; set; }
         public Color? ForeColor { get; set; }
         public Color? BackColor { get; set; }
-        public Color? HighlightColor { get; set; }
-        public bool? AllCaps { get; set; }
-        public bool? SmallCaps { get; set; }
         public bool? Hidden { get; set; }
-        public bool? Superscript { get; set; }
-        public bool? Subscript { get; set; }
         public float? Scale { get; set; }
-        public string Language { get; set; }
         public void Reset()
         {
-            FontName = null; FontSize = null; Bold = null; Italic = null; Underline = null; UnderlineColor = null; Strikeout = null;
-            ForeColor = null; BackColor = null; HighlightColor = null; AllCaps = null; SmallCaps = null; Hidden = null;
-            Superscript = null; Subscript = null; Scale = null;
+            FontName = null; FontSize = null; Bold = null; Italic = null; Underline = null;
+            ForeColor = null; BackColor = null; Hidden = null; Scale = null;
         }
         public void Assign(CharacterPropertiesBase source)
         {
             FontName = source.FontName; FontSize = source.FontSize; Bold = source.Bold; Italic = source.Italic; Underline = source.Underline;
-            ForeColor = source.ForeColor; BackColor = source.BackColor; Strikeout = source.Strikeout;
+            ForeColor = source.ForeColor; BackColor = source.BackColor;
         }
     }
 
@@ -62,20 +47,10 @@ namespace DevExpress.XtraRichEdit.API.Native
         public ParagraphFirstLineIndent? FirstLineIndentType { get; set; }
         public float? FirstLineIndent { get; set; }
         public float? LeftIndent { get; set; }
-        public float? RightIndent { get; set; }
-        public float? SpacingBefore { get; set; }
-        public float? SpacingAfter { get; set; }
-        public float? LineSpacing { get; set; }
-        public float? LineSpacingMultiplier { get; set; }
-        public ParagraphLineSpacing? LineSpacingType { get; set; }
-        public bool? KeepLinesTogether { get; set; }
-        public bool? PageBreakBefore { get; set; }
         public Color? BackColor { get; set; }
         public void Reset()
         {
-            Alignment = null; FirstLineIndentType = null; FirstLineIndent = null; LeftIndent = null; RightIndent = null;
-            SpacingBefore = null; SpacingAfter = null; LineSpacing = null; LineSpacingMultiplier = null; LineSpacingType = null;
-            KeepLinesTogether = null; PageBreakBefore = null; BackColor = null;
+            Alignment = null; FirstLineIndentType = null; FirstLineIndent = null; LeftIndent = null; BackColor = null;
         }
     }
 
@@ -96,7 +71,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         public int Count => _items.Count;
         public T this[int index] => _items[index];
         public T this[string name] => _items.FirstOrDefault(i => NameOf(i) == name);
-        public T CreateNew() => new T();
         public void Add(T style) { if (!_items.Contains(style)) _items.Add(style); }
         public void Delete(T style) => _items.Remove(style);
         public IEnumerator<T> GetEnumerator() => _items.ToList().GetEnumerator();
@@ -122,8 +96,6 @@ namespace DevExpress.XtraRichEdit.API.Native
     public partial class TableBorder
     {
         public BorderLineStyle LineStyle { get; set; } = BorderLineStyle.Single;
-        public Color LineColor { get; set; } = Color.Black;
-        public float LineThickness { get; set; } = 1f;
     }
 
     public partial class TableBorders
@@ -173,8 +145,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         public TableCell this[int row, int column] => _cells[row * ColumnCount + column];
         public TableCell Cell(int row, int column) => this[row, column];
         public TableRowCollection Rows { get; }
-        public TableRow FirstRow => Rows[0];
-        public TableRow LastRow => Rows[Rows.Count - 1];
         public DocumentRange Range
         {
             get
@@ -186,19 +156,11 @@ namespace DevExpress.XtraRichEdit.API.Native
         public TableBorders Borders { get; } = new TableBorders();
         public float Indent { get; set; }
         public string Style { get; set; }
-        public TableLayoutType TableLayout { get; set; }
-        public TableRowAlignment TableAlignment { get; set; }
-        public Color TableBackgroundColor { get; set; }
-        public float LeftPadding { get; set; }
-        public float RightPadding { get; set; }
-        public float TopPadding { get; set; }
-        public float BottomPadding { get; set; }
         public float PreferredWidth { get; set; }
         public WidthType PreferredWidthType { get; set; } = WidthType.Auto;
         public void SetPreferredWidth(float width, WidthType type) { PreferredWidth = width; PreferredWidthType = type; }
         public void BeginUpdate() { }
         public void EndUpdate() { }
-        public void ForEachCell(System.Action<TableCell, int, int> action) { foreach (var c in _cells.ToList()) action(c, c.RowIndex, c.Index); }
         internal IEnumerable<TableCell> CellsOfRow(int row) => _cells.Where(c => c.RowIndex == row);
     }
 
@@ -211,18 +173,8 @@ namespace DevExpress.XtraRichEdit.API.Native
         public Table Table => _table;
         public TableRow Row => _table.Rows[RowIndex];
         public DocumentRange Range => _table.CellRange(RowIndex * _table.ColumnCount + Index);
-        public DocumentRange ContentRange => Range;
         public TableCellBorders Borders { get; } = new TableCellBorders();
-        public Color BackgroundColor { get; set; }
-        public TableCellVerticalAlignment VerticalAlignment { get; set; }
-        public float PreferredWidth { get; set; }
-        public WidthType PreferredWidthType { get; set; } = WidthType.Auto;
-        public float LeftPadding { get; set; }
-        public float RightPadding { get; set; }
-        public float TopPadding { get; set; }
-        public float BottomPadding { get; set; }
         public float Height { get; set; }
-        public HeightType HeightType { get; set; }
     }
 
     public partial class TableRow
@@ -235,8 +187,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         public TableCell FirstCell => this[0];
         public TableCell LastCell => this[_table.ColumnCount - 1];
         public float Height { get; set; }
-        public HeightType HeightType { get; set; }
-        public bool RepeatAsHeaderRow { get; set; }
         public DocumentRange Range
         {
             get { var a = FirstCell.Range; var b = LastCell.Range; return new DocumentRange(a.Start.ToInt(), b.End.ToInt() - a.Start.ToInt()); }

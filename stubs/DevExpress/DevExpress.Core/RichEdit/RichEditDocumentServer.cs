@@ -16,10 +16,8 @@ namespace DevExpress.XtraRichEdit
         string Text { get; set; }
         string RtfText { get; set; }
         string HtmlText { get; set; }
-        string WordMLText { get; set; }
         byte[] OpenXmlBytes { get; set; }
         float DpiX { get; }
-        float DpiY { get; }
         bool Modified { get; set; }
         void CreateNewDocument();
         bool CreateNewDocument(bool raiseInvalidOperation);
@@ -41,27 +39,23 @@ namespace DevExpress.XtraRichEdit
 
         public event System.EventHandler DocumentLoaded;
         public event System.EventHandler ContentChanged;
-        public event System.EventHandler EmptyDocumentCreated;
 
         public RichEditDocumentServer() { _document.Changed += (s, e) => ContentChanged?.Invoke(this, System.EventArgs.Empty); }
 
         public Document Document => _document;
         public RichEditDocumentServerOptions Options { get; } = new RichEditDocumentServerOptions();
         public float DpiX => 96f;
-        public float DpiY => 96f;
         public bool Modified { get; set; }
         public bool IsDisposed { get; private set; }
         public string Text { get => _document.Text; set => _document.Text = value; }
         public string RtfText { get => _document.RtfText; set => _document.RtfText = value; }
         public string HtmlText { get => _document.HtmlText; set => _document.HtmlText = value; }
-        public string WordMLText { get => _document.RtfText; set => _document.RtfText = value; }
         public byte[] OpenXmlBytes { get => SaveDocument(DocumentFormat.OpenXml); set => LoadDocument(value, DocumentFormat.OpenXml); }
 
         public void CreateNewDocument() => CreateNewDocument(false);
         public bool CreateNewDocument(bool raiseInvalidOperation)
         {
             _document.Reset();
-            EmptyDocumentCreated?.Invoke(this, System.EventArgs.Empty);
             return true;
         }
 
@@ -109,7 +103,6 @@ namespace DevExpress.XtraRichEdit
     public partial class RichEditDocumentServerOptions
     {
         public RichEditDocumentExportOptions Export { get; } = new RichEditDocumentExportOptions();
-        public RichEditDocumentImportOptions Import { get; } = new RichEditDocumentImportOptions();
         public RichEditDocumentSaveOptions DocumentSaveOptions { get; } = new RichEditDocumentSaveOptions();
     }
 
@@ -118,11 +111,6 @@ namespace DevExpress.XtraRichEdit
         public RtfDocumentExporterOptions Rtf { get; } = new RtfDocumentExporterOptions();
         public HtmlDocumentExporterOptions Html { get; } = new HtmlDocumentExporterOptions();
         public PlainTextDocumentExporterOptions PlainText { get; } = new PlainTextDocumentExporterOptions();
-    }
-
-    public partial class RichEditDocumentImportOptions
-    {
-        public DocumentFormat FallbackFormat { get; set; } = DocumentFormat.PlainText;
     }
 
     public partial class RichEditDocumentSaveOptions
@@ -144,20 +132,15 @@ namespace DevExpress.XtraRichEdit.Export
         public bool ExportTheme { get; set; } = true;
         public DocumentPropertyNames ExportedDocumentProperties { get; set; } = DocumentPropertyNames.All;
         public RtfDocumentExporterCompatibilityOptions Compatibility { get; } = new RtfDocumentExporterCompatibilityOptions();
-        public bool WrapContentInGroup { get; set; }
-        public bool ExportFinalParagraphMark { get; set; }
     }
 
     public partial class RtfDocumentExporterCompatibilityOptions
     {
         public bool DuplicateObjectAsMetafile { get; set; } = true;
-        public bool BackColorExportMode { get; set; }
     }
 
     public partial class HtmlDocumentExporterOptions
     {
-        public bool EmbedImages { get; set; }
-        public string DefaultCharacterPropertiesExportToCss { get; set; }
         public System.Text.Encoding Encoding { get; set; } = System.Text.Encoding.UTF8;
     }
 
@@ -184,17 +167,12 @@ namespace DevExpress.XtraRichEdit
         public DocumentCapability Copy { get; set; }
         public DocumentCapability Cut { get; set; }
         public DocumentCapability Paste { get; set; }
-        public DocumentCapability Drag { get; set; }
         public DocumentCapability Drop { get; set; }
         public DocumentCapability Printing { get; set; }
         public DocumentCapability Save { get; set; }
         public DocumentCapability SaveAs { get; set; }
-        public DocumentCapability CreateNew { get; set; }
         public DocumentCapability Open { get; set; }
-        public DocumentCapability Zooming { get; set; }
         public RichEditBaseValueSource FontSource { get; set; }
-        public RichEditBaseValueSource ForeColorSource { get; set; }
-        public bool UseFontSubstitution { get; set; } = true;
     }
 
     public partial class RichEditDocumentServerOptions
