@@ -27,13 +27,16 @@ public static class LiteDbExtensions
         // import is attempted at that point.
         builder.Services.AddSingleton<ILiteDatabase>(_ =>
         {
+            // Opening the database creates app.db, so whether it existed is read first.
+            var alreadyMigrated = File.Exists(dbFilePath);
             var database = new LiteDatabase(connectionString);
 
             try
             {
                 // Any exception here is swallowed and the database is still returned, so a bad
                 // legacy file cannot stop startup.
-                MigrateAppSettingsToLiteDb(database);
+                if (!alreadyMigrated)
+                    MigrateAppSettingsToLiteDb(database);
             }
             catch
             {
@@ -61,10 +64,8 @@ public static class LiteDbExtensions
     {
         var appSettingsWorkingDirectory = GetWorkingDirectory();
         var appSettingsPath = Path.Combine(appSettingsWorkingDirectory, "appsettings.json");
-        var dbFilePath = Path.Combine(appSettingsWorkingDirectory, "app.db");
 
-        // Already migrated
-        if (!File.Exists(appSettingsPath) || File.Exists(dbFilePath))
+        if (!File.Exists(appSettingsPath))
             return;
 
         var options = new JsonSerializerOptions

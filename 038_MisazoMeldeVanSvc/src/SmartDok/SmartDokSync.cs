@@ -98,7 +98,7 @@ namespace Misazo.MeldeVan.Svc.SmartDok
 														  to,
 														  includeExported: true,
 														  onlyAttested: false,
-														  includeMachineHours: true,
+														  includeMachineHours: false,
 														  includeWagesMarkedNoExport: true,
 														  projectId: null).ConfigureAwait(false);
 
