@@ -156,7 +156,7 @@ public class SmartDokController : Controller
             var hasPermissions = await databaseFacade.HasDatabasePermissionsAsync(model.SqlServer.ToString(), permissions);
             if (!hasPermissions)
             {
-                ModelState.AddModelError("", Resources.MissingPaDbPermissions);
+                ModelState.AddModelError("", string.Format(Resources.MissingPaDbPermissions, model.SqlServer.Database, model.SqlServer.Server));
             }
         }
         

@@ -147,11 +147,11 @@ public class VismaController : Controller {
             string[] permissions = new[] { "SELECT", "INSERT", "UPDATE", "DELETE" };
             
             if (!await _databaseFacade.HasDatabasePermissionsAsync(model.SqlServer.ToString(), permissions)) {
-                ModelState.AddModelError("", Resources.MissingPaDbPermissions);
+                ModelState.AddModelError("", string.Format(Resources.MissingPaDbPermissions, model.SqlServer.Database, model.SqlServer.Server));
             }
 
             if (!await _databaseFacade.HasDatabasePermissionsAsync(model.VismaSqlServer.ToString(), permissions)) {
-                ModelState.AddModelError("", Resources.MissingVismaDbPermissions);
+                ModelState.AddModelError("", string.Format(Resources.MissingVismaDbPermissions, model.VismaSqlServer.Database, model.VismaSqlServer.Server));
             }
 
         }        
