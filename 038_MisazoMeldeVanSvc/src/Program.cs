@@ -121,7 +121,9 @@ namespace Misazo.MeldeVan.Svc
             }
 
             builder.AddLiteDbWithServices();
-            builder.Services.AddMvc();
+            // The models mark what a form must fill with [Required]; under the enabled nullable context every other
+            // non-nullable string (a SQL login under a trusted connection, the unused token fields) would be required too.
+            builder.Services.AddMvc(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true);
             builder.Services.AddRazorPages();
             // Registered as a factory rather than an instance so the captured variable is read at
             // resolve time, after Topshelf has assigned it.
