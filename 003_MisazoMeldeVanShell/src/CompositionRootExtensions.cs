@@ -551,8 +551,56 @@ public static class CompositionRootExtensions
             );
 
         builder
+            .RegisterType<Xml.Ns34592023.ImportNs3459>()
+            .Keyed<IImportNs3459>(Ns3459Version.YEAR_2023)
+            .WithParameter(
+                (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
+            );
+
+        builder
             .RegisterType<Xml.Ns34592009.ExportNs3459>()
             .Keyed<IExportNs3459>(Ns3459Version.YEAR_2009)
+            .WithParameter(
+                (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
+            );
+
+        builder
+            .RegisterType<Xml.Ns34592012.ExportNs3459>()
+            .Keyed<IExportNs3459>(Ns3459Version.YEAR_2012)
+            .WithParameter(
+                (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
+            );
+
+        builder
+            .RegisterType<Xml.Ns34592023.ExportNs3459>()
+            .Keyed<IExportNs3459>(Ns3459Version.YEAR_2023)
+            .WithParameter(
+                (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
+            );
+
+        builder
+            .RegisterType<Xml.Ns34592009.ImportOffers>()
+            .Keyed<IImportOffers>(Ns3459Version.YEAR_2009)
+            .WithParameter(
+                (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
+            );
+
+        builder
+            .RegisterType<Xml.Ns34592012.ImportOffers>()
+            .Keyed<IImportOffers>(Ns3459Version.YEAR_2012)
+            .WithParameter(
+                (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
+                (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)
+            );
+
+        builder
+            .RegisterType<Xml.Ns34592023.ImportOffers>()
+            .Keyed<IImportOffers>(Ns3459Version.YEAR_2023)
             .WithParameter(
                 (pi, _) => pi.ParameterType == typeof(IApplicationDbContextFactory),
                 (_, ctx) => ctx.ResolveKeyed<IApplicationDbContextFactory>(DbContextModel.WithSoftDeleteFilter)

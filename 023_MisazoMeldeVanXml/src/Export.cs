@@ -19,9 +19,9 @@ using Misazo.MeldeVan.Text;
 
 namespace Misazo.MeldeVan.Xml
 {
-    public abstract class Export
+    public abstract partial class Export
     {
-        private readonly IApplicationDbContextFactory _dbContextFactory;
+        protected readonly IApplicationDbContextFactory _dbContextFactory;
         private readonly IRichTextControllerFactory _richTextControllerFactory;
         private const string XmlExtension = ".xml";
 

@@ -109,15 +109,16 @@ namespace Misazo.MeldeVan.Xml
                     tenderBudget.Offer.Add(new()
                     {
                         OfferRevisionId = revisionId,
-                        Quantity = post.Quantity.Value,
-                        Price = post.UnitPrice ?? throw new ValidationException("Post.Price is required"),
-                        Timestamp = DateTime.UtcNow
+                        SubcontractorId = subcontractorId,
+                        OfferedQuantity = post.Quantity.Value,
+                        UnitCost = post.UnitPrice ?? throw new ValidationException("Post.Price is required"),
+                        Created = DateTime.UtcNow
                     });
 
                     // This sums every offer the tender budget holds, which includes offers for
                     // this revision loaded from the database plus the one just added. For example,
                     // quantity 3 at 10.5 plus quantity 2 at 4 adds 39.5.
-                    total += tenderBudget.Offer.Sum(c => c.Quantity * c.Price);
+                    total += tenderBudget.Offer.Sum(c => c.OfferedQuantity * c.UnitCost);
                 }
 
                 if (post.RiskId != default)
@@ -129,7 +130,7 @@ namespace Misazo.MeldeVan.Xml
                         .Select(c => new
                         {
                             TenderBudget = (TenderBudget)c.Adapt(typeof(Budget), typeof(TenderBudget)),
-                            Offers = new[] { new Offer { OfferRevisionId = revisionId, Quantity = 1, Price = post.RiskPrice ?? throw new ValidationException("Post.RiskPrice is required"), Timestamp = DateTime.UtcNow } }
+                            Offers = new[] { new Offer { OfferRevisionId = revisionId, SubcontractorId = subcontractorId, OfferedQuantity = 1, UnitCost = post.RiskPrice ?? throw new ValidationException("Post.RiskPrice is required"), Created = DateTime.UtcNow } }
                         })
                         .Where(c => !list.Any(i => i.TenderId == tenderBudget.TenderId && i.PostId == c.TenderBudget.PostId))
                         .Where(c => !list.Any(i => i.TenderId == tenderBudget.TenderId && i.RiskId == c.TenderBudget.RiskId))
@@ -238,7 +239,7 @@ namespace Misazo.MeldeVan.Xml
 
             // This runs as a direct UPDATE statement, with no change tracking, and it uses its own
             // context.
-            await dbContext.Tender.Where(c => c.Id == tenderId).ExecuteUpdateAsync(s => s.SetProperty(c => c.ModifiedUtc, DateTime.UtcNow)).ConfigureAwait(false);
+            await dbContext.Tender.Where(c => c.Id == tenderId).ExecuteUpdateAsync(s => s.SetProperty(c => c.Modified, DateTime.UtcNow)).ConfigureAwait(false);
         }
     }
 }

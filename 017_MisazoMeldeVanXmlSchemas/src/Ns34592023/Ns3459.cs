@@ -11,7 +11,7 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
     [System.Xml.Serialization.XmlRootAttribute("NS3459", Namespace="http://www.standard.no/ns3459", IsNullable=false)]
-    public class Ns3459
+    public partial class Ns3459
     {
         private object _item;
         
@@ -93,7 +93,7 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
-    public class nstGenerelt
+    public partial class nstGenerelt
     {
         private System.DateTime _dato;
         
@@ -746,7 +746,7 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
-    public class nstPostnrplan
+    public partial class nstPostnrplan
     {
         private nseStruktur _struktur;
         
@@ -1308,7 +1308,7 @@ namespace Misazo.MeldeVan.XmlSchemas.Ns34592023
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.standard.no/ns3459")]
-    public class nstRevisjon
+    public partial class nstRevisjon
     {
         private string _utgave;
         

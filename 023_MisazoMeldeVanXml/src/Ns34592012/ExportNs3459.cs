@@ -19,7 +19,7 @@ using Prosjekt = Misazo.MeldeVan.Xml.Ns34592012.Models.Prosjekt;
 
 namespace Misazo.MeldeVan.Xml.Ns34592012;
 
-public class ExportNs3459 : Export, IExportNs3459
+public partial class ExportNs3459 : Export, IExportNs3459
 {
     private SemVersion _projectDataVersion;
     private IJsonSerializer _jsonSerializer;
@@ -148,7 +148,10 @@ public class ExportNs3459 : Export, IExportNs3459
                     timestamp: DateTime.Now,
                     timeout: TimeSpan.FromMinutes(timeoutMinutes),
                     addRuntimeParam: true,
-                    customTags: null);
+                    customTags: null,
+                    budgets: targetBudgets,
+                    project: project,
+                    path: path);
             res.Add(result);
         }
         else
@@ -168,7 +171,11 @@ public class ExportNs3459 : Export, IExportNs3459
                     offerDaysExpire: 0,
                     xxPostId: _projectDataVersion.Major == 6 ? 1000 : 6,
                     convertPostId: convertPostId,
-                    customTags: null);
+                    customTags: null,
+                    projectData: projectData,
+                    budgets: targetBudgets,
+                    project: project,
+                    path: path);
             res.Add(exportResult);
         }
 

@@ -10,8 +10,10 @@ using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Json;
+using Misazo.MeldeVan.Shared.Extensions;
 using Misazo.MeldeVan.Text;
 using static Misazo.MeldeVan.Xml.Description.WorkCodeText;
+using Misazo.MeldeVan.Xml.Exceptions;
 using Misazo.MeldeVan.Xml.Models;
 using Misazo.MeldeVan.Xml.Ns34592023.Models;
 using Misazo.MeldeVan.XmlSchemas.Ns34592023;
@@ -44,33 +46,24 @@ public partial class ExportNs3459 : Export, IExportNs3459
 
         using (var dbContext = _dbContextFactory.CreateDbContext())
         {
-            var company = await dbContext.Companies
+            var company = await dbContext.Company
                 .AsNoTracking()
                 .Include(i => i.AdministrativeArea)
-                .Include(i => i.IndustrialSector)
-                .FirstOrDefaultAsync(p => p.Id == projectId);
+                .FirstOrDefaultAsync();
             
-            var revisionId = await dbContext.Projects.Where(p => p.Id == projectId)
+            var revisionId = await dbContext.Project.Where(p => p.Id == projectId)
                 .Select(s => s.RevisionId).FirstOrDefaultAsync();
 
-            var baseQuery = dbContext.Budgets
+            var baseQuery = dbContext.Budget
                    .AsNoTracking()
                    .Where(w => w.ProjectId == projectId)
                    .Where(w => w.AdditionId == additionId);
 
-            var posts = await (from b in baseQuery.Where(w => w.SubcontractorId == subcontractorId)
+            var posts = await (from b in baseQuery.Where(w => subcontractorId == null || w.TenderBudgetBudget.Any(t => t.Tender.Subcontractor.Any(s => s.Id == subcontractorId)))
                         select b)
                 .AsSingleQuery()
                 .AsSplitQuery()
-                .Include(p => p.PostnrChapter)
-                .Include(p => p.BudgetExtensions)
-                .Include(p => p.BudgetWorkCodes!)
-                .ThenInclude(x => x.WorkCode)
-                .Include(p => p.BudgetWorkCodes!)
-                .ThenInclude(x => x.WorkCodeText!)
-                .ThenInclude(y => y.WorkCodeTextEntities!)
-                .ThenInclude(y => y.Keyword)
-                .OrderBy(b => b.Code)
+                .OrderBy(b => b.PostNr)
                 .ToListAsync();
 
             // Items with a nonzero quantity must have a unit. Every offending id is collected into
@@ -90,11 +83,11 @@ public partial class ExportNs3459 : Export, IExportNs3459
                 }
             }
 
-            var project = await dbContext.Projects
+            var project = await dbContext.Project
                 .AsNoTracking()
                 .FirstOrDefaultAsync(p => p.Id == projectId);
 
-            var user = await (from u in dbContext.Users
+            var user = await (from u in dbContext.User
                               where u.Id == userId
                               select u)
                   .FirstOrDefaultAsync();
@@ -112,13 +105,13 @@ public partial class ExportNs3459 : Export, IExportNs3459
             // is loaded, and the next number is derived further down.
             if (revisionId != null)
             {
-                revision = await dbContext.Revisions.FirstOrDefaultAsync(p => p.Id == revisionId);
+                revision = await dbContext.Revision.FirstOrDefaultAsync(p => p.Id == revisionId);
             }
             else
             {
-                allRevisionNumbers = await (from r in dbContext.Revisions
+                allRevisionNumbers = await (from r in dbContext.Revision
                                             where r.ProjectId == projectId
-                                            select new ValueTuple<int, DateTime>(r.Number, r.CreationDate))
+                                            select new ValueTuple<int, DateTime>(r.RevisionNr, r.Created))
                      .ToListAsync();
             }
 
@@ -131,7 +124,7 @@ public partial class ExportNs3459 : Export, IExportNs3459
             // out. The chosen invoice id must exist for this project, or Single throws.
             if (outgoingInvoiceId.HasValue)
             {
-                var allInvoices = await dbContext.OutgoingInvoices
+                var allInvoices = await dbContext.OutgoingInvoice
                     .AsNoTracking()
                     .Where(i => i.ProjectId == projectId)
                     .ToListAsync();
@@ -149,12 +142,12 @@ public partial class ExportNs3459 : Export, IExportNs3459
             }
 
             // The lookup is keyed by item id, so each post below can find its invoice lines.
-            var outgoingInvoicesLookup = (await dbContext.OutgoingInvoiceItems
+            var outgoingInvoicesLookup = (await dbContext.OutgoingInvoiceItem
                 .AsNoTracking()
                 .Where(i => i.BudgetId != null && selectedInvoices!.Contains(i.OutgoingInvoiceId))
                 .Where(i => i.BudgetId != null)
                 .ToListAsync())
-                    .ToLookup(i => i.BudgetId!.Value);
+                    .ToLookup(i => i.BudgetId);
 
             foreach (var revisionPosts in posts.GroupBy(p => p.XmlProjectId))
             {
@@ -192,7 +185,7 @@ public partial class ExportNs3459 : Export, IExportNs3459
                     user, _semVersion, _jsonSerializer,
                     nstPostnrplan, additionId, subcontractorId, revision, convertPostId, kn: revisionPosts.Key)
                 {
-                    ProsjektID = $"{project.ProjectNo}/KN{release}"
+                    ProsjektID = $"{project.Number}/KN{release}"
                 };
 
                 // GetPricetypeDate receives January 1 of the current year by ref and may change
@@ -201,7 +194,7 @@ public partial class ExportNs3459 : Export, IExportNs3459
 
                 var generelt = new nstGenerelt
                 {
-                    ArbeidetAv = user.Name,
+                    ArbeidetAv = user.FullName,
                     ArbeidetDato = creationDate,
                     KobletKommuneList = company.AdministrativeArea == null ? null : new List<nstKommune>
                     {
@@ -233,9 +226,9 @@ public partial class ExportNs3459 : Export, IExportNs3459
                 // With a bound revision, its number and text go into the file as they are.
                 if (revision is not null)
                 {
-                    revisjonsnummer = revision.Number;
-                    revisjonsdato = revision.CreationDate.ToUniversalTime();
-                    revisjon.Revisjonsnr = revision.Number;
+                    revisjonsnummer = revision.RevisionNr;
+                    revisjonsdato = revision.Created.ToUniversalTime();
+                    revisjon.Revisjonsnr = revision.RevisionNr;
                     revisjon.Tekst = revision.Description;
                 }
                 else
@@ -276,7 +269,7 @@ public partial class ExportNs3459 : Export, IExportNs3459
                 using var memoryStream = new MemoryStream();
                 await ns34592023.GenerateXmlAsync(memoryStream);
 
-                xmlExportResults.Add(new XmlExportResult(memoryStream.ToArray(), project.ProjectNo, ".xml")
+                xmlExportResults.Add(new XmlExportResult(memoryStream.ToArray(), project.Number, ".xml")
                 {
                     RevisjonsDato = revisjonsdato,
                     RevisjonsNummer = revisjonsnummer
@@ -289,8 +282,7 @@ public partial class ExportNs3459 : Export, IExportNs3459
         
         var txtArchiveEntries = new List<ZipArchiveEntry>();
 
-        // The schema file is read from the given folder with a backslash path.
-        await using (var stream = File.Open($@"{path}\ns3459-2023.xsd", FileMode.Open, FileAccess.Read, FileShare.Read))
+        await using (var stream = typeof(Ns3459).Assembly.GetEmbeddedResourceStream(c => c.EndsWith("ns3459-2023.xsd")))
         using (var sr = new StreamReader(stream))
         using (var xmlReader = XmlReader.Create(sr))
         {
@@ -324,7 +316,7 @@ public partial class ExportNs3459 : Export, IExportNs3459
         var retVal = xmlExportResults.Where(_ => _.Format == ".xml").ToList();
         
         if (xmlDataFormat != XmlDataFormat.Tdv)
-            return retVal.ToArray();
+            return WriteFiles(retVal, path);
 
         if (combineFiles)
         {
@@ -362,7 +354,7 @@ public partial class ExportNs3459 : Export, IExportNs3459
             }
         }
 
-        return retVal.ToArray();
+        return WriteFiles(retVal, path);
     }
 
     private static nsePostnrdeltype ToNs3459V2023(PostnrType type)

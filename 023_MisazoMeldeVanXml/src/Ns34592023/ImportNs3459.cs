@@ -871,6 +871,7 @@ public class ImportNs3459 : Import, IImportNs3459
                 {
                     await db.ExecuteInTransactionAsync(async delegate
                     {
+                        await SaveImportAsync(db, project, postNrSchema, chapterTree, revision, budgets, expiredBudgets, importNewPosts).ConfigureAwait(continueOnCapturedContext: false);
                         // The revision is completed only if it is still in the created state; a
                         // count other than one means it was removed or already completed, and the
                         // transaction is aborted.

@@ -620,4 +620,14 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     [NotMapped] public decimal ProducedQuantity { get; set; }
     [NotMapped] public DateTime? ClosingMeasurementDate { get; set; }
     [NotMapped] public decimal InvoicedPrice { get; set; }
+
+    private Guid? _costForQuantityTypeId;
+
+    public Guid? CostForQuantityTypeId
+    {
+        get => _costForQuantityTypeId;
+        set => SetField(ref _costForQuantityTypeId, value);
+    }
+
+    public CostForQuantityType CostForQuantityType { get; set; }
 }

@@ -129,4 +129,24 @@ public class Company : ChangeTrackingEntity, IEntity
     /// </summary>
     [NotMapped]
     public System.Drawing.Image LogoImage => Logo is null ? null : System.Drawing.Image.FromStream(new MemoryStream(Logo));
+
+    private Guid? _administrativeAreaId;
+    private string _industrialSector;
+
+    /// <summary>
+    /// The municipality the company belongs to, and its sector ("Offentlig" for a public body).
+    /// </summary>
+    public Guid? AdministrativeAreaId
+    {
+        get => _administrativeAreaId;
+        set => SetField(ref _administrativeAreaId, value);
+    }
+
+    public string IndustrialSector
+    {
+        get => _industrialSector;
+        set => SetField(ref _industrialSector, value);
+    }
+
+    public AdministrativeArea AdministrativeArea { get; set; }
 }

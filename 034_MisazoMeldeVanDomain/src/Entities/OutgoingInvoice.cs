@@ -270,4 +270,29 @@ public class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyOutgoingI
     /// True when no other invoice of the same project has a higher sequence number.
     /// </summary>
     public bool IsLast(IEnumerable<OutgoingInvoice> invoices) => invoices.Where(p => p.ProjectId == ProjectId).All(p => p.SequenceNr <= SequenceNr);
+
+    private DateTime? _transferDate;
+    private int? _number;
+    private DateTime? _invoicePeriod;
+
+    /// <summary>
+    /// When the invoice was transferred, its number and the period it covers, as the 2023 export writes them.
+    /// </summary>
+    public DateTime? TransferDate
+    {
+        get => _transferDate;
+        set => SetField(ref _transferDate, value);
+    }
+
+    public int? Number
+    {
+        get => _number;
+        set => SetField(ref _number, value);
+    }
+
+    public DateTime? InvoicePeriod
+    {
+        get => _invoicePeriod;
+        set => SetField(ref _invoicePeriod, value);
+    }
 }

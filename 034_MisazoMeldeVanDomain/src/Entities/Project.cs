@@ -446,4 +446,39 @@ public class Project : ChangeTrackingEntity, IEntity, IReadonlyProject, IJsonPro
     [NotMapped] public Guid? MasterProjectId { get; set; }
 
     [NotMapped] public ExpandoObject DynamicProperties => this.GetDynamicProperties();
+
+    private Misazo.MeldeVan.Xml.Models.XmlDataFormat _xmlDataFormat;
+    private Guid? _revisionId;
+    private string _ourReference;
+    private int? _priceLevelIndex;
+
+    /// <summary>
+    /// The data format the 2012 export names in its header; NotSet takes the standard's own.
+    /// </summary>
+    public Misazo.MeldeVan.Xml.Models.XmlDataFormat XmlDataFormat
+    {
+        get => _xmlDataFormat;
+        set => SetField(ref _xmlDataFormat, value);
+    }
+
+    /// <summary>
+    /// The revision the project is bound to, which the 2023 export writes; null exports the next revision.
+    /// </summary>
+    public Guid? RevisionId
+    {
+        get => _revisionId;
+        set => SetField(ref _revisionId, value);
+    }
+
+    public string OurReference
+    {
+        get => _ourReference;
+        set => SetField(ref _ourReference, value);
+    }
+
+    public int? PriceLevelIndex
+    {
+        get => _priceLevelIndex;
+        set => SetField(ref _priceLevelIndex, value);
+    }
 }

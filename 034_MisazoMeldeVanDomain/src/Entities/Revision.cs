@@ -216,4 +216,22 @@ public class Revision : ChangeTrackingEntity, IReadonlyRevision, IEntity
     /// does not pull the XML unless included.
     /// </summary>
     public RevisionXml RevisionXml { get; set; }
+
+    private RevisionStatus _status;
+    private string _description;
+
+    /// <summary>
+    /// Created while the import that made the revision is open; accepting the import completes it.
+    /// </summary>
+    public RevisionStatus Status
+    {
+        get => _status;
+        set => SetField(ref _status, value, nameof(Status));
+    }
+
+    public string Description
+    {
+        get => _description;
+        set => SetField(ref _description, value, nameof(Description));
+    }
 }

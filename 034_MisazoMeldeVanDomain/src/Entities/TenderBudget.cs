@@ -195,4 +195,15 @@ public class TenderBudget : ChangeTrackingEntity, IEntity
     public Tender Tender { get; set; }
 
     public List<Offer> Offer { get; set; } = [];
+
+    private string _calculationCulture;
+
+    /// <summary>
+    /// Culture name that texts written for this line's offers are created in.
+    /// </summary>
+    public string CalculationCulture
+    {
+        get => _calculationCulture;
+        set => SetField(ref _calculationCulture, value);
+    }
 }

@@ -95,5 +95,23 @@ namespace Misazo.MeldeVan.Domain.Entities
         public List<Tender> Tender { get; set; } = [];
 
         public List<TenderBudget> TenderBudget { get; set; } = [];
+
+        private string _html;
+        private string _culture;
+
+        /// <summary>
+        /// The text as HTML, kept beside its RTF and plain forms, and the culture it was written in.
+        /// </summary>
+        public string Html
+        {
+            get => _html;
+            set => SetField(ref _html, value, "Html");
+        }
+
+        public string Culture
+        {
+            get => _culture;
+            set => SetField(ref _culture, value, "Culture");
+        }
     }
 }

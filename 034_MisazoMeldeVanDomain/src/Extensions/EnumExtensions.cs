@@ -16,7 +16,7 @@ public static class EnumExtensions
 	public static List<ListItem> ToListItem(this Enum e, bool includeDefaultValue = false)
 	{
 		var type = e.GetType();
-		var enumValues = Enum.GetValues(type).Cast<Enum>();
+		var enumValues = Enum.GetValues(type).Cast<Enum>().Distinct(); // an alias name lists its value once
 		var list = enumValues.Select(p => new ListItem
 		{
 			Value = p,

@@ -24,4 +24,9 @@ public class Post
     public PrisInfo Prisinfo { get; set; }
     public bool Utgatt { get; set; }
     public List<nstModellElementerTypeModell> ModellElementer { get; set; }
+    /// <summary>
+    /// The budget post and its first invoice line behind an exported post; the import leaves them empty.
+    /// </summary>
+    public Domain.Entities.Budget Budget { get; set; }
+    public Domain.Entities.OutgoingInvoiceItem OutgoingInvoiceItem { get; set; }
 }

@@ -348,5 +348,7 @@ namespace Misazo.MeldeVan.Data
         public IQueryable<TenderCalculationRelation> TenderCalculationRelation => Set<TenderCalculationRelation>().AsQueryable();
         public IQueryable<TenderDocument> TenderDocument => Set<TenderDocument>().AsQueryable();
         public IQueryable<Text> Text => Set<Text>().AsQueryable();
+        public IQueryable<CostForQuantityType> CostForQuantityType => Set<CostForQuantityType>().AsQueryable();
+        public IQueryable<AdministrativeArea> AdministrativeArea => Set<AdministrativeArea>().AsQueryable();
     }
 }
