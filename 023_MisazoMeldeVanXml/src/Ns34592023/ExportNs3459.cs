@@ -235,8 +235,8 @@ public partial class ExportNs3459 : Export, IExportNs3459
                 {
                     // Without a bound revision, the exported number is one past the highest
                     // existing number. The date is that of the highest revision. For example,
-                    // revisions 1 to 3 give 4.
-                    var (nXml, nDate) = allRevisionNumbers.MaxBy(_ => _.Number);
+                    // revisions 1 to 3 give 4, and none gives 1.
+                    var (nXml, nDate) = allRevisionNumbers.DefaultIfEmpty().MaxBy(_ => _.Number);
                     revisjonsdato = nDate.ToUniversalTime();
                     revisjonsnummer = nXml + 1;
                 }
