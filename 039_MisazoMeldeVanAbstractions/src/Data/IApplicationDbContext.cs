@@ -149,6 +149,8 @@ public interface IApplicationDbContext : IDisposable, IAsyncDisposable
     /// The values are sent as the parameters @p0, @p1 ... of the SQL.
     /// </summary>
     Task<int> ExecuteSqlRawAsync(string sql, params object[] parameters);
+
+    IQueryable<CostForQuantityType> CostForQuantityType { get; }
 }
 
 public record Auditor(string UserName);

@@ -354,5 +354,8 @@ namespace Misazo.MeldeVan.Data
 
         public Task<int> ExecuteSqlRawAsync(string sql, params object[] parameters)
             => Database.ExecuteSqlRawAsync(sql, parameters);
+
+        public IQueryable<CostForQuantityType> CostForQuantityType => Set<CostForQuantityType>().AsQueryable();
+        public IQueryable<AdministrativeArea> AdministrativeArea => Set<AdministrativeArea>().AsQueryable();
     }
 }
