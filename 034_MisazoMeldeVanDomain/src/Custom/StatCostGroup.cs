@@ -115,6 +115,8 @@ namespace Misazo.MeldeVan.Domain.Custom
         /// This is the same value as ContributionMargin.
         /// </summary>
         public decimal PrognosedDb => AdjustedPrice - PrognosedCost;
+        public Guid? ResourceGroupId { get; set; }
+        public int? SequenceNr { get; set; }
     }
 
     /// <summary>

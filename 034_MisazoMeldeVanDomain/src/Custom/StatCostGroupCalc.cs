@@ -6,11 +6,9 @@ namespace Misazo.MeldeVan.Domain.Custom
     /// <summary>
     /// Per-resource-group calculation figures that StatCostGroup sums when showing hours only.
     /// </summary>
-    public class StatCostGroupCalc
+    public class StatCostGroupCalc : StatCostGroup
     {
-        public Enums.StatisticShowMode Type { get; set; }
-        public Guid? CostGroupId { get; set; }
-        public Guid ResourceGroupId { get; set; }
+        public new Guid ResourceGroupId { get => base.ResourceGroupId ?? default; set => base.ResourceGroupId = value; }
         public string ResourceGroupName { get; set; }
 
         public decimal CalcOriginalQuantity { get; set; }

@@ -5,7 +5,8 @@ namespace Misazo.MeldeVan.Domain.Custom;
 public enum SummaryTimeStatType
 {
     Budget,
-    Addition
+    Addition,
+    SideWork
 }
 
 /// <summary>

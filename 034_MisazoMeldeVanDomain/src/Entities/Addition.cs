@@ -541,4 +541,18 @@ public class Addition : ChangeTrackingEntity, IJsonProperties, IContactInfo, IRe
     public List<Revision> Revision { get; set; }
     public List<Tender> Tender { get; set; }
     public List<Timework> Timework { get; set; }
+
+    private decimal _approvedAmount;
+    public decimal ApprovedAmount
+    {
+        get => _approvedAmount;
+        set => SetField(ref _approvedAmount, value);
+    }
+
+    private int _itemCount;
+    public int ItemCount
+    {
+        get => _itemCount;
+        set => SetField(ref _itemCount, value);
+    }
 }

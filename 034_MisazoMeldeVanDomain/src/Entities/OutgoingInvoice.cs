@@ -270,4 +270,18 @@ public class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyOutgoingI
     /// True when no other invoice of the same project has a higher sequence number.
     /// </summary>
     public bool IsLast(IEnumerable<OutgoingInvoice> invoices) => invoices.Where(p => p.ProjectId == ProjectId).All(p => p.SequenceNr <= SequenceNr);
+
+    private OutgoingInvoiceStatus _outgoingInvoiceStatus;
+    public OutgoingInvoiceStatus OutgoingInvoiceStatus
+    {
+        get => _outgoingInvoiceStatus;
+        set => SetField(ref _outgoingInvoiceStatus, value);
+    }
+
+    private bool _isAnnouncement;
+    public bool IsAnnouncement
+    {
+        get => _isAnnouncement;
+        set => SetField(ref _isAnnouncement, value);
+    }
 }

@@ -138,4 +138,10 @@ public interface IApplicationDbContext : IDisposable, IAsyncDisposable
     IQueryable<TenderCalculationRelation> TenderCalculationRelation { get; }
     IQueryable<TenderDocument> TenderDocument { get; }
     IQueryable<Text> Text { get; }
+    IQueryable<Constructions> Constructions { get; }
+    IQueryable<Constructions_Resource_XXL> Constructions_Resource_XXL { get; }
+    IQueryable<Constructions_Resource_Side> Constructions_Resource_Side { get; }
+    IQueryable<RelationTimeUtilization> RelationTimeUtilization { get; }
+    IQueryable<Resource_Addition> Resource_Addition { get; }
+    IQueryable<ResourceAddition> ResourceAddition { get; }
 }

@@ -18,4 +18,16 @@ public class ProjectStatistics
 	public Dictionary<Guid, List<InvoicingPlan>> InvoicingPlanChartData { get; set; }
 
 	public Dictionary<Guid, SummaryTimeStat[]> HoursData { get; set; }
+
+	public int TotalCount { get; set; }
+
+	public Dictionary<DateTime, decimal> ActualValues { get; set; }
+
+	public Dictionary<DateTime, decimal> CostValues { get; set; }
+
+	public List<InvoicingPlan> PlannedValues { get; set; }
+
+	public decimal TotalCost { get; set; }
+
+	public decimal UnspecifiedHours { get; set; }
 }

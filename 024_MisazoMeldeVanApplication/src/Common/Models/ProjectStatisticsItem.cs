@@ -149,4 +149,5 @@ public class ProjectStatisticsItem : IJsonProperties
     /// </summary>
     public decimal InvoicedPercent => CorrectedPostPrice > 0 ? InvoicePrice / CorrectedPostPrice * 100 : 0;
     public decimal AdditionsInvoicedPercent => AdditionsPrice > 0 ? AdditionsInvoicePrice / AdditionsPrice * 100 : 0;
+    public string CompanySum { get; set; }
 }

@@ -14,4 +14,12 @@ public class WrongAddition
     public List<WrongAdditionRow> IncomingInvoices { get; set; }
     public List<WrongAdditionRow> Timeworks { get; set; }
     public List<WrongAdditionRow> OutgoingInvoices { get; set; }
+    public string ProjectName { get; set; }
+    public string Nr { get; set; }
+    public decimal ApprovedAmount { get; set; }
+    public DateTime Date { get; set; }
+    public int ItemCount { get; set; }
+    public List<WrongAdditionRow> Items { get; set; }
+    public List<WrongAdditionRow> Productions { get; set; }
+    public Misazo.MeldeVan.Domain.Entities.Addition Project { get; set; }
 }

@@ -14,4 +14,5 @@ public class WrongAdditionRow
     public string InvoiceNr { get; set; }
     public decimal Quantity { get; set; }
     public decimal Amount { get; set; }
+    public int Type { get; set; }
 }

@@ -76,7 +76,7 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
             .Select(p => new StatCostGroupCalc()
             {
                 CostGroupId = p.CostGroupId,
-                ResourceGroupId = p.ResourceGroupId!.Value,
+                ResourceGroupId = p.ResourceGroupId,
                 CalcHoursCost = p.HoursCost,
                 Type = StatisticShowMode.Budget
             })

@@ -22,4 +22,6 @@ public record GetProjectStatistics(
     DateTime? DateFrom,
     DateTime? DateTo,
     ProjectFilterDateType FilterDateType,
-    Guid? MasterProjectId = null) : IRequest<ProjectStatistics>;
+    Guid? MasterProjectId = null,
+    int PageIndex = 1,
+    int PageSize = int.MaxValue) : IRequest<ProjectStatistics>;

@@ -2,12 +2,13 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Models;
+using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query;
 
-public class GetProjectStatisticsHandler(IApplicationDbContext db)
+public partial class GetProjectStatisticsHandler(IApplicationDbContext db)
     : StatisticsBase(db), IRequestHandler<GetProjectStatistics, ProjectStatistics>
 {
     private readonly IApplicationDbContext db = db;
@@ -51,7 +52,7 @@ public class GetProjectStatisticsHandler(IApplicationDbContext db)
         var projects   = await GetProjectStatisticsItems(request, cancel).ConfigureAwait(false);
         var projectIds = projects.Select(p => p.Id).ToArray();
 
-        var companyAmounts = await db.ProjectCompanies
+        var companyAmounts = await db.ProjectTender
                                      .Where(c => projectIds.Contains(c.ProjectId))
                                      .Select(c => new { c.ProjectId, c.CompanyName, c.Amount })
                                      .ToListAsync(cancel)
@@ -66,13 +67,13 @@ public class GetProjectStatisticsHandler(IApplicationDbContext db)
 
         // Distinct drops duplicate master-subproject rows. The whole table is loaded, not only the
         // requested projects.
-        var masters = await db.ProjectsMasterSubproject
+        var masters = await db.LinkedProject
                               .Select(p => new { p.MasterProjectId, p.SubprojectId })
                               .Distinct()
                               .ToListAsync(cancel)
                               .ConfigureAwait(false);
 
-        var additions = await db.Additions
+        var additions = await db.Addition
                                 .Where(a => projectIds.Contains(a.ProjectId))
                                 .Select(a => new { a.ProjectId, a.AdditionStatus, a.ParentId, a.Id })
                                 .ToListAsync(cancel)
@@ -142,7 +143,7 @@ public class GetProjectStatisticsHandler(IApplicationDbContext db)
                                 })
                            .ToList();
 
-        var outgoingInvoices = await db.OutgoingInvoices
+        var outgoingInvoices = await db.OutgoingInvoice
                                        .Where(o => projectIds.Contains(o.ProjectId))
                                        .ToListAsync(cancel)
                                        .ConfigureAwait(false);
@@ -253,11 +254,11 @@ public class GetProjectStatisticsHandler(IApplicationDbContext db)
         }
 
         var invoicedAmounts =
-            await db.SalesDelivery.GroupBy(w => w.ProjectId)
+            await db.IncomingInvoiceItem.GroupBy(w => w.ProjectId)
                     .Select(p => new
                     {
                         Key    = p.Key,
-                        Amount = p.Sum(w => w.OutgoingInvoiceAmount)
+                        Amount = p.Sum(w => w.Amount)
                     })
                     .ToArrayAsync(cancel)
                     .ConfigureAwait(false);
@@ -362,7 +363,7 @@ public class GetProjectStatisticsHandler(IApplicationDbContext db)
                         .GroupBy(p => p.Date)
                         .ToDictionary(p => p.Key, p => prevAmount += p.Sum(w => w.Amount));
 
-        var invoicingPlans = await db.InvoicingPlans
+        var invoicingPlans = await db.InvoicingPlan
                                      .Where(ip => projectIds.Contains(ip.ProjectId))
                                      .ToListAsync(cancel)
                                      .ConfigureAwait(false);
@@ -384,9 +385,9 @@ public class GetProjectStatisticsHandler(IApplicationDbContext db)
 
         // Resource ids of unspecified resources of the listed types. UnspecifiedHours counts
         // quantities booked against them.
-        IEnumerable<Guid> unspecifiedResKeys = await db.Resources
+        IEnumerable<Guid> unspecifiedResKeys = await db.Resource
                                                        .Where(s => s.UnspecType == ResTypeUnspecType.Unspecified &&
-                                                                   resourceTypes.Contains(s.Type))
+                                                                   resourceTypes.Contains(s.ResourceType))
                                                        .Select(s => s.Id)
                                                        .ToListAsync(cancel)
                                                        .ConfigureAwait(false);
@@ -417,15 +418,21 @@ public class GetProjectStatisticsHandler(IApplicationDbContext db)
         var resExpReal = resExp.Where(p => unspecifiedResKeys.Contains(p.ResId!.Value))
                                .Sum(p => p.Quantity);
 
+        projects.ForEach(s => s.UnspecifiedHours = resExp.Where(p => p.ProjectId == s.Id && unspecifiedResKeys.Contains(p.ResId!.Value)).Sum(p => p.Quantity));
+
         return new ProjectStatistics
         {
-            Projects         = pageProjectsStatistics,
+            Items            = pageProjectsStatistics,
             TotalCount       = projects.Count,
             ActualValues     = actualValues,
-            ActualValueDic   = actualValueDic,
+            InvoicedChartData = actualValueDic,
             CostValues       = costTotals,
-            CostValueDic     = costValueDic,
+            CostChartData    = costValueDic,
             PlannedValues    = plannedValues,
+            InvoicingPlanChartData = plansByProject,
+            HoursData        = allVars.GroupBy(p => p.ProjectId).ToDictionary(p => p.Key, p => p
+                .GroupBy(w => (ResourceType: w.IsMachine ? ResourceType.Vehicle : ResourceType.Worker, Type: w.IsAddition ? SummaryTimeStatType.Addition : SummaryTimeStatType.Budget))
+                .Select(w => new SummaryTimeStat { ResourceType = w.Key.ResourceType, Type = w.Key.Type, ResourceQuantity = w.Sum(q => q.Quantity) }).ToArray()),
             TotalCost        = exp + expium + wA + mA,
             UnspecifiedHours = resExpReal
         };

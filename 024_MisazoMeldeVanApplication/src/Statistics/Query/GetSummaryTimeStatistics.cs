@@ -8,6 +8,13 @@ namespace Misazo.MeldeVan.Application.Statistics.Query;
 
 using Misazo.MeldeVan.Domain.Entities;
 
+/// <summary>
+/// Query for one project's per-resource, per-cost-group totals. The two unspecified-hours strings
+/// are parsed as decimals; a '.' is swapped for ',' before parsing, so the current culture decides
+/// how they read.
+/// </summary>
+public record GetSummaryTimeStatistics(Guid ProjectId, DateTime? DateFrom, DateTime? DateTo, string UnspecifiedWorkerHours,
+    string UnspecifiedMachineHours) : IRequest<List<SummaryTimeStat>>;
 
 /// <summary>
 /// Builds rows for value-added work, side work and approved additions; a resource missing from the
@@ -21,17 +28,17 @@ public class GetSummaryTimeStatisticsHandler(IApplicationDbContext db) : IReques
 
         // Lookup of all human and machine resources by id; the group is projected as just its
         // name.
-        Dictionary<Guid, Resource> resRelDic = (await db.Resources.Where(r => resType.Contains(r.ResourceType))
+        Dictionary<Guid, Resource> resRelDic = (await db.Resource.Where(r => resType.Contains(r.ResourceType))
             .Select(p => new Resource { Id = p.Id, Name = p.Name, ResourceType = p.ResourceType, ResourceGroup = new ResourceGroup { Name = p.ResourceGroup!.Name } })
             .ToListAsync(cancel).ConfigureAwait(false)).ToDictionary(p => p.Id);
 
         // Cost group label is "Code Description", keyed by cost group id.
-        Dictionary<Guid, string> cgDic = (await db.CostGroups.Select(p => new CostGroup { Id = p.Id, Code = p.Code, Description = p.Description }).ToListAsync(cancel).ConfigureAwait(false))
+        Dictionary<Guid, string> cgDic = (await db.CostGroup.Select(p => new CostGroup { Id = p.Id, Code = p.Code, Description = p.Description }).ToListAsync(cancel).ConfigureAwait(false))
             .ToDictionary(p => p.Id, p => p.Code + " " + p.Description);
 
         List<SummaryTimeStat> list = [];
 
-        var added = from a in db.Resource_Addition join ra in db.ResourceAdditions on a.Addition_Id equals ra.Id
+        var added = from a in db.Resource_Addition join ra in db.ResourceAddition on a.Addition_Id equals ra.Id
             where a.Project_Id == request.ProjectId && ra.SnapshotId == null && ra.Status == AdditionStatus.Approved
             select new { ra.ResourceId, ra.Quantity, ra.Extension };
         // DateFrom alone switches on the filter, so DateTo should be set with it; additions
@@ -81,7 +88,7 @@ public class GetSummaryTimeStatisticsHandler(IApplicationDbContext db) : IReques
         // Per-relation utilization rows keyed by relation id, used as the default-hours source for
         // days without hours.
         Dictionary<Guid, RelationTimeUtilization> consDic =
-            (await db.ConstructionsResourceUtilizations.Where(p => p.ProjectId == request.ProjectId && resType.Contains(p.ResourceType)).ToListAsync(cancel).ConfigureAwait(false))
+            (await db.RelationTimeUtilization.Where(p => p.ProjectId == request.ProjectId && resType.Contains(p.ResourceType)).ToListAsync(cancel).ConfigureAwait(false))
             .ToDictionary(p => p.Id);
         // Days with null or zero hours, over all dates, since no date filter is applied to them; a
         // relation with no utilization row falls back to 0 hours and no ratio.
@@ -156,10 +163,10 @@ public class GetSummaryTimeStatisticsHandler(IApplicationDbContext db) : IReques
         foreach (var r in relXxx)
         {
             // The last number picks the field: 1 resource, 2 timework, 3 produced, 4 measurement.
-            SetTimeStatRow(r.Key.Id, r.Key.CostGroupId, SummaryTimeStatType.ValueAdded, r.Value.Quantity, list, 1, resDic, cgDic);
-            SetTimeStatRow(r.Key.Id, r.Key.CostGroupId, SummaryTimeStatType.ValueAdded, r.Value.TimeworkQuantity, list, 2, resDic, cgDic);
-            SetTimeStatRow(r.Key.Id, r.Key.CostGroupId, SummaryTimeStatType.ValueAdded, r.Value.ProducedQuantity, list, 3, resDic, cgDic);
-            SetTimeStatRow(r.Key.Id, r.Key.CostGroupId, SummaryTimeStatType.ValueAdded, r.Value.MeasurementQuantity, list, 4, resDic, cgDic);
+            SetTimeStatRow(r.Key.Id, r.Key.CostGroupId, SummaryTimeStatType.Budget, r.Value.Quantity, list, 1, resDic, cgDic);
+            SetTimeStatRow(r.Key.Id, r.Key.CostGroupId, SummaryTimeStatType.Budget, r.Value.TimeworkQuantity, list, 2, resDic, cgDic);
+            SetTimeStatRow(r.Key.Id, r.Key.CostGroupId, SummaryTimeStatType.Budget, r.Value.ProducedQuantity, list, 3, resDic, cgDic);
+            SetTimeStatRow(r.Key.Id, r.Key.CostGroupId, SummaryTimeStatType.Budget, r.Value.MeasurementQuantity, list, 4, resDic, cgDic);
         }
         foreach (var r in relSide)
         {
@@ -170,7 +177,7 @@ public class GetSummaryTimeStatisticsHandler(IApplicationDbContext db) : IReques
         // them no cost group.
         foreach (var r in added)
         {
-            SetTimeStatRow(r.ResourceId, null, SummaryTimeStatType.Additions, r.Quantity, list, 1, resDic, cgDic);
+            SetTimeStatRow(r.ResourceId, null, SummaryTimeStatType.Addition, r.Quantity, list, 1, resDic, cgDic);
         }
 
         return list;

@@ -7,6 +7,10 @@ using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query;
 
+/// <summary>
+/// Hours added to project, but without any production code defined
+/// </summary>
+public record GetUnspecifiedHours(Guid ProjectId, DateTime? DateFrom, DateTime? DateTo) : IRequest<List<WorkUnit>>;
 
 /// <summary>
 /// Handles GetUnspecifiedHours by collecting worker and machine usages on the project that have no
@@ -31,41 +35,41 @@ public class GetUnspecifiedHoursHandler : IRequestHandler<GetUnspecifiedHours, L
         // a row that no longer exists. A null DateFrom or DateTo leaves that side of the range
         // open.
         var wsQuery =
-            from wus in db.WorkerUsages
-            join r in db.Resource on wus.ResourceId equals r.Id
-            join c in db.ProductionCode on wus.ProductionCodeId equals c.Id into codes
+            from wus in db.Timework
+            join r in db.Resource on wus.Worker.ResourceId equals r.Id
+            join c in db.CostGroup on wus.CostGroupId equals c.Id into codes
             from c in codes.DefaultIfEmpty()
             where
                 wus.ProjectId == request.ProjectId &&
                 resType.Contains(r.ResourceType) &&
                 c == null &&
-                (request.DateFrom == null || request.DateFrom <= wus.Date) &&
-                (request.DateTo == null || wus.Date <= request.DateTo)
+                (request.DateFrom == null || request.DateFrom <= wus.WorktimeFrom) &&
+                (request.DateTo == null || wus.WorktimeFrom <= request.DateTo)
             select new
             {
                 Id = wus.WorkerId,
-                wus.Code,
-                wus.FullName,
-                wus.Hours
+                wus.Worker.Code,
+                wus.Worker.FullName,
+                Hours = wus.Quantity
             };
 
         var msQuery =
-            from mus in db.MachineUsages
-            join r in db.Resource on mus.ResourceId equals r.Id
-            join c in db.ProductionCode on mus.ProductionCodeId equals c.Id into codes
+            from mus in db.Timework
+            join r in db.Resource on mus.Machine.ResourceId equals r.Id
+            join c in db.CostGroup on mus.CostGroupId equals c.Id into codes
             from c in codes.DefaultIfEmpty()
             where
                 mus.ProjectId == request.ProjectId &&
                 resType.Contains(r.ResourceType) &&
                 c == null &&
-                (request.DateFrom == null || request.DateFrom <= mus.Date) &&
-                (request.DateTo == null || mus.Date <= request.DateTo)
+                (request.DateFrom == null || request.DateFrom <= mus.WorktimeFrom) &&
+                (request.DateTo == null || mus.WorktimeFrom <= request.DateTo)
             select new
             {
-                Id = mus.MachineUsageGroup.MachineId,
-                mus.Code,
-                mus.Name,
-                mus.Hours
+                Id = mus.MachineId,
+                mus.Machine.Code,
+                mus.Machine.Name,
+                Hours = mus.Quantity
             };
 
         // Grouping happens in memory after ToListAsync. Code and Name come from the first row of

@@ -7,6 +7,10 @@ using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Statistics.Query;
 
+/// <summary>
+/// Dodaci koji imaju status za posebnu eksternu obradu
+/// </summary>
+public record GetWrongAdditionStats(Guid ProjectId) : IRequest<List<WrongAddition>>;
 
 /// <summary>
 /// Handles GetWrongAdditionStats by listing the project's additions in the listed statuses, each
@@ -62,33 +66,33 @@ public class GetWrongAdditionStatsHandler : IRequestHandler<GetWrongAdditionStat
             .Where(p => keys2.Contains(p.AdditionId.GetValueOrDefault()) && p.OutgoingInvoice.OutgoingInvoiceStatus == OutgoingInvoiceStatus.NotApproved)
             .Select(p => new WrongAdditionRow
             {
-                AdditionId = p.AdditionId,
+                AdditionId = p.AdditionId.Value,
                 Quantity = p.PeriodQuantity,
                 Type = 2,
-                Note = p.OutgoingInvoice.IsAnnouncement ? "Announcement" : "Invoice"
+                Name = p.OutgoingInvoice.IsAnnouncement ? "Announcement" : "Invoice"
             }).ToListAsync().ConfigureAwait(false);
 
         // Type tells row kinds apart: 0 is production, 1 is budget and 2 is invoice. Budget and
         // invoice rows both go into Items.
-        var budgets = await db.BudgetItem
+        var budgets = await db.Budget
             .Where(p => keys.Contains(p.AdditionId.GetValueOrDefault()))
             .Select(p => new WrongAdditionRow
             {
-                AdditionId = p.AdditionId,
+                AdditionId = p.AdditionId.Value,
                 Quantity = p.Quantity,
                 Type = 1,
-                Note = p.Budget.Name
+                Name = p.PostNr
             }).ToListAsync().ConfigureAwait(false);
 
-        var productions = await db.ProductionQuantity
-            .Where(p => keys.Contains(p.AdditionId.GetValueOrDefault()))
+        var productions = await db.MeasurementItem
+            .Where(p => keys.Contains(p.Budget.AdditionId.GetValueOrDefault()))
             .Select(p => new WrongAdditionRow
             {
-                AdditionId = p.AdditionId,
-                Quantity = p.PeriodQuantity,
-                ProdDate= p.Date,
+                AdditionId = p.Budget.AdditionId.Value,
+                Quantity = p.Quantity,
+                Date= p.Date,
                 Type = 0,
-                Note = p.Note
+                Name = p.Notes
             }).ToListAsync().ConfigureAwait(false);
 
         foreach (var a in adds)
@@ -98,11 +102,11 @@ public class GetWrongAdditionStatsHandler : IRequestHandler<GetWrongAdditionStat
                 ProjectName = projectName,
                 Nr = a.Number,
                 ApprovedAmount = a.ApprovedAmount,
-                Date = a.Date,
-                Status = a.AdditionStatus.ToString(),
+                Date = a.Created,
+                Status = a.AdditionStatus,
                 ItemCount = a.ItemCount,
                 Items = [],
-                Name = a.Name,
+                AdditionName = a.Name,
                 Productions = [],
                 Project = a
             };

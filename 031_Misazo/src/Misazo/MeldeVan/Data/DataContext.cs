@@ -348,5 +348,12 @@ namespace Misazo.MeldeVan.Data
         public IQueryable<TenderCalculationRelation> TenderCalculationRelation => Set<TenderCalculationRelation>().AsQueryable();
         public IQueryable<TenderDocument> TenderDocument => Set<TenderDocument>().AsQueryable();
         public IQueryable<Text> Text => Set<Text>().AsQueryable();
+        public IQueryable<Constructions> Constructions => Set<Constructions>().AsQueryable();
+        public IQueryable<Constructions_Resource_XXL> Constructions_Resource_XXL => Set<Constructions_Resource_XXL>().AsQueryable();
+        public IQueryable<Constructions_Resource_Side> Constructions_Resource_Side => Set<Constructions_Resource_Side>().AsQueryable();
+        public IQueryable<RelationTimeUtilization> RelationTimeUtilization => Set<RelationTimeUtilization>().AsQueryable();
+        public IQueryable<Resource_Addition> Resource_Addition => Set<Resource_Addition>().AsQueryable();
+        public IQueryable<ResourceAddition> ResourceAddition => Set<ResourceAddition>().AsQueryable();
+        public IQueryable<ResourceAdditionExtension> ResourceAdditionExtension => Set<ResourceAdditionExtension>().AsQueryable();
     }
 }
