@@ -203,4 +203,13 @@ public class Tender : ChangeTrackingEntity, IJsonProperties, IReadonlyTender, IE
     public List<TenderCalculationRelation> TenderCalculationRelation { get; set; } = [];
 
     public List<TenderDocument> TenderDocument { get; set; } = [];
+
+    private Guid? _tenderSpecificationId;
+    public Guid? TenderSpecificationId
+    {
+        get => _tenderSpecificationId;
+        set => SetField(ref _tenderSpecificationId, value);
+    }
+
+    public TenderSpecification TenderSpecification { get; set; }
 }

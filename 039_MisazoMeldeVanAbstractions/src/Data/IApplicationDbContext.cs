@@ -144,4 +144,7 @@ public interface IApplicationDbContext : IDisposable, IAsyncDisposable
     IQueryable<RelationTimeUtilization> RelationTimeUtilization { get; }
     IQueryable<Resource_Addition> Resource_Addition { get; }
     IQueryable<ResourceAddition> ResourceAddition { get; }
+    IQueryable<PostControlTask> PostControlTask { get; }
+    IQueryable<SpecificationRevisionPosition> SpecificationRevisionPosition { get; }
+    IQueryable<ResourceOffer> ResourceOffer { get; }
 }

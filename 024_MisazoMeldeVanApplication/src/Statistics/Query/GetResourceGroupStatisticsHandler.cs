@@ -163,27 +163,27 @@ public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler
         // Offers are joined to specification positions by revision and post number, so an offer
         // whose tender has no specification revision gets no summary row. Resource group and
         // customer come from the position, not from the offer.
-        var rows = await Db.Offer
-        .Where(p => p.Budget.Quantity != 0 && (p.Budget.TenderId != null))
+        var rows = (await Db.Offer
+        .Where(p => p.TenderBudget.RequestedQuantity != 0 && (p.TenderBudget.TenderId != null))
 
         .Select(p => new
         {
             p.Id,
             p.OfferRevisionId,
-            p.Budget.Tender.ProjectId,
-            p.Budget.TenderId,
-            p.Budget.Tender.NrAndName,
-            p.Budget.Tender.TenderSpecification!.SpecificationRevisionId,
-            p.Budget.ResourceId,
-            p.Budget.BudgetId,
-            p.ResourceName,
-            p.Budget.PostNr,
-            p.CalculatedQuantity,
-            p.Budget.Quantity,
-            p.ResourceType,
+            p.TenderBudget.Tender.ProjectId,
+            p.TenderBudget.TenderId,
+            p.TenderBudget.Tender.NrAndName,
+            p.TenderBudget.Tender.TenderSpecification!.SpecificationRevisionId,
+            ResourceId = p.TenderBudget.ResourceId ?? Guid.Empty,
+            BudgetId = p.TenderBudget.BudgetId ?? Guid.Empty,
+            ResourceName = p.TenderBudget.Resource.Name,
+            p.TenderBudget.PostNr,
+            CalculatedQuantity = p.TenderBudget.Budget.PrognosedQuantity,
+            Quantity = p.TenderBudget.RequestedQuantity,
+            p.TenderBudget.Resource.ResourceType,
             p.PostCost,
-            p.PostPrice,
-            p.PostUnitPrice,
+            p.TenderBudget.Budget.PostPrice,
+            PostUnitPrice = p.TenderBudget.Budget.UnitPrice,
         })
         .Where(p => p.ProjectId == projectId && p.SpecificationRevisionId != null)
         .Join(Db.SpecificationRevisionPosition, p => new { SpRevId = (Guid)p.SpecificationRevisionId!, p.PostNr },
@@ -195,24 +195,23 @@ public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler
             p.a.Id,
             p.a.TenderId,
             p.b.ResourceGroupId,
-            CustomerId = (Guid?)p.b.Contractor!.FirmId,
+            CustomerId = (Guid?)p.b.Contractor!.Id,
             p.a.ResourceId,
             p.a.NrAndName,
             ResourceName = p.a.ResourceName ?? string.Empty,
             p.a.ResourceType,
-            ResourceUnit = p.b.Resource!.Unit.Abbr ?? string.Empty,
+            ResourceUnit = p.b.Resource!.UnitName ?? string.Empty,
             p.a.BudgetId,
             p.a.OfferRevisionId,
             p.a.PostNr,
             p.a.Quantity,
             p.b.AdditionId,
-            AdditionStatus = (AdditionStatus?)p.b.Addition!.Status,
+            AdditionStatus = (AdditionStatus?)p.b.Addition!.AdditionStatus,
             PostDescription = p.b.Description ?? string.Empty,
             p.a.CalculatedQuantity,
             p.a.PostCost,
             p.a.PostPrice,
-            p.a.PostUnitPrice,
-            DivideCalculatedQuantityByPriceRequests = p.b.Resource!.AdvancedProperties!.DivideCalculatedQuantityByProviders
+            p.a.PostUnitPrice
         })
         .Select(p =>
             new
@@ -236,9 +235,9 @@ public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler
                 p.AdditionStatus,
                 p.PostCost,
                 p.PostPrice,
-                p.PostUnitPrice,
-                p.DivideCalculatedQuantityByPriceRequests
+                p.PostUnitPrice
             })
+        .ToListAsync(cancellationToken: default).ConfigureAwait(false))
         .GroupJoin(Db.ResourceOffer.Where(p => !p.IsSummary), p => p.Id,
                                                                  p => p.OfferId, (p, q) => new { p, qva = SumFromOffer(q) })
         .Select(
@@ -264,8 +263,7 @@ public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler
                 PrognosedQuantity = p.p.CalculatedQuantity,
                 DescriptionPlain = p.p.PostDescription
             })
-        .ToListAsync(cancellationToken: default)
-        .ConfigureAwait(false);
+        .ToList();
 
         // Ignored and rejected additions add no quantities, corrected costs or addition costs.
         // Income uses skipAddSt2, so an ignored addition still earns income and a canceled one
@@ -337,12 +335,17 @@ public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler
             }).ToList();
 
         (await Db.Offer
-            .Where(p => p.Budget.Tender.ProjectId == projectId && p.Budget.TenderId != null)
-            .Select(p => new { p.Budget.ResourceId, TenderId = p.Budget.Tender.Id })
+            .Where(p => p.TenderBudget.Tender.ProjectId == projectId && p.TenderBudget.TenderId != null)
+            .Select(p => new { p.TenderBudget.ResourceId, TenderId = p.TenderBudget.Tender.Id })
             .ToListAsync(cancellationToken: default)
             .ConfigureAwait(false))
             .ForEach(p => newlist.FindAll(q => q.Id == p.ResourceId).ForEach(q => q.TenderId = p.TenderId));
 
         return newlist;
     }
+
+    /// <summary>
+    /// The resource's unit cost summed over the offer's resource rows.
+    /// </summary>
+    private static ResourceOffer SumFromOffer(IEnumerable<ResourceOffer> offers) => new() { UnitCost = offers.Sum(p => p.UnitCost) };
 }

@@ -355,5 +355,11 @@ namespace Misazo.MeldeVan.Data
         public IQueryable<Resource_Addition> Resource_Addition => Set<Resource_Addition>().AsQueryable();
         public IQueryable<ResourceAddition> ResourceAddition => Set<ResourceAddition>().AsQueryable();
         public IQueryable<ResourceAdditionExtension> ResourceAdditionExtension => Set<ResourceAdditionExtension>().AsQueryable();
+        public IQueryable<PostControlTask> PostControlTask => Set<PostControlTask>().AsQueryable();
+        public IQueryable<SpecificationRevisionPosition> SpecificationRevisionPosition => Set<SpecificationRevisionPosition>().AsQueryable();
+        public IQueryable<ResourceOffer> ResourceOffer => Set<ResourceOffer>().AsQueryable();
+        public IQueryable<ControlPost> ControlPost => Set<ControlPost>().AsQueryable();
+        public IQueryable<PostControl> PostControl => Set<PostControl>().AsQueryable();
+        public IQueryable<TenderSpecification> TenderSpecification => Set<TenderSpecification>().AsQueryable();
     }
 }
