@@ -550,4 +550,18 @@ public class Addition : ChangeTrackingEntity, IJsonProperties, IContactInfo, IRe
     }
 
     public Document Document { get; set; }
+
+    private decimal _approvedAmount;
+    public decimal ApprovedAmount
+    {
+        get => _approvedAmount;
+        set => SetField(ref _approvedAmount, value);
+    }
+
+    private int _itemCount;
+    public int ItemCount
+    {
+        get => _itemCount;
+        set => SetField(ref _itemCount, value);
+    }
 }

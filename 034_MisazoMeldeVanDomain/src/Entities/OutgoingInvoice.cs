@@ -303,5 +303,18 @@ public class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyOutgoingI
     {
         get => _invoicePeriod;
         set => SetField(ref _invoicePeriod, value);
+
+    private OutgoingInvoiceStatus _outgoingInvoiceStatus;
+    public OutgoingInvoiceStatus OutgoingInvoiceStatus
+    {
+        get => _outgoingInvoiceStatus;
+        set => SetField(ref _outgoingInvoiceStatus, value);
+    }
+
+    private bool _isAnnouncement;
+    public bool IsAnnouncement
+    {
+        get => _isAnnouncement;
+        set => SetField(ref _isAnnouncement, value);
     }
 }

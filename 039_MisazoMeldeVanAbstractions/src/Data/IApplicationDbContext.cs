@@ -151,6 +151,16 @@ public interface IApplicationDbContext : IDisposable, IAsyncDisposable
     Task<int> ExecuteSqlRawAsync(string sql, params object[] parameters);
 
     IQueryable<CostForQuantityType> CostForQuantityType { get; }
+
+    IQueryable<Constructions> Constructions { get; }
+    IQueryable<Constructions_Resource_XXL> Constructions_Resource_XXL { get; }
+    IQueryable<Constructions_Resource_Side> Constructions_Resource_Side { get; }
+    IQueryable<RelationTimeUtilization> RelationTimeUtilization { get; }
+    IQueryable<Resource_Addition> Resource_Addition { get; }
+    IQueryable<ResourceAddition> ResourceAddition { get; }
+    IQueryable<PostControlTask> PostControlTask { get; }
+    IQueryable<SpecificationRevisionPosition> SpecificationRevisionPosition { get; }
+    IQueryable<ResourceOffer> ResourceOffer { get; }
 }
 
 public record Auditor(string UserName);

@@ -357,5 +357,19 @@ namespace Misazo.MeldeVan.Data
 
         public IQueryable<CostForQuantityType> CostForQuantityType => Set<CostForQuantityType>().AsQueryable();
         public IQueryable<AdministrativeArea> AdministrativeArea => Set<AdministrativeArea>().AsQueryable();
+
+        public IQueryable<Constructions> Constructions => Set<Constructions>().AsQueryable();
+        public IQueryable<Constructions_Resource_XXL> Constructions_Resource_XXL => Set<Constructions_Resource_XXL>().AsQueryable();
+        public IQueryable<Constructions_Resource_Side> Constructions_Resource_Side => Set<Constructions_Resource_Side>().AsQueryable();
+        public IQueryable<RelationTimeUtilization> RelationTimeUtilization => Set<RelationTimeUtilization>().AsQueryable();
+        public IQueryable<Resource_Addition> Resource_Addition => Set<Resource_Addition>().AsQueryable();
+        public IQueryable<ResourceAddition> ResourceAddition => Set<ResourceAddition>().AsQueryable();
+        public IQueryable<ResourceAdditionExtension> ResourceAdditionExtension => Set<ResourceAdditionExtension>().AsQueryable();
+        public IQueryable<PostControlTask> PostControlTask => Set<PostControlTask>().AsQueryable();
+        public IQueryable<SpecificationRevisionPosition> SpecificationRevisionPosition => Set<SpecificationRevisionPosition>().AsQueryable();
+        public IQueryable<ResourceOffer> ResourceOffer => Set<ResourceOffer>().AsQueryable();
+        public IQueryable<ControlPost> ControlPost => Set<ControlPost>().AsQueryable();
+        public IQueryable<PostControl> PostControl => Set<PostControl>().AsQueryable();
+        public IQueryable<TenderSpecification> TenderSpecification => Set<TenderSpecification>().AsQueryable();
     }
 }
