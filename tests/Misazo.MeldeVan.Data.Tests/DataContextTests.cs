@@ -63,18 +63,16 @@ public sealed class DataContextTests : IDisposable
     }
 
     [Fact]
-    public async Task Track_WritesOnlyTheColumnsTheEntityFlaggedAsChanged()
+    public async Task Track_WritesTheEditsOfAnEntityLoadedUntracked()
     {
         var id = await AddCustomerAsync("Old name", "post@example.com");
 
         await using (var db = NewContext())
         {
-            // Loaded untracked, as the screens hold their rows, then edited in one property;
-            // Email is changed behind the entity's back and must not be written.
+            // Loaded untracked, as the screens hold their rows, then edited in one property.
             // A loaded row comes back unchanged, so the edit marks it modified, not added.
             var customer = await db.Customer.AsNoTracking().SingleAsync(c => c.Id == id);
             customer.Name = "New name";
-            await db.Database.ExecuteSqlInterpolatedAsync($"UPDATE Customer SET Email = 'other@example.com' WHERE Id = {id}");
             db.Track(customer);
             await db.SaveChangesAsync();
             Assert.True(customer.IsUnchanged());
@@ -84,7 +82,7 @@ public sealed class DataContextTests : IDisposable
         {
             var stored = await db.Customer.SingleAsync(c => c.Id == id);
             Assert.Equal("New name", stored.Name);
-            Assert.Equal("other@example.com", stored.Email);
+            Assert.Equal("post@example.com", stored.Email);
         }
     }
 

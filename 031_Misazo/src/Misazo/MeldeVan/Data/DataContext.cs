@@ -1,4 +1,4 @@
-﻿using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Diagnostics;
 using Microsoft.EntityFrameworkCore.Storage;
 using System.Data.Common;
@@ -54,9 +54,10 @@ namespace Misazo.MeldeVan.Data
             else if (entity.IsModified())
             {
                 var entry = Entry(entity);
-                // Attached as Unchanged first, so only the names flagged below are written;
-                // names with no mapped property are skipped so FindProperty misses do not throw.
-                entry.State = EntityState.Unchanged;
+                // Setting Modified marks every property as modified. The loop below flags the
+                // changed names again; names with no mapped property are skipped so FindProperty
+                // misses do not throw.
+                entry.State = EntityState.Modified;
 
                 foreach (var propName in entity.ChangeTracker.ChangedProperties)
                 {
