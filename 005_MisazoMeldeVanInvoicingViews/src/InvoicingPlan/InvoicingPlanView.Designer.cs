@@ -33,6 +33,8 @@ partial class InvoicingPlanView
         editFirstDate = new BarEditItem();
         repositoryDate = new RepositoryItemDateEdit();
         editMonthCount = new BarEditItem();
+        editDepositPercent = new BarEditItem();
+        editMaxDepositPercent = new BarEditItem();
         repositorySpin = new RepositoryItemTextEdit();
         btnFill = new BarButtonItem();
         btnGenerate = new BarButtonItem();
@@ -64,7 +66,7 @@ partial class InvoicingPlanView
         barManager1.Bars.AddRange(new Bar[] { bar1 });
         barManager1.DockControls.Add(barDockControlTop);
         barManager1.Form = this;
-        barManager1.Items.AddRange(new BarItem[] { btnAdd, btnAddClosing, editFirstDate, editMonthCount, btnFill, btnGenerate, btnPrint });
+        barManager1.Items.AddRange(new BarItem[] { btnAdd, btnAddClosing, editFirstDate, editMonthCount, btnFill, btnGenerate, btnPrint, editDepositPercent, editMaxDepositPercent });
         barManager1.RepositoryItems.AddRange(new RepositoryItem[] { repositoryDate, repositorySpin });
         //
         // bar1
@@ -78,7 +80,9 @@ partial class InvoicingPlanView
             new LinkPersistInfo(editMonthCount),
             new LinkPersistInfo(btnFill),
             new LinkPersistInfo(btnGenerate),
-            new LinkPersistInfo(btnPrint) });
+            new LinkPersistInfo(btnPrint),
+            new LinkPersistInfo(editDepositPercent),
+            new LinkPersistInfo(editMaxDepositPercent) });
         bar1.Text = "Tools";
         //
         // bar items
@@ -90,15 +94,21 @@ partial class InvoicingPlanView
         editFirstDate.Caption = Resources.InvoiceDate;
         editFirstDate.Edit = repositoryDate;
         editFirstDate.Name = "editFirstDate";
-        editMonthCount.Caption = "Months";
+        editMonthCount.Caption = Resources.Months;
         editMonthCount.Edit = repositorySpin;
         editMonthCount.Name = "editMonthCount";
-        btnFill.Caption = "Fill";
+        btnFill.Caption = Resources.Fill;
         btnFill.Name = "btnFill";
-        btnGenerate.Caption = "Production plan";
+        btnGenerate.Caption = Resources.ProductionPlan;
         btnGenerate.Name = "btnGenerate";
-        btnPrint.Caption = "Print";
+        btnPrint.Caption = Resources.Print;
         btnPrint.Name = "btnPrint";
+        editDepositPercent.Caption = Resources.DepositPercent;
+        editDepositPercent.Edit = repositorySpin;
+        editDepositPercent.Name = "editDepositPercent";
+        editMaxDepositPercent.Caption = Resources.MaxDepositPercent;
+        editMaxDepositPercent.Edit = repositorySpin;
+        editMaxDepositPercent.Name = "editMaxDepositPercent";
         repositoryDate.Name = "repositoryDate";
         repositorySpin.Name = "repositorySpin";
         //
@@ -199,6 +209,8 @@ partial class InvoicingPlanView
     private BarEditItem editFirstDate;
     private RepositoryItemDateEdit repositoryDate;
     private BarEditItem editMonthCount;
+    private BarEditItem editDepositPercent;
+    private BarEditItem editMaxDepositPercent;
     private RepositoryItemTextEdit repositorySpin;
     private BarButtonItem btnFill;
     private BarButtonItem btnGenerate;

@@ -17,7 +17,8 @@ namespace Misazo.MeldeVan.Invoicing.Views.InvoicingPlan;
 /// <summary>
 /// The invoicing plan tab of the outgoing invoices: one row per period with its amount, retention
 /// (deposit) and VAT. Every edit saves the period and recalculates the plan with the project's
-/// calculator, so the cumulative columns stay in step.
+/// calculator, so the cumulative columns stay in step. The project's deposit percentages are edited
+/// here too; a change saves the project and recalculates the plan with a new calculator.
 /// </summary>
 [Localization("b7c1d2e3-4f5a-46b7-8c9d-0e1f2a3b4c5d")]
 public partial class InvoicingPlanView : UserControlWithProgressBar, IInvoicingPlanView
@@ -38,6 +39,8 @@ public partial class InvoicingPlanView : UserControlWithProgressBar, IInvoicingP
         btnPrint.ItemClick += (_, _) => _command.Print(Plans, FocusedPlan!, _project!, _calculator?.PostPriceSum ?? 0);
         gridPlans.AddAsyncDeleteMenuItem(() => FocusedPlan is not null, DeleteFocusedPlanAsync);
         gridPlans.OnAsyncCellValueChanged(gridPlans_CellValueChangedAsync);
+        editDepositPercent.EditValueChanged += async (_, _) => await DepositPercentChangedAsync();
+        editMaxDepositPercent.EditValueChanged += async (_, _) => await DepositPercentChangedAsync();
     }
 
     public void WithCommand(IInvoicingPlanViewCommand command) => _command = command;
@@ -54,7 +57,11 @@ public partial class InvoicingPlanView : UserControlWithProgressBar, IInvoicingP
     {
         await WithProgressBarAsync(async () =>
         {
-            _project = await _command.GetProjectAsync();
+            var project = await _command.GetProjectAsync();
+            // The editors are filled before the project is kept, so filling them saves nothing.
+            editDepositPercent.EditValue = project.DepositPercent;
+            editMaxDepositPercent.EditValue = project.MaxDepositPercent;
+            _project = project;
             _calculator = await _command.GetInvoicingPlanCalculatorAsync();
             var plans = await _command.GetInvoicingPlansAsync();
             _calculator.Recalculate(plans, fillPeriodAmount: false);
@@ -73,6 +80,23 @@ public partial class InvoicingPlanView : UserControlWithProgressBar, IInvoicingP
         var plan = await _command.AddInvoicingPlanAsync(closing);
         Plans.Add(plan);
         bindSrcPlans.ResetBindings(false);
+        Recalculate();
+    }
+
+    private async Task DepositPercentChangedAsync()
+    {
+        if (_project is null)
+            return;
+
+        var deposit = Convert.ToDecimal(editDepositPercent.EditValue ?? 0m);
+        var maxDeposit = Convert.ToDecimal(editMaxDepositPercent.EditValue ?? 0m);
+        if (deposit == _project.DepositPercent && maxDeposit == _project.MaxDepositPercent)
+            return;
+
+        _project.DepositPercent = deposit;
+        _project.MaxDepositPercent = maxDeposit;
+        await _command.SaveProjectAsync(_project);
+        _calculator = await _command.GetInvoicingPlanCalculatorAsync();
         Recalculate();
     }
 

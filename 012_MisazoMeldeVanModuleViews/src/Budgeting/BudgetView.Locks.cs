@@ -4,14 +4,15 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting;
 
 /// <summary>
 /// The lock buttons of the budget toolbar: each one sets its flag from the button's checked state
-/// and saves it (the project's flags through SaveProjectAsync, the cost lock on every post).
+/// and saves it through its command (fixed prices through SetFixedPricesAsync, the other project
+/// flags through SaveProjectAsync, the cost lock of every post through LockCostAsync).
 /// </summary>
 public partial class BudgetView
 {
     private Task fix_price_ItemClickAsync(object sender, ItemClickEventArgs e)
     {
         Project.IsPriceFixed = fix_price.Checked;
-        return _command.SaveProjectAsync();
+        return _command.SetFixedPricesAsync();
     }
 
     private Task allow_description_ItemClickAsync(object sender, ItemClickEventArgs e)
@@ -28,9 +29,6 @@ public partial class BudgetView
 
     private Task lock_cost_ItemClickAsync(object sender, ItemClickEventArgs e)
     {
-        var budgets = _allBudgets ?? [];
-        foreach (var budget in budgets)
-            budget.IsCostLocked = lock_cost.Checked;
-        return _command.JustSaveBudgetsAsync(budgets);
+        return _command.LockCostAsync(lock_cost.Checked);
     }
 }

@@ -1165,6 +1165,15 @@
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Noen poster mangler både hovedkapittel og postnummer, og havner utenfor kapittelsummene.
+        /// </summary>
+        internal static string PostsWithoutChapter {
+            get {
+                return ResourceManager.GetString("PostsWithoutChapter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Utskriftsdato.
         /// </summary>
         internal static string PrintDateX {

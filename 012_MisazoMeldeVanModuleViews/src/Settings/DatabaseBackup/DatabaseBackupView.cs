@@ -18,9 +18,9 @@ public class DatabaseBackupView : MeldeVanDialog, IDatabaseBackupView
     private CancellationTokenSource? _cancellation;
 
     private readonly TextEdit _txtPath = new() { Dock = DockStyle.Top };
-    private readonly SimpleButton _btnToDisk = new() { Dock = DockStyle.Top, Text = "Disk" };
+    private readonly SimpleButton _btnToDisk = new() { Dock = DockStyle.Top };
     private readonly TextEdit _txtSasUrl = new() { Dock = DockStyle.Top };
-    private readonly SimpleButton _btnToUrl = new() { Dock = DockStyle.Top, Text = "Azure" };
+    private readonly SimpleButton _btnToUrl = new() { Dock = DockStyle.Top };
 
     public DatabaseBackupView(IDatabaseBackupViewCommand command)
     {
@@ -39,6 +39,9 @@ public class DatabaseBackupView : MeldeVanDialog, IDatabaseBackupView
     protected override Task ViewReadyAsync()
     {
         _txtPath.Text = _command.GetBackupsPath();
+        var databaseName = _command.GetDatabaseName();
+        _btnToDisk.Text = string.Format(Resources.BackupToDisk, databaseName);
+        _btnToUrl.Text = string.Format(Resources.BackupToAzure, databaseName);
         return Task.CompletedTask;
     }
 

@@ -10,6 +10,6 @@ public delegate IPresenter<ISqlQueryView> SqlQueryFactory();
 /// <summary>
 /// The settings page for SQL queries.
 /// </summary>
-public interface ISqlQueryView : IView
+public interface ISqlQueryView : IViewWithCommand<ISqlQueryViewCommand>
 {
 }

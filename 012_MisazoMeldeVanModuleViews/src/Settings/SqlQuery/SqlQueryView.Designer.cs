@@ -50,7 +50,6 @@ partial class SqlQueryView
         this.btnExecute.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.btnExecute.Name = "btnExecute";
         this.btnExecute.Size = new System.Drawing.Size(700, 26);
-        this.btnExecute.Text = "Execute";
         // 
         // grdcResult
         // 

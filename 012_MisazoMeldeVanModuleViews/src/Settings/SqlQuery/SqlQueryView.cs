@@ -1,5 +1,3 @@
-using MediatR;
-using Misazo.MeldeVan.Application.Support.Command;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Module.Properties;
@@ -8,24 +6,27 @@ namespace Misazo.MeldeVan.Module.Views.Settings.SqlQuery;
 
 /// <summary>
 /// Runs the SQL typed in against the database and shows what it returns (rows, the number of rows
-/// affected, or the error). ISqlQueryView has no members, so the view sends the query itself.
+/// affected, or the error), through its command.
 /// </summary>
 public partial class SqlQueryView : UserControlWithProgressBar, ISqlQueryView
 {
-    private readonly IMediator _mediator;
+    private ISqlQueryViewCommand _command;
 
-    public SqlQueryView(IMediator mediator)
+    public SqlQueryView(ISqlQueryViewCommand command)
     {
-        _mediator = mediator;
+        _command = command;
         InitializeComponent();
 
         groupQuery.Text = Resources.SqlQuery;
+        btnExecute.Text = Resources.Execute;
         btnExecute.OnAsyncClick((_, _) => ExecuteAsync());
     }
 
+    public void WithCommand(ISqlQueryViewCommand command) => _command = command;
+
     private async Task ExecuteAsync()
     {
-        var result = await WithProgressBarAsync(() => _mediator.Send(new ExecuteRawSql(memoSql.Text)));
+        var result = await WithProgressBarAsync(() => _command.ExecuteAsync(memoSql.Text));
 
         // The columns differ from query to query; a view without columns builds them from the
         // new data source.

@@ -1,3 +1,4 @@
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Misazo.MeldeVan.Controls;
@@ -28,7 +29,10 @@ public class AccompanyLetterView : UserControlWithProgressBar, IAccompanyLetterV
     private readonly CheckEdit chkShowLogo = new() { Width = 230 };
     private readonly CheckedListBoxControl lstAttachments = new() { Dock = DockStyle.Fill };
     private readonly SimpleButton btnSave = new() { Dock = DockStyle.Bottom };
-    private readonly SimpleButton btnPreview = new() { Dock = DockStyle.Bottom };
+    private readonly BarManager barManager1 = new();
+    private readonly Bar bar1 = new();
+    private readonly StandaloneBarDockControl standaloneBarDockControl1 = new() { Dock = DockStyle.Bottom };
+    private readonly BarButtonItem btnPreview = new();
     private List<ListItemExt> _attachments = [];
 
     public AccompanyLetterView(IAccompanyLetterViewCommand command)
@@ -44,7 +48,12 @@ public class AccompanyLetterView : UserControlWithProgressBar, IAccompanyLetterV
         chkShowNote.Properties.Caption = Resources.Notes;
         chkShowLogo.Properties.Caption = Resources.ShowLogo;
         btnSave.Text = Resources.Save;
-        btnPreview.Text = Resources.View;
+        btnPreview.Caption = Resources.View;
+        barManager1.Form = this;
+        barManager1.Bars.Add(bar1);
+        barManager1.Items.Add(btnPreview);
+        bar1.StandaloneBarDockControl = standaloneBarDockControl1;
+        bar1.ItemLinks.Add(btnPreview);
 
         panelOptions.Controls.AddRange([new LabelControl { Text = Resources.OfferActualDate, Width = 230 }, dateOfferActual, radioTax, radioNotes,
             chkShowNote, memoNote, chkShowLogo]);
@@ -53,10 +62,10 @@ public class AccompanyLetterView : UserControlWithProgressBar, IAccompanyLetterV
         Controls.Add(memoLetter1);
         Controls.Add(panelOptions);
         Controls.Add(btnSave);
-        Controls.Add(btnPreview);
+        Controls.Add(standaloneBarDockControl1);
 
         btnSave.OnAsyncClick((_, _) => WithProgressBarAsync(() => _command.SaveAccompanyLetterAsync(Letter))).DisposeWhen(this);
-        btnPreview.OnAsyncClick((_, _) => WithProgressBarAsync(_command.ShowPrintPreviewAsync)).DisposeWhen(this);
+        btnPreview.OnAsyncItemClick((_, _) => WithProgressBarAsync(_command.ShowPrintPreviewAsync)).DisposeWhen(this);
     }
 
     public void WithCommand(IAccompanyLetterViewCommand command) => _command = command;
@@ -129,6 +138,8 @@ public class AccompanyLetterView : UserControlWithProgressBar, IAccompanyLetterV
     {
         await WithProgressBarAsync(_command.ViewReadyAsync);
         btnSave.Enabled = memoLetter1.Enabled = memoLetter2.Enabled = _command.HasWriteRight(Domain.Enums.Right.SettingsAccompanyLetter);
+        // The user's own offer reports are offered under the preview button.
+        btnPreview.AddCustomReportsMenu(await _command.GetCustomReportsAsync(), null, t => WithProgressBarAsync(t)).DisposeWhen(this);
     }
 
     protected override void OnKeyDown(KeyEventArgs e)

@@ -124,7 +124,19 @@ namespace Misazo.MeldeVan.Reports.Views.InvoiceReport
             chkMfirstLine.Enabled = chkMprintDocs.Enabled = chkMwithDocs.Enabled = chkMwithObjects.Enabled = WithMeasurements;
         }
 
-        private Task ShowPreviewAsync() => WithProgressBarAsync(_command.ShowPrintPreviewAsync);
+        /// <summary>
+        /// Posts with neither a chapter nor a post number fall outside the chapter sums; the user is
+        /// warned, and the report is still shown.
+        /// </summary>
+        private Task ShowPreviewAsync()
+        {
+            if (_command.HasInvalidPosts())
+            {
+                ShowWarning(Resources.PostsWithoutChapter);
+            }
+
+            return WithProgressBarAsync(_command.ShowPrintPreviewAsync);
+        }
 
         private static CheckEdit NewCheck(string caption) => new() { Width = 210, Properties = { Caption = caption } };
     }

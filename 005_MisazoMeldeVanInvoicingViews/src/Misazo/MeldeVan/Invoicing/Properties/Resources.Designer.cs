@@ -283,6 +283,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string DepositPercent {
+            get {
+                return ResourceManager.GetString("DepositPercent", resourceCulture);
+            }
+        }
+        
         internal static string DitioSyncProgress {
             get {
                 return ResourceManager.GetString("DitioSyncProgress", resourceCulture);
@@ -316,6 +322,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
         internal static string ExportToXlsx {
             get {
                 return ResourceManager.GetString("ExportToXlsx", resourceCulture);
+            }
+        }
+        
+        internal static string Fill {
+            get {
+                return ResourceManager.GetString("Fill", resourceCulture);
             }
         }
         
@@ -439,9 +451,21 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string MaxDepositPercent {
+            get {
+                return ResourceManager.GetString("MaxDepositPercent", resourceCulture);
+            }
+        }
+        
         internal static string MenuItemIncomingInvoices {
             get {
                 return ResourceManager.GetString("MenuItemIncomingInvoices", resourceCulture);
+            }
+        }
+        
+        internal static string Months {
+            get {
+                return ResourceManager.GetString("Months", resourceCulture);
             }
         }
         
@@ -568,6 +592,18 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
         internal static string PostHasDisputedMeasurements {
             get {
                 return ResourceManager.GetString("PostHasDisputedMeasurements", resourceCulture);
+            }
+        }
+        
+        internal static string Print {
+            get {
+                return ResourceManager.GetString("Print", resourceCulture);
+            }
+        }
+        
+        internal static string ProductionPlan {
+            get {
+                return ResourceManager.GetString("ProductionPlan", resourceCulture);
             }
         }
         

@@ -361,6 +361,24 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Back up {0} to Azure.
+        /// </summary>
+        internal static string BackupToAzure {
+            get {
+                return ResourceManager.GetString("BackupToAzure", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Back up {0} to disk.
+        /// </summary>
+        internal static string BackupToDisk {
+            get {
+                return ResourceManager.GetString("BackupToDisk", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Because of connection some rows still can be not deleted. Close MeldeVan to finish deleting revision..
         /// </summary>
         internal static string BecauseOfConnectionSomeRowsNotDeleted {
@@ -1303,6 +1321,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string ErrorsDetectedWhenTryingSerializeXmlFile {
             get {
                 return ResourceManager.GetString("ErrorsDetectedWhenTryingSerializeXmlFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Execute.
+        /// </summary>
+        internal static string Execute {
+            get {
+                return ResourceManager.GetString("Execute", resourceCulture);
             }
         }
         
