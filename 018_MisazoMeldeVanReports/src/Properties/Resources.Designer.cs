@@ -1453,6 +1453,15 @@
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Revisjon.
+        /// </summary>
+        internal static string Revision {
+            get {
+                return ResourceManager.GetString("Revision", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Lagre.
         /// </summary>
         internal static string Save {
@@ -1952,6 +1961,15 @@
         internal static string WithProduced {
             get {
                 return ResourceManager.GetString("WithProduced", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tillegg med feil.
+        /// </summary>
+        internal static string WrongAdditions {
+            get {
+                return ResourceManager.GetString("WrongAdditions", resourceCulture);
             }
         }
     }

@@ -1,11 +1,13 @@
 using DevExpress.XtraReports.UI;
 using Misazo.MeldeVan.Application.Reports.Models;
+using Misazo.MeldeVan.Reports.Services;
+using Misazo.MeldeVan.Reports.XtraReportsSub;
 using Misazo.MeldeVan.Text;
 
 namespace Misazo.MeldeVan.Reports.XtraReports.BudgetReports;
 
 /// <summary>
-/// Budget posts with their notes. The report is bound to its model; its layout is not in the first commit.
+/// Budget posts with their notes. The report is bound to its model; its layout is not in the first commit, so it takes the plain one of PlainLayout.
 /// </summary>
 public class XrNotes : XtraReport
 {
@@ -15,5 +17,7 @@ public class XrNotes : XtraReport
     {
         DataSource = new List<BudgetReport> { model };
         _richTextFactory = richTextFactory;
+        this.AddPlainLayout(null);
+        this.AddPosts(model, model.Layout.InternalNotes ? ReportConstantsAndMethods.Post.Notes : "ExternalNoteRtf");
     }
 }

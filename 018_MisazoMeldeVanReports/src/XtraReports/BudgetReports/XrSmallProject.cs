@@ -1,11 +1,12 @@
 using DevExpress.XtraReports.UI;
 using Misazo.MeldeVan.Application.Reports.Models;
+using Misazo.MeldeVan.Reports.XtraReportsSub;
 using Misazo.MeldeVan.Text;
 
 namespace Misazo.MeldeVan.Reports.XtraReports.BudgetReports;
 
 /// <summary>
-/// Budget of a small project with its header and footer texts. The report is bound to its model; its layout is not in the first commit.
+/// Budget of a small project with its header and footer texts. The report is bound to its model; its layout is not in the first commit, so it takes the plain one of PlainLayout.
 /// </summary>
 public class XrSmallProject : XtraReport
 {
@@ -15,5 +16,8 @@ public class XrSmallProject : XtraReport
     {
         DataSource = new List<BudgetReport> { model };
         _richTextFactory = richTextFactory;
+        this.AddPlainLayout(model.Layout.Title, "Project.Name", "SmallProject.ReportDate", "SmallProject.HeaderText:Rtf");
+        this.AddPosts(model, null);
+        this.AddPlainReportFooter("SmallProject.FooterText:Rtf");
     }
 }

@@ -1,15 +1,19 @@
 using DevExpress.XtraReports.UI;
 using Misazo.MeldeVan.Application.Reports.Models;
+using Misazo.MeldeVan.Reports.Properties;
+using Misazo.MeldeVan.Reports.XtraReportsSub;
 
 namespace Misazo.MeldeVan.Reports.XtraReports.IncomingInvoicesReports;
 
 /// <summary>
-/// Received invoices per resource group. The report is bound to its model; its layout is not in the first commit.
+/// Received invoices per resource group. The report is bound to its model; its layout is not in the first commit, so it takes the plain one of PlainLayout.
 /// </summary>
 public class XtraReportMottatteFakturaerPrRessursGruppe : XtraReport
 {
     public XtraReportMottatteFakturaerPrRessursGruppe(IncomingInvoiceReport model)
     {
         DataSource = new List<IncomingInvoiceReport> { model };
+        this.AddPlainLayout(Resources.ReceivedInvoicesPerResGroup, "ProjectName", "Period");
+        this.AddPlainList(nameof(model.Items), "ResourceGroupName", "CustomerName", "InvoiceNr", "InvoiceDate", "Amount");
     }
 }

@@ -1,15 +1,19 @@
 using DevExpress.XtraReports.UI;
 using Misazo.MeldeVan.Application.Reports.Models;
+using Misazo.MeldeVan.Reports.Properties;
+using Misazo.MeldeVan.Reports.XtraReportsSub;
 
 namespace Misazo.MeldeVan.Reports.XtraReports.InvoiceReports;
 
 /// <summary>
-/// Outgoing invoice summed per chapter. The report is bound to its model; its layout is not in the first commit.
+/// Outgoing invoice summed per chapter. The report is bound to its model; its layout is not in the first commit, so it takes the plain one of PlainLayout.
 /// </summary>
 public class XrInvoiceChapterSums : XtraReport
 {
     public XrInvoiceChapterSums(OutgoingInvoiceReport model)
     {
         DataSource = new List<OutgoingInvoiceReport> { model };
+        this.AddPlainLayout(Resources.RepaymentNoteOnlyChapterSums).AddSubreport(new XrInvoiceFront(model));
+        this.AddPlainList(nameof(model.Items)).AddPlainSums("Budget.LevelChapterNr", "Budget.LevelChapterName", "PeriodPostPrice", "TotalPostPrice");
     }
 }

@@ -1,15 +1,19 @@
 using DevExpress.XtraReports.UI;
 using Misazo.MeldeVan.Application.Reports.Models;
+using Misazo.MeldeVan.Reports.Properties;
+using Misazo.MeldeVan.Reports.XtraReportsSub;
 
 namespace Misazo.MeldeVan.Reports.XtraReports.InvoiceReports;
 
 /// <summary>
-/// Addition note. The report is bound to its model; its layout is not in the first commit.
+/// Addition note. The report is bound to its model; its layout is not in the first commit, so it takes the plain one of PlainLayout.
 /// </summary>
 public class XtraReportTilleggsnota : XtraReport
 {
     public XtraReportTilleggsnota(OutgoingInvoiceReport model)
     {
         DataSource = new List<OutgoingInvoiceReport> { model };
+        this.AddPlainLayout(Resources.AdditionalNote).AddSubreport(new XrInvoiceFront(model));
+        this.AddPlainList(nameof(model.Items), "AdditionFullname", "PostNr", "BudgetDescription", "UnitName", "PeriodQuantity", "PeriodPostPrice");
     }
 }

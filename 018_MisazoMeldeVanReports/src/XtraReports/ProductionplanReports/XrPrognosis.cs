@@ -1,10 +1,12 @@
 using DevExpress.XtraReports.UI;
 using Misazo.MeldeVan.Application.Reports.Models;
+using Misazo.MeldeVan.Reports.Properties;
+using Misazo.MeldeVan.Reports.XtraReportsSub;
 
 namespace Misazo.MeldeVan.Reports.XtraReports.ProductionplanReports;
 
 /// <summary>
-/// Production plan prognosis; contract and addition choose the amounts shown. The report is bound to its model; its layout is not in the first commit.
+/// Production plan prognosis; contract and addition choose the amounts shown. The report is bound to its model; its layout is not in the first commit, so it takes the plain one of PlainLayout.
 /// </summary>
 public class XrPrognosis : XtraReport
 {
@@ -16,5 +18,8 @@ public class XrPrognosis : XtraReport
         DataSource = new List<ProductionPlanReport> { model };
         _contract = contract;
         _addition = addition;
+        this.AddPlainLayout(Resources.InvoicePrognose, "ProjectName");
+        this.AddPlainList(nameof(model.Prognosis),
+            ["Period", .. _contract ? ["ContractPrice"] : Array.Empty<string>(), .. _addition ? ["AdditionPrice"] : Array.Empty<string>(), "TotalPrice"]);
     }
 }

@@ -1,15 +1,19 @@
 using DevExpress.XtraReports.UI;
 using Misazo.MeldeVan.Application.Reports.Models;
+using Misazo.MeldeVan.Reports.Properties;
+using Misazo.MeldeVan.Reports.XtraReportsSub;
 
 namespace Misazo.MeldeVan.Reports.XtraReports.ResourceStatisticsReports;
 
 /// <summary>
-/// Calculated against consumed resources. The report is bound to its model; its layout is not in the first commit.
+/// Calculated against consumed resources. The report is bound to its model; its layout is not in the first commit, so it takes the plain one of PlainLayout.
 /// </summary>
 public class XrCalculatedVsConsumption : XtraReport
 {
     public XrCalculatedVsConsumption(ResourceStatsReport model)
     {
         DataSource = new List<ResourceStatsReport> { model };
+        this.AddPlainLayout(Resources.ResourceConsumption, "SubTitle");
+        this.AddPlainList(nameof(model.StatResources), "Name", "CorrectedCost", "RealCost", "CompletedCost", "RemainedCost");
     }
 }

@@ -1,15 +1,19 @@
 using DevExpress.XtraReports.UI;
 using Misazo.MeldeVan.Application.Reports.Models;
+using Misazo.MeldeVan.Reports.Properties;
+using Misazo.MeldeVan.Reports.XtraReportsSub;
 
 namespace Misazo.MeldeVan.Reports.XtraReports.ResourceStatisticsReports;
 
 /// <summary>
-/// Overview of the subresources. The report is bound to its model; its layout is not in the first commit.
+/// Overview of the subresources. The report is bound to its model; its layout is not in the first commit, so it takes the plain one of PlainLayout.
 /// </summary>
 public class XrOverviewOfSubresources : XtraReport
 {
     public XrOverviewOfSubresources(ResourceStatsReport model)
     {
         DataSource = new List<ResourceStatsReport> { model };
+        this.AddPlainLayout(Resources.OverviewOfSubresources);
+        this.AddPlainList(nameof(model.Resources), "ResourceGroupName", "ResourceName", "UnitName", "Quantity", "UnitCost", "Cost");
     }
 }

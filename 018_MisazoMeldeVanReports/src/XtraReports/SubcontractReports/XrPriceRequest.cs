@@ -3,12 +3,14 @@ using Misazo.MeldeVan.Application.Reports.Models;
 using Misazo.MeldeVan.Json;
 using Misazo.MeldeVan.Text;
 using Misazo.MeldeVan.Xml.Description;
+using Misazo.MeldeVan.Reports.Properties;
+using Misazo.MeldeVan.Reports.XtraReportsSub;
 
 namespace Misazo.MeldeVan.Reports.XtraReports.SubcontractReports;
 
 /// <summary>
 /// Price request sent to a subcontractor for the posts of a tender. The report is bound to its
-/// model; its layout is not in the first commit.
+/// model; its layout is not in the first commit, so it takes the plain one of PlainLayout.
 /// </summary>
 public class XrPriceRequest : XtraReport
 {
@@ -22,5 +24,8 @@ public class XrPriceRequest : XtraReport
         _descriptionGenerator = descriptionGenerator;
         _jsonSerializer = jsonSerializer;
         DataSource = new List<TenderReport> { model };
+        this.AddPlainLayout(Resources.Request, "Project.Name", "Tender.Name", "Tender.OfferDeadline", "Tender.DeliveryDeadline",
+            "Tender.DeliveryAddress", "Tender.DescriptionRtf");
+        this.AddPlainList(nameof(model.Items), "PostNr", "DescriptionRtf", "RequestedUnitName", "RequestedQuantity");
     }
 }
