@@ -46,15 +46,15 @@ public class AdditionView : UserControlWithProgressBar, IAdditionView
     private HashSet<Guid> _connectedChanges = [];
 
     private readonly BarManager barManager = new();
-    private readonly Bar bar = new() { BarName = "Tools", DockStyle = BarDockStyle.Top, Text = "Tools" };
+    private readonly Bar bar = new() { BarName = "Tools", DockStyle = BarDockStyle.Top, Text = Resources.Tools };
     private readonly BarSubItem btnNew = new() { Caption = Resources.NewAddition };
     private readonly BarButtonItem btnCopy = new() { Caption = Resources.MakeAdditionCopy };
     private readonly BarButtonItem btnNewVersion = new() { Caption = Resources.MakeAdditionVersion };
     private readonly BarButtonItem btnDelete = new() { Caption = Resources.DeleteSelectedAdditions };
-    private readonly BarButtonItem btnPrint = new() { Caption = "Print" };
-    private readonly BarButtonItem btnPrintWrong = new() { Caption = "Print wrong additions", Visibility = BarItemVisibility.Never };
+    private readonly BarButtonItem btnPrint = new() { Caption = Resources.Print };
+    private readonly BarButtonItem btnPrintWrong = new() { Caption = Resources.PrintWrongAdditions, Visibility = BarItemVisibility.Never };
     private readonly BarButtonItem btnOpenInConnected = new() { Caption = Resources.OpenInConnected, Enabled = false };
-    private readonly BarButtonItem btnHelp = new() { Caption = "Help", Alignment = BarItemLinkAlignment.Right };
+    private readonly BarButtonItem btnHelp = new() { Caption = Resources.Help, Alignment = BarItemLinkAlignment.Right };
     private readonly BarDockControl barDockTop = new() { Dock = DockStyle.Top };
     private readonly SplitContainerControl split = new() { Dock = DockStyle.Fill };
     private readonly GridControl gridAdditions = new() { Dock = DockStyle.Fill };
@@ -65,7 +65,7 @@ public class AdditionView : UserControlWithProgressBar, IAdditionView
     private readonly XtraTabPage tabInvoices = new() { Text = Resources.ViewInvoices };
     private readonly XtraTabPage tabNotification = new() { PageVisible = false };
     private readonly XtraTabPage tabBudget = new() { Text = Resources.TabBudgetText };
-    private readonly XtraTabPage tabMeasurement = new() { Text = "Measurements" };
+    private readonly XtraTabPage tabMeasurement = new() { Text = Resources.Measurements };
     private readonly XtraTabPage tabContacts = new() { Text = Resources.TabContacts };
     private readonly XtraTabPage tabDocuments = new() { Text = Resources.TabDocumentsText };
 

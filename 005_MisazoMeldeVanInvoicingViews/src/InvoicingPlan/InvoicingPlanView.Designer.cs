@@ -83,7 +83,7 @@ partial class InvoicingPlanView
             new LinkPersistInfo(btnPrint),
             new LinkPersistInfo(editDepositPercent),
             new LinkPersistInfo(editMaxDepositPercent) });
-        bar1.Text = "Tools";
+        bar1.Text = Resources.Tools;
         //
         // bar items
         //

@@ -46,11 +46,11 @@ public class ProjectBoardView : UserControlWithProgressBar, IProjectBoardView
     private readonly AccordionControlElement _btnSubcontracting = Item(Resources.Subcontractors);
     private readonly AccordionControlElement _btnAccompanyLetters = Item(Resources.AccompanyLetters);
     private readonly AccordionControlElement _btnProductionPlan = Item(Resources.ProductionPlan);
-    private readonly AccordionControlElement _btnLogBook = Item(nameof(ShowLogBookArgs));
+    private readonly AccordionControlElement _btnLogBook = Item(Resources.LogBook);
     private readonly AccordionControlElement _btnCostGroupStatistics = Item(Resources.CostGroups);
-    private readonly AccordionControlElement _btnResourceStatistics = Item(nameof(ShowResourceStatisticsArgs));
+    private readonly AccordionControlElement _btnResourceStatistics = Item(Resources.ResourceStatistics);
     private readonly AccordionControlElement _btnTimeStatistics = Item(Resources.TotalHours);
-    private readonly AccordionControlElement _btnProdCodeStatistics = Item(nameof(ShowProdCodeStatArgs));
+    private readonly AccordionControlElement _btnProdCodeStatistics = Item(Resources.ProdCodeStatistics);
     private readonly AccordionControlElement _btnNotes = Item(Resources.NotesCount);
 
     public ProjectBoardView(IProjectBoardViewCommand command)
@@ -135,7 +135,7 @@ public class ProjectBoardView : UserControlWithProgressBar, IProjectBoardView
             $"{Resources.Additions}: {addition:N2}",
             $"{Resources.Invoiced}: {invoiced:N2}",
             $"{Resources.Optional}: {optional:N2}",
-            $"{Resources.Amount}: {deposit:N2}");
+            $"{Resources.Deposit}: {deposit:N2}");
     }
 
     public void SetHours(SummaryTimeStat[] stat, decimal unspecified)
@@ -150,7 +150,7 @@ public class ProjectBoardView : UserControlWithProgressBar, IProjectBoardView
     {
         _chart.Series.Clear();
         _chart.Series.Add(Series(Resources.Invoiced, invoiced));
-        _chart.Series.Add(Series(Resources.Amount, cost));
+        _chart.Series.Add(Series(Resources.Cost, cost));
     }
 
     public void SetInvoicingPlan(List<InvoicingPlan> list) => _gridInvoicingPlan.DataSource = list;
@@ -167,7 +167,7 @@ public class ProjectBoardView : UserControlWithProgressBar, IProjectBoardView
 
     public void ShowAdditionsStandardWarning()
     {
-        _lblWarning.Text = Resources.Additions;
+        _lblWarning.Text = Resources.AdditionsStandardWarning;
         _lblWarning.Visible = true;
     }
 

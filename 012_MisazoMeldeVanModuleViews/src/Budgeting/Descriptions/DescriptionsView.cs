@@ -46,9 +46,9 @@ public partial class DescriptionsView : UserControlWithProgressBar, IDescription
         tabPageDescription.Text = Resources.Description;
         tabPageNotes.Text = Resources.Notes;
         tabPageExternalNotes.Text = Resources.ExternalNotes;
-        tabPageSubQuantities.Text = "Sub-quantities";
+        tabPageSubQuantities.Text = Resources.SubQuantities;
         btnEditWorkCodeText.Text = Resources.Edit;
-        btnRegenerateDescription.Text = "Regenerate";
+        btnRegenerateDescription.Text = Resources.Regenerate;
 
         richDescription.OnAsyncLeave(async (_, _) =>
         {

@@ -15,9 +15,9 @@ public abstract class BudgetToolDialog : MeldeVanDialog
 
     protected BudgetToolDialog()
     {
-        _selection.Properties.Items.Add(new RadioGroupItem(BudgetSelected.AllActive, "All active posts"));
-        _selection.Properties.Items.Add(new RadioGroupItem(BudgetSelected.Choosen, "Selected posts"));
-        _selection.Properties.Items.Add(new RadioGroupItem(BudgetSelected.Filtered, "Posts shown"));
+        _selection.Properties.Items.Add(new RadioGroupItem(BudgetSelected.AllActive, Properties.Resources.AllActivePosts));
+        _selection.Properties.Items.Add(new RadioGroupItem(BudgetSelected.Choosen, Properties.Resources.SelectedPosts));
+        _selection.Properties.Items.Add(new RadioGroupItem(BudgetSelected.Filtered, Properties.Resources.PostsShown));
         _selection.EditValue = BudgetSelected.Filtered;
         Width = 360;
         Height = 160;

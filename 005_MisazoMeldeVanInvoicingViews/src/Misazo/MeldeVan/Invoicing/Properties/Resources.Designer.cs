@@ -337,6 +337,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string Help {
+            get {
+                return ResourceManager.GetString("Help", resourceCulture);
+            }
+        }
+        
         internal static string HoursRegister {
             get {
                 return ResourceManager.GetString("HoursRegister", resourceCulture);
@@ -454,6 +460,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
         internal static string MaxDepositPercent {
             get {
                 return ResourceManager.GetString("MaxDepositPercent", resourceCulture);
+            }
+        }
+        
+        internal static string Measurements {
+            get {
+                return ResourceManager.GetString("Measurements", resourceCulture);
             }
         }
         
@@ -598,6 +610,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
         internal static string Print {
             get {
                 return ResourceManager.GetString("Print", resourceCulture);
+            }
+        }
+        
+        internal static string PrintWrongAdditions {
+            get {
+                return ResourceManager.GetString("PrintWrongAdditions", resourceCulture);
             }
         }
         
@@ -862,6 +880,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
         internal static string TabTimerText {
             get {
                 return ResourceManager.GetString("TabTimerText", resourceCulture);
+            }
+        }
+        
+        internal static string Tools {
+            get {
+                return ResourceManager.GetString("Tools", resourceCulture);
             }
         }
         

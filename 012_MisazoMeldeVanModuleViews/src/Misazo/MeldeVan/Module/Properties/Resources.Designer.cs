@@ -151,6 +151,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to The additions of this project follow more than one contract standard.
+        /// </summary>
+        internal static string AdditionsStandardWarning {
+            get {
+                return ResourceManager.GetString("AdditionsStandardWarning", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Addition workers hours.
         /// </summary>
         internal static string AdditionWorkerHours {
@@ -237,6 +246,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string All_ {
             get {
                 return ResourceManager.GetString("All_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to All active posts.
+        /// </summary>
+        internal static string AllActivePosts {
+            get {
+                return ResourceManager.GetString("AllActivePosts", resourceCulture);
             }
         }
         
@@ -1046,6 +1064,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Deposit.
+        /// </summary>
+        internal static string Deposit {
+            get {
+                return ResourceManager.GetString("Deposit", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Description.
         /// </summary>
         internal static string Description {
@@ -1775,6 +1802,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Log book.
+        /// </summary>
+        internal static string LogBook {
+            get {
+                return ResourceManager.GetString("LogBook", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Machine hours.
         /// </summary>
         internal static string MainMachineHours {
@@ -2446,6 +2482,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Posts shown.
+        /// </summary>
+        internal static string PostsShown {
+            get {
+                return ResourceManager.GetString("PostsShown", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to There are already posts with the same postnr. The data that you will input will be added to them automatically..
         /// </summary>
         internal static string PostsWithSamePostnrWarning {
@@ -2533,6 +2578,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string MeldeVanSettings {
             get {
                 return ResourceManager.GetString("MeldeVanSettings", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Production code statistics.
+        /// </summary>
+        internal static string ProdCodeStatistics {
+            get {
+                return ResourceManager.GetString("ProdCodeStatistics", resourceCulture);
             }
         }
         
@@ -2799,6 +2853,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Regenerate.
+        /// </summary>
+        internal static string Regenerate {
+            get {
+                return ResourceManager.GetString("Regenerate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Report.
         /// </summary>
         internal static string Report {
@@ -2831,6 +2894,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string Resources1 {
             get {
                 return ResourceManager.GetString("Resources1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Resource statistics.
+        /// </summary>
+        internal static string ResourceStatistics {
+            get {
+                return ResourceManager.GetString("ResourceStatistics", resourceCulture);
             }
         }
         
@@ -3056,6 +3128,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string SelectDifferrentUnitForbidden {
             get {
                 return ResourceManager.GetString("SelectDifferrentUnitForbidden", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Selected posts.
+        /// </summary>
+        internal static string SelectedPosts {
+            get {
+                return ResourceManager.GetString("SelectedPosts", resourceCulture);
             }
         }
         
@@ -3300,6 +3381,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string SubmitFailed {
             get {
                 return ResourceManager.GetString("SubmitFailed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Sub-quantities.
+        /// </summary>
+        internal static string SubQuantities {
+            get {
+                return ResourceManager.GetString("SubQuantities", resourceCulture);
             }
         }
         
