@@ -1165,6 +1165,15 @@
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Noen poster mangler både hovedkapittel og postnummer, og havner utenfor kapittelsummene.
+        /// </summary>
+        internal static string PostsWithoutChapter {
+            get {
+                return ResourceManager.GetString("PostsWithoutChapter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Utskriftsdato.
         /// </summary>
         internal static string PrintDateX {
@@ -1443,6 +1452,15 @@
             }
         }
 
+        /// <summary>
+        ///   Looks up a localized string similar to Revisjon.
+        /// </summary>
+        internal static string Revision {
+            get {
+                return ResourceManager.GetString("Revision", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized string similar to Lagre.
         /// </summary>
@@ -1943,6 +1961,15 @@
         internal static string WithProduced {
             get {
                 return ResourceManager.GetString("WithProduced", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tillegg med feil.
+        /// </summary>
+        internal static string WrongAdditions {
+            get {
+                return ResourceManager.GetString("WrongAdditions", resourceCulture);
             }
         }
     }

@@ -283,6 +283,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string DepositPercent {
+            get {
+                return ResourceManager.GetString("DepositPercent", resourceCulture);
+            }
+        }
+        
         internal static string DitioSyncProgress {
             get {
                 return ResourceManager.GetString("DitioSyncProgress", resourceCulture);
@@ -319,9 +325,21 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string Fill {
+            get {
+                return ResourceManager.GetString("Fill", resourceCulture);
+            }
+        }
+        
         internal static string GeminiConnectedAdditionCannotBeDeleted {
             get {
                 return ResourceManager.GetString("GeminiConnectedAdditionCannotBeDeleted", resourceCulture);
+            }
+        }
+        
+        internal static string Help {
+            get {
+                return ResourceManager.GetString("Help", resourceCulture);
             }
         }
         
@@ -439,9 +457,27 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string MaxDepositPercent {
+            get {
+                return ResourceManager.GetString("MaxDepositPercent", resourceCulture);
+            }
+        }
+        
+        internal static string Measurements {
+            get {
+                return ResourceManager.GetString("Measurements", resourceCulture);
+            }
+        }
+        
         internal static string MenuItemIncomingInvoices {
             get {
                 return ResourceManager.GetString("MenuItemIncomingInvoices", resourceCulture);
+            }
+        }
+        
+        internal static string Months {
+            get {
+                return ResourceManager.GetString("Months", resourceCulture);
             }
         }
         
@@ -568,6 +604,24 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
         internal static string PostHasDisputedMeasurements {
             get {
                 return ResourceManager.GetString("PostHasDisputedMeasurements", resourceCulture);
+            }
+        }
+        
+        internal static string Print {
+            get {
+                return ResourceManager.GetString("Print", resourceCulture);
+            }
+        }
+        
+        internal static string PrintWrongAdditions {
+            get {
+                return ResourceManager.GetString("PrintWrongAdditions", resourceCulture);
+            }
+        }
+        
+        internal static string ProductionPlan {
+            get {
+                return ResourceManager.GetString("ProductionPlan", resourceCulture);
             }
         }
         
@@ -826,6 +880,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
         internal static string TabTimerText {
             get {
                 return ResourceManager.GetString("TabTimerText", resourceCulture);
+            }
+        }
+        
+        internal static string Tools {
+            get {
+                return ResourceManager.GetString("Tools", resourceCulture);
             }
         }
         
