@@ -303,6 +303,7 @@ public class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyOutgoingI
     {
         get => _invoicePeriod;
         set => SetField(ref _invoicePeriod, value);
+    }
 
     private OutgoingInvoiceStatus _outgoingInvoiceStatus;
     public OutgoingInvoiceStatus OutgoingInvoiceStatus
