@@ -33,8 +33,8 @@ namespace Misazo.MeldeVan.ResourceBank.Forms
                 lookUpType.Properties.DataSource = ResourceType.ResourceRankType.ToListItem();
                 lookUpType.Properties.DisplayMember = "Text";
                 lookUpType.Properties.ValueMember = "Value";
-                chkActive.Text = "Active";
-                Controls.Add(new LabelControl { Text = "Type", Location = new System.Drawing.Point(12, 43) });
+                chkActive.Text = Resources.Active;
+                Controls.Add(new LabelControl { Text = Resources.Type, Location = new System.Drawing.Point(12, 43) });
                 Controls.Add(lookUpType);
                 Controls.Add(chkActive);
             }

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Misazo.MeldeVan.Localization;
+using Misazo.MeldeVan.ResourceBank.Properties;
 
 namespace Misazo.MeldeVan.ResourceBank.Forms
 {
@@ -17,8 +18,8 @@ namespace Misazo.MeldeVan.ResourceBank.Forms
         public ChangeWorkerName()
         {
             Size = new System.Drawing.Size(384, 72);
-            Controls.Add(new LabelControl { Text = "First name", Location = new System.Drawing.Point(12, 15) });
-            Controls.Add(new LabelControl { Text = "Last name", Location = new System.Drawing.Point(12, 43) });
+            Controls.Add(new LabelControl { Text = Resources.FirstName, Location = new System.Drawing.Point(12, 15) });
+            Controls.Add(new LabelControl { Text = Resources.LastName, Location = new System.Drawing.Point(12, 43) });
             Controls.Add(txtFirstname);
             Controls.Add(txtLastname);
 

@@ -42,6 +42,14 @@ namespace Misazo.MeldeVan.ResourceBank.Properties
             }
         }
 
+        internal static string Active
+        {
+            get
+            {
+                return ResourceManager.GetString("Active", resourceCulture);
+            }
+        }
+
         internal static string AddAllResToBudget
         {
             get
@@ -186,6 +194,14 @@ namespace Misazo.MeldeVan.ResourceBank.Properties
             }
         }
 
+        internal static string Code
+        {
+            get
+            {
+                return ResourceManager.GetString("Code", resourceCulture);
+            }
+        }
+
         internal static string CodeMustBeUnique
         {
             get
@@ -199,6 +215,22 @@ namespace Misazo.MeldeVan.ResourceBank.Properties
             get
             {
                 return ResourceManager.GetString("ConfermResourceDeletion", resourceCulture);
+            }
+        }
+
+        internal static string Date
+        {
+            get
+            {
+                return ResourceManager.GetString("Date", resourceCulture);
+            }
+        }
+
+        internal static string Default
+        {
+            get
+            {
+                return ResourceManager.GetString("Default", resourceCulture);
             }
         }
 
@@ -354,11 +386,27 @@ namespace Misazo.MeldeVan.ResourceBank.Properties
             }
         }
 
+        internal static string FirstName
+        {
+            get
+            {
+                return ResourceManager.GetString("FirstName", resourceCulture);
+            }
+        }
+
         internal static string GroupWithSubresourceCannotDeactivate
         {
             get
             {
                 return ResourceManager.GetString("GroupWithSubresourceCannotDeactivate", resourceCulture);
+            }
+        }
+
+        internal static string Help
+        {
+            get
+            {
+                return ResourceManager.GetString("Help", resourceCulture);
             }
         }
 
@@ -383,6 +431,14 @@ namespace Misazo.MeldeVan.ResourceBank.Properties
             get
             {
                 return ResourceManager.GetString("InvoicedPostResourcesCantChange", resourceCulture);
+            }
+        }
+
+        internal static string LastName
+        {
+            get
+            {
+                return ResourceManager.GetString("LastName", resourceCulture);
             }
         }
 
@@ -530,6 +586,14 @@ namespace Misazo.MeldeVan.ResourceBank.Properties
             }
         }
 
+        internal static string Print
+        {
+            get
+            {
+                return ResourceManager.GetString("Print", resourceCulture);
+            }
+        }
+
         internal static string ProductID
         {
             get
@@ -567,6 +631,14 @@ namespace Misazo.MeldeVan.ResourceBank.Properties
             get
             {
                 return ResourceManager.GetString("PurchasePrice", resourceCulture);
+            }
+        }
+
+        internal static string Resource
+        {
+            get
+            {
+                return ResourceManager.GetString("Resource", resourceCulture);
             }
         }
 
@@ -698,11 +770,27 @@ namespace Misazo.MeldeVan.ResourceBank.Properties
             }
         }
 
+        internal static string Tools
+        {
+            get
+            {
+                return ResourceManager.GetString("Tools", resourceCulture);
+            }
+        }
+
         internal static string ToSelectMode
         {
             get
             {
                 return ResourceManager.GetString("ToSelectMode", resourceCulture);
+            }
+        }
+
+        internal static string Type
+        {
+            get
+            {
+                return ResourceManager.GetString("Type", resourceCulture);
             }
         }
 

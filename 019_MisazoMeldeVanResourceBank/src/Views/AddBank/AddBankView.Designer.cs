@@ -91,7 +91,7 @@ partial class AddBankView
         //
         // colBankIsDefault
         //
-        colBankIsDefault.Caption = "Default";
+        colBankIsDefault.Caption = Resources.Default;
         colBankIsDefault.ColumnEdit = repositoryCheck;
         colBankIsDefault.FieldName = "IsDefault";
         colBankIsDefault.Name = "colBankIsDefault";

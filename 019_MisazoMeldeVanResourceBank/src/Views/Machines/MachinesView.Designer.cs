@@ -66,15 +66,15 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Machines
                 new LinkPersistInfo(btnPrint),
                 new LinkPersistInfo(btnDeleteUnused),
                 new LinkPersistInfo(btnHelp) });
-            bar1.Text = "Tools";
+            bar1.Text = Properties.Resources.Tools;
             //
             // buttons
             //
-            btnPrint.Caption = "Print";
+            btnPrint.Caption = Properties.Resources.Print;
             btnPrint.Name = "btnPrint";
             btnDeleteUnused.Caption = Properties.Resources.DeleteUnusedMachines;
             btnDeleteUnused.Name = "btnDeleteUnused";
-            btnHelp.Caption = "Help";
+            btnHelp.Caption = Properties.Resources.Help;
             btnHelp.Name = "btnHelp";
             //
             // barDockControlTop
@@ -107,7 +107,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Machines
             //
             // columns
             //
-            colCode.Caption = "Code";
+            colCode.Caption = Properties.Resources.Code;
             colCode.FieldName = "Code";
             colCode.Name = "colCode";
             colCode.Visible = true;
@@ -117,7 +117,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Machines
             colName.Name = "colName";
             colName.Visible = true;
             colName.VisibleIndex = 1;
-            colResource.Caption = "Resource";
+            colResource.Caption = Properties.Resources.Resource;
             colResource.ColumnEdit = repositoryResource;
             colResource.FieldName = "ResourceId";
             colResource.Name = "colResource";
@@ -133,7 +133,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Machines
             colUnitCost.Name = "colUnitCost";
             colUnitCost.Visible = true;
             colUnitCost.VisibleIndex = 4;
-            colActualDate.Caption = "Date";
+            colActualDate.Caption = Properties.Resources.Date;
             colActualDate.FieldName = "ActualDate";
             colActualDate.Name = "colActualDate";
             colActualDate.Visible = true;
