@@ -154,7 +154,7 @@ public class PriceRequestView : MeldeVanDialog, IPriceRequestView
         // 
         chkXml.Dock = DockStyle.Bottom;
         chkXml.Name = "chkXml";
-        chkXml.Properties.Caption = "XML";
+        chkXml.Properties.Caption = Resources.Xml;
         // 
         // cmbNs3459Version
         // 
@@ -167,14 +167,14 @@ public class PriceRequestView : MeldeVanDialog, IPriceRequestView
         // 
         chkXlsx.Dock = DockStyle.Bottom;
         chkXlsx.Name = "chkXlsx";
-        chkXlsx.Properties.Caption = "Excel";
+        chkXlsx.Properties.Caption = Resources.Excel;
         // 
         // chkPdf
         // 
         chkPdf.Checked = true;
         chkPdf.Dock = DockStyle.Bottom;
         chkPdf.Name = "chkPdf";
-        chkPdf.Properties.Caption = "PDF";
+        chkPdf.Properties.Caption = Resources.Pdf;
         // 
         // chkCurrentSorting
         // 

@@ -329,6 +329,14 @@ namespace Misazo.MeldeVan.Budgeting.Properties
             }
         }
 
+        internal static string Excel
+        {
+            get
+            {
+                return ResourceManager.GetString("Excel", resourceCulture);
+            }
+        }
+
         internal static string ExportToXlsx
         {
             get
@@ -622,6 +630,14 @@ namespace Misazo.MeldeVan.Budgeting.Properties
             get
             {
                 return ResourceManager.GetString("OutgoingInvoicesOpt", resourceCulture);
+            }
+        }
+
+        internal static string Pdf
+        {
+            get
+            {
+                return ResourceManager.GetString("Pdf", resourceCulture);
             }
         }
 
@@ -926,6 +942,14 @@ namespace Misazo.MeldeVan.Budgeting.Properties
             get
             {
                 return ResourceManager.GetString("XlsMissingPrices", resourceCulture);
+            }
+        }
+
+        internal static string Xml
+        {
+            get
+            {
+                return ResourceManager.GetString("Xml", resourceCulture);
             }
         }
 
