@@ -516,6 +516,18 @@ namespace Misazo.MeldeVan.Infrastructure.Properties {
             }
         }
         
+        public static string LicenceNumber {
+            get {
+                return ResourceManager.GetString("LicenceNumber", resourceCulture);
+            }
+        }
+        
+        public static string LicenceService {
+            get {
+                return ResourceManager.GetString("LicenceService", resourceCulture);
+            }
+        }
+        
         public static string LicenseError {
             get {
                 return ResourceManager.GetString("LicenseError", resourceCulture);

@@ -126,6 +126,11 @@ namespace Misazo.MeldeVan.Controls.Properties
 		public static string OperationTimeout => ResourceManager.GetString("OperationTimeout", resourceCulture);
 
 		/// <summary>
+		///  Looks up a localized string similar to PDF.
+		/// </summary>
+		public static string Pdf => ResourceManager.GetString("Pdf", resourceCulture);
+
+		/// <summary>
 		///  Looks up a localized string similar to Save.
 		/// </summary>
 		public static string Save => ResourceManager.GetString("Save", resourceCulture);
