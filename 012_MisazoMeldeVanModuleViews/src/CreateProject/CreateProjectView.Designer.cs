@@ -147,9 +147,9 @@ partial class CreateProjectView
         radioImport.Properties.BorderStyle = BorderStyles.NoBorder;
         radioImport.Properties.Items.AddRange(new[]
         {
-            new RadioGroupItem(BudgetImport.None, "Empty budget"),
-            new RadioGroupItem(BudgetImport.Xml, "Import NS 3459 XML file"),
-            new RadioGroupItem(BudgetImport.Ama, "Import AMA file")
+            new RadioGroupItem(BudgetImport.None, Properties.Resources.EmptyBudget),
+            new RadioGroupItem(BudgetImport.Xml, Properties.Resources.ImportNs3459XmlFile),
+            new RadioGroupItem(BudgetImport.Ama, Properties.Resources.ImportAmaFile)
         });
         radioImport.EditValue = BudgetImport.None;
         radioImport.StyleController = layoutControl1;
@@ -176,7 +176,7 @@ partial class CreateProjectView
         layoutItemName.Location = new Point(0, 0);
         layoutItemName.Name = "layoutItemName";
         layoutItemName.Size = new Size(400, 24);
-        layoutItemName.Text = "Name";
+        layoutItemName.Text = Properties.Resources.Name;
         layoutItemName.TextSize = new Size(80, 13);
         // 
         // layoutItemOfferNumber
@@ -185,7 +185,7 @@ partial class CreateProjectView
         layoutItemOfferNumber.Location = new Point(0, 24);
         layoutItemOfferNumber.Name = "layoutItemOfferNumber";
         layoutItemOfferNumber.Size = new Size(400, 24);
-        layoutItemOfferNumber.Text = "Offer number";
+        layoutItemOfferNumber.Text = Properties.Resources.OfferNumber;
         layoutItemOfferNumber.TextSize = new Size(80, 13);
         // 
         // layoutItemCustomer
@@ -194,7 +194,7 @@ partial class CreateProjectView
         layoutItemCustomer.Location = new Point(0, 48);
         layoutItemCustomer.Name = "layoutItemCustomer";
         layoutItemCustomer.Size = new Size(400, 24);
-        layoutItemCustomer.Text = "Customer";
+        layoutItemCustomer.Text = Properties.Resources.Customer;
         layoutItemCustomer.TextSize = new Size(80, 13);
         // 
         // layoutGroupPartner
@@ -208,7 +208,7 @@ partial class CreateProjectView
         layoutGroupPartner.Location = new Point(0, 72);
         layoutGroupPartner.Name = "layoutGroupPartner";
         layoutGroupPartner.Size = new Size(400, 114);
-        layoutGroupPartner.Text = "Partner";
+        layoutGroupPartner.Text = Properties.Resources.Partner;
         // Shown only once a partner has been found for the project.
         layoutGroupPartner.Visibility = LayoutVisibility.Never;
         // 
@@ -218,7 +218,7 @@ partial class CreateProjectView
         layoutItemPartnerName.Location = new Point(0, 0);
         layoutItemPartnerName.Name = "layoutItemPartnerName";
         layoutItemPartnerName.Size = new Size(376, 24);
-        layoutItemPartnerName.Text = "Company";
+        layoutItemPartnerName.Text = Properties.Resources.Company;
         layoutItemPartnerName.TextSize = new Size(80, 13);
         // 
         // layoutItemPartnerContact
@@ -227,7 +227,7 @@ partial class CreateProjectView
         layoutItemPartnerContact.Location = new Point(0, 24);
         layoutItemPartnerContact.Name = "layoutItemPartnerContact";
         layoutItemPartnerContact.Size = new Size(376, 24);
-        layoutItemPartnerContact.Text = "Contact person";
+        layoutItemPartnerContact.Text = Properties.Resources.ContactPerson;
         layoutItemPartnerContact.TextSize = new Size(80, 13);
         // 
         // layoutItemPartnerEmail
@@ -236,7 +236,7 @@ partial class CreateProjectView
         layoutItemPartnerEmail.Location = new Point(0, 48);
         layoutItemPartnerEmail.Name = "layoutItemPartnerEmail";
         layoutItemPartnerEmail.Size = new Size(376, 24);
-        layoutItemPartnerEmail.Text = "E-mail";
+        layoutItemPartnerEmail.Text = Properties.Resources.EMail;
         layoutItemPartnerEmail.TextSize = new Size(80, 13);
         // 
         // layoutItemImport
@@ -245,7 +245,7 @@ partial class CreateProjectView
         layoutItemImport.Location = new Point(0, 186);
         layoutItemImport.Name = "layoutItemImport";
         layoutItemImport.Size = new Size(400, 64);
-        layoutItemImport.Text = "Budget";
+        layoutItemImport.Text = Properties.Resources.Budget;
         layoutItemImport.TextSize = new Size(80, 13);
         // 
         // CreateProjectView

@@ -81,7 +81,7 @@ partial class PostnrLevelsView
         // 
         // colLevel
         // 
-        colLevel.Caption = "Level";
+        colLevel.Caption = Properties.Resources.Level;
         colLevel.FieldName = "colLevel";
         colLevel.Name = "colLevel";
         colLevel.OptionsColumn.AllowEdit = false;
@@ -93,7 +93,7 @@ partial class PostnrLevelsView
         // 
         // colName
         // 
-        colName.Caption = "Name";
+        colName.Caption = Properties.Resources.Name;
         colName.FieldName = "Name";
         colName.Name = "colName";
         colName.Visible = true;
@@ -102,7 +102,7 @@ partial class PostnrLevelsView
         // 
         // colPostnrType
         // 
-        colPostnrType.Caption = "Type";
+        colPostnrType.Caption = Properties.Resources.Type;
         colPostnrType.ColumnEdit = repositoryPostnrTypes;
         colPostnrType.FieldName = "PostnrType";
         colPostnrType.Name = "colPostnrType";
@@ -120,7 +120,7 @@ partial class PostnrLevelsView
         // 
         // colIsNumeric
         // 
-        colIsNumeric.Caption = "Numeric";
+        colIsNumeric.Caption = Properties.Resources.Numeric;
         colIsNumeric.FieldName = "IsNumeric";
         colIsNumeric.Name = "colIsNumeric";
         colIsNumeric.OptionsColumn.FixedWidth = true;
@@ -130,7 +130,7 @@ partial class PostnrLevelsView
         // 
         // colMinLength
         // 
-        colMinLength.Caption = "Min. length";
+        colMinLength.Caption = Properties.Resources.MinLength;
         colMinLength.FieldName = "MinLength";
         colMinLength.Name = "colMinLength";
         colMinLength.Visible = true;
@@ -139,7 +139,7 @@ partial class PostnrLevelsView
         // 
         // colMaxLength
         // 
-        colMaxLength.Caption = "Max. length";
+        colMaxLength.Caption = Properties.Resources.MaxLength;
         colMaxLength.FieldName = "MaxLength";
         colMaxLength.Name = "colMaxLength";
         colMaxLength.Visible = true;
@@ -148,7 +148,7 @@ partial class PostnrLevelsView
         // 
         // colIllegalSymbols
         // 
-        colIllegalSymbols.Caption = "Illegal symbols";
+        colIllegalSymbols.Caption = Properties.Resources.IllegalSymbols;
         colIllegalSymbols.FieldName = "IllegalSymbols";
         colIllegalSymbols.Name = "colIllegalSymbols";
         colIllegalSymbols.Visible = true;
@@ -157,7 +157,7 @@ partial class PostnrLevelsView
         // 
         // colIsActive
         // 
-        colIsActive.Caption = "Active";
+        colIsActive.Caption = Properties.Resources.Active;
         colIsActive.FieldName = "IsActive";
         colIsActive.Name = "colIsActive";
         colIsActive.OptionsColumn.FixedWidth = true;
@@ -191,7 +191,7 @@ partial class PostnrLevelsView
         // 
         // barRegenerate
         // 
-        barRegenerate.Caption = "Regenerate chapters";
+        barRegenerate.Caption = Properties.Resources.RegenerateChapters;
         barRegenerate.Id = 0;
         barRegenerate.Name = "barRegenerate";
         // 

@@ -89,7 +89,7 @@ partial class ProjectCustomerDataView
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)
         });
         lookUpCustomer.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Name")
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", Misazo.MeldeVan.Module.Properties.Resources.Name)
         });
         lookUpCustomer.Properties.DataSource = bindSrcCustomer;
         lookUpCustomer.Properties.DisplayMember = "Name";
@@ -111,7 +111,7 @@ partial class ProjectCustomerDataView
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)
         });
         lookUpPerson.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FullName", "Name")
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FullName", Misazo.MeldeVan.Module.Properties.Resources.Name)
         });
         lookUpPerson.Properties.DataSource = bindSrcPerson;
         lookUpPerson.Properties.DisplayMember = "FullName";
@@ -150,7 +150,7 @@ partial class ProjectCustomerDataView
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)
         });
         lookUpInvoiceCheckCustomer.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Name")
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", Misazo.MeldeVan.Module.Properties.Resources.Name)
         });
         lookUpInvoiceCheckCustomer.Properties.DataSource = bindSrcInvoiceCheckCustomer;
         lookUpInvoiceCheckCustomer.Properties.DisplayMember = "Name";
@@ -172,7 +172,7 @@ partial class ProjectCustomerDataView
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)
         });
         lookUpInvoiceCheckPerson.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FullName", "Name")
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("FullName", Misazo.MeldeVan.Module.Properties.Resources.Name)
         });
         lookUpInvoiceCheckPerson.Properties.DataSource = bindSrcInvoiceCheckPerson;
         lookUpInvoiceCheckPerson.Properties.DisplayMember = "FullName";
@@ -215,7 +215,7 @@ partial class ProjectCustomerDataView
         groupCustomer.Location = new System.Drawing.Point(0, 0);
         groupCustomer.Name = "groupCustomer";
         groupCustomer.Size = new System.Drawing.Size(480, 210);
-        groupCustomer.Text = "Customer";
+        groupCustomer.Text = Misazo.MeldeVan.Module.Properties.Resources.Customer;
         // 
         // itemCustomer
         // 
@@ -223,7 +223,7 @@ partial class ProjectCustomerDataView
         itemCustomer.Location = new System.Drawing.Point(0, 0);
         itemCustomer.Name = "itemCustomer";
         itemCustomer.Size = new System.Drawing.Size(456, 26);
-        itemCustomer.Text = "Customer";
+        itemCustomer.Text = Misazo.MeldeVan.Module.Properties.Resources.Customer;
         itemCustomer.TextSize = new System.Drawing.Size(90, 13);
         // 
         // itemPerson
@@ -241,7 +241,7 @@ partial class ProjectCustomerDataView
         itemOrgNr.Location = new System.Drawing.Point(0, 52);
         itemOrgNr.Name = "itemOrgNr";
         itemOrgNr.Size = new System.Drawing.Size(456, 26);
-        itemOrgNr.Text = "Org. no.";
+        itemOrgNr.Text = Misazo.MeldeVan.Module.Properties.Resources.OrgNo;
         itemOrgNr.TextSize = new System.Drawing.Size(90, 13);
         // 
         // itemInvoiceAddress
@@ -250,7 +250,7 @@ partial class ProjectCustomerDataView
         itemInvoiceAddress.Location = new System.Drawing.Point(0, 78);
         itemInvoiceAddress.Name = "itemInvoiceAddress";
         itemInvoiceAddress.Size = new System.Drawing.Size(456, 84);
-        itemInvoiceAddress.Text = "Invoice address";
+        itemInvoiceAddress.Text = Misazo.MeldeVan.Module.Properties.Resources.InvoiceAddress;
         itemInvoiceAddress.TextLocation = DevExpress.Utils.Locations.Top;
         itemInvoiceAddress.TextSize = new System.Drawing.Size(90, 13);
         // 
@@ -264,7 +264,7 @@ partial class ProjectCustomerDataView
         groupInvoiceCheck.Location = new System.Drawing.Point(0, 210);
         groupInvoiceCheck.Name = "groupInvoiceCheck";
         groupInvoiceCheck.Size = new System.Drawing.Size(480, 190);
-        groupInvoiceCheck.Text = "Invoice check";
+        groupInvoiceCheck.Text = Misazo.MeldeVan.Module.Properties.Resources.InvoiceCheck;
         // 
         // itemInvoiceCheckCustomer
         // 
@@ -272,7 +272,7 @@ partial class ProjectCustomerDataView
         itemInvoiceCheckCustomer.Location = new System.Drawing.Point(0, 0);
         itemInvoiceCheckCustomer.Name = "itemInvoiceCheckCustomer";
         itemInvoiceCheckCustomer.Size = new System.Drawing.Size(456, 26);
-        itemInvoiceCheckCustomer.Text = "Customer";
+        itemInvoiceCheckCustomer.Text = Misazo.MeldeVan.Module.Properties.Resources.Customer;
         itemInvoiceCheckCustomer.TextSize = new System.Drawing.Size(90, 13);
         // 
         // itemInvoiceCheckPerson
@@ -290,7 +290,7 @@ partial class ProjectCustomerDataView
         itemInvoiceCheckAddress.Location = new System.Drawing.Point(0, 52);
         itemInvoiceCheckAddress.Name = "itemInvoiceCheckAddress";
         itemInvoiceCheckAddress.Size = new System.Drawing.Size(456, 84);
-        itemInvoiceCheckAddress.Text = "Invoice address";
+        itemInvoiceCheckAddress.Text = Misazo.MeldeVan.Module.Properties.Resources.InvoiceAddress;
         itemInvoiceCheckAddress.TextLocation = DevExpress.Utils.Locations.Top;
         itemInvoiceCheckAddress.TextSize = new System.Drawing.Size(90, 13);
         // 

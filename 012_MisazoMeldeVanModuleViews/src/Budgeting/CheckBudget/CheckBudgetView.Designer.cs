@@ -149,7 +149,7 @@ partial class CheckBudgetView
         groupCheck.Name = "groupCheck";
         groupCheck.Size = new System.Drawing.Size(430, 180);
         groupCheck.TabIndex = 0;
-        groupCheck.Text = "Check budget";
+        groupCheck.Text = Properties.Resources.CheckBudget;
         // 
         // radioPosts
         // 
@@ -157,10 +157,10 @@ partial class CheckBudgetView
         radioPosts.Location = new System.Drawing.Point(8, 28);
         radioPosts.Name = "radioPosts";
         radioPosts.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "All posts"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Not calculated posts"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Invalid posts"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(3, "Posts with frequency")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(0, Properties.Resources.AllPosts),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, Properties.Resources.NotCalculatedPosts),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, Properties.Resources.InvalidPosts),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(3, Properties.Resources.PostsWithFrequency)});
         radioPosts.Size = new System.Drawing.Size(180, 100);
         radioPosts.TabIndex = 0;
         // 
@@ -169,7 +169,7 @@ partial class CheckBudgetView
         lblTotalCountCaption.Location = new System.Drawing.Point(200, 28);
         lblTotalCountCaption.Name = "lblTotalCountCaption";
         lblTotalCountCaption.Size = new System.Drawing.Size(124, 13);
-        lblTotalCountCaption.Text = "Posts";
+        lblTotalCountCaption.Text = Properties.Resources.Posts;
         // 
         // lblTotalCount
         // 
@@ -182,7 +182,7 @@ partial class CheckBudgetView
         lblCalculatedCountCaption.Location = new System.Drawing.Point(200, 46);
         lblCalculatedCountCaption.Name = "lblCalculatedCountCaption";
         lblCalculatedCountCaption.Size = new System.Drawing.Size(124, 13);
-        lblCalculatedCountCaption.Text = "Calculated";
+        lblCalculatedCountCaption.Text = Properties.Resources.Calculated;
         // 
         // lblCalculatedCount
         // 
@@ -195,7 +195,7 @@ partial class CheckBudgetView
         lblNotCalculatedCountCaption.Location = new System.Drawing.Point(200, 64);
         lblNotCalculatedCountCaption.Name = "lblNotCalculatedCountCaption";
         lblNotCalculatedCountCaption.Size = new System.Drawing.Size(124, 13);
-        lblNotCalculatedCountCaption.Text = "Not calculated";
+        lblNotCalculatedCountCaption.Text = Properties.Resources.NotCalculated;
         // 
         // lblNotCalculatedCount
         // 
@@ -208,7 +208,7 @@ partial class CheckBudgetView
         lblInvalidCountCaption.Location = new System.Drawing.Point(200, 82);
         lblInvalidCountCaption.Name = "lblInvalidCountCaption";
         lblInvalidCountCaption.Size = new System.Drawing.Size(124, 13);
-        lblInvalidCountCaption.Text = "Invalid";
+        lblInvalidCountCaption.Text = Properties.Resources.Invalid;
         // 
         // lblInvalidCount
         // 
@@ -221,7 +221,7 @@ partial class CheckBudgetView
         lblTotalCostCaption.Location = new System.Drawing.Point(200, 100);
         lblTotalCostCaption.Name = "lblTotalCostCaption";
         lblTotalCostCaption.Size = new System.Drawing.Size(124, 13);
-        lblTotalCostCaption.Text = "Cost";
+        lblTotalCostCaption.Text = Properties.Resources.UnitCost;
         // 
         // lblTotalCost
         // 
@@ -234,7 +234,7 @@ partial class CheckBudgetView
         lblTotalPriceCaption.Location = new System.Drawing.Point(200, 118);
         lblTotalPriceCaption.Name = "lblTotalPriceCaption";
         lblTotalPriceCaption.Size = new System.Drawing.Size(124, 13);
-        lblTotalPriceCaption.Text = "Price";
+        lblTotalPriceCaption.Text = Properties.Resources.PostPrice;
         // 
         // lblTotalPrice
         // 
@@ -247,7 +247,7 @@ partial class CheckBudgetView
         lblContributionMarginCaption.Location = new System.Drawing.Point(200, 136);
         lblContributionMarginCaption.Name = "lblContributionMarginCaption";
         lblContributionMarginCaption.Size = new System.Drawing.Size(124, 13);
-        lblContributionMarginCaption.Text = "Contribution margin";
+        lblContributionMarginCaption.Text = Properties.Resources.ContributionMargin;
         // 
         // lblContributionMargin
         // 
@@ -260,7 +260,7 @@ partial class CheckBudgetView
         lblMarkupPercentCaption.Location = new System.Drawing.Point(200, 154);
         lblMarkupPercentCaption.Name = "lblMarkupPercentCaption";
         lblMarkupPercentCaption.Size = new System.Drawing.Size(124, 13);
-        lblMarkupPercentCaption.Text = "Markup %";
+        lblMarkupPercentCaption.Text = Properties.Resources.MarkupPercent;
         // 
         // lblMarkupPercent
         // 
@@ -285,14 +285,14 @@ partial class CheckBudgetView
         groupCompare.Name = "groupCompare";
         groupCompare.Size = new System.Drawing.Size(430, 256);
         groupCompare.TabIndex = 1;
-        groupCompare.Text = "Compare with previous projects";
+        groupCompare.Text = Properties.Resources.CompareWithPreviousProjects;
         // 
         // lblCountCaption
         // 
         lblCountCaption.Location = new System.Drawing.Point(8, 28);
         lblCountCaption.Name = "lblCountCaption";
         lblCountCaption.Size = new System.Drawing.Size(76, 13);
-        lblCountCaption.Text = "Projects";
+        lblCountCaption.Text = Properties.Resources.Projects;
         // 
         // txtCount
         // 
@@ -309,7 +309,7 @@ partial class CheckBudgetView
         btnCompare.Name = "btnCompare";
         btnCompare.Size = new System.Drawing.Size(90, 22);
         btnCompare.TabIndex = 2;
-        btnCompare.Text = "Compare";
+        btnCompare.Text = Properties.Resources.Compare;
         // 
         // gridPrevious
         // 
@@ -339,7 +339,7 @@ partial class CheckBudgetView
         // 
         // colPrevProjectName
         // 
-        colPrevProjectName.Caption = "Project";
+        colPrevProjectName.Caption = Properties.Resources.Project;
         colPrevProjectName.FieldName = "ProjectName";
         colPrevProjectName.Name = "colPrevProjectName";
         colPrevProjectName.Visible = true;
@@ -347,7 +347,7 @@ partial class CheckBudgetView
         // 
         // colPrevStatus
         // 
-        colPrevStatus.Caption = "Status";
+        colPrevStatus.Caption = Properties.Resources.Status;
         colPrevStatus.FieldName = "Status";
         colPrevStatus.Name = "colPrevStatus";
         colPrevStatus.Visible = true;
@@ -355,7 +355,7 @@ partial class CheckBudgetView
         // 
         // colPrevCreated
         // 
-        colPrevCreated.Caption = "Created";
+        colPrevCreated.Caption = Properties.Resources.Created;
         colPrevCreated.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
         colPrevCreated.DisplayFormat.FormatString = "d";
         colPrevCreated.FieldName = "Created";
@@ -365,7 +365,7 @@ partial class CheckBudgetView
         // 
         // colPrevTotalCost
         // 
-        colPrevTotalCost.Caption = "Cost";
+        colPrevTotalCost.Caption = Properties.Resources.UnitCost;
         colPrevTotalCost.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
         colPrevTotalCost.DisplayFormat.FormatString = "n2";
         colPrevTotalCost.FieldName = "TotalCost";
@@ -375,7 +375,7 @@ partial class CheckBudgetView
         // 
         // colPrevTotalPrice
         // 
-        colPrevTotalPrice.Caption = "Price";
+        colPrevTotalPrice.Caption = Properties.Resources.PostPrice;
         colPrevTotalPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
         colPrevTotalPrice.DisplayFormat.FormatString = "n2";
         colPrevTotalPrice.FieldName = "TotalPrice";
@@ -385,7 +385,7 @@ partial class CheckBudgetView
         // 
         // colPrevContributionMargin
         // 
-        colPrevContributionMargin.Caption = "Contribution margin";
+        colPrevContributionMargin.Caption = Properties.Resources.ContributionMargin;
         colPrevContributionMargin.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
         colPrevContributionMargin.DisplayFormat.FormatString = "n2";
         colPrevContributionMargin.FieldName = "ContributionMargin";
@@ -395,7 +395,7 @@ partial class CheckBudgetView
         // 
         // colPrevMarkupPercent
         // 
-        colPrevMarkupPercent.Caption = "Markup %";
+        colPrevMarkupPercent.Caption = Properties.Resources.MarkupPercent;
         colPrevMarkupPercent.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
         colPrevMarkupPercent.DisplayFormat.FormatString = "n2";
         colPrevMarkupPercent.FieldName = "MarkupPercent";
@@ -408,7 +408,7 @@ partial class CheckBudgetView
         lblAverageMarkupPercentCaption.Location = new System.Drawing.Point(8, 196);
         lblAverageMarkupPercentCaption.Name = "lblAverageMarkupPercentCaption";
         lblAverageMarkupPercentCaption.Size = new System.Drawing.Size(136, 13);
-        lblAverageMarkupPercentCaption.Text = "Average markup %";
+        lblAverageMarkupPercentCaption.Text = Properties.Resources.AverageMarkupPercent;
         // 
         // lblAverageMarkupPercent
         // 
@@ -421,7 +421,7 @@ partial class CheckBudgetView
         lblMarkupPercentDiffCaption.Location = new System.Drawing.Point(8, 214);
         lblMarkupPercentDiffCaption.Name = "lblMarkupPercentDiffCaption";
         lblMarkupPercentDiffCaption.Size = new System.Drawing.Size(136, 13);
-        lblMarkupPercentDiffCaption.Text = "Markup % difference";
+        lblMarkupPercentDiffCaption.Text = Properties.Resources.MarkupPercentDifference;
         // 
         // lblMarkupPercentDiff
         // 
@@ -434,7 +434,7 @@ partial class CheckBudgetView
         lblIncomeDiffCaption.Location = new System.Drawing.Point(8, 232);
         lblIncomeDiffCaption.Name = "lblIncomeDiffCaption";
         lblIncomeDiffCaption.Size = new System.Drawing.Size(136, 13);
-        lblIncomeDiffCaption.Text = "Income difference";
+        lblIncomeDiffCaption.Text = Properties.Resources.IncomeDifference;
         // 
         // lblIncomeDiff
         // 
@@ -453,14 +453,14 @@ partial class CheckBudgetView
         groupCover.Name = "groupCover";
         groupCover.Size = new System.Drawing.Size(430, 214);
         groupCover.TabIndex = 2;
-        groupCover.Text = "Cover deviation";
+        groupCover.Text = Properties.Resources.CoverDeviation;
         // 
         // lblDifferenceCaption
         // 
         lblDifferenceCaption.Location = new System.Drawing.Point(8, 28);
         lblDifferenceCaption.Name = "lblDifferenceCaption";
         lblDifferenceCaption.Size = new System.Drawing.Size(76, 13);
-        lblDifferenceCaption.Text = "Deviation %";
+        lblDifferenceCaption.Text = Properties.Resources.DeviationPercent;
         // 
         // txtDifference
         // 
@@ -477,7 +477,7 @@ partial class CheckBudgetView
         btnCover.Name = "btnCover";
         btnCover.Size = new System.Drawing.Size(90, 22);
         btnCover.TabIndex = 2;
-        btnCover.Text = "Show";
+        btnCover.Text = Properties.Resources.Show;
         // 
         // gridCover
         // 
@@ -504,7 +504,7 @@ partial class CheckBudgetView
         // 
         // colCoverPostNr
         // 
-        colCoverPostNr.Caption = "Post no.";
+        colCoverPostNr.Caption = Properties.Resources.PostNr;
         colCoverPostNr.FieldName = "PostNr";
         colCoverPostNr.Name = "colCoverPostNr";
         colCoverPostNr.Visible = true;
@@ -512,7 +512,7 @@ partial class CheckBudgetView
         // 
         // colCoverResourceName
         // 
-        colCoverResourceName.Caption = "Resource";
+        colCoverResourceName.Caption = Properties.Resources.Resource;
         colCoverResourceName.FieldName = "ResourceName";
         colCoverResourceName.Name = "colCoverResourceName";
         colCoverResourceName.Visible = true;
@@ -520,7 +520,7 @@ partial class CheckBudgetView
         // 
         // colCoverCalculatedMarkupPercent
         // 
-        colCoverCalculatedMarkupPercent.Caption = "Calculated markup %";
+        colCoverCalculatedMarkupPercent.Caption = Properties.Resources.CalculatedMarkupPercent;
         colCoverCalculatedMarkupPercent.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
         colCoverCalculatedMarkupPercent.DisplayFormat.FormatString = "n2";
         colCoverCalculatedMarkupPercent.FieldName = "CalculatedMarkupPercent";
@@ -530,7 +530,7 @@ partial class CheckBudgetView
         // 
         // colCoverResourceMarkupPercent
         // 
-        colCoverResourceMarkupPercent.Caption = "Resource markup %";
+        colCoverResourceMarkupPercent.Caption = Properties.Resources.ResourceMarkupPercent;
         colCoverResourceMarkupPercent.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
         colCoverResourceMarkupPercent.DisplayFormat.FormatString = "n2";
         colCoverResourceMarkupPercent.FieldName = "ResourceMarkupPercent";

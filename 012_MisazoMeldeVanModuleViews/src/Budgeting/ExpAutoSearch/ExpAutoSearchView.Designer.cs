@@ -110,11 +110,11 @@ partial class ExpAutoSearchView
         bar1.OptionsBar.DisableCustomization = true;
         bar1.OptionsBar.DrawDragBorder = false;
         bar1.OptionsBar.UseWholeRow = true;
-        bar1.Text = "Tools";
+        bar1.Text = Misazo.MeldeVan.Module.Properties.Resources.Tools;
         // 
         // barEditProject
         // 
-        barEditProject.Caption = "Project";
+        barEditProject.Caption = Misazo.MeldeVan.Module.Properties.Resources.Project;
         barEditProject.Edit = repositoryItemProjects;
         barEditProject.Id = 0;
         barEditProject.Name = "barEditProject";
@@ -123,7 +123,7 @@ partial class ExpAutoSearchView
         // repositoryItemProjects
         // 
         repositoryItemProjects.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-        repositoryItemProjects.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] { new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Number", "Number"), new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Name") });
+        repositoryItemProjects.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] { new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Number", Misazo.MeldeVan.Module.Properties.Resources.TypeNumber), new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", Misazo.MeldeVan.Module.Properties.Resources.Name) });
         repositoryItemProjects.DataSource = bindSrcProjects;
         repositoryItemProjects.DisplayMember = "Name";
         repositoryItemProjects.Name = "repositoryItemProjects";
@@ -207,7 +207,7 @@ partial class ExpAutoSearchView
         // 
         // colProjectName
         // 
-        colProjectName.Caption = "Project";
+        colProjectName.Caption = Misazo.MeldeVan.Module.Properties.Resources.Project;
         colProjectName.FieldName = "ProjectName";
         colProjectName.Name = "colProjectName";
         colProjectName.VisibleIndex = 0;
@@ -272,14 +272,14 @@ partial class ExpAutoSearchView
         // 
         // colResourceName
         // 
-        colResourceName.Caption = "Resource";
+        colResourceName.Caption = Misazo.MeldeVan.Module.Properties.Resources.Resource;
         colResourceName.FieldName = "ResourceName";
         colResourceName.Name = "colResourceName";
         colResourceName.VisibleIndex = 0;
         // 
         // colFormula
         // 
-        colFormula.Caption = "Formula";
+        colFormula.Caption = Misazo.MeldeVan.Module.Properties.Resources.Formula;
         colFormula.FieldName = "Formula";
         colFormula.Name = "colFormula";
         colFormula.VisibleIndex = 1;
@@ -295,7 +295,7 @@ partial class ExpAutoSearchView
         // 
         // colLossPercent
         // 
-        colLossPercent.Caption = "Loss %";
+        colLossPercent.Caption = Misazo.MeldeVan.Module.Properties.Resources.LossPercent;
         colLossPercent.DisplayFormat.FormatString = "n2";
         colLossPercent.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
         colLossPercent.FieldName = "LossPercent";

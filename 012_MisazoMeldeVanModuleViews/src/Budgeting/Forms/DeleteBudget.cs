@@ -15,8 +15,8 @@ public class DeleteBudget : MeldeVanDialog
 
     public DeleteBudget()
     {
-        _choice.Properties.Items.Add(new RadioGroupItem(0, "Renumber"));
-        _choice.Properties.Items.Add(new RadioGroupItem(1, "Keep numbers"));
+        _choice.Properties.Items.Add(new RadioGroupItem(0, Properties.Resources.Renumber));
+        _choice.Properties.Items.Add(new RadioGroupItem(1, Properties.Resources.KeepNumbers));
         Caption = Properties.Resources.Delete;
         Width = 300;
         Height = 80;

@@ -136,7 +136,7 @@ partial class ImportView
         // 
         btnImport.Name = "btnImport";
         btnImport.StyleController = layoutControl1;
-        btnImport.Text = "Import";
+        btnImport.Text = Properties.Resources.Import;
         // 
         // layoutControlGroup1
         // 

@@ -20,7 +20,7 @@ public class PdfViewer : XtraForm
         Width = 320;
         Height = 90;
         StartPosition = FormStartPosition.CenterParent;
-        var open = new SimpleButton { Text = "PDF", Dock = DockStyle.Left, Width = 150 };
+        var open = new SimpleButton { Text = Properties.Resources.Pdf, Dock = DockStyle.Left, Width = 150 };
         var save = new SimpleButton { Text = Properties.Resources.Save, Dock = DockStyle.Fill };
         open.Click += (_, _) => Open();
         save.Click += (_, _) => Save();

@@ -139,7 +139,7 @@ partial class SyncChangesView
         // 
         // colPostNr
         // 
-        this.colPostNr.Caption = "Post";
+        this.colPostNr.Caption = Properties.Resources.PostNr;
         this.colPostNr.FieldName = "PostNr";
         this.colPostNr.Name = "colPostNr";
         this.colPostNr.Visible = true;
@@ -148,7 +148,7 @@ partial class SyncChangesView
         // 
         // colConnected
         // 
-        this.colConnected.Caption = "Connected";
+        this.colConnected.Caption = Properties.Resources.Connected;
         this.colConnected.FieldName = "Connected";
         this.colConnected.Name = "colConnected";
         this.colConnected.Visible = true;
@@ -157,7 +157,7 @@ partial class SyncChangesView
         // 
         // colChanged
         // 
-        this.colChanged.Caption = "Changed";
+        this.colChanged.Caption = Properties.Resources.Changed;
         this.colChanged.FieldName = "Changed";
         this.colChanged.Name = "colChanged";
         this.colChanged.Visible = true;
@@ -166,7 +166,7 @@ partial class SyncChangesView
         // 
         // colUploadDate
         // 
-        this.colUploadDate.Caption = "Uploaded";
+        this.colUploadDate.Caption = Properties.Resources.Uploaded;
         this.colUploadDate.DisplayFormat.FormatString = "g";
         this.colUploadDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
         this.colUploadDate.FieldName = "UploadDate";
@@ -177,7 +177,7 @@ partial class SyncChangesView
         // 
         // colValidationErrors
         // 
-        this.colValidationErrors.Caption = "Validation";
+        this.colValidationErrors.Caption = Properties.Resources.Validation;
         this.colValidationErrors.ColumnEdit = this.repositoryItemMemoEdit1;
         this.colValidationErrors.FieldName = "ValidationErrors";
         this.colValidationErrors.Name = "colValidationErrors";
@@ -187,7 +187,7 @@ partial class SyncChangesView
         // 
         // colHttpError
         // 
-        this.colHttpError.Caption = "Error";
+        this.colHttpError.Caption = Properties.Resources.Error;
         this.colHttpError.ColumnEdit = this.repositoryItemMemoEdit1;
         this.colHttpError.FieldName = "HttpError";
         this.colHttpError.Name = "colHttpError";
@@ -214,7 +214,7 @@ partial class SyncChangesView
         this.btnViewOriginal.Size = new System.Drawing.Size(120, 22);
         this.btnViewOriginal.StyleController = this.layoutControl1;
         this.btnViewOriginal.TabIndex = 2;
-        this.btnViewOriginal.Text = "View original";
+        this.btnViewOriginal.Text = Properties.Resources.ViewOriginalPost;
         // 
         // layoutItemViewOriginal
         // 
@@ -238,7 +238,7 @@ partial class SyncChangesView
         this.btnOpenProject.Size = new System.Drawing.Size(120, 22);
         this.btnOpenProject.StyleController = this.layoutControl1;
         this.btnOpenProject.TabIndex = 3;
-        this.btnOpenProject.Text = "Open project";
+        this.btnOpenProject.Text = Properties.Resources.OpenProject;
         // 
         // layoutItemOpenProject
         // 

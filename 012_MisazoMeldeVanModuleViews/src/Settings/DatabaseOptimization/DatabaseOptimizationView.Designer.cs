@@ -117,14 +117,14 @@ partial class DatabaseOptimizationView
         groupDatabase.Name = "groupDatabase";
         groupDatabase.Size = new System.Drawing.Size(520, 140);
         groupDatabase.TabIndex = 0;
-        groupDatabase.Text = "Database";
+        groupDatabase.Text = Properties.Resources.Database;
         // 
         // lblDatabaseFileSizeCaption
         // 
         lblDatabaseFileSizeCaption.Location = new System.Drawing.Point(8, 28);
         lblDatabaseFileSizeCaption.Name = "lblDatabaseFileSizeCaption";
         lblDatabaseFileSizeCaption.Size = new System.Drawing.Size(136, 13);
-        lblDatabaseFileSizeCaption.Text = "Database file (MB)";
+        lblDatabaseFileSizeCaption.Text = Properties.Resources.DatabaseFileMb;
         // 
         // lblDatabaseFileSize
         // 
@@ -137,7 +137,7 @@ partial class DatabaseOptimizationView
         lblDatabaseUsedCaption.Location = new System.Drawing.Point(8, 46);
         lblDatabaseUsedCaption.Name = "lblDatabaseUsedCaption";
         lblDatabaseUsedCaption.Size = new System.Drawing.Size(136, 13);
-        lblDatabaseUsedCaption.Text = "Database used (MB)";
+        lblDatabaseUsedCaption.Text = Properties.Resources.DatabaseUsedMb;
         // 
         // lblDatabaseUsed
         // 
@@ -150,7 +150,7 @@ partial class DatabaseOptimizationView
         lblDatabaseFreeCaption.Location = new System.Drawing.Point(8, 64);
         lblDatabaseFreeCaption.Name = "lblDatabaseFreeCaption";
         lblDatabaseFreeCaption.Size = new System.Drawing.Size(136, 13);
-        lblDatabaseFreeCaption.Text = "Database free (MB)";
+        lblDatabaseFreeCaption.Text = Properties.Resources.DatabaseFreeMb;
         // 
         // lblDatabaseFree
         // 
@@ -163,7 +163,7 @@ partial class DatabaseOptimizationView
         lblLastDatabaseBackupCaption.Location = new System.Drawing.Point(8, 82);
         lblLastDatabaseBackupCaption.Name = "lblLastDatabaseBackupCaption";
         lblLastDatabaseBackupCaption.Size = new System.Drawing.Size(136, 13);
-        lblLastDatabaseBackupCaption.Text = "Last database backup";
+        lblLastDatabaseBackupCaption.Text = Properties.Resources.LastDatabaseBackup;
         // 
         // lblLastDatabaseBackup
         // 
@@ -176,7 +176,7 @@ partial class DatabaseOptimizationView
         lblRecoveryModelCaption.Location = new System.Drawing.Point(8, 100);
         lblRecoveryModelCaption.Name = "lblRecoveryModelCaption";
         lblRecoveryModelCaption.Size = new System.Drawing.Size(136, 13);
-        lblRecoveryModelCaption.Text = "Recovery model";
+        lblRecoveryModelCaption.Text = Properties.Resources.RecoveryModel;
         // 
         // lblRecoveryModel
         // 
@@ -189,7 +189,7 @@ partial class DatabaseOptimizationView
         lblPowerPlanCaption.Location = new System.Drawing.Point(8, 118);
         lblPowerPlanCaption.Name = "lblPowerPlanCaption";
         lblPowerPlanCaption.Size = new System.Drawing.Size(136, 13);
-        lblPowerPlanCaption.Text = "Power plan";
+        lblPowerPlanCaption.Text = Properties.Resources.PowerPlan;
         // 
         // lblPowerPlan
         // 
@@ -202,7 +202,7 @@ partial class DatabaseOptimizationView
         lblLogFileSizeCaption.Location = new System.Drawing.Point(262, 28);
         lblLogFileSizeCaption.Name = "lblLogFileSizeCaption";
         lblLogFileSizeCaption.Size = new System.Drawing.Size(120, 13);
-        lblLogFileSizeCaption.Text = "Log file (MB)";
+        lblLogFileSizeCaption.Text = Properties.Resources.LogFileMb;
         // 
         // lblLogFileSize
         // 
@@ -215,7 +215,7 @@ partial class DatabaseOptimizationView
         lblLogUsedCaption.Location = new System.Drawing.Point(262, 46);
         lblLogUsedCaption.Name = "lblLogUsedCaption";
         lblLogUsedCaption.Size = new System.Drawing.Size(120, 13);
-        lblLogUsedCaption.Text = "Log used (MB)";
+        lblLogUsedCaption.Text = Properties.Resources.LogUsedMb;
         // 
         // lblLogUsed
         // 
@@ -228,7 +228,7 @@ partial class DatabaseOptimizationView
         lblLogFreeCaption.Location = new System.Drawing.Point(262, 64);
         lblLogFreeCaption.Name = "lblLogFreeCaption";
         lblLogFreeCaption.Size = new System.Drawing.Size(120, 13);
-        lblLogFreeCaption.Text = "Log free (MB)";
+        lblLogFreeCaption.Text = Properties.Resources.LogFreeMb;
         // 
         // lblLogFree
         // 
@@ -241,7 +241,7 @@ partial class DatabaseOptimizationView
         lblLastLogBackupCaption.Location = new System.Drawing.Point(262, 82);
         lblLastLogBackupCaption.Name = "lblLastLogBackupCaption";
         lblLastLogBackupCaption.Size = new System.Drawing.Size(120, 13);
-        lblLastLogBackupCaption.Text = "Last log backup";
+        lblLastLogBackupCaption.Text = Properties.Resources.LastLogBackup;
         // 
         // lblLastLogBackup
         // 
@@ -267,7 +267,7 @@ partial class DatabaseOptimizationView
         btnShrinkLogFile.Name = "btnShrinkLogFile";
         btnShrinkLogFile.Size = new System.Drawing.Size(120, 22);
         btnShrinkLogFile.TabIndex = 0;
-        btnShrinkLogFile.Text = "Shrink log file";
+        btnShrinkLogFile.Text = Properties.Resources.ShrinkLogFile;
         // 
         // btnClearSoftDeletedRecords
         // 
@@ -275,7 +275,7 @@ partial class DatabaseOptimizationView
         btnClearSoftDeletedRecords.Name = "btnClearSoftDeletedRecords";
         btnClearSoftDeletedRecords.Size = new System.Drawing.Size(120, 22);
         btnClearSoftDeletedRecords.TabIndex = 1;
-        btnClearSoftDeletedRecords.Text = "Clear deleted records";
+        btnClearSoftDeletedRecords.Text = Properties.Resources.ClearDeletedRecords;
         // 
         // btnIndexOptimize
         // 
@@ -283,7 +283,7 @@ partial class DatabaseOptimizationView
         btnIndexOptimize.Name = "btnIndexOptimize";
         btnIndexOptimize.Size = new System.Drawing.Size(120, 22);
         btnIndexOptimize.TabIndex = 2;
-        btnIndexOptimize.Text = "Index Optimize";
+        btnIndexOptimize.Text = Properties.Resources.IndexOptimize;
         // 
         // progressBar
         // 
@@ -302,7 +302,7 @@ partial class DatabaseOptimizationView
         groupFragmentation.Name = "groupFragmentation";
         groupFragmentation.Size = new System.Drawing.Size(520, 264);
         groupFragmentation.TabIndex = 2;
-        groupFragmentation.Text = "Index fragmentation";
+        groupFragmentation.Text = Properties.Resources.IndexesFragmentationOk;
         // 
         // gridFragmentation
         // 
@@ -328,7 +328,7 @@ partial class DatabaseOptimizationView
         // 
         // colTableName
         // 
-        colTableName.Caption = "Table";
+        colTableName.Caption = Properties.Resources.Table;
         colTableName.FieldName = "TableName";
         colTableName.Name = "colTableName";
         colTableName.Visible = true;
@@ -336,7 +336,7 @@ partial class DatabaseOptimizationView
         // 
         // colIndexName
         // 
-        colIndexName.Caption = "Index";
+        colIndexName.Caption = Properties.Resources.Index;
         colIndexName.FieldName = "IndexName";
         colIndexName.Name = "colIndexName";
         colIndexName.Visible = true;
@@ -344,7 +344,7 @@ partial class DatabaseOptimizationView
         // 
         // colFragPercent
         // 
-        colFragPercent.Caption = "Fragmentation %";
+        colFragPercent.Caption = Properties.Resources.FragmentationPercent;
         colFragPercent.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
         colFragPercent.DisplayFormat.FormatString = "n2";
         colFragPercent.FieldName = "FragPercent";

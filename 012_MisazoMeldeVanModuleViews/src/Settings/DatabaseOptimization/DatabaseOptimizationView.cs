@@ -23,7 +23,7 @@ public partial class DatabaseOptimizationView : MeldeVanDialog, IDatabaseOptimiz
         _command = command;
         InitializeComponent();
 
-        Caption = "Database optimization";
+        Caption = Resources.DatabaseOptimization;
         btnIndexOptimize.Text = Resources.IndexOptimize;
         groupFragmentation.Text = Resources.IndexesFragmentationOk;
 

@@ -96,7 +96,7 @@ partial class GeneralSettingsView
         // 
         this.lblCulture.Location = new System.Drawing.Point(12, 35);
         this.lblCulture.Name = "lblCulture";
-        this.lblCulture.Text = "Language";
+        this.lblCulture.Text = Properties.Resources.Language;
         // 
         // lookUpCulture
         // 
@@ -111,7 +111,7 @@ partial class GeneralSettingsView
         // 
         this.lblDpiMode.Location = new System.Drawing.Point(12, 61);
         this.lblDpiMode.Name = "lblDpiMode";
-        this.lblDpiMode.Text = "DPI mode";
+        this.lblDpiMode.Text = Properties.Resources.DpiMode;
         // 
         // cmbDpiMode
         // 
@@ -148,7 +148,7 @@ partial class GeneralSettingsView
         // 
         this.lblDepositPercent.Location = new System.Drawing.Point(12, 35);
         this.lblDepositPercent.Name = "lblDepositPercent";
-        this.lblDepositPercent.Text = "Deposit %";
+        this.lblDepositPercent.Text = Properties.Resources.DepositPercent;
         // 
         // txtDepositPercent
         // 
@@ -161,7 +161,7 @@ partial class GeneralSettingsView
         // 
         this.lblMaxDepositPercent.Location = new System.Drawing.Point(12, 61);
         this.lblMaxDepositPercent.Name = "lblMaxDepositPercent";
-        this.lblMaxDepositPercent.Text = "Max deposit %";
+        this.lblMaxDepositPercent.Text = Properties.Resources.MaxDepositPercent;
         // 
         // txtMaxDepositPercent
         // 
@@ -174,7 +174,7 @@ partial class GeneralSettingsView
         // 
         this.lblVatRate.Location = new System.Drawing.Point(12, 87);
         this.lblVatRate.Name = "lblVatRate";
-        this.lblVatRate.Text = "VAT rate";
+        this.lblVatRate.Text = Properties.Resources.VatRate;
         // 
         // txtVatRate
         // 
@@ -187,7 +187,7 @@ partial class GeneralSettingsView
         // 
         this.lblMeasurementStatus.Location = new System.Drawing.Point(12, 113);
         this.lblMeasurementStatus.Name = "lblMeasurementStatus";
-        this.lblMeasurementStatus.Text = "Measurement status";
+        this.lblMeasurementStatus.Text = Properties.Resources.MeasurementStatus;
         // 
         // cmbMeasurementStatus
         // 
@@ -201,7 +201,7 @@ partial class GeneralSettingsView
         // 
         this.lblAdditionType.Location = new System.Drawing.Point(12, 139);
         this.lblAdditionType.Name = "lblAdditionType";
-        this.lblAdditionType.Text = "Addition type";
+        this.lblAdditionType.Text = Properties.Resources.AdditionType;
         // 
         // cmbAdditionType
         // 
@@ -215,7 +215,7 @@ partial class GeneralSettingsView
         // 
         this.lblDescriptionFontName.Location = new System.Drawing.Point(12, 165);
         this.lblDescriptionFontName.Name = "lblDescriptionFontName";
-        this.lblDescriptionFontName.Text = "Description font";
+        this.lblDescriptionFontName.Text = Properties.Resources.DescriptionFont;
         // 
         // txtDescriptionFontName
         // 
@@ -228,7 +228,7 @@ partial class GeneralSettingsView
         // 
         this.lblDescriptionFontSize.Location = new System.Drawing.Point(12, 191);
         this.lblDescriptionFontSize.Name = "lblDescriptionFontSize";
-        this.lblDescriptionFontSize.Text = "Description font size";
+        this.lblDescriptionFontSize.Text = Properties.Resources.DescriptionFontSize;
         // 
         // txtDescriptionFontSize
         // 
@@ -242,7 +242,7 @@ partial class GeneralSettingsView
         this.chkUseAdditionGroups.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindSrcProjectSettings, "UseAdditionGroups", true));
         this.chkUseAdditionGroups.Location = new System.Drawing.Point(178, 214);
         this.chkUseAdditionGroups.Name = "chkUseAdditionGroups";
-        this.chkUseAdditionGroups.Properties.Caption = "Use addition groups";
+        this.chkUseAdditionGroups.Properties.Caption = Properties.Resources.UseAdditionGroups;
         this.chkUseAdditionGroups.Size = new System.Drawing.Size(240, 20);
         // 
         // chkCalculateResources
@@ -250,7 +250,7 @@ partial class GeneralSettingsView
         this.chkCalculateResources.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindSrcProjectSettings, "CalculateResources", true));
         this.chkCalculateResources.Location = new System.Drawing.Point(178, 240);
         this.chkCalculateResources.Name = "chkCalculateResources";
-        this.chkCalculateResources.Properties.Caption = "Calculate resources";
+        this.chkCalculateResources.Properties.Caption = Properties.Resources.CalculateResources;
         this.chkCalculateResources.Size = new System.Drawing.Size(240, 20);
         // 
         // chkUseRiskCovers
@@ -258,7 +258,7 @@ partial class GeneralSettingsView
         this.chkUseRiskCovers.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindSrcProjectSettings, "UseRiskCovers", true));
         this.chkUseRiskCovers.Location = new System.Drawing.Point(178, 266);
         this.chkUseRiskCovers.Name = "chkUseRiskCovers";
-        this.chkUseRiskCovers.Properties.Caption = "Use risk covers";
+        this.chkUseRiskCovers.Properties.Caption = Properties.Resources.UseRiskCovers;
         this.chkUseRiskCovers.Size = new System.Drawing.Size(240, 20);
         // 
         // GeneralSettingsView

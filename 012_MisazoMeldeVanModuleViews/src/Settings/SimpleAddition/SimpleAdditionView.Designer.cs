@@ -55,7 +55,7 @@ partial class SimpleAdditionView
         this.groupControl1.Controls.Add(this.richText1);
         this.groupControl1.Dock = System.Windows.Forms.DockStyle.Fill;
         this.groupControl1.Name = "groupControl1";
-        this.groupControl1.Text = "Letter 1";
+        this.groupControl1.Text = Properties.Resources.Letter1;
         // 
         // richText1
         // 
@@ -71,7 +71,7 @@ partial class SimpleAdditionView
         this.groupControl2.Controls.Add(this.richText2);
         this.groupControl2.Dock = System.Windows.Forms.DockStyle.Fill;
         this.groupControl2.Name = "groupControl2";
-        this.groupControl2.Text = "Letter 2";
+        this.groupControl2.Text = Properties.Resources.Letter2;
         // 
         // richText2
         // 

@@ -87,7 +87,7 @@ partial class PersonalInfoView
         this.btnSearch.Location = new System.Drawing.Point(316, 6);
         this.btnSearch.Name = "btnSearch";
         this.btnSearch.Size = new System.Drawing.Size(90, 24);
-        this.btnSearch.Text = "Search";
+        this.btnSearch.Text = Properties.Resources.Search;
         // 
         // btnDelete
         // 
@@ -114,7 +114,7 @@ partial class PersonalInfoView
         // 
         // colName
         // 
-        this.colName.Caption = "Name";
+        this.colName.Caption = Properties.Resources.Name;
         this.colName.FieldName = "Name";
         this.colName.Name = "colName";
         this.colName.Visible = true;
@@ -122,7 +122,7 @@ partial class PersonalInfoView
         // 
         // colRole
         // 
-        this.colRole.Caption = "Role";
+        this.colRole.Caption = Properties.Resources.Role;
         this.colRole.FieldName = "Role";
         this.colRole.Name = "colRole";
         this.colRole.Visible = true;
@@ -130,7 +130,7 @@ partial class PersonalInfoView
         // 
         // colAddress
         // 
-        this.colAddress.Caption = "Address";
+        this.colAddress.Caption = Properties.Resources.Address;
         this.colAddress.FieldName = "Address";
         this.colAddress.Name = "colAddress";
         this.colAddress.Visible = true;
@@ -138,7 +138,7 @@ partial class PersonalInfoView
         // 
         // colPhone
         // 
-        this.colPhone.Caption = "Phone";
+        this.colPhone.Caption = Properties.Resources.Phone;
         this.colPhone.FieldName = "Phone";
         this.colPhone.Name = "colPhone";
         this.colPhone.Visible = true;
@@ -146,7 +146,7 @@ partial class PersonalInfoView
         // 
         // colEmail
         // 
-        this.colEmail.Caption = "Email";
+        this.colEmail.Caption = Properties.Resources.EMail;
         this.colEmail.FieldName = "Email";
         this.colEmail.Name = "colEmail";
         this.colEmail.Visible = true;
@@ -154,7 +154,7 @@ partial class PersonalInfoView
         // 
         // colUsername
         // 
-        this.colUsername.Caption = "Username";
+        this.colUsername.Caption = Properties.Resources.Username;
         this.colUsername.FieldName = "Username";
         this.colUsername.Name = "colUsername";
         this.colUsername.Visible = true;
@@ -162,7 +162,7 @@ partial class PersonalInfoView
         // 
         // colPosition
         // 
-        this.colPosition.Caption = "Position";
+        this.colPosition.Caption = Properties.Resources.Position;
         this.colPosition.FieldName = "Position";
         this.colPosition.Name = "colPosition";
         this.colPosition.Visible = true;

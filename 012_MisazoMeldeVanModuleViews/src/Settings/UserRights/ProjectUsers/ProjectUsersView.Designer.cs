@@ -80,7 +80,7 @@ partial class ProjectUsersView
         // 
         // colSelected
         // 
-        colSelected.Caption = "Select";
+        colSelected.Caption = Properties.Resources.Select;
         colSelected.ColumnEdit = repositorySelected;
         colSelected.FieldName = "Selected";
         colSelected.Name = "colSelected";
@@ -95,7 +95,7 @@ partial class ProjectUsersView
         // 
         // colUsername
         // 
-        colUsername.Caption = "User";
+        colUsername.Caption = Properties.Resources.User;
         colUsername.FieldName = "Username";
         colUsername.Name = "colUsername";
         colUsername.OptionsColumn.AllowEdit = false;
@@ -104,7 +104,7 @@ partial class ProjectUsersView
         // 
         // colFullName
         // 
-        colFullName.Caption = "Full name";
+        colFullName.Caption = Properties.Resources.FullName;
         colFullName.FieldName = "FullName";
         colFullName.Name = "colFullName";
         colFullName.OptionsColumn.AllowEdit = false;
@@ -113,7 +113,7 @@ partial class ProjectUsersView
         // 
         // colRoles
         // 
-        colRoles.Caption = "Roles";
+        colRoles.Caption = Properties.Resources.Roles;
         colRoles.ColumnEdit = repositoryRoles;
         colRoles.FieldName = "colRoles";
         colRoles.Name = "colRoles";
@@ -157,7 +157,7 @@ partial class ProjectUsersView
         // 
         // barManageRoles
         // 
-        barManageRoles.Caption = "Role manager";
+        barManageRoles.Caption = Properties.Resources.RoleManager;
         barManageRoles.Id = 0;
         barManageRoles.Name = "barManageRoles";
         // 

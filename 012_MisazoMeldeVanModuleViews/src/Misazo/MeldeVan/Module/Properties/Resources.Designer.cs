@@ -160,6 +160,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Addition type.
+        /// </summary>
+        internal static string AdditionType {
+            get {
+                return ResourceManager.GetString("AdditionType", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Addition workers hours.
         /// </summary>
         internal static string AdditionWorkerHours {
@@ -201,6 +210,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string AddNewTenantId {
             get {
                 return ResourceManager.GetString("AddNewTenantId", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Address.
+        /// </summary>
+        internal static string Address {
+            get {
+                return ResourceManager.GetString("Address", resourceCulture);
             }
         }
         
@@ -318,6 +336,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string Apply2 {
             get {
                 return ResourceManager.GetString("Apply2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Average markup %.
+        /// </summary>
+        internal static string AverageMarkupPercent {
+            get {
+                return ResourceManager.GetString("AverageMarkupPercent", resourceCulture);
             }
         }
         
@@ -442,6 +469,33 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Calculated.
+        /// </summary>
+        internal static string Calculated {
+            get {
+                return ResourceManager.GetString("Calculated", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Calculated markup %.
+        /// </summary>
+        internal static string CalculatedMarkupPercent {
+            get {
+                return ResourceManager.GetString("CalculatedMarkupPercent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Calculate resources.
+        /// </summary>
+        internal static string CalculateResources {
+            get {
+                return ResourceManager.GetString("CalculateResources", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Calculation Group.
         /// </summary>
         internal static string CalculationGroup {
@@ -560,6 +614,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Clear deleted records.
+        /// </summary>
+        internal static string ClearDeletedRecords {
+            get {
+                return ResourceManager.GetString("ClearDeletedRecords", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Clear project conflicts.
         /// </summary>
         internal static string ClearProjectConflicts {
@@ -650,11 +713,38 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Compare.
+        /// </summary>
+        internal static string Compare {
+            get {
+                return ResourceManager.GetString("Compare", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Compare with previous projects.
+        /// </summary>
+        internal static string CompareWithPreviousProjects {
+            get {
+                return ResourceManager.GetString("CompareWithPreviousProjects", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Connect.
         /// </summary>
         internal static string Connect {
             get {
                 return ResourceManager.GetString("Connect", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Connected.
+        /// </summary>
+        internal static string Connected {
+            get {
+                return ResourceManager.GetString("Connected", resourceCulture);
             }
         }
         
@@ -740,6 +830,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Contribution margin.
+        /// </summary>
+        internal static string ContributionMargin {
+            get {
+                return ResourceManager.GetString("ContributionMargin", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Copied resources are not made active by default, since they may require adjustments..
         /// </summary>
         internal static string CopiedResourcesNotActive {
@@ -821,6 +920,24 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Cover deviation.
+        /// </summary>
+        internal static string CoverDeviation {
+            get {
+                return ResourceManager.GetString("CoverDeviation", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Created.
+        /// </summary>
+        internal static string Created {
+            get {
+                return ResourceManager.GetString("Created", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Created date.
         /// </summary>
         internal static string CreatedDate {
@@ -857,6 +974,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Customer.
+        /// </summary>
+        internal static string Customer {
+            get {
+                return ResourceManager.GetString("Customer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Customers.
         /// </summary>
         internal static string Customers {
@@ -871,6 +997,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string CustomReports {
             get {
                 return ResourceManager.GetString("CustomReports", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Database.
+        /// </summary>
+        internal static string Database {
+            get {
+                return ResourceManager.GetString("Database", resourceCulture);
             }
         }
         
@@ -902,6 +1037,24 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Database file (MB).
+        /// </summary>
+        internal static string DatabaseFileMb {
+            get {
+                return ResourceManager.GetString("DatabaseFileMb", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Database free (MB).
+        /// </summary>
+        internal static string DatabaseFreeMb {
+            get {
+                return ResourceManager.GetString("DatabaseFreeMb", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Database is offline.
         /// </summary>
         internal static string DatabaseOffline {
@@ -920,6 +1073,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Database optimization.
+        /// </summary>
+        internal static string DatabaseOptimization {
+            get {
+                return ResourceManager.GetString("DatabaseOptimization", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Database server.
         /// </summary>
         internal static string DatabaseServer {
@@ -934,6 +1096,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string DatabaseSynchronization {
             get {
                 return ResourceManager.GetString("DatabaseSynchronization", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Database used (MB).
+        /// </summary>
+        internal static string DatabaseUsedMb {
+            get {
+                return ResourceManager.GetString("DatabaseUsedMb", resourceCulture);
             }
         }
         
@@ -1073,6 +1244,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Deposit %.
+        /// </summary>
+        internal static string DepositPercent {
+            get {
+                return ResourceManager.GetString("DepositPercent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Description.
         /// </summary>
         internal static string Description {
@@ -1082,11 +1262,38 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Description font.
+        /// </summary>
+        internal static string DescriptionFont {
+            get {
+                return ResourceManager.GetString("DescriptionFont", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Description font size.
+        /// </summary>
+        internal static string DescriptionFontSize {
+            get {
+                return ResourceManager.GetString("DescriptionFontSize", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Deviations.
         /// </summary>
         internal static string Deviation {
             get {
                 return ResourceManager.GetString("Deviation", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Deviation %.
+        /// </summary>
+        internal static string DeviationPercent {
+            get {
+                return ResourceManager.GetString("DeviationPercent", resourceCulture);
             }
         }
         
@@ -1226,6 +1433,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to DPI mode.
+        /// </summary>
+        internal static string DpiMode {
+            get {
+                return ResourceManager.GetString("DpiMode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to There are duplicated posts in the file.
         /// </summary>
         internal static string DuplicatedPosts {
@@ -1253,11 +1469,29 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to E-mail.
+        /// </summary>
+        internal static string EMail {
+            get {
+                return ResourceManager.GetString("EMail", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Employee.
         /// </summary>
         internal static string Employee {
             get {
                 return ResourceManager.GetString("Employee", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Empty budget.
+        /// </summary>
+        internal static string EmptyBudget {
+            get {
+                return ResourceManager.GetString("EmptyBudget", resourceCulture);
             }
         }
         
@@ -1496,6 +1730,42 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Footer.
+        /// </summary>
+        internal static string Footer {
+            get {
+                return ResourceManager.GetString("Footer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Formula.
+        /// </summary>
+        internal static string Formula {
+            get {
+                return ResourceManager.GetString("Formula", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Fragmentation %.
+        /// </summary>
+        internal static string FragmentationPercent {
+            get {
+                return ResourceManager.GetString("FragmentationPercent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Full name.
+        /// </summary>
+        internal static string FullName {
+            get {
+                return ResourceManager.GetString("FullName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to GeminiConnected.
         /// </summary>
         internal static string GeminiConnected {
@@ -1541,6 +1811,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Header.
+        /// </summary>
+        internal static string Header {
+            get {
+                return ResourceManager.GetString("Header", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Help.
         /// </summary>
         internal static string Help {
@@ -1577,6 +1856,33 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Illegal symbols.
+        /// </summary>
+        internal static string IllegalSymbols {
+            get {
+                return ResourceManager.GetString("IllegalSymbols", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Import.
+        /// </summary>
+        internal static string Import {
+            get {
+                return ResourceManager.GetString("Import", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Import AMA file.
+        /// </summary>
+        internal static string ImportAmaFile {
+            get {
+                return ResourceManager.GetString("ImportAmaFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Imported chapters are reserved for GeminiConnected..
         /// </summary>
         internal static string ImportedChaptersNotAllowed {
@@ -1595,6 +1901,24 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Import NS 3459 XML file.
+        /// </summary>
+        internal static string ImportNs3459XmlFile {
+            get {
+                return ResourceManager.GetString("ImportNs3459XmlFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Income difference.
+        /// </summary>
+        internal static string IncomeDifference {
+            get {
+                return ResourceManager.GetString("IncomeDifference", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Incoming invoice items.
         /// </summary>
         internal static string IncomingInvoiceItems {
@@ -1609,6 +1933,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string IncomingInvoices {
             get {
                 return ResourceManager.GetString("IncomingInvoices", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Index.
+        /// </summary>
+        internal static string Index {
+            get {
+                return ResourceManager.GetString("Index", resourceCulture);
             }
         }
         
@@ -1658,11 +1991,29 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Invalid.
+        /// </summary>
+        internal static string Invalid {
+            get {
+                return ResourceManager.GetString("Invalid", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Invalid license number. Please contact support..
         /// </summary>
         internal static string InvalidLicenseNumber {
             get {
                 return ResourceManager.GetString("InvalidLicenseNumber", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid posts.
+        /// </summary>
+        internal static string InvalidPosts {
+            get {
+                return ResourceManager.GetString("InvalidPosts", resourceCulture);
             }
         }
         
@@ -1681,6 +2032,24 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string Invoice {
             get {
                 return ResourceManager.GetString("Invoice", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invoice address.
+        /// </summary>
+        internal static string InvoiceAddress {
+            get {
+                return ResourceManager.GetString("InvoiceAddress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invoice check.
+        /// </summary>
+        internal static string InvoiceCheck {
+            get {
+                return ResourceManager.GetString("InvoiceCheck", resourceCulture);
             }
         }
         
@@ -1721,6 +2090,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Keep numbers.
+        /// </summary>
+        internal static string KeepNumbers {
+            get {
+                return ResourceManager.GetString("KeepNumbers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to NS 3459:2016 krav 0 limits the maximum number of machine hours required for 2 workers.
         /// </summary>
         internal static string Krav0ErrorMessage {
@@ -1739,11 +2117,65 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Language.
+        /// </summary>
+        internal static string Language {
+            get {
+                return ResourceManager.GetString("Language", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Last database backup.
+        /// </summary>
+        internal static string LastDatabaseBackup {
+            get {
+                return ResourceManager.GetString("LastDatabaseBackup", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Last log backup.
+        /// </summary>
+        internal static string LastLogBackup {
+            get {
+                return ResourceManager.GetString("LastLogBackup", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Last opened.
         /// </summary>
         internal static string LastOpenedDate {
             get {
                 return ResourceManager.GetString("LastOpenedDate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Letter 1.
+        /// </summary>
+        internal static string Letter1 {
+            get {
+                return ResourceManager.GetString("Letter1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Letter 2.
+        /// </summary>
+        internal static string Letter2 {
+            get {
+                return ResourceManager.GetString("Letter2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Level.
+        /// </summary>
+        internal static string Level {
+            get {
+                return ResourceManager.GetString("Level", resourceCulture);
             }
         }
         
@@ -1811,6 +2243,42 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Log file (MB).
+        /// </summary>
+        internal static string LogFileMb {
+            get {
+                return ResourceManager.GetString("LogFileMb", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Log free (MB).
+        /// </summary>
+        internal static string LogFreeMb {
+            get {
+                return ResourceManager.GetString("LogFreeMb", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Log used (MB).
+        /// </summary>
+        internal static string LogUsedMb {
+            get {
+                return ResourceManager.GetString("LogUsedMb", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Loss %.
+        /// </summary>
+        internal static string LossPercent {
+            get {
+                return ResourceManager.GetString("LossPercent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Machine hours.
         /// </summary>
         internal static string MainMachineHours {
@@ -1856,6 +2324,24 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Markup %.
+        /// </summary>
+        internal static string MarkupPercent {
+            get {
+                return ResourceManager.GetString("MarkupPercent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Markup % difference.
+        /// </summary>
+        internal static string MarkupPercentDifference {
+            get {
+                return ResourceManager.GetString("MarkupPercentDifference", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Master project.
         /// </summary>
         internal static string MasterProject {
@@ -1874,11 +2360,38 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Max deposit %.
+        /// </summary>
+        internal static string MaxDepositPercent {
+            get {
+                return ResourceManager.GetString("MaxDepositPercent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Max. length.
+        /// </summary>
+        internal static string MaxLength {
+            get {
+                return ResourceManager.GetString("MaxLength", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Measurements.
         /// </summary>
         internal static string Measurements {
             get {
                 return ResourceManager.GetString("Measurements", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Measurement status.
+        /// </summary>
+        internal static string MeasurementStatus {
+            get {
+                return ResourceManager.GetString("MeasurementStatus", resourceCulture);
             }
         }
         
@@ -1938,6 +2451,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Min. length.
+        /// </summary>
+        internal static string MinLength {
+            get {
+                return ResourceManager.GetString("MinLength", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Settings are required for data quality checks of the non-cost calculations. Do you wish to add these?.
         /// </summary>
         internal static string MissingStandardCheckSettings2 {
@@ -1989,6 +2511,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string MovePostToChapter {
             get {
                 return ResourceManager.GetString("MovePostToChapter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Name.
+        /// </summary>
+        internal static string Name {
+            get {
+                return ResourceManager.GetString("Name", resourceCulture);
             }
         }
         
@@ -2095,6 +2626,24 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Not calculated.
+        /// </summary>
+        internal static string NotCalculated {
+            get {
+                return ResourceManager.GetString("NotCalculated", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Not calculated posts.
+        /// </summary>
+        internal static string NotCalculatedPosts {
+            get {
+                return ResourceManager.GetString("NotCalculatedPosts", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Notes.
         /// </summary>
         internal static string Notes {
@@ -2149,11 +2698,29 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Numeric.
+        /// </summary>
+        internal static string Numeric {
+            get {
+                return ResourceManager.GetString("Numeric", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Offer actual date.
         /// </summary>
         internal static string OfferActualDate {
             get {
                 return ResourceManager.GetString("OfferActualDate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Offer number.
+        /// </summary>
+        internal static string OfferNumber {
+            get {
+                return ResourceManager.GetString("OfferNumber", resourceCulture);
             }
         }
         
@@ -2257,11 +2824,29 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Org. no..
+        /// </summary>
+        internal static string OrgNo {
+            get {
+                return ResourceManager.GetString("OrgNo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Original.
         /// </summary>
         internal static string Original {
             get {
                 return ResourceManager.GetString("Original", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Partner.
+        /// </summary>
+        internal static string Partner {
+            get {
+                return ResourceManager.GetString("Partner", resourceCulture);
             }
         }
         
@@ -2302,6 +2887,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to PDF.
+        /// </summary>
+        internal static string Pdf {
+            get {
+                return ResourceManager.GetString("Pdf", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to GDPR - Personal Information.
         /// </summary>
         internal static string PersonalInformationGdpr {
@@ -2338,6 +2932,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Phone.
+        /// </summary>
+        internal static string Phone {
+            get {
+                return ResourceManager.GetString("Phone", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Pin project.
         /// </summary>
         internal static string PinProject {
@@ -2370,6 +2973,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string PleaseSelectTemplate {
             get {
                 return ResourceManager.GetString("PleaseSelectTemplate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Position.
+        /// </summary>
+        internal static string Position {
+            get {
+                return ResourceManager.GetString("Position", resourceCulture);
             }
         }
         
@@ -2473,6 +3085,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Posts.
+        /// </summary>
+        internal static string Posts {
+            get {
+                return ResourceManager.GetString("Posts", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to The posts have measurements and can only be partially copied..
         /// </summary>
         internal static string PostsHavingMeasurements {
@@ -2491,6 +3112,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Posts with frequency.
+        /// </summary>
+        internal static string PostsWithFrequency {
+            get {
+                return ResourceManager.GetString("PostsWithFrequency", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to There are already posts with the same postnr. The data that you will input will be added to them automatically..
         /// </summary>
         internal static string PostsWithSamePostnrWarning {
@@ -2505,6 +3135,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string PostsWithSameWorkcodeSelected {
             get {
                 return ResourceManager.GetString("PostsWithSameWorkcodeSelected", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Power plan.
+        /// </summary>
+        internal static string PowerPlan {
+            get {
+                return ResourceManager.GetString("PowerPlan", resourceCulture);
             }
         }
         
@@ -2596,6 +3235,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string ProductionPlan {
             get {
                 return ResourceManager.GetString("ProductionPlan", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Project.
+        /// </summary>
+        internal static string Project {
+            get {
+                return ResourceManager.GetString("Project", resourceCulture);
             }
         }
         
@@ -2853,11 +3501,38 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Recovery model.
+        /// </summary>
+        internal static string RecoveryModel {
+            get {
+                return ResourceManager.GetString("RecoveryModel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Regenerate.
         /// </summary>
         internal static string Regenerate {
             get {
                 return ResourceManager.GetString("Regenerate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Regenerate chapters.
+        /// </summary>
+        internal static string RegenerateChapters {
+            get {
+                return ResourceManager.GetString("RegenerateChapters", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Renumber.
+        /// </summary>
+        internal static string Renumber {
+            get {
+                return ResourceManager.GetString("Renumber", resourceCulture);
             }
         }
         
@@ -2880,11 +3555,29 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Resource.
+        /// </summary>
+        internal static string Resource {
+            get {
+                return ResourceManager.GetString("Resource", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Resource group.
         /// </summary>
         internal static string ResourceGroup {
             get {
                 return ResourceManager.GetString("ResourceGroup", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Resource markup %.
+        /// </summary>
+        internal static string ResourceMarkupPercent {
+            get {
+                return ResourceManager.GetString("ResourceMarkupPercent", resourceCulture);
             }
         }
         
@@ -3024,6 +3717,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Role.
+        /// </summary>
+        internal static string Role {
+            get {
+                return ResourceManager.GetString("Role", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Role cant be removed because it&apos;s in use!.
         /// </summary>
         internal static string RoleCantBeRemoved {
@@ -3047,6 +3749,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string RoleManager {
             get {
                 return ResourceManager.GetString("RoleManager", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Roles.
+        /// </summary>
+        internal static string Roles {
+            get {
+                return ResourceManager.GetString("Roles", resourceCulture);
             }
         }
         
@@ -3101,6 +3812,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string SaveAs {
             get {
                 return ResourceManager.GetString("SaveAs", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Search.
+        /// </summary>
+        internal static string Search {
+            get {
+                return ResourceManager.GetString("Search", resourceCulture);
             }
         }
         
@@ -3249,6 +3969,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Shrink log file.
+        /// </summary>
+        internal static string ShrinkLogFile {
+            get {
+                return ResourceManager.GetString("ShrinkLogFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Sign in.
         /// </summary>
         internal static string SignIn {
@@ -3349,6 +4078,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Status.
+        /// </summary>
+        internal static string Status {
+            get {
+                return ResourceManager.GetString("Status", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Subcontractor.
         /// </summary>
         internal static string Subcontractors {
@@ -3426,6 +4164,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string SumOnOpeningCantBeNull {
             get {
                 return ResourceManager.GetString("SumOnOpeningCantBeNull", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Table.
+        /// </summary>
+        internal static string Table {
+            get {
+                return ResourceManager.GetString("Table", resourceCulture);
             }
         }
         
@@ -3583,6 +4330,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Tools.
+        /// </summary>
+        internal static string Tools {
+            get {
+                return ResourceManager.GetString("Tools", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to total.
         /// </summary>
         internal static string total {
@@ -3615,6 +4371,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string TotalHours {
             get {
                 return ResourceManager.GetString("TotalHours", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Type.
+        /// </summary>
+        internal static string Type {
+            get {
+                return ResourceManager.GetString("Type", resourceCulture);
             }
         }
         
@@ -3799,6 +4564,24 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Uploaded.
+        /// </summary>
+        internal static string Uploaded {
+            get {
+                return ResourceManager.GetString("Uploaded", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Use addition groups.
+        /// </summary>
+        internal static string UseAdditionGroups {
+            get {
+                return ResourceManager.GetString("UseAdditionGroups", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to User.
         /// </summary>
         internal static string User {
@@ -3817,11 +4600,38 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Use risk covers.
+        /// </summary>
+        internal static string UseRiskCovers {
+            get {
+                return ResourceManager.GetString("UseRiskCovers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Username.
+        /// </summary>
+        internal static string Username {
+            get {
+                return ResourceManager.GetString("Username", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to User rights.
         /// </summary>
         internal static string UserRights {
             get {
                 return ResourceManager.GetString("UserRights", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Validation.
+        /// </summary>
+        internal static string Validation {
+            get {
+                return ResourceManager.GetString("Validation", resourceCulture);
             }
         }
         
@@ -3849,6 +4659,15 @@ namespace Misazo.MeldeVan.Module.Properties {
         internal static string ValueNotNull {
             get {
                 return ResourceManager.GetString("ValueNotNull", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to VAT rate.
+        /// </summary>
+        internal static string VatRate {
+            get {
+                return ResourceManager.GetString("VatRate", resourceCulture);
             }
         }
         
