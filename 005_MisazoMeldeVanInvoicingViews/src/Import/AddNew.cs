@@ -26,7 +26,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Import
             lookUpMode.Properties.ValueMember = "Value";
             lookUpMode.EditValue = InvoiceImportMode.Expense;
             Controls.Add(new LabelControl { Text = Resources.Name, Location = new System.Drawing.Point(12, 15) });
-            Controls.Add(new LabelControl { Text = "Mode", Location = new System.Drawing.Point(12, 43) });
+            Controls.Add(new LabelControl { Text = Resources.Mode, Location = new System.Drawing.Point(12, 43) });
             Controls.Add(txtName);
             Controls.Add(lookUpMode);
 

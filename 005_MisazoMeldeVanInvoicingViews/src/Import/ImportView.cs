@@ -36,7 +36,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Import
         private readonly SplitContainerControl splitBottom = new() { Dock = DockStyle.Fill };
         private readonly GridControl gridInvoices = new() { Dock = DockStyle.Fill };
         private readonly Misazo.MeldeVan.Controls.GridView grdvInvoices = new();
-        private readonly SimpleButton btnImport = new() { Dock = DockStyle.Bottom, Text = "Import" };
+        private readonly SimpleButton btnImport = new() { Dock = DockStyle.Bottom, Text = Resources.Import };
 
         public ImportView(IImportViewCommand command)
         {

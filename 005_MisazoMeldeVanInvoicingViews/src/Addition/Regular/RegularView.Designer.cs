@@ -231,7 +231,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Regular
             itemWorker.Location = new System.Drawing.Point(0, 0);
             itemWorker.Name = "itemWorker";
             itemWorker.Size = new System.Drawing.Size(739, 24);
-            itemWorker.Text = "Responsible";
+            itemWorker.Text = Misazo.MeldeVan.Invoicing.Properties.Resources.Responsible;
             itemWorker.TextSize = new System.Drawing.Size(106, 13);
             // 
             // itemGroup
@@ -240,7 +240,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Regular
             itemGroup.Location = new System.Drawing.Point(0, 24);
             itemGroup.Name = "itemGroup";
             itemGroup.Size = new System.Drawing.Size(739, 24);
-            itemGroup.Text = "Addition group";
+            itemGroup.Text = Misazo.MeldeVan.Invoicing.Properties.Resources.AdditionGroup;
             itemGroup.TextSize = new System.Drawing.Size(106, 13);
             // 
             // itemContractStandard
@@ -258,7 +258,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Regular
             itemPriceType.Location = new System.Drawing.Point(0, 72);
             itemPriceType.Name = "itemPriceType";
             itemPriceType.Size = new System.Drawing.Size(739, 48);
-            itemPriceType.Text = "Price type";
+            itemPriceType.Text = Misazo.MeldeVan.Invoicing.Properties.Resources.PriceType;
             itemPriceType.TextSize = new System.Drawing.Size(106, 13);
             // 
             // groupTexts
@@ -279,7 +279,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Regular
             itemDescription.Location = new System.Drawing.Point(0, 0);
             itemDescription.Name = "itemDescription";
             itemDescription.Size = new System.Drawing.Size(739, 200);
-            itemDescription.Text = "Description";
+            itemDescription.Text = Misazo.MeldeVan.Invoicing.Properties.Resources.Description;
             itemDescription.TextLocation = DevExpress.Utils.Locations.Top;
             itemDescription.TextSize = new System.Drawing.Size(106, 13);
             // 
@@ -289,7 +289,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Regular
             itemReason.Location = new System.Drawing.Point(0, 200);
             itemReason.Name = "itemReason";
             itemReason.Size = new System.Drawing.Size(739, 180);
-            itemReason.Text = "Reason";
+            itemReason.Text = Misazo.MeldeVan.Invoicing.Properties.Resources.Reason;
             itemReason.TextLocation = DevExpress.Utils.Locations.Top;
             itemReason.TextSize = new System.Drawing.Size(106, 13);
             // 
@@ -299,7 +299,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Regular
             itemConsequence.Location = new System.Drawing.Point(0, 380);
             itemConsequence.Name = "itemConsequence";
             itemConsequence.Size = new System.Drawing.Size(739, 180);
-            itemConsequence.Text = "Consequence";
+            itemConsequence.Text = Misazo.MeldeVan.Invoicing.Properties.Resources.Consequence;
             itemConsequence.TextLocation = DevExpress.Utils.Locations.Top;
             itemConsequence.TextSize = new System.Drawing.Size(106, 13);
             // 
@@ -309,7 +309,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Regular
             itemComments.Location = new System.Drawing.Point(0, 560);
             itemComments.Name = "itemComments";
             itemComments.Size = new System.Drawing.Size(739, 120);
-            itemComments.Text = "Comments";
+            itemComments.Text = Misazo.MeldeVan.Invoicing.Properties.Resources.Comments;
             itemComments.TextLocation = DevExpress.Utils.Locations.Top;
             itemComments.TextSize = new System.Drawing.Size(106, 13);
             // 
@@ -349,7 +349,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Regular
             notesPanel.OriginalSize = new System.Drawing.Size(290, 200);
             notesPanel.SavedDock = DevExpress.XtraBars.Docking.DockingStyle.Right;
             notesPanel.SavedIndex = 0;
-            notesPanel.Text = "Notes";
+            notesPanel.Text = Misazo.MeldeVan.Invoicing.Properties.Resources.Notes;
             notesPanel.Visibility = DevExpress.XtraBars.Docking.DockVisibility.AutoHide;
             // 
             // dockPanel1_Container

@@ -121,7 +121,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Simple
             itemDescription.Location = new System.Drawing.Point(0, 0);
             itemDescription.Name = "itemDescription";
             itemDescription.Size = new System.Drawing.Size(763, 220);
-            itemDescription.Text = "Description";
+            itemDescription.Text = Misazo.MeldeVan.Invoicing.Properties.Resources.Description;
             itemDescription.TextLocation = DevExpress.Utils.Locations.Top;
             itemDescription.TextSize = new System.Drawing.Size(106, 13);
             // 
@@ -131,7 +131,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Simple
             itemLetter1.Location = new System.Drawing.Point(0, 220);
             itemLetter1.Name = "itemLetter1";
             itemLetter1.Size = new System.Drawing.Size(763, 24);
-            itemLetter1.Text = "Letter 1";
+            itemLetter1.Text = Misazo.MeldeVan.Invoicing.Properties.Resources.Letter1;
             itemLetter1.TextSize = new System.Drawing.Size(106, 13);
             // 
             // itemLetter2
@@ -140,7 +140,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Simple
             itemLetter2.Location = new System.Drawing.Point(0, 244);
             itemLetter2.Name = "itemLetter2";
             itemLetter2.Size = new System.Drawing.Size(763, 24);
-            itemLetter2.Text = "Letter 2";
+            itemLetter2.Text = Misazo.MeldeVan.Invoicing.Properties.Resources.Letter2;
             itemLetter2.TextSize = new System.Drawing.Size(106, 13);
             // 
             // itemDeliveryTerm

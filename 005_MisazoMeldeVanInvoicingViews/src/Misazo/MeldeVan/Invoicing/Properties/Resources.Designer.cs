@@ -67,6 +67,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
 
+        internal static string AdditionGroup {
+            get {
+                return ResourceManager.GetString("AdditionGroup", resourceCulture);
+            }
+        }
+
         internal static string AdditionGroupNameInUse {
             get {
                 return ResourceManager.GetString("AdditionGroupNameInUse", resourceCulture);
@@ -157,12 +163,24 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string Comments {
+            get {
+                return ResourceManager.GetString("Comments", resourceCulture);
+            }
+        }
+
         internal static string ConnectWithSmartDok {
             get {
                 return ResourceManager.GetString("ConnectWithSmartDok", resourceCulture);
             }
         }
         
+        internal static string Consequence {
+            get {
+                return ResourceManager.GetString("Consequence", resourceCulture);
+            }
+        }
+
         internal static string Contract {
             get {
                 return ResourceManager.GetString("Contract", resourceCulture);
@@ -289,6 +307,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string Description {
+            get {
+                return ResourceManager.GetString("Description", resourceCulture);
+            }
+        }
+
         internal static string DitioSyncProgress {
             get {
                 return ResourceManager.GetString("DitioSyncProgress", resourceCulture);
@@ -349,6 +373,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string Import {
+            get {
+                return ResourceManager.GetString("Import", resourceCulture);
+            }
+        }
+
         internal static string ImportId {
             get {
                 return ResourceManager.GetString("ImportId", resourceCulture);
@@ -433,6 +463,18 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
 
+        internal static string Letter1 {
+            get {
+                return ResourceManager.GetString("Letter1", resourceCulture);
+            }
+        }
+
+        internal static string Letter2 {
+            get {
+                return ResourceManager.GetString("Letter2", resourceCulture);
+            }
+        }
+
         internal static string MakeAdditionCopy {
             get {
                 return ResourceManager.GetString("MakeAdditionCopy", resourceCulture);
@@ -475,6 +517,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string Mode {
+            get {
+                return ResourceManager.GetString("Mode", resourceCulture);
+            }
+        }
+
         internal static string Months {
             get {
                 return ResourceManager.GetString("Months", resourceCulture);
@@ -505,6 +553,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string Notes {
+            get {
+                return ResourceManager.GetString("Notes", resourceCulture);
+            }
+        }
+
         internal static string NS8405Notification {
             get {
                 return ResourceManager.GetString("NS8405Notification", resourceCulture);
@@ -607,6 +661,12 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string PriceType {
+            get {
+                return ResourceManager.GetString("PriceType", resourceCulture);
+            }
+        }
+
         internal static string Print {
             get {
                 return ResourceManager.GetString("Print", resourceCulture);
@@ -643,12 +703,24 @@ namespace Misazo.MeldeVan.Invoicing.Properties {
             }
         }
         
+        internal static string Reason {
+            get {
+                return ResourceManager.GetString("Reason", resourceCulture);
+            }
+        }
+
         internal static string ReceivedDate {
             get {
                 return ResourceManager.GetString("ReceivedDate", resourceCulture);
             }
         }
         
+        internal static string Responsible {
+            get {
+                return ResourceManager.GetString("Responsible", resourceCulture);
+            }
+        }
+
         internal static string RowsToImportWithTemplate {
             get {
                 return ResourceManager.GetString("RowsToImportWithTemplate", resourceCulture);
