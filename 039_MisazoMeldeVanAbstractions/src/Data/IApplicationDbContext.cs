@@ -138,4 +138,5 @@ public interface IApplicationDbContext : IDisposable, IAsyncDisposable
     IQueryable<TenderCalculationRelation> TenderCalculationRelation { get; }
     IQueryable<TenderDocument> TenderDocument { get; }
     IQueryable<Text> Text { get; }
+    IQueryable<PriceRequest> TenderPriceRequest { get; }
 }

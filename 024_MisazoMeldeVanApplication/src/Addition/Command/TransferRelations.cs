@@ -11,10 +11,10 @@ using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Addition.Models;
 using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Addition.Command;
 
+public record TransferRelations(Guid ExpiredAdditionId, Guid CurrentAdditionId) : IRequest<TransferRelationsResult>;
 
 public class TransferRelationsHandler(IApplicationDbContext db) : IRequestHandler<TransferRelations, TransferRelationsResult>
 {
@@ -32,25 +32,21 @@ public class TransferRelationsHandler(IApplicationDbContext db) : IRequestHandle
       // Budgets of both additions are grouped by post identifier and the first in each group is
       // kept, so with two budgets sharing a post, whichever the query returns first wins, and it
       // may belong to the expired addition.
-      var currentBudgets = (await dbContext.GetBudgetByFilterQuery(exactly: true,
-          tenderTypes: [TenderType.Contract, TenderType.Tender],
-          additionIds: [request.CurrentAdditionId, request.ExpiredAdditionId])
-        .Select(e => new { Id = e.Id, PostId = e.Post.PostIdentifier }).ToListAsync().ConfigureAwait(false))
+      var currentBudgets = (await dbContext.Budget
+        .Where(e => e.AdditionId == request.CurrentAdditionId || e.AdditionId == request.ExpiredAdditionId)
+        .Select(e => new { Id = e.Id, PostId = e.PostId }).ToListAsync().ConfigureAwait(false))
         .GroupBy(p => p.PostId)
         .ToDictionary(p => p.Key, p => p.First().Id);
 
-      // Production plan items are read only for the expired addition; an empty tenderTypes list is
-      // passed alongside exactly set to true.
-      var productionPlanItems = await dbContext.GetProductionPlanItemsByFilterQuery(true,
-            tenderTypes: [],
-            additionIds: [request.ExpiredAdditionId])
-          .Select(prod => new { p = prod, PostId = prod.Post.PostIdentifier })
+      // Production plan items are read only for the expired addition.
+      var productionPlanItems = await dbContext.ProductionPlanItem
+            .Where(prod => prod.Budget.AdditionId == request.ExpiredAdditionId)
+          .Select(prod => new { p = prod, PostId = prod.Budget.PostId })
           .ToListAsync().ConfigureAwait(false);
 
-      var tenderBudgets = await dbContext.GetBudgetByFilterQuery(exactly: true,
-        tenderTypes: [TenderType.Available],
-        additionIds: [request.ExpiredAdditionId])
-      .Select(e => new { p = e, PostId = e.Post.PostIdentifier }).ToListAsync().ConfigureAwait(false);
+      var tenderBudgets = await dbContext.TenderBudget
+        .Where(e => e.Budget.AdditionId == request.ExpiredAdditionId)
+      .Select(e => new { p = e, PostId = e.PostId }).ToListAsync().ConfigureAwait(false);
 
       // Items whose post has no matching budget keep their old budget link and are left untracked.
       productionPlanItems.ForEach(item =>
@@ -64,7 +60,7 @@ public class TransferRelationsHandler(IApplicationDbContext db) : IRequestHandle
         }
       });
 
-      // Available tender budgets get both the source and the budget link pointed at the same
+      // Tender budgets on the expired posts get both the source and the budget link pointed at the same
       // matched budget. Unmatched ones stay unchanged, and tendersModified is never set here.
       tenderBudgets.ForEach(tb =>
       {

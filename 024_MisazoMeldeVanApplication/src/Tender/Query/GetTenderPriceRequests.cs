@@ -6,8 +6,28 @@ using Misazo.MeldeVan.Abstractions.Data;
 
 namespace Misazo.MeldeVan.Application.Tender.Query;
 
+public class TenderPriceRequest
+{
+    public Guid ProjectId { get; set; }
+    public Guid TenderId { get; set; }
+    public Guid? AdditionId { get; set; }
+    public string? TenderName { get; set; }
+    public int TenderNr { get; set; }
+    /// <summary>
+    /// The number always shows first, and Trim drops the trailing space when the name is null, so 3
+    /// with no name gives "3".
+    /// </summary>
+    public string Name => (TenderNr + " " + TenderName).Trim();
+    public string? OrderNr { get; set; }
+    public string? ProjectNr { get; set; }
+    public string? ProjectName { get; set; }
+} // TenderPriceRequest
 
 
+public record GetTenderPriceRequests(
+    Guid IncomingInvoiceId,
+    bool IncludeFromItems
+) : IRequest<List<TenderPriceRequest>>;
 
 public class GetTenderPriceRequestHandler : IRequestHandler<GetTenderPriceRequests, List<TenderPriceRequest>>
 {
@@ -35,22 +55,20 @@ public class GetTenderPriceRequestHandler : IRequestHandler<GetTenderPriceReques
 
         var result = await
         (from row in db.TenderPriceRequest
-         join ta in db.ProjectCustomer on row.Tender!.Project!.DefaultBillingReferenceId equals ta.Id
-         where ta.CustomerId == customerId && row.CreatedOnInvoiceId == request.IncomingInvoiceId
-         join item in db.AdditionItem on row.AdditionItemId equals item.Id into _item
+         where row.Tender!.Project!.CustomerId == customerId && row.CreatedOnInvoiceId == request.IncomingInvoiceId
+         join item in db.Budget on row.AdditionItemId equals (Guid?)item.Id into _item
          from item in _item.DefaultIfEmpty()
          orderby row.Tender!.Project!.Name, row.Tender!.Name
          select new TenderPriceRequest
          {
-             // Only tenders whose project's default billing reference belongs to the invoice's
-             // customer get through the join. AdditionId stays null when the price request has no
+             // Only tenders whose project is billed to the invoice's customer get through. AdditionId stays null when the price request has no
              // addition item, because of the left join.
              TenderId = row.TenderId,
              TenderName = row.Tender!.Name,
              TenderNr = row.Tender!.SequenceNr,
              AdditionId = item != null ? (Guid?)item.AdditionId : null,
              ProjectId = row.Tender.ProjectId,
-             ProjectNr = row.Tender!.Project!.AccessCode,
+             ProjectNr = row.Tender!.Project!.Number,
              ProjectName = row.Tender!.Project!.Name
          }
         )
@@ -63,19 +81,15 @@ public class GetTenderPriceRequestHandler : IRequestHandler<GetTenderPriceReques
             // Get from ivoice items
             //
 
+            var resultTenderIds = result.Select(r => (Guid?)r.TenderId).ToList();
             var fromItems = await
             (from item in db.IncomingInvoiceItem
              where item.IncomingInvoiceId == request.IncomingInvoiceId
-             join m in db.Material on item.MaterialId equals m.Id into _jt
-             from m in _jt.DefaultIfEmpty()
-             join w in db.Work on item.WorkId equals w.Id into _jw
-             from w in _jw.DefaultIfEmpty()
-             let entity = m != null ? (IHasTenderIdOrNull)m : w
+             let entity = item
              where entity.TenderId != null &&
-                   !result.Any(r => r.TenderId == entity.TenderId) &&
+                   !resultTenderIds.Contains(entity.TenderId) &&
                    request.IncludeFromItems
-             join ta in db.ProjectCustomer on entity.Tender!.Project!.DefaultBillingReferenceId equals ta.Id
-             where ta.CustomerId == customerId
+             where entity.Tender!.Project!.CustomerId == customerId
              orderby entity.Tender!.Project!.Name, entity.Tender.Name
              select new TenderPriceRequest
              {
@@ -86,7 +100,7 @@ public class GetTenderPriceRequestHandler : IRequestHandler<GetTenderPriceReques
                  TenderNr = entity.Tender!.SequenceNr,
                  AdditionId = null,
                  ProjectId = entity.Tender.ProjectId,
-                 ProjectNr = entity.Tender!.Project!.AccessCode,
+                 ProjectNr = entity.Tender!.Project!.Number,
                  ProjectName = entity.Tender!.Project!.Name,
                  OrderNr = null
              }
@@ -117,7 +131,7 @@ public class GetTenderPriceRequestHandler : IRequestHandler<GetTenderPriceReques
                 .Select(c => new
                 {
                     c.Id,
-                    ProjectNr = c.Project!.AccessCode,
+                    ProjectNr = c.Project!.Number,
                     ProjectName = c.Project!.Name
                 }
                 )

@@ -348,5 +348,6 @@ namespace Misazo.MeldeVan.Data
         public IQueryable<TenderCalculationRelation> TenderCalculationRelation => Set<TenderCalculationRelation>().AsQueryable();
         public IQueryable<TenderDocument> TenderDocument => Set<TenderDocument>().AsQueryable();
         public IQueryable<Text> Text => Set<Text>().AsQueryable();
+        public IQueryable<PriceRequest> TenderPriceRequest => Set<PriceRequest>().AsQueryable();
     }
 }
