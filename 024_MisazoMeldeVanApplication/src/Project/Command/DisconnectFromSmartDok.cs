@@ -5,6 +5,11 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Misazo.MeldeVan.Application.Project.Command;
 
+/// <summary>
+/// Removes the project's link record if one exists; a project with no link is left as is and
+/// nothing is saved.
+/// </summary>
+public record DisconnectFromSmartDok(Domain.Entities.Project Project) : IRequest;
 
 public class DisconnectFromSmartDokHandler : IRequestHandler<DisconnectFromSmartDok>
 {
@@ -18,15 +23,15 @@ public class DisconnectFromSmartDokHandler : IRequestHandler<DisconnectFromSmart
     {
         return _db.ExecuteInTransactionAsync(async () =>
         {
-            // Only the first matching link is removed, so duplicate rows for one project would
-            // need repeated calls.
-            var enm = await _db.ProjectSmartDok
-                      .Where(r => r.ProjectId == request.Project.Id)
+            // The link is the project's SmartDokProjectId.
+            var enm = await _db.Project
+                      .Where(r => r.Id == request.Project.Id && r.SmartDokProjectId != null)
                       .FirstOrDefaultAsync(cancel)
                       .ConfigureAwait(false);
             if (enm != null)
             {
-                _db.Remove(enm);
+                enm.SmartDokProjectId = request.Project.SmartDokProjectId = null;
+                _db.Track(enm);
                 await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
             }
         });
