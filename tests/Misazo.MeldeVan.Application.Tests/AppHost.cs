@@ -4,6 +4,7 @@ using Autofac.Extensions.DependencyInjection;
 using Config.Net;
 using LazyCache;
 using MediatR;
+using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Diagnostics;
 using Microsoft.Extensions.DependencyInjection;
@@ -21,20 +22,35 @@ namespace Misazo.MeldeVan.Application.Tests;
 /// <summary>
 /// The mediator joined as the desktop shell joins it (CompositionRootExtensions.AddMediator):
 /// MediatR over the Application assembly with its behaviours, populated into Autofac, and one
-/// DataContext per request scope; the database is EF Core InMemory.
+/// DataContext per request scope; the database is EF Core InMemory, or an in-memory SQLite
+/// database for handlers that run bulk updates and deletes (SQLite keeps no foreign keys here).
 /// </summary>
 public sealed class AppHost : IDisposable
 {
     private readonly IContainer _container;
     private readonly DbContextOptions<DataContext> _options;
+    private readonly SqliteConnection? _connection;
 
-    public AppHost(TestUser? user = null)
+    public AppHost(TestUser? user = null, bool sqlite = false)
     {
         User = user ?? new TestUser(Guid.CreateVersion7(), Guid.CreateVersion7(), "user@test", "Test User");
-        _options = new DbContextOptionsBuilder<DataContext>()
-            .UseInMemoryDatabase(Guid.NewGuid().ToString())
-            .ConfigureWarnings(w => w.Ignore(InMemoryEventId.TransactionIgnoredWarning))
-            .Options;
+        if (sqlite)
+        {
+            _connection = new SqliteConnection("DataSource=:memory:;Foreign Keys=False");
+            _connection.Open();
+        }
+
+        _options = sqlite
+            ? new DbContextOptionsBuilder<DataContext>().UseSqlite(_connection!).Options
+            : new DbContextOptionsBuilder<DataContext>()
+                .UseInMemoryDatabase(Guid.NewGuid().ToString())
+                .ConfigureWarnings(w => w.Ignore(InMemoryEventId.TransactionIgnoredWarning))
+                .Options;
+        if (sqlite)
+        {
+            using var db = Db();
+            db.Database.EnsureCreated();
+        }
 
         var builder = new ContainerBuilder();
         var assembly = typeof(Save).Assembly;
@@ -57,7 +73,7 @@ public sealed class AppHost : IDisposable
         builder.RegisterType<CachingService>().As<IAppCache>().SingleInstance();
         builder.Register(_ => new ConfigurationBuilder<IProduct>().Build()).As<IProduct>().SingleInstance();
         builder.RegisterInstance(User).As<IUser>();
-        builder.Register(_ => new ApplicationDbContextFactory(() => new DataContext(_options)).CreateDbContext())
+        builder.Register(_ => new ApplicationDbContextFactory(Db).CreateDbContext())
             .As<IApplicationDbContext>()
             .InstancePerLifetimeScope();
 
@@ -72,9 +88,29 @@ public sealed class AppHost : IDisposable
     /// <summary>
     /// A context of its own, to set up rows and to look at what a request stored.
     /// </summary>
-    public DataContext Db() => new(_options);
+    public DataContext Db() => _connection is null ? new(_options) : new SqliteDataContext(_options);
 
-    public void Dispose() => _container.Dispose();
+    public void Dispose()
+    {
+        _container.Dispose();
+        _connection?.Dispose();
+    }
+
+    /// <summary>
+    /// SQLite has no rowversion type: the column gets a default so inserts that leave it to the
+    /// server succeed.
+    /// </summary>
+    private sealed class SqliteDataContext(DbContextOptions options) : DataContext(options)
+    {
+        protected override void OnModelCreating(ModelBuilder modelBuilder)
+        {
+            base.OnModelCreating(modelBuilder);
+            foreach (var property in modelBuilder.Model.GetEntityTypes().Select(t => t.FindProperty("RowVersion")).OfType<Microsoft.EntityFrameworkCore.Metadata.IMutableProperty>())
+            {
+                property.SetDefaultValueSql("randomblob(8)");
+            }
+        }
+    }
 }
 
 public record TestUser(Guid Id, Guid TenantId, string Username, string FullName, bool IsHomeTenant = true) : IUser;

@@ -195,4 +195,28 @@ public class TenderBudget : ChangeTrackingEntity, IEntity
     public Tender Tender { get; set; }
 
     public List<Offer> Offer { get; set; } = [];
+
+    private int? _addedRevNr;
+    private int? _adjustRevNr;
+    private int? _cancelRevNr;
+    private int? _cancelRevNrBy;
+
+    /// <summary>
+    /// The revision that added the line, the one it was adjusted in and the one that cancelled
+    /// it (CancelRevNrBy: the revision number it was cancelled by); each navigation is that
+    /// revision (shadow key {Name}Id).
+    /// </summary>
+    public int? AddedRevNr { get => _addedRevNr; set => SetField(ref _addedRevNr, value); }
+
+    public int? AdjustRevNr { get => _adjustRevNr; set => SetField(ref _adjustRevNr, value); }
+
+    public int? CancelRevNr { get => _cancelRevNr; set => SetField(ref _cancelRevNr, value); }
+
+    public int? CancelRevNrBy { get => _cancelRevNrBy; set => SetField(ref _cancelRevNrBy, value); }
+
+    public Revision AddedRevision { get; set; }
+
+    public Revision AdjustRevision { get; set; }
+
+    public Revision CancelRevision { get; set; }
 }

@@ -49,7 +49,7 @@ public class CancelRevisionHandler : IRequestHandler<CancelRevision, int>
             // them; they are filtered out by id on the next lines.
             var result = await ekx.Handle(new Query.GetChapterTree(request.Revision.ProjectId), cancel);
             var deleteChapterIds = await ekw.PostnrChapter.Where(revisionChapters).Select(c => c.Id).ToListAsync(cancel).ConfigureAwait(false);
-            var chapters = result.Chapters.Where(p => !deleteChapterIds.Contains(p.Id)).ToArray();
+            var chapters = result.Nodes.Values.Where(p => !deleteChapterIds.Contains(p.Id)).ToArray();
             // Chapters that survive the cancel lose their revision mark, so they no longer count
             // as added by any revision.
             foreach (var item in chapters)

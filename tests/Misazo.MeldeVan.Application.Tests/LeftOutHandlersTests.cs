@@ -1,0 +1,60 @@
+using Misazo.MeldeVan.Application.Addition.Command;
+using Misazo.MeldeVan.Domain.Entities;
+using Microsoft.EntityFrameworkCore;
+using Misazo.MeldeVan.Data;
+using Xunit;
+
+namespace Misazo.MeldeVan.Application.Tests;
+
+using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
+
+/// <summary>
+/// The budget, tender, invoice and resource handlers brought into the build, each through the
+/// request its screen sends.
+/// </summary>
+public class LeftOutHandlersTests
+{
+    private static readonly Guid ProjectId = Guid.CreateVersion7();
+
+    private static (Domain.Entities.Addition Parent, Domain.Entities.Addition Child, BudgetPost ParentPost, BudgetPost ChildPost) AdditionWithSubOrder(DataContext db)
+    {
+        var parent = new Domain.Entities.Addition { Id = Guid.CreateVersion7(), ProjectId = ProjectId, Name = "A" };
+        var child = new Domain.Entities.Addition { Id = Guid.CreateVersion7(), ProjectId = ProjectId, Name = "A.1", ParentId = parent.Id };
+        var parentPost = new BudgetPost { Id = Guid.CreateVersion7(), ProjectId = ProjectId, AdditionId = parent.Id, PostId = "p1", PostNr = "01" };
+        var childPost = new BudgetPost { Id = Guid.CreateVersion7(), ProjectId = ProjectId, AdditionId = child.Id, PostId = "p1", PostNr = "01" };
+        db.Track(parent);
+        db.Track(child);
+        db.Track(parentPost);
+        db.Track(childPost);
+        return (parent, child, parentPost, childPost);
+    }
+
+    [Fact]
+    public async Task DeletedSubOrderHandsItsPlanItemsAndTenderBudgetsToItsParent()
+    {
+        using var app = new AppHost(sqlite: true);
+        Guid planItemId, tenderBudgetId;
+        Domain.Entities.Addition parent, child;
+        BudgetPost parentPost;
+        await using (var db = app.Db())
+        {
+            (parent, child, parentPost, var childPost) = AdditionWithSubOrder(db);
+            var planItem = new ProductionPlanItem { Id = Guid.CreateVersion7(), BudgetId = childPost.Id, ProductionPlanId = Guid.CreateVersion7() };
+            var tenderBudget = new TenderBudget { Id = Guid.CreateVersion7(), TenderId = Guid.CreateVersion7(), BudgetId = childPost.Id, SourceBudgetId = childPost.Id, PostId = "p1" };
+            db.Track(planItem);
+            db.Track(tenderBudget);
+            await db.SaveChangesAsync();
+            (planItemId, tenderBudgetId) = (planItem.Id, tenderBudget.Id);
+        }
+
+        var result = await app.Mediator.Send(new DeleteAddition([child], [parent, child]));
+
+        Assert.True(result.Success);
+        Assert.True(result.TransferRelationsResult.ProductionPlanModified);
+        await using var check = app.Db();
+        Assert.Equal(parentPost.Id, (await check.ProductionPlanItem.SingleAsync(c => c.Id == planItemId)).BudgetId);
+        var moved = await check.TenderBudget.SingleAsync(c => c.Id == tenderBudgetId);
+        Assert.Equal((parentPost.Id, parentPost.Id), (moved.BudgetId, moved.SourceBudgetId));
+        Assert.False(await check.Addition.AnyAsync(c => c.Id == child.Id));
+    }
+}
