@@ -95,5 +95,11 @@ namespace Misazo.MeldeVan.Domain.Entities
         public List<Tender> Tender { get; set; } = [];
 
         public List<TenderBudget> TenderBudget { get; set; } = [];
+
+        /// <summary>
+        /// The text's place among a chapter's texts (PostnrChapter.Texts); 0 is the chapter's own.
+        /// </summary>
+        [NotMapped]
+        public int SequenceNr { get; set; }
     }
 }

@@ -8,7 +8,20 @@ using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Budget.Command
 {
+    public record SaveChapter( PostnrChapter Chapter, Guid ProjectId, Guid? AdditionId, PostnrChapterTree ChapterTree ) : IRequest<SaveChapterResult>
+    {
+        public PostnrChapter Chapter { get; init; } = Chapter;
+        public Guid ProjectId { get; init; } = ProjectId;
+        public Guid? AdditionId { get; init; } = AdditionId;
+        public PostnrChapterTree ChapterTree { get; init; } = ChapterTree;
+    }
 
+    public class SaveChapterResult
+    {
+        public bool UpdateBudget { get; set; }
+        public int SamePostnrCount { get; set; }
+        public string PostNrs { get; set; }
+    }
 
     public class SaveChapterHandler : IRequestHandler<SaveChapter, SaveChapterResult>
     {
@@ -49,14 +62,14 @@ namespace Misazo.MeldeVan.Application.Budget.Command
 
                 // When the chapter has no text with sequence 0, textId is null and no other
                 // chapter is detached.
-                await db.Chapter
+                await db.Budget
                     .Where( c => textId.HasValue && request.Chapter.Texts.Select( p => p.Id ).Contains( c.Id ) )
-                    .ExceptBy( request.Chapter.Id )
+                    .Where( c => c.Id != request.Chapter.Id )
                     .ForEachAsync( p => p.PostnrChapterId = null, cancel )
                     .ConfigureAwait( false );
 
                 // NOTE: Now set the current chapter.
-                db.Chapter.Track( request.Chapter );
+                db.Track( request.Chapter );
 
                 // The schema is loaded after the chapter is tracked so that Update sees the edited
                 // chapter.
