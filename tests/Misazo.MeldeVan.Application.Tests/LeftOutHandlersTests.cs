@@ -1,4 +1,6 @@
 using Misazo.MeldeVan.Application.Addition.Command;
+using Misazo.MeldeVan.Application.OutgoingInvoice.Command;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Entities;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Data;
@@ -56,5 +58,34 @@ public class LeftOutHandlersTests
         var moved = await check.TenderBudget.SingleAsync(c => c.Id == tenderBudgetId);
         Assert.Equal((parentPost.Id, parentPost.Id), (moved.BudgetId, moved.SourceBudgetId));
         Assert.False(await check.Addition.AnyAsync(c => c.Id == child.Id));
+    }
+
+    [Fact]
+    public async Task DeletedInvoiceTakesItsItemsAndReopensThePreviousOne()
+    {
+        using var app = new AppHost(sqlite: true);
+        var first = new Domain.Entities.OutgoingInvoice { Id = Guid.CreateVersion7(), ProjectId = ProjectId, SequenceNr = 1, OutgoingInvoiceType = OutgoingInvoiceType.Invoice, IsClosed = true };
+        var second = new Domain.Entities.OutgoingInvoice { Id = Guid.CreateVersion7(), ProjectId = ProjectId, SequenceNr = 2, OutgoingInvoiceType = OutgoingInvoiceType.Invoice };
+        var item = new OutgoingInvoiceItem { Id = Guid.CreateVersion7(), OutgoingInvoiceId = second.Id, BudgetId = Guid.CreateVersion7() };
+        await using (var db = app.Db())
+        {
+            db.Track(first);
+            db.Track(second);
+            db.Track(item);
+            db.Track(new OutgoingInvoiceSubItem { Id = Guid.CreateVersion7(), OutgoingInvoiceItemId = item.Id });
+            await db.SaveChangesAsync();
+        }
+
+        var refused = await app.Mediator.Send(new TryDeleteOutgoingInvoice(first));
+        var result = await app.Mediator.Send(new TryDeleteOutgoingInvoice(second));
+
+        Assert.Equal(InvoiceDeleteResult.IsLastInvoice, refused.DeleteResult);
+        Assert.Equal((InvoiceDeleteResult.Success, true), (result.DeleteResult, result.ProjectChanged));
+        await using var check = app.Db();
+        var left = Assert.Single(await check.OutgoingInvoice.ToListAsync());
+        Assert.Equal(first.Id, left.Id);
+        Assert.False(left.IsClosed);
+        Assert.False(await check.OutgoingInvoiceItem.AnyAsync());
+        Assert.False(await check.OutgoingInvoiceSubItem.AnyAsync());
     }
 }

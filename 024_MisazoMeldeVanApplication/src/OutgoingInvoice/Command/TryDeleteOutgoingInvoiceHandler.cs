@@ -13,7 +13,7 @@ public partial class TryDeleteOutgoingInvoiceHandler(IApplicationDbContext db) :
     {
         // A closed invoice is never deleted; the caller gets IsLastInvoice and nothing changes.
         var isLastInvoice = await db.OutgoingInvoice.AnyAsync(p => p.Id == request.Invoice.Id && p.IsClosed, cancel).ConfigureAwait(false);
-        if (isLastInvoice) return new DeleteOutgoingInvoiceResult(InvoiceDeleteResult.IsLastInvoice);
+        if (isLastInvoice) return new DeleteOutgoingInvoiceResult(InvoiceDeleteResult.IsLastInvoice, false);
 
         var projectChanged = false;
         // Item deletion, invoice deletion and process update run in one transaction so a failure
@@ -21,14 +21,14 @@ public partial class TryDeleteOutgoingInvoiceHandler(IApplicationDbContext db) :
         await db.ExecuteInTransactionAsync(async () =>
         {
             // Read the type before the delete, since the process update needs it afterwards.
-            var type = request.Invoice.Type;
+            var type = request.Invoice.OutgoingInvoiceType;
             var previousId = await DeleteInvoiceItemsAsync(request.Invoice, cancel).ConfigureAwait(false);
             await db.OutgoingInvoice.Where(p => p == request.Invoice).ExecuteDeleteAsync(cancel).ConfigureAwait(false);
             var projectId = await UpdateInvoicingProcessAsync(previousId, type, cancel).ConfigureAwait(false);
             // True only when the updated process belongs to a project.
-            projectChanged = (await db.OutgoingInvoiceProcess
+            projectChanged = (await db.OutgoingInvoice
                     .Where(p => p.Id == projectId)
-                    .Select(p => p.ProjectId)
+                    .Select(p => (Guid?)p.ProjectId)
                     .FirstOrDefaultAsync(cancel).
                     ConfigureAwait(false)) != null;
         }).ConfigureAwait(false);
