@@ -13,6 +13,11 @@ using Misazo.MeldeVan.Domain.Services;
 
 namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command;
 
+public record InvoiceMeasurementsQuantities(
+    List<OutgoingInvoiceItem> InvoiceItems,
+    Misazo.MeldeVan.Domain.Entities.OutgoingInvoice Invoice,
+    Guid ProjectId
+) : IRequest;
 
 public class InvoiceMeasurementsQuantitiesHandler : IRequestHandler<InvoiceMeasurementsQuantities>
 {
@@ -42,15 +47,28 @@ public class InvoiceMeasurementsQuantitiesHandler : IRequestHandler<InvoiceMeasu
             // Budget ids that appear on invoices whose measurement date is strictly before the
             // cut-off; one id can come back more than once, once per matching line.
             var bkeys = await (
-                from i in  _db.OutgoingInvoiceItems
-                join b in  _db.OutgoingInvoices on i.InvoiceId equals b.Id
+                from i in  _db.OutgoingInvoiceItem
+                join b in  _db.OutgoingInvoice on i.OutgoingInvoiceId equals b.Id
                 where ibkeys.Contains(i.BudgetId) && b.MeasurementsUntil < until
                 select i.BudgetId
             ).ToArrayAsync().ConfigureAwait(false);
-            // The result is taken from the calculator's Value and is not used again in this
-            // handler.
-            var bools = (await calculator.CalculateCompositeOutgoingInvoiceQuantitiesAsync(bkeys, statuses, until,
-                cancel).ConfigureAwait(false)).Value;
+            // The released and internal measurements of the invoice's posts up to the cut-off that
+            // no invoice holds yet become this invoice's; each line invoices their quantity, and the
+            // calculator derives the line's prices and the invoice's totals from it.
+            var measurements = await _db.MeasurementItem
+                .Where(m => ibkeys.Contains(m.BudgetId) && m.OutgoingInvoiceId == null && statuses.Contains(m.MeasurementStatus) && m.Date <= until)
+                .ToListAsync(cancel).ConfigureAwait(false);
+            foreach (var item in request.InvoiceItems)
+            {
+                item.PeriodQuantity = measurements.Where(m => m.BudgetId == item.BudgetId).Sum(m => m.Quantity);
+                calculator.ItemModified(item, request.Invoice);
+            }
+
+            measurements.ForEach(m => m.OutgoingInvoiceId = request.Invoice.Id);
+            _db.Track(measurements);
+            _db.Track(request.InvoiceItems);
+            _db.Track(request.Invoice);
+            await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
         }).ConfigureAwait(false);
     }
 }
