@@ -6,6 +6,7 @@ using Misazo.MeldeVan.Domain.Extensions;
 
 namespace Misazo.MeldeVan.Application.Tender.Command;
 
+public record AcceptTenderBudget(List<TenderBudget> TenderBudgets, bool WithPostUpdate) : IRequest;
 
 public class AcceptTenderBudgetHandler : IRequestHandler<AcceptTenderBudget>
 {
@@ -22,23 +23,30 @@ public class AcceptTenderBudgetHandler : IRequestHandler<AcceptTenderBudget>
         {
             foreach (var tenderBudget in request.TenderBudgets)
             {
-                var tenderBudgetId = tenderBudget.TenderLocalize.TenderId;
+                var tenderBudgetId = tenderBudget.TenderId;
 
                 // FirstAsync throws when no tender matches, which aborts the transaction and
                 // discards updates already made to earlier budgets in the list.
-                var tender = await _db.Tenders.FirstAsync(t => t.Id == tenderBudgetId);
+                var tender = await _db.Tender.FirstAsync(t => t.Id == tenderBudgetId);
 
-                tender.Quantity = tenderBudget.Quantity;
-                tender.Cost = tenderBudget.Cost;
-                tender.Region = tenderBudget.Region;
-                tender.Period = tenderBudget.Period;
+                // The line accepts its budget's change; with the post update it also takes the
+                // budget's post, as cancelling a revision copies it back.
+                tenderBudget.AcceptedBudgetId = tenderBudget.BudgetId;
 
                 var withPostUpdate = request.WithPostUpdate;
 
-                // Recalculation runs after the four fields are copied, so it sees the submitted
-                // values.
-                await tender.RecalculateBundleToCommitAsync(_db, withPostUpdate, cancel);
+                if (withPostUpdate && tenderBudget.Budget is { } budget)
+                {
+                    tenderBudget.PostNr = budget.PostNr;
+                    tenderBudget.WorkCode = budget.WorkCode;
+                    tenderBudget.RequestedUnitName = budget.UnitName;
+                    tenderBudget.RequestedQuantity = budget.Quantity;
+                }
+
+                _db.Track(tenderBudget);
             }
+
+            await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
         });
 
 }
