@@ -130,4 +130,11 @@ public class IncomingInvoiceItem : ChangeTrackingEntity, IEntity, IJsonPropertie
     public Project Project { get; set; }
 
     [NotMapped] public ExpandoObject DynamicProperties => this.GetDynamicProperties();
+
+    private Guid? _resourceGroupId;
+
+    /// <summary>
+    /// The resource group the line is booked on.
+    /// </summary>
+    public Guid? ResourceGroupId { get => _resourceGroupId; set => SetField(ref _resourceGroupId, value); }
 }

@@ -115,5 +115,11 @@ namespace Misazo.MeldeVan.Application.Reports.Models
             }
         }
 
+        public Guid Id { get; set; }
+
+        public DateTime? PeriodFrom { get; set; }
+
+        public DateTime? PeriodTo { get; set; }
+
     }
 }

@@ -11,6 +11,18 @@ using Misazo.MeldeVan.Domain.Enums;
 
 namespace Misazo.MeldeVan.Application.Reports.Query;
 
+/// <summary>
+/// IncomingInvoiceIds is required: an empty array yields no items. The optional ids narrow the
+/// result further, and Period is copied to the report unchanged.
+/// </summary>
+public record GetIncomingInvoiceReport(Guid[] IncomingInvoiceIds, Guid? CustomerId,
+    Guid? CostGroupId, Guid? ResourceGroupId, Guid? ProjectId, string Period) : IRequest<IncomingInvoiceReport>
+{
+    public bool IncludeTender { get; set; }
+    public bool IncludeResourceGroup { get; set; }
+    public bool IncludeCostGroup { get; set; }
+    public bool NonProject { get; set; }
+}
 
 public class GetIncomingInvoiceReportHandler : IRequestHandler<GetIncomingInvoiceReport, IncomingInvoiceReport>
 {
@@ -31,21 +43,20 @@ public class GetIncomingInvoiceReportHandler : IRequestHandler<GetIncomingInvoic
             Company = await _companyHandler.Handle(new GetCompany(), cancel).ConfigureAwait(false)
         };
 
-        // Items of invoices whose image has a DeletedDate are excluded, as are zero-amount items.
+        // Items of deleted invoices are excluded, as are zero-amount items.
         var baseQuery = _db.IncomingInvoiceItem
             .AsSingleQuery().AsNoTracking()
-            .Where(p => p.IncomingInvoice.InvoiceImage.DeletedDate == null && request.IncomingInvoiceIds.Contains(p.IncomingInvoiceId)
+            .Where(p => !p.IncomingInvoice.IsDeleted && request.IncomingInvoiceIds.Contains(p.IncomingInvoiceId)
                 && p.Amount != 0);
 
         if (request.CustomerId.HasValue)
         {
-            baseQuery = baseQuery.Where(p => p.CustomerId == request.CustomerId.Value);
+            baseQuery = baseQuery.Where(p => p.IncomingInvoice.CustomerId == request.CustomerId.Value);
         }
 
         if (request.CostGroupId.HasValue)
         {
-            // Filters by the article's cost group, not by a field on the item itself.
-            baseQuery = baseQuery.Where(p => p.Article.CostGroupId == request.CostGroupId.Value);
+            baseQuery = baseQuery.Where(p => p.CostGroupId == request.CostGroupId.Value);
         }
 
         if (request.ResourceGroupId.HasValue)
@@ -62,13 +73,13 @@ public class GetIncomingInvoiceReportHandler : IRequestHandler<GetIncomingInvoic
         {
             Id = p.Id,
             InvoiceNr = p.IncomingInvoice.InvoiceNr,
-            DueDate = p.IncomingInvoice.DueDate,
-            Date = p.IncomingInvoice.InvoiceDate,
+            InvoiceDeadline = p.IncomingInvoice.InvoiceDeadline,
+            InvoiceDate = p.IncomingInvoice.InvoiceDate,
             PeriodFrom = p.PeriodFrom,
             PeriodTo = p.PeriodTo,
             Amount = p.Amount,
-            TenderId = p.IncomingInvoice.Invoice.TenderId,
-            CustomerId = p.CustomerId
+            TenderId = p.TenderId,
+            CustomerId = p.IncomingInvoice.CustomerId
         }).ToListAsync(cancel).ConfigureAwait(false);
 
         // Returns the header and period without Items, so Items keeps whatever the report model
@@ -84,14 +95,15 @@ public class GetIncomingInvoiceReportHandler : IRequestHandler<GetIncomingInvoic
             // queries.
             var tenderKeys = list.Where(p => p.TenderId != null).Select(p => p.TenderId.Value).Distinct().ToArray();
 
-            var winners = await (_db.Tender.AsSingleQuery().AsNoTracking()
-                .Where(p => tenderKeys.Contains(p.Id) && p.Status == TenderStatus.Winner)
+            // The winner is the tender's subcontractor with the winning offer revision.
+            var winners = await (_db.Subcontractor.AsSingleQuery().AsNoTracking()
+                .Where(p => tenderKeys.Contains(p.TenderId) && p.Tender.TenderStatus == TenderStatus.Winner && p.OfferRevision.Any(c => c.IsWinner))
                 .Select(p => new
                 {
                     p.OrderNr,
-                    p.SequenceNr,
-                    p.Name,
-                    TenderId = p.Id,
+                    p.Tender.SequenceNr,
+                    p.Tender.Name,
+                    TenderId = p.TenderId,
                     p.CustomerId
                 })).ToListAsync(cancel).ConfigureAwait(false);
 
@@ -138,3 +150,4 @@ public class GetIncomingInvoiceReportHandler : IRequestHandler<GetIncomingInvoic
         return result;
     }
 }
+public record GetIncomingInvoiceReport2(Guid ProjectId) : IRequest<IncomingInvoiceReport>;
