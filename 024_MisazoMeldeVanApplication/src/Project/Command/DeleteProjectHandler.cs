@@ -52,8 +52,8 @@ public class DeleteProjectHandler : IRequestHandler<DeleteProject>
     {
         // Text ids are read before the items are deleted, because afterwards nothing leads back to
         // them.
-        var additionDescriptionTextIds = await _db.AdditionPostItem.Where(p => p.Addition.ProjectId == projectId).Select(p => new { p.DescriptionTextId, p.ExternalNoteTextId }).ToListAsync().ConfigureAwait(false);
-        await _db.AdditionPostItem.Where(p => p.Addition.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
+        var additionDescriptionTextIds = await _db.Budget.Where(p => p.Addition.ProjectId == projectId).Select(p => new { p.DescriptionTextId, p.ExternalNoteTextId }).ToListAsync().ConfigureAwait(false);
+        await _db.Budget.Where(p => p.Addition.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
         await _db.Addition.Where(p => p.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
         // Both text columns are nullable; nulls are dropped, so an item with two texts adds two
         // ids and one with none adds nothing.
@@ -135,26 +135,15 @@ public class DeleteProjectHandler : IRequestHandler<DeleteProject>
 
     private async Task DeleteMeasurement(Guid projectId)
     {
-        // All six text references of each measurement item are captured before the items are
-        // deleted, since the ids cannot be recovered afterwards.
+        // The text of each measurement item is captured before the items are deleted, since the
+        // ids cannot be recovered afterwards.
         var keys = await _db.MeasurementItem.Where(p => p.Budget.ProjectId == projectId)
                     .Select(p => new
                     {
-                        p.PreviousCertifiedTextId,
-                        p.CurrentCertifiedTextId,
-                        p.ManufactureTextId,
-                        p.EmployeeTextId,
-                        p.CommentTextId,
-                        p.EquipmentTextId
+                        p.DescriptionTextId
                     }).ToListAsync().ConfigureAwait(false);
-        await _db.Measurement.Where(p => p.Budget.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
-        await _db.Manufacture.Where(p => p.Budget.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
         await _db.MeasurementItem.Where(p => p.Budget.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
-        await _db.Employee.Where(p => p.Budget.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
-        await _db.Equipment.Where(p => p.Budget.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
-        // Each item gives up to six ids; an item with only a comment text and a current certified
-        // text adds two.
-        var textIds = keys.SelectMany(p => new Guid?[] { p.PreviousCertifiedTextId, p.CurrentCertifiedTextId, p.ManufactureTextId, p.EmployeeTextId, p.CommentTextId, p.EquipmentTextId }).Where(p => p.HasValue).Select(p => p!.Value).ToList();
+        var textIds = keys.Select(p => p.DescriptionTextId).Where(p => p.HasValue).Select(p => p!.Value).ToList();
         if (textIds.Count > 0)
         {
             await _db.Text.Where(p => textIds.Contains(p.Id)).ExecuteDeleteAsync().ConfigureAwait(false);
@@ -237,24 +226,7 @@ public class DeleteProjectHandler : IRequestHandler<DeleteProject>
 
     private async Task DeleteTimeWorksAsync(Guid projectId)
     {
-        // Calculation relations are reached only through the time-work link table, so their ids
-        // must be read before the links are removed.
-        var relationKeys = await _db.TimeWorkCalculationRelation.Where(p => p.TimeWork.ProjectId == projectId).Select(p => p.RelationId).ToListAsync().ConfigureAwait(false);
-        if (relationKeys.Count > 0)
-        {
-            // The link rows go first so the calculation relations they point to can then be
-            // deleted.
-            await _db.TimeWorkCalculationRelation.Where(p => relationKeys.Contains(p.RelationId)).ExecuteDeleteAsync().ConfigureAwait(false);
-            await _db.CalculationRelation.Where(p => relationKeys.Contains(p.Id)).ExecuteDeleteAsync().ConfigureAwait(false);
-        }
-        // Text ids are read before the time works are deleted, because the time works are the only
-        // path to them.
-        var textIds = await _db.TimeWork.Where(p => p.ProjectId == projectId && p.TextId.HasValue).Select(p => p.TextId!.Value).ToListAsync().ConfigureAwait(false);
-        await _db.TimeWork.Where(p => p.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
-        if (textIds.Count > 0)
-        {
-            // The texts go after the time works that reference them.
-            await _db.Text.Where(p => textIds.Contains(p.Id)).ExecuteDeleteAsync().ConfigureAwait(false);
-        }
+        // A time work keeps its text in its own Notes column, so the rows are all there is.
+        await _db.Timework.Where(p => p.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
     }
 }
