@@ -1,5 +1,9 @@
 using Misazo.MeldeVan.Application.Addition.Command;
+using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.OutgoingInvoice.Command;
+using Misazo.MeldeVan.Application.Project.Command;
+using Misazo.MeldeVan.Application.Resource.Command;
+using Misazo.MeldeVan.Application.Resource.Query;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Entities;
 using Microsoft.EntityFrameworkCore;
@@ -87,5 +91,36 @@ public class LeftOutHandlersTests
         Assert.False(left.IsClosed);
         Assert.False(await check.OutgoingInvoiceItem.AnyAsync());
         Assert.False(await check.OutgoingInvoiceSubItem.AnyAsync());
+    }
+
+    [Fact]
+    public async Task SavedProjectResourceCarriesItsNewCostIntoTheProjectsCalculations()
+    {
+        using var app = new AppHost();
+        var project = await app.Mediator.Send(new CreateProject(app.User.Id));
+        project.Name = "P";
+        await app.Mediator.Send(new SaveProject(project));
+        var bankResource = new Domain.Entities.Resource { Id = Guid.CreateVersion7(), Name = "Concrete", UnitName = "m3", UnitCost = 100m, IsActive = true };
+        await using (var db = app.Db())
+        {
+            db.Track(bankResource);
+            await db.SaveChangesAsync();
+        }
+        var tree = await app.Mediator.Send(new GetResourceTree(project.Id));
+        var post = new BudgetPost { Id = Guid.CreateVersion7(), ProjectId = project.Id, PostNr = "01", Quantity = 5m, UnitName = "m3" };
+        await app.Mediator.Send(new CreateCalculations(tree, [bankResource.Id], null, false, post, project, null));
+        Domain.Entities.Resource projectResource;
+        await using (var db = app.Db())
+        {
+            projectResource = await db.Resource.AsNoTracking().SingleAsync(c => c.ProjectId == project.Id);
+        }
+
+        projectResource.UnitCost = 120m;
+        var reload = await app.Mediator.Send(new SaveResource(projectResource, tree, project.Id, null));
+
+        Assert.True(reload);
+        await using var check = app.Db();
+        Assert.Equal(120m, (await check.Resource.SingleAsync(c => c.Id == projectResource.Id)).UnitCost);
+        Assert.Equal(120m, (await check.Calculation.SingleAsync(c => c.BudgetId == post.Id)).ResourceSelfCost);
     }
 }

@@ -7,11 +7,13 @@ using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
 
 #nullable disable
 
 namespace Misazo.MeldeVan.Application.Resource.Command
 {
+    public record SaveResource(Domain.Entities.Resource Resource, Domain.Custom.ResourceTree ResourceTree, Guid? ProjectId, Guid? BankId) : IRequest<bool>;
 
     public class SaveResourceHandler : IRequestHandler<SaveResource, bool>
     {
@@ -40,6 +42,7 @@ namespace Misazo.MeldeVan.Application.Resource.Command
             {
                 if (added)
                 {
+                    request.Resource.Id = Guid.CreateVersion7();
                     request.Resource.IsActive = true;
                     request.Resource.IsCalculationResource = false;
                     request.Resource.IsBankable = true;
@@ -48,8 +51,8 @@ namespace Misazo.MeldeVan.Application.Resource.Command
                 if (request.Resource.IsModified(c => c.IsMarkupPercentInherited))
                 {
                     // Runs before the resource is tracked or saved, so it works from the request
-                    // values mapped to a tree.
-                    await dbk.Handle(new UpdateResourceCalculations(null, request.Resource.Adapt<Domain.Custom.ResourceTree>(), request.ProjectId, CheckProjectBanksForUpdate: false), cancel).ConfigureAwait(false);
+                    // values.
+                    await dbk.Handle(new UpdateResourceCalculations(request.Resource, false, true), cancel).ConfigureAwait(false);
                 }
 
                 // True only when a project is given, the resource belongs to that project and its
@@ -64,24 +67,28 @@ namespace Misazo.MeldeVan.Application.Resource.Command
                     updateCalculations = true;
                     // Unit or markup changes are saved first so the recalculation reads the new
                     // values; this save takes no cancellation token.
-                    await dbi.Track(request.Resource).SaveChangesAsync();
+                    dbi.Track(request.Resource);
+                    await dbi.SaveChangesAsync();
                 }
                 else if (unitCostModified || queryChangedCost(request.Resource))
                 {
                     updateCalculations = true;
                 }
 
+                // The resource itself is saved whatever changed.
+                dbi.Track(request.Resource);
+                await dbi.SaveChangesAsync(cancel).ConfigureAwait(false);
+
                 if (updateCalculations)
                 {
                     // Recalculation inside the transaction, so a failure here also rolls back the
                     // save.
-                    await dbk.Handle(new UpdateResourceCalculations(request.Resource.Id, null, request.ProjectId), cancel).ConfigureAwait(false);
+                    await dbk.Handle(new UpdateResourceCalculations(request.Resource, unitCostModified, markupPercentModified), cancel).ConfigureAwait(false);
                     reloadBudget = true;
                     updateCalculations = false;
                 }
             }).ConfigureAwait(false);
-            // True only when a recalculation ran, telling the caller to reload the budget; nothing
-            // else in this handler saves the resource.
+            // True only when a recalculation ran, telling the caller to reload the budget.
             return reloadBudget;
         }
     }
