@@ -14,6 +14,7 @@ using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Behavior;
 using Misazo.MeldeVan.Application.Common.Caching;
 using Misazo.MeldeVan.Application.Common.Interfaces;
+using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Data;
 
@@ -73,6 +74,7 @@ public sealed class AppHost : IDisposable
         builder.RegisterType<CachingService>().As<IAppCache>().SingleInstance();
         builder.Register(_ => new ConfigurationBuilder<IProduct>().Build()).As<IProduct>().SingleInstance();
         builder.RegisterInstance(User).As<IUser>();
+        builder.RegisterType<EmptyCustomerList>().As<ICustomerList>();
         builder.Register(_ => new ApplicationDbContextFactory(Db).CreateDbContext())
             .As<IApplicationDbContext>()
             .InstancePerLifetimeScope();

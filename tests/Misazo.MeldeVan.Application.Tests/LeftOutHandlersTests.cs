@@ -4,6 +4,7 @@ using Misazo.MeldeVan.Application.OutgoingInvoice.Command;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Resource.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
+using Misazo.MeldeVan.Application.Tender.Command;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Entities;
 using Microsoft.EntityFrameworkCore;
@@ -122,5 +123,38 @@ public class LeftOutHandlersTests
         await using var check = app.Db();
         Assert.Equal(120m, (await check.Resource.SingleAsync(c => c.Id == projectResource.Id)).UnitCost);
         Assert.Equal(120m, (await check.Calculation.SingleAsync(c => c.BudgetId == post.Id)).ResourceSelfCost);
+    }
+
+    [Fact]
+    public async Task AcceptedProposalGetsTheNextOrderNumberAndSetsTheProjectsSubcontractorRisk()
+    {
+        using var app = new AppHost();
+        var tender = new Domain.Entities.Tender { Id = Guid.CreateVersion7(), ProjectId = ProjectId, Name = "Roof" };
+        var subcontractor = new Subcontractor { Id = Guid.CreateVersion7(), TenderId = tender.Id };
+        var revision = new OfferRevision { Id = Guid.CreateVersion7(), SubcontractorId = subcontractor.Id };
+        await using (var db = app.Db())
+        {
+            db.Track(new Domain.Entities.Project { Id = ProjectId, Name = "P" });
+            db.Track(tender);
+            db.Track(subcontractor);
+            db.Track(new Subcontractor { Id = Guid.CreateVersion7(), TenderId = tender.Id, OrderNr = "0041" });
+            db.Track(revision);
+            foreach (var (post, budgetId, riskId) in new[] { (400m, (Guid?)Guid.CreateVersion7(), (Guid?)null), (50m, null, Guid.CreateVersion7()) })
+            {
+                var line = new TenderBudget { Id = Guid.CreateVersion7(), TenderId = tender.Id, BudgetId = budgetId, RiskId = riskId };
+                db.Track(line);
+                db.Track(new Offer { Id = Guid.CreateVersion7(), SubcontractorId = subcontractor.Id, OfferRevisionId = revision.Id, TenderBudgetId = line.Id, PostCost = post });
+            }
+
+            await db.SaveChangesAsync();
+        }
+
+        await app.Mediator.Send(new AcceptSubcontractorProposal(subcontractor.Id, revision.Id, 0m, false, true, false));
+
+        await using var check = app.Db();
+        var accepted = await check.OfferRevision.SingleAsync(c => c.Id == revision.Id);
+        Assert.Equal((true, "0042", subcontractor.Id), (accepted.IsWinner, accepted.OrderNr, accepted.AcceptedSubcontractorId));
+        Assert.Equal("0042", (await check.Subcontractor.SingleAsync(c => c.Id == subcontractor.Id)).OrderNr);
+        Assert.Equal(12.5m, (await check.Project.SingleAsync(c => c.Id == ProjectId)).SubcontractorRisk);
     }
 }

@@ -620,4 +620,14 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     [NotMapped] public decimal ProducedQuantity { get; set; }
     [NotMapped] public DateTime? ClosingMeasurementDate { get; set; }
     [NotMapped] public decimal InvoicedPrice { get; set; }
+
+    private decimal _investigationProvision;
+    private decimal _riskProvision;
+
+    /// <summary>
+    /// Provisions for investigations and risk taken over from accepted subcontractor offers.
+    /// </summary>
+    public decimal InvestigationProvision { get => _investigationProvision; set => SetField(ref _investigationProvision, value); }
+
+    public decimal RiskProvision { get => _riskProvision; set => SetField(ref _riskProvision, value); }
 }

@@ -322,4 +322,14 @@ public class Calculation : ChangeTrackingEntity, IEntity, IReadonlyCalculation, 
     /// Frequency evaluated as a formula; an empty frequency counts once.
     /// </summary>
     [NotMapped] public decimal FrequencyValue => Custom.Formula.Evaluate(Frequency) ?? 1M;
+
+    private decimal _budgetUnitCost;
+    private decimal _regBudgetUnitCost;
+
+    /// <summary>
+    /// The budget unit cost and the one registered when a subcontractor's offer was accepted.
+    /// </summary>
+    public decimal BudgetUnitCost { get => _budgetUnitCost; set => SetField(ref _budgetUnitCost, value); }
+
+    public decimal RegBudgetUnitCost { get => _regBudgetUnitCost; set => SetField(ref _regBudgetUnitCost, value); }
 }

@@ -162,4 +162,17 @@ public class Offer : ChangeTrackingEntity, IEntity
     public Subcontractor Subcontractor { get; set; }
     public TenderBudget TenderBudget { get; set; }
     public List<TenderCalculationRelation> TenderCalculationRelation { get; set; } = new();
+
+    private decimal _unitGenCost;
+    private decimal _subcontractorLoss;
+    private decimal _investigationProvisionCost;
+
+    /// <summary>
+    /// The offered general cost per unit, the subcontractor's loss percent and the provision cost for investigations.
+    /// </summary>
+    public decimal UnitGenCost { get => _unitGenCost; set => SetField(ref _unitGenCost, value); }
+
+    public decimal SubcontractorLoss { get => _subcontractorLoss; set => SetField(ref _subcontractorLoss, value); }
+
+    public decimal InvestigationProvisionCost { get => _investigationProvisionCost; set => SetField(ref _investigationProvisionCost, value); }
 }

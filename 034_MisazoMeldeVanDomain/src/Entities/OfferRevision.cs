@@ -95,4 +95,30 @@ public class OfferRevision : ChangeTrackingEntity, IEntity
     /// Offers pointing here through OfferRevisionId. Starts empty, never null on a new instance.
     /// </summary>
     public List<Offer> Offer { get; set; } = new();
+
+    private Guid? _acceptedSubcontractorId;
+    private string _acceptedBy;
+    private DateTime? _acceptedDate;
+    private string _orderNr;
+    private DateTime? _projectOrderDate;
+    private DateTime? _projectOrderExpiryDate;
+    private DateTime? _customerTenderExpiryDate;
+
+    /// <summary>
+    /// The acceptance of the revision: the subcontractor and contact who were accepted and when, the order
+    /// number, and the dates the order runs from and to (the customer's tender expiry).
+    /// </summary>
+    public Guid? AcceptedSubcontractorId { get => _acceptedSubcontractorId; set => SetField(ref _acceptedSubcontractorId, value); }
+
+    public string AcceptedBy { get => _acceptedBy; set => SetField(ref _acceptedBy, value); }
+
+    public DateTime? AcceptedDate { get => _acceptedDate; set => SetField(ref _acceptedDate, value); }
+
+    public string OrderNr { get => _orderNr; set => SetField(ref _orderNr, value); }
+
+    public DateTime? ProjectOrderDate { get => _projectOrderDate; set => SetField(ref _projectOrderDate, value); }
+
+    public DateTime? ProjectOrderExpiryDate { get => _projectOrderExpiryDate; set => SetField(ref _projectOrderExpiryDate, value); }
+
+    public DateTime? CustomerTenderExpiryDate { get => _customerTenderExpiryDate; set => SetField(ref _customerTenderExpiryDate, value); }
 }

@@ -446,4 +446,11 @@ public class Project : ChangeTrackingEntity, IEntity, IReadonlyProject, IJsonPro
     [NotMapped] public Guid? MasterProjectId { get; set; }
 
     [NotMapped] public ExpandoObject DynamicProperties => this.GetDynamicProperties();
+
+    private decimal? _subcontractorRisk;
+
+    /// <summary>
+    /// The risk share of the accepted subcontractor offers, in percent of their budget-bound cost; null when none.
+    /// </summary>
+    public decimal? SubcontractorRisk { get => _subcontractorRisk; set => SetField(ref _subcontractorRisk, value); }
 }

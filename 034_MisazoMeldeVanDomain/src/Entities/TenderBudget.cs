@@ -219,4 +219,18 @@ public class TenderBudget : ChangeTrackingEntity, IEntity
     public Revision AdjustRevision { get; set; }
 
     public Revision CancelRevision { get; set; }
+
+    private Guid? _subcontractorId;
+    private Guid? _offerRevisionId;
+    private bool _isUsed = true;
+
+    /// <summary>
+    /// The subcontractor and offer revision whose accepted offer the line took over; IsUsed is false once the
+    /// accepted revision leaves the line without a price.
+    /// </summary>
+    public Guid? SubcontractorId { get => _subcontractorId; set => SetField(ref _subcontractorId, value); }
+
+    public Guid? OfferRevisionId { get => _offerRevisionId; set => SetField(ref _offerRevisionId, value); }
+
+    public bool IsUsed { get => _isUsed; set => SetField(ref _isUsed, value); }
 }

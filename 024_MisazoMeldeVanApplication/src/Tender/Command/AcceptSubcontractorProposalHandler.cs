@@ -29,9 +29,9 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
         await _db.ExecuteInTransactionAsync(async () =>
         {
             // Update project revision
-            revision.TenderHasBeenAccepted = true;
+            revision.IsWinner = true;
             revision.AcceptedSubcontractorId = subcontractor.Id;
-            revision.AcceptedBy = subcontractor.ContactPerson;
+            revision.AcceptedBy = subcontractor.CustomerContactPerson?.FullName;
             // The acceptance keeps its time of day, while the order date keeps only the date.
             revision.AcceptedDate = DateTime.Now;
             revision.OrderNr = await GetNewSubcontractorOrderNrAsync();
@@ -39,7 +39,7 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
             revision.ProjectOrderExpiryDate = revision.CustomerTenderExpiryDate;
 
             // Update tender
-            tender.OrderNr = revision.OrderNr;
+            subcontractor.OrderNr = revision.OrderNr;
 
             // Update project risk handling
             project.SubcontractorRisk = await LossPercentAsync(revision.Id);
@@ -58,7 +58,7 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
             {
                 decimal riskProvision = 0;
                 decimal investigationProvision = 0;
-                foreach (var resourceGroup in budget.ResourceGroup)
+                foreach (var resourceGroup in budget.Calculation.Select(p => p.Resource.ResourceGroup).Distinct())
                 {
                     foreach (var tenderBudget in resources.Select(p => p.TenderBudget))
                     {
@@ -69,7 +69,7 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
                             // Get new priceUnitName and create new resource within project
                             var offer = resources.First(p => p.TenderBudgetId == tenderBudget.Id);
                             var newProjectResource = await GetOrCreateProjectResourceAsync(tenderBudget.Resource, project.Id).ConfigureAwait(false);
-                            newProjectResource.Cost = offer.UnitCost;
+                            newProjectResource.UnitCost = offer.UnitCost;
                             newProjectResource.GenCost = offer.UnitGenCost;
                             newProjectResource.FreightRate = tenderBudget.Resource.FreightRate;
                             newProjectResource.RelRisk = offer.SubcontractorLoss;
@@ -89,7 +89,7 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
                                 tenderBudget.IsUsed = false;
                             }
 
-                            if (tenderBudget.ResourceGroupId == resourceGroup.Id && !tenderBudget.IsUsed)
+                            if (tenderBudget.Resource.ResourceGroupId == resourceGroup.Id && !tenderBudget.IsUsed)
                             {
                                 // Only lines offered in this revision carry provision costs and an
                                 // owned resource to delete.
@@ -102,12 +102,13 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
 
                                     // Mark tenderBudget resource for deletion
                                     tenderBudget.Resource.MarkAsDeleted();
-                                    _db.Resource.Remove(tenderBudget.Resource);
+                                    _db.Track(tenderBudget.Resource);
                                 }
 
                                 // Unused lines in this resource group are removed even when they
                                 // belong to another revision.
-                                _db.TenderBudget.Remove(tenderBudget);
+                                tenderBudget.MarkAsDeleted();
+                                _db.Track(tenderBudget);
                             }
                         }
                     }
@@ -121,8 +122,8 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
 
             // Recalculate Calculations
             var resourceIdTenderIds = await _db.TenderCalculationRelation
-                .Where(p => p.ResourceId.HasValue && p.TenderId == tender.Id)
-                .Select(p => p.ResourceId)
+                .Where(p => p.TenderId == tender.Id)
+                .Select(p => p.Calculation.ResourceId)
                 .ToListAsync(cancel);
 
             var resourceWithCalculations = project.Budget.SelectMany(p => p.Calculation);
@@ -130,9 +131,10 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
             // line in the same budget.
             foreach (var calc in resourceWithCalculations)
             {
-                foreach (var tenderBudget in tender.TenderBudget.Where(p => p.ResourceGroup.BudgetId == calc.ResourceGroup.BudgetId && p.ResourceGroup.Type != ResourceConstants.TypeMaterial))
+                foreach (var tenderBudget in tender.TenderBudget.Where(p => p.BudgetId == calc.BudgetId && p.Resource.ResourceType != ResourceConstants.TypeMaterial))
                 {
-                    var calcue = calculator.CalculateCalculations(calc.ResourceGroup, new List<Calculation>() { calc }, calc.ResourceLevelGroup);
+                    calculator.CalculationModified(calc, calc.Budget);
+                    var calcue = new List<Calculation>() { calc };
 
                     // Only used tender lines copy their budget unit cost into the registered cost.
                     if (tenderBudget.IsUsed)
@@ -149,6 +151,15 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
                     }
                 }
             }
+
+            // The acceptance is written with everything it changed.
+            _db.Track(revision);
+            _db.Track(subcontractor);
+            _db.Track(project);
+            _db.Track(resources.Select(p => p.TenderBudget));
+            _db.Track(project.Budget);
+            _db.Track(resourceWithCalculations);
+            await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
         }).ConfigureAwait(false);
     }
 
@@ -190,7 +201,7 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
         }
 
         var projectResource = CreateProjectResource(resource, projectId);
-        _db.Resource.Add(projectResource);
+        _db.Track(projectResource);
         // The new resource is saved at once inside the transaction, so a later lookup for the same
         // catalog resource in this project finds it and reuses it instead of creating a duplicate.
         await _db.SaveChangesAsync().ConfigureAwait(false);
