@@ -115,4 +115,16 @@ public class OutgoingInvoiceSubItem : ChangeTrackingEntity, IEntity
     }
 
     public OutgoingInvoiceItem OutgoingInvoiceItem { get; set; }
+
+    private Guid _resourceId;
+    private string _resourceShortName;
+
+    /// <summary>
+    /// The resource of the calculation the sub-item was made from, and its short name as printed.
+    /// </summary>
+    public Guid ResourceId { get => _resourceId; set => SetField(ref _resourceId, value); }
+
+    public string ResourceShortName { get => _resourceShortName; set => SetField(ref _resourceShortName, value); }
+
+    public Resource Resource { get; set; }
 }

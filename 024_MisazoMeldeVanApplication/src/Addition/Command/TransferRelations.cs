@@ -29,14 +29,13 @@ public class TransferRelationsHandler(IApplicationDbContext db) : IRequestHandle
 
     await dbContext.ExecuteInTransactionAsync(async () =>
     {
-      // Budgets of both additions are grouped by post identifier and the first in each group is
-      // kept, so with two budgets sharing a post, whichever the query returns first wins, and it
-      // may belong to the expired addition.
+      // Budgets of both additions are grouped by post identifier; in each group the current
+      // addition's budget wins, and a post only the expired addition has keeps its own budget.
       var currentBudgets = (await dbContext.Budget
         .Where(e => e.AdditionId == request.CurrentAdditionId || e.AdditionId == request.ExpiredAdditionId)
-        .Select(e => new { Id = e.Id, PostId = e.PostId }).ToListAsync().ConfigureAwait(false))
+        .Select(e => new { Id = e.Id, PostId = e.PostId, Expired = e.AdditionId == request.ExpiredAdditionId }).ToListAsync().ConfigureAwait(false))
         .GroupBy(p => p.PostId)
-        .ToDictionary(p => p.Key, p => p.First().Id);
+        .ToDictionary(p => p.Key, p => p.OrderBy(e => e.Expired).First().Id);
 
       // Production plan items are read only for the expired addition.
       var productionPlanItems = await dbContext.ProductionPlanItem

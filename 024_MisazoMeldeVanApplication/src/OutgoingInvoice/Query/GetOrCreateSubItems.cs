@@ -66,6 +66,7 @@ public class GetOrCreateSubItemsHandler : IRequestHandler<GetOrCreateSubItems, L
             var item = new OutgoingInvoiceSubItem
             {
                 CalculationId = calculation.Id,
+                ResourceId = calculation.ResourceId,
                 OutgoingInvoiceItemId = request.InvoiceItem.Id,
                 OutgoingInvoiceItem = request.InvoiceItem,
                 ResourceName = calculation.Resource?.Name,

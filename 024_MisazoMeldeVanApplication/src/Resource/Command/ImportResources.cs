@@ -64,7 +64,7 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                 // enumerated.
                 await db.SaveChangesAsync(cancel).ConfigureAwait(false);
                 foreach (var id in removable)
-                    request.Group.List.RemoveAtValue(p => p.Id == id);
+                    request.Group.List.RemoveAll(p => p.Id == id);
 
                 // Taken before any import values are applied, so it reflects only name edits
                 // already pending.
@@ -108,9 +108,9 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                             if (request.Add | (src.ProjectId != null & src.IsModified(e => e.UnitCost)))
                             {
                                 res.UnitCost = src.UnitCost;
-                                // The cost view is updated only for active resources.
+                                // The cost change is stamped only for active resources.
                                 if(res.IsActive)
-                                    db.DbContext.Set<UnitCost.View>().SetUnitCost(res, src.UnitCost);
+                                    res.UnitCostChangedDate = DateTime.Now;
                             }
                         }
                         else if (string.Equals(prop, nameof(Domain.Entities.Resource.MeasureUnitId), StringComparison.OrdinalIgnoreCase))
@@ -191,8 +191,6 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                             if (request.Add | src.IsModified(e => e.UnitPrice))
                             {
                                 res.UnitPrice = src.UnitPrice;
-                                if(res.IsActive)
-                                    db.DbContext.Set<UnitPrice.View>().SetUnitPrice(res, src.UnitPrice);
                             }
                         }
                         else
@@ -209,7 +207,7 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                 // resources. This covers only resources whose names were pending before the
                 // import.
                 var calculations = (await db
-                                          .DbContext.Set<Calculation>()
+                                          .Calculation
                                           .Where(p => nameModifiedIds.Contains(p.ResourceId))
                                           .Select(p => new
                                                   {
@@ -228,7 +226,7 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                 }
 
                 var invoiceItems = (await db
-                                          .DbContext.Set<OutgoingInvoiceSubItem>()
+                                          .OutgoingInvoiceSubItem
                                           .Where(p => nameModifiedIds.Contains(p.ResourceId))
                                           .Select(e => new
                                                   {
@@ -236,9 +234,9 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                                                       e.Resource.ShortName,
                                                       OutgoingInvoiceSubItem = e
                                                   })
-                                          .Where(e => e.OutgoingInvoiceSubItem.IsModified(p => p.ResourceName, p => p.ResourceShortName))
                                           .ToListAsync(cancel)
                                           .ConfigureAwait(false))
+                                   .Where(e => e.OutgoingInvoiceSubItem.IsModified(p => p.ResourceName, p => p.ResourceShortName))
                                    .Select(e => e.OutgoingInvoiceSubItem);
                 foreach (var oi in invoiceItems)
                 {
