@@ -10,9 +10,6 @@ namespace Misazo.MeldeVan.Application.Tender.Command;
 
 using Misazo.MeldeVan.Domain.Entities;
 
-public record AddTenderBudgets(
-    Resource[] Resources,
-    Domain.Entities.Tender Tender) : IRequest;
 
 public class AddTenderBudgetsHandler : IRequestHandler<AddTenderBudgets>
 {
