@@ -32,7 +32,7 @@ public sealed class AppHost : IDisposable
     private readonly DbContextOptions<DataContext> _options;
     private readonly SqliteConnection? _connection;
 
-    public AppHost(TestUser? user = null, bool sqlite = false)
+    public AppHost(TestUser? user = null, bool sqlite = false, Action<ContainerBuilder>? register = null)
     {
         User = user ?? new TestUser(Guid.CreateVersion7(), Guid.CreateVersion7(), "user@test", "Test User");
         if (sqlite)
@@ -79,6 +79,7 @@ public sealed class AppHost : IDisposable
             .As<IApplicationDbContext>()
             .InstancePerLifetimeScope();
 
+        register?.Invoke(builder);
         _container = builder.Build();
         Mediator = _container.Resolve<IMediator>();
     }

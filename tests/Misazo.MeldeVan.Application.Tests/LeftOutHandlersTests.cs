@@ -1,4 +1,9 @@
+using Autofac;
 using Misazo.MeldeVan.Application.Addition.Command;
+using Misazo.MeldeVan.Application.Addition.Models;
+using Misazo.MeldeVan.Application.Common.Interfaces;
+using Misazo.MeldeVan.Application.Common.Models;
+using Misazo.MeldeVan.Application.IncomingInvoice.Command;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.OutgoingInvoice.Command;
 using Misazo.MeldeVan.Application.Project.Command;
@@ -156,5 +161,78 @@ public class LeftOutHandlersTests
         Assert.Equal((true, "0042", subcontractor.Id), (accepted.IsWinner, accepted.OrderNr, accepted.AcceptedSubcontractorId));
         Assert.Equal("0042", (await check.Subcontractor.SingleAsync(c => c.Id == subcontractor.Id)).OrderNr);
         Assert.Equal(12.5m, (await check.Project.SingleAsync(c => c.Id == ProjectId)).SubcontractorRisk);
+    }
+
+    [Fact]
+    public async Task RootAdditionWithATenderIsNotDeleted()
+    {
+        using var app = new AppHost();
+        var addition = new Domain.Entities.Addition { Id = Guid.CreateVersion7(), ProjectId = ProjectId, Name = "A" };
+        await using (var db = app.Db())
+        {
+            db.Track(addition);
+            db.Track(new Domain.Entities.Tender { Id = Guid.CreateVersion7(), ProjectId = ProjectId, AdditionId = addition.Id });
+            await db.SaveChangesAsync();
+        }
+
+        var result = await app.Mediator.Send(new DeleteAddition([addition], [addition]));
+
+        Assert.Equal((false, DeletionError.IsInUse), (result.Success, result.FailedReason));
+        await using var check = app.Db();
+        Assert.True(await check.Addition.AnyAsync(c => c.Id == addition.Id));
+    }
+
+    [Fact]
+    public async Task NewInvoiceItemTakesTheOnlyTenderItsSupplierPricedOnTheProject()
+    {
+        using var app = new AppHost();
+        var customerId = Guid.CreateVersion7();
+        var invoice = new Domain.Entities.IncomingInvoice { Id = Guid.CreateVersion7(), CustomerId = customerId, Amount = 1000m };
+        var tender = new Domain.Entities.Tender { Id = Guid.CreateVersion7(), ProjectId = ProjectId, Name = "Roof" };
+        await using (var db = app.Db())
+        {
+            db.Track(new Domain.Entities.Project { Id = ProjectId, Name = "P", CustomerId = customerId });
+            db.Track(tender);
+            db.Track(invoice);
+            db.Track(new PriceRequest { Id = Guid.CreateVersion7(), TenderId = tender.Id, CreatedOnInvoiceId = invoice.Id });
+            await db.SaveChangesAsync();
+        }
+
+        var item = new IncomingInvoiceItem { IncomingInvoiceId = invoice.Id, ProjectId = ProjectId, Amount = 250m };
+        await app.Mediator.Send(new SaveIncomingInvoiceItem(invoice, item));
+
+        await using var check = app.Db();
+        var saved = await check.IncomingInvoiceItem.SingleAsync();
+        Assert.Equal((tender.Id, 25m), (saved.TenderId, saved.ProportionPercent));
+    }
+
+    [Fact]
+    public async Task CancelledRevisionTakesItsPostsAndChaptersAndLeavesTheOthers()
+    {
+        using var app = new AppHost(sqlite: true, register: b => b.RegisterType<NoConnectedProjects>().As<IGeminiProjectResolver>());
+        var revision = new Revision { Id = Guid.CreateVersion7(), ProjectId = ProjectId, RevisionNr = 2, XmlProjectId = "X" };
+        var kept = new BudgetPost { Id = Guid.CreateVersion7(), ProjectId = ProjectId, XmlProjectId = "X", PostNr = "01" };
+        var added = new BudgetPost { Id = Guid.CreateVersion7(), ProjectId = ProjectId, XmlProjectId = "X", PostNr = "02", AddedRevNr = 2 };
+        var keptChapter = new PostnrChapter { Id = Guid.CreateVersion7(), ProjectId = ProjectId, Code = "1" };
+        await using (var db = app.Db())
+        {
+            db.Track(revision);
+            db.Track(kept);
+            db.Track(added);
+            db.Track(keptChapter);
+            db.Track(new PostnrChapter { Id = Guid.CreateVersion7(), ProjectId = ProjectId, Code = "2", AddedRevNr = 2 });
+            await db.SaveChangesAsync();
+        }
+
+        await app.Mediator.Send(new CancelRevision(revision.AsReadonly()));
+
+        await using var check = app.Db();
+        Assert.Equal([kept.Id], await check.Budget.Select(c => c.Id).ToListAsync());
+        Assert.Equal([keptChapter.Id], await check.PostnrChapter.Select(c => c.Id).ToListAsync());
+    }
+
+    private sealed class NoConnectedProjects : IGeminiProjectResolver
+    {
+        public Task<ConnectedProject> ResolveAsync(Guid projectId, CancellationToken ct = default) => throw new InvalidOperationException();
     }
 }
