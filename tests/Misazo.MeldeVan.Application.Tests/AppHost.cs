@@ -14,6 +14,7 @@ using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Behavior;
 using Misazo.MeldeVan.Application.Common.Caching;
 using Misazo.MeldeVan.Application.Common.Interfaces;
+using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Data;
 
@@ -22,8 +23,8 @@ namespace Misazo.MeldeVan.Application.Tests;
 /// <summary>
 /// The mediator joined as the desktop shell joins it (CompositionRootExtensions.AddMediator):
 /// MediatR over the Application assembly with its behaviours, populated into Autofac, and one
-/// DataContext per request scope; the database is EF Core InMemory, or SQLite in memory where raw SQL and
-/// bulk updates must run.
+/// DataContext per request scope; the database is EF Core InMemory, or an in-memory SQLite
+/// database for handlers that run raw SQL, bulk updates and deletes (SQLite keeps no foreign keys here).
 /// </summary>
 public sealed class AppHost : IDisposable
 {
@@ -31,23 +32,25 @@ public sealed class AppHost : IDisposable
     private readonly DbContextOptions<DataContext> _options;
     private readonly SqliteConnection? _connection;
 
-    public AppHost(TestUser? user = null, bool sqlite = false)
+    public AppHost(TestUser? user = null, bool sqlite = false, Action<ContainerBuilder>? register = null)
     {
         User = user ?? new TestUser(Guid.CreateVersion7(), Guid.CreateVersion7(), "user@test", "Test User");
         if (sqlite)
         {
-            _connection = new SqliteConnection("DataSource=:memory:");
+            _connection = new SqliteConnection("DataSource=:memory:;Foreign Keys=False");
             _connection.Open();
-            _options = new DbContextOptionsBuilder<DataContext>().UseSqlite(_connection).Options;
-            using var db = Db();
-            db.Database.EnsureCreated();
         }
-        else
-        {
-            _options = new DbContextOptionsBuilder<DataContext>()
+
+        _options = sqlite
+            ? new DbContextOptionsBuilder<DataContext>().UseSqlite(_connection!).Options
+            : new DbContextOptionsBuilder<DataContext>()
                 .UseInMemoryDatabase(Guid.NewGuid().ToString())
                 .ConfigureWarnings(w => w.Ignore(InMemoryEventId.TransactionIgnoredWarning))
                 .Options;
+        if (sqlite)
+        {
+            using var db = Db();
+            db.Database.EnsureCreated();
         }
 
         var builder = new ContainerBuilder();
@@ -71,6 +74,7 @@ public sealed class AppHost : IDisposable
         builder.RegisterType<CachingService>().As<IAppCache>().SingleInstance();
         builder.Register(_ => new ConfigurationBuilder<IProduct>().Build()).As<IProduct>().SingleInstance();
         builder.RegisterInstance(User).As<IUser>();
+        builder.RegisterType<EmptyCustomerList>().As<ICustomerList>();
         builder.Register(_ =>
             {
                 var db = new ApplicationDbContextFactory(Db).CreateDbContext();
@@ -80,6 +84,7 @@ public sealed class AppHost : IDisposable
             .As<IApplicationDbContext>()
             .InstancePerLifetimeScope();
 
+        register?.Invoke(builder);
         _container = builder.Build();
         Mediator = _container.Resolve<IMediator>();
     }
@@ -100,7 +105,8 @@ public sealed class AppHost : IDisposable
     }
 
     /// <summary>
-    /// SQLite has no rowversion type: the column gets a default so inserts succeed.
+    /// SQLite has no rowversion type: the column gets a default so inserts that leave it to the
+    /// server succeed.
     /// </summary>
     private sealed class SqliteDataContext(DbContextOptions options) : DataContext(options)
     {

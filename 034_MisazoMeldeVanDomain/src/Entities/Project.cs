@@ -497,4 +497,11 @@ public class Project : ChangeTrackingEntity, IEntity, IReadonlyProject, IJsonPro
         get => _priceLevelIndex;
         set => SetField(ref _priceLevelIndex, value);
     }
+
+    private decimal? _subcontractorRisk;
+
+    /// <summary>
+    /// The risk share of the accepted subcontractor offers, in percent of their budget-bound cost; null when none.
+    /// </summary>
+    public decimal? SubcontractorRisk { get => _subcontractorRisk; set => SetField(ref _subcontractorRisk, value); }
 }

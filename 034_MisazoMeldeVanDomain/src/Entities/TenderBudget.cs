@@ -206,4 +206,42 @@ public class TenderBudget : ChangeTrackingEntity, IEntity
         get => _calculationCulture;
         set => SetField(ref _calculationCulture, value);
     }
+
+    private int? _addedRevNr;
+    private int? _adjustRevNr;
+    private int? _cancelRevNr;
+    private int? _cancelRevNrBy;
+
+    /// <summary>
+    /// The revision that added the line, the one it was adjusted in and the one that cancelled
+    /// it (CancelRevNrBy: the revision number it was cancelled by); each navigation is that
+    /// revision (shadow key {Name}Id).
+    /// </summary>
+    public int? AddedRevNr { get => _addedRevNr; set => SetField(ref _addedRevNr, value); }
+
+    public int? AdjustRevNr { get => _adjustRevNr; set => SetField(ref _adjustRevNr, value); }
+
+    public int? CancelRevNr { get => _cancelRevNr; set => SetField(ref _cancelRevNr, value); }
+
+    public int? CancelRevNrBy { get => _cancelRevNrBy; set => SetField(ref _cancelRevNrBy, value); }
+
+    public Revision AddedRevision { get; set; }
+
+    public Revision AdjustRevision { get; set; }
+
+    public Revision CancelRevision { get; set; }
+
+    private Guid? _subcontractorId;
+    private Guid? _offerRevisionId;
+    private bool _isUsed = true;
+
+    /// <summary>
+    /// The subcontractor and offer revision whose accepted offer the line took over; IsUsed is false once the
+    /// accepted revision leaves the line without a price.
+    /// </summary>
+    public Guid? SubcontractorId { get => _subcontractorId; set => SetField(ref _subcontractorId, value); }
+
+    public Guid? OfferRevisionId { get => _offerRevisionId; set => SetField(ref _offerRevisionId, value); }
+
+    public bool IsUsed { get => _isUsed; set => SetField(ref _isUsed, value); }
 }

@@ -113,5 +113,11 @@ namespace Misazo.MeldeVan.Domain.Entities
             get => _culture;
             set => SetField(ref _culture, value, "Culture");
         }
+
+        /// <summary>
+        /// The text's place among a chapter's texts (PostnrChapter.Texts); 0 is the chapter's own.
+        /// </summary>
+        [NotMapped]
+        public int SequenceNr { get; set; }
     }
 }

@@ -161,6 +161,8 @@ public interface IApplicationDbContext : IDisposable, IAsyncDisposable
     IQueryable<PostControlTask> PostControlTask { get; }
     IQueryable<SpecificationRevisionPosition> SpecificationRevisionPosition { get; }
     IQueryable<ResourceOffer> ResourceOffer { get; }
+
+    IQueryable<PriceRequest> TenderPriceRequest { get; }
 }
 
 public record Auditor(string UserName);

@@ -7,6 +7,19 @@ using Misazo.MeldeVan.Shared.Extensions;
 namespace Misazo.MeldeVan.Application.Resource.Command;
 
 
+/// <summary>
+/// Identifiers name the properties that form the match key. MappedProperties name the fields copied
+/// onto matched resources. Add, Update and Delete switch the individual steps.
+/// </summary>
+public record ImportResources(
+    string[] Identifiers,
+    string[] MappedProperties,
+    ResourceGroup Group,
+    Domain.Entities.Resource[] Resources,
+    bool Add,
+    bool Update,
+    bool Delete
+) : IRequest<bool>;
 
 public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
 {
@@ -51,7 +64,7 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                 // enumerated.
                 await db.SaveChangesAsync(cancel).ConfigureAwait(false);
                 foreach (var id in removable)
-                    request.Group.List.RemoveAtValue(p => p.Id == id);
+                    request.Group.List.RemoveAll(p => p.Id == id);
 
                 // Taken before any import values are applied, so it reflects only name edits
                 // already pending.
@@ -95,9 +108,9 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                             if (request.Add | (src.ProjectId != null & src.IsModified(e => e.UnitCost)))
                             {
                                 res.UnitCost = src.UnitCost;
-                                // The cost view is updated only for active resources.
+                                // The cost change is stamped only for active resources.
                                 if(res.IsActive)
-                                    db.DbContext.Set<UnitCost.View>().SetUnitCost(res, src.UnitCost);
+                                    res.UnitCostChangedDate = DateTime.Now;
                             }
                         }
                         else if (string.Equals(prop, nameof(Domain.Entities.Resource.MeasureUnitId), StringComparison.OrdinalIgnoreCase))
@@ -178,8 +191,6 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                             if (request.Add | src.IsModified(e => e.UnitPrice))
                             {
                                 res.UnitPrice = src.UnitPrice;
-                                if(res.IsActive)
-                                    db.DbContext.Set<UnitPrice.View>().SetUnitPrice(res, src.UnitPrice);
                             }
                         }
                         else
@@ -196,7 +207,7 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                 // resources. This covers only resources whose names were pending before the
                 // import.
                 var calculations = (await db
-                                          .DbContext.Set<Calculation>()
+                                          .Calculation
                                           .Where(p => nameModifiedIds.Contains(p.ResourceId))
                                           .Select(p => new
                                                   {
@@ -215,7 +226,7 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                 }
 
                 var invoiceItems = (await db
-                                          .DbContext.Set<OutgoingInvoiceSubItem>()
+                                          .OutgoingInvoiceSubItem
                                           .Where(p => nameModifiedIds.Contains(p.ResourceId))
                                           .Select(e => new
                                                   {
@@ -223,9 +234,9 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                                                       e.Resource.ShortName,
                                                       OutgoingInvoiceSubItem = e
                                                   })
-                                          .Where(e => e.OutgoingInvoiceSubItem.IsModified(p => p.ResourceName, p => p.ResourceShortName))
                                           .ToListAsync(cancel)
                                           .ConfigureAwait(false))
+                                   .Where(e => e.OutgoingInvoiceSubItem.IsModified(p => p.ResourceName, p => p.ResourceShortName))
                                    .Select(e => e.OutgoingInvoiceSubItem);
                 foreach (var oi in invoiceItems)
                 {

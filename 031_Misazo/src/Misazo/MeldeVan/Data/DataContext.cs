@@ -372,5 +372,7 @@ namespace Misazo.MeldeVan.Data
         public IQueryable<ControlPost> ControlPost => Set<ControlPost>().AsQueryable();
         public IQueryable<PostControl> PostControl => Set<PostControl>().AsQueryable();
         public IQueryable<TenderSpecification> TenderSpecification => Set<TenderSpecification>().AsQueryable();
+
+        public IQueryable<PriceRequest> TenderPriceRequest => Set<PriceRequest>().AsQueryable();
     }
 }
