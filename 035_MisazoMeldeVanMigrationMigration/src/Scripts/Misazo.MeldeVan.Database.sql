@@ -14,6 +14,18 @@ CREATE TABLE [AdditionSimple] (
 );
 GO
 
+CREATE TABLE [AdministrativeArea] (
+    [Id] uniqueidentifier NOT NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [Name] nvarchar(max) NULL,
+    [Code] nvarchar(max) NULL,
+    CONSTRAINT [PK_AdministrativeArea] PRIMARY KEY NONCLUSTERED ([Id])
+);
+GO
+
 CREATE TABLE [BudgetSpreadsheetMapping] (
     [Id] uniqueidentifier NOT NULL,
     [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
@@ -39,24 +51,51 @@ CREATE TABLE [CalculationGroup] (
 );
 GO
 
-CREATE TABLE [Company] (
+CREATE TABLE [Constructions] (
     [Id] uniqueidentifier NOT NULL,
+    [Project_Id] uniqueidentifier NOT NULL,
+    [Day] datetime2 NULL,
+    [Hours] decimal(18,2) NULL,
     [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
     [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
     [IsDeleted] bit NOT NULL DEFAULT 0,
     [RowVersion] rowversion NULL,
-    [Name] nvarchar(max) NULL,
-    [Address] nvarchar(max) NULL,
-    [Zip] nvarchar(max) NULL,
-    [Place] nvarchar(max) NULL,
-    [Phone] nvarchar(max) NULL,
-    [Email] nvarchar(max) NULL,
-    [Url] nvarchar(max) NULL,
-    [Logo] varbinary(max) NULL,
-    [RegistryNumber] nvarchar(max) NULL,
-    [Footer] varbinary(max) NULL,
-    [LogoAlignment] tinyint NOT NULL DEFAULT 0,
-    CONSTRAINT [PK_Company] PRIMARY KEY NONCLUSTERED ([Id])
+    CONSTRAINT [PK_Constructions] PRIMARY KEY NONCLUSTERED ([Id])
+);
+GO
+
+CREATE TABLE [Constructions_Resource_Side] (
+    [Id] uniqueidentifier NOT NULL,
+    [Construction_Id] uniqueidentifier NOT NULL,
+    [Resource_Id] uniqueidentifier NOT NULL,
+    [Resource_Type] tinyint NOT NULL DEFAULT 0,
+    [CostGroup_Id] uniqueidentifier NULL,
+    [SideProduced] decimal(18,2) NOT NULL DEFAULT 0,
+    [SideTimework] decimal(18,2) NOT NULL DEFAULT 0,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_Constructions_Resource_Side] PRIMARY KEY NONCLUSTERED ([Id])
+);
+GO
+
+CREATE TABLE [Constructions_Resource_XXL] (
+    [Id] uniqueidentifier NOT NULL,
+    [Construction_Id] uniqueidentifier NOT NULL,
+    [Resource_Id] uniqueidentifier NOT NULL,
+    [Resource_Type] tinyint NOT NULL DEFAULT 0,
+    [CostGroup_Id] uniqueidentifier NULL,
+    [XXL] decimal(18,2) NOT NULL DEFAULT 0,
+    [XXLProduced] decimal(18,2) NOT NULL DEFAULT 0,
+    [XXLMeasurement] decimal(18,2) NOT NULL DEFAULT 0,
+    [XXLTimework] decimal(18,2) NOT NULL DEFAULT 0,
+    [XXLNotZero] decimal(18,2) NOT NULL DEFAULT 0,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_Constructions_Resource_XXL] PRIMARY KEY NONCLUSTERED ([Id])
 );
 GO
 
@@ -68,6 +107,17 @@ CREATE TABLE [ContractStandard] (
     [RowVersion] rowversion NULL,
     [Name] nvarchar(max) NULL,
     CONSTRAINT [PK_ContractStandard] PRIMARY KEY NONCLUSTERED ([Id])
+);
+GO
+
+CREATE TABLE [CostForQuantityType] (
+    [Id] uniqueidentifier NOT NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [Name] nvarchar(max) NULL,
+    CONSTRAINT [PK_CostForQuantityType] PRIMARY KEY NONCLUSTERED ([Id])
 );
 GO
 
@@ -211,6 +261,9 @@ CREATE TABLE [Document] (
     [FileSize] bigint NOT NULL DEFAULT 0,
     [Checksum] nvarchar(max) NULL,
     [Url] nvarchar(max) NULL,
+    [KeyMetadata] nvarchar(max) NULL,
+    [DeletedBy] nvarchar(max) NULL,
+    [DeletedAt] datetimeoffset NULL,
     CONSTRAINT [PK_Document] PRIMARY KEY NONCLUSTERED ([Id])
 );
 GO
@@ -315,6 +368,20 @@ CREATE TABLE [ProjectTender] (
 );
 GO
 
+CREATE TABLE [RelationTimeUtilization] (
+    [Id] uniqueidentifier NOT NULL,
+    [ProjectId] uniqueidentifier NOT NULL,
+    [ResourceType] tinyint NOT NULL DEFAULT 0,
+    [Quantity] decimal(18,2) NOT NULL DEFAULT 0,
+    [Ratio] decimal(18,2) NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_RelationTimeUtilization] PRIMARY KEY NONCLUSTERED ([Id])
+);
+GO
+
 CREATE TABLE [ReportLayout] (
     [Id] uniqueidentifier NOT NULL,
     [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
@@ -355,6 +422,29 @@ CREATE TABLE [ReportText] (
 );
 GO
 
+CREATE TABLE [Resource_Addition] (
+    [Id] uniqueidentifier NOT NULL,
+    [Addition_Id] uniqueidentifier NOT NULL,
+    [Project_Id] uniqueidentifier NOT NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_Resource_Addition] PRIMARY KEY NONCLUSTERED ([Id])
+);
+GO
+
+CREATE TABLE [ResourceAdditionExtension] (
+    [Id] uniqueidentifier NOT NULL,
+    [StartDate] datetime2 NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_ResourceAdditionExtension] PRIMARY KEY NONCLUSTERED ([Id])
+);
+GO
+
 CREATE TABLE [ResourceBank] (
     [Id] uniqueidentifier NOT NULL,
     [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
@@ -381,6 +471,19 @@ CREATE TABLE [ResourceGroup] (
     [ResourceType] tinyint NOT NULL DEFAULT 0,
     [IsFromPriceRequest] bit NOT NULL DEFAULT 0,
     CONSTRAINT [PK_ResourceGroup] PRIMARY KEY NONCLUSTERED ([Id])
+);
+GO
+
+CREATE TABLE [ResourceOffer] (
+    [Id] uniqueidentifier NOT NULL,
+    [OfferId] uniqueidentifier NOT NULL,
+    [IsSummary] bit NOT NULL DEFAULT 0,
+    [UnitCost] decimal(18,2) NOT NULL DEFAULT 0,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_ResourceOffer] PRIMARY KEY NONCLUSTERED ([Id])
 );
 GO
 
@@ -455,6 +558,17 @@ CREATE TABLE [Tenant] (
 );
 GO
 
+CREATE TABLE [TenderSpecification] (
+    [Id] uniqueidentifier NOT NULL,
+    [SpecificationRevisionId] uniqueidentifier NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_TenderSpecification] PRIMARY KEY NONCLUSTERED ([Id])
+);
+GO
+
 CREATE TABLE [Text] (
     [Id] uniqueidentifier NOT NULL,
     [Rtf] nvarchar(max) NULL,
@@ -463,6 +577,8 @@ CREATE TABLE [Text] (
     [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
     [IsDeleted] bit NOT NULL DEFAULT 0,
     [RowVersion] rowversion NULL,
+    [Html] nvarchar(max) NULL,
+    [Culture] nvarchar(max) NULL,
     CONSTRAINT [PK_Text] PRIMARY KEY NONCLUSTERED ([Id])
 );
 GO
@@ -545,6 +661,30 @@ CREATE TABLE [ZipCode] (
 );
 GO
 
+CREATE TABLE [Company] (
+    [Id] uniqueidentifier NOT NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [Name] nvarchar(max) NULL,
+    [Address] nvarchar(max) NULL,
+    [Zip] nvarchar(max) NULL,
+    [Place] nvarchar(max) NULL,
+    [Phone] nvarchar(max) NULL,
+    [Email] nvarchar(max) NULL,
+    [Url] nvarchar(max) NULL,
+    [Logo] varbinary(max) NULL,
+    [RegistryNumber] nvarchar(max) NULL,
+    [Footer] varbinary(max) NULL,
+    [LogoAlignment] tinyint NOT NULL DEFAULT 0,
+    [AdministrativeAreaId] uniqueidentifier NULL,
+    [IndustrialSector] nvarchar(max) NULL,
+    CONSTRAINT [PK_Company] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_Company_AdministrativeArea_AdministrativeAreaId] FOREIGN KEY ([AdministrativeAreaId]) REFERENCES [AdministrativeArea] ([Id])
+);
+GO
+
 CREATE TABLE [CustomerContactPerson] (
     [Id] uniqueidentifier NOT NULL,
     [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
@@ -587,8 +727,10 @@ CREATE TABLE [IncomingInvoice] (
     [VismaId] int NULL,
     [VismaProjectNumber] nvarchar(max) NULL,
     [VismaProjectName] nvarchar(max) NULL,
+    [DocumentId] uniqueidentifier NULL,
     CONSTRAINT [PK_IncomingInvoice] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_IncomingInvoice_Customer_CustomerId] FOREIGN KEY ([CustomerId]) REFERENCES [Customer] ([Id])
+    CONSTRAINT [FK_IncomingInvoice_Customer_CustomerId] FOREIGN KEY ([CustomerId]) REFERENCES [Customer] ([Id]),
+    CONSTRAINT [FK_IncomingInvoice_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id])
 );
 GO
 
@@ -604,19 +746,6 @@ CREATE TABLE [OutgoingInvoiceDocument] (
     [SequenceNr] int NOT NULL DEFAULT 0,
     CONSTRAINT [PK_OutgoingInvoiceDocument] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_OutgoingInvoiceDocument_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]) ON DELETE NO ACTION
-);
-GO
-
-CREATE TABLE [ProjectDocument] (
-    [Id] uniqueidentifier NOT NULL,
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    [ProjectId] uniqueidentifier NOT NULL,
-    [DocumentId] uniqueidentifier NOT NULL,
-    CONSTRAINT [PK_ProjectDocument] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_ProjectDocument_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]) ON DELETE NO ACTION
 );
 GO
 
@@ -636,6 +765,22 @@ CREATE TABLE [TimeRegistrationSettings] (
     CONSTRAINT [PK_TimeRegistrationSettings] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_TimeRegistrationSettings_FeeCode_MachineFeeCodeId] FOREIGN KEY ([MachineFeeCodeId]) REFERENCES [FeeCode] ([Id]),
     CONSTRAINT [FK_TimeRegistrationSettings_FeeCode_WorkerFeeCodeId] FOREIGN KEY ([WorkerFeeCodeId]) REFERENCES [FeeCode] ([Id])
+);
+GO
+
+CREATE TABLE [ResourceAddition] (
+    [Id] uniqueidentifier NOT NULL,
+    [ResourceId] uniqueidentifier NOT NULL,
+    [Quantity] decimal(18,2) NOT NULL DEFAULT 0,
+    [SnapshotId] uniqueidentifier NULL,
+    [Status] tinyint NOT NULL DEFAULT 0,
+    [ExtensionId] uniqueidentifier NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_ResourceAddition] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_ResourceAddition_ResourceAdditionExtension_ExtensionId] FOREIGN KEY ([ExtensionId]) REFERENCES [ResourceAdditionExtension] ([Id])
 );
 GO
 
@@ -818,6 +963,13 @@ CREATE TABLE [Project] (
     [LastOpenedDate] datetime2 NULL,
     [ProjectLeaderName] nvarchar(max) NULL,
     [AdditionMeasurementReportPath] nvarchar(max) NULL,
+    [SmallProjectNo] nvarchar(max) NULL,
+    [Year] int NULL,
+    [XmlDataFormat] tinyint NOT NULL DEFAULT 0,
+    [RevisionId] uniqueidentifier NULL,
+    [OurReference] nvarchar(max) NULL,
+    [PriceLevelIndex] int NULL,
+    [SubcontractorRisk] decimal(18,2) NULL,
     CONSTRAINT [PK_Project] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_Project_CustomerContactPerson_CustomerContactPersonId] FOREIGN KEY ([CustomerContactPersonId]) REFERENCES [CustomerContactPerson] ([Id]),
     CONSTRAINT [FK_Project_CustomerContactPerson_InvoiceCheckCustomerContactPersonId] FOREIGN KEY ([InvoiceCheckCustomerContactPersonId]) REFERENCES [CustomerContactPerson] ([Id]),
@@ -863,7 +1015,9 @@ CREATE TABLE [AccompanyLetter] (
     [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
     [IsDeleted] bit NOT NULL DEFAULT 0,
     [RowVersion] rowversion NULL,
+    [DocumentId] uniqueidentifier NULL,
     CONSTRAINT [PK_AccompanyLetter] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_AccompanyLetter_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]),
     CONSTRAINT [FK_AccompanyLetter_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id])
 );
 GO
@@ -984,8 +1138,29 @@ CREATE TABLE [OutgoingInvoice] (
     [VatRate] decimal(18,2) NOT NULL DEFAULT 0,
     [VismaInvoiceSum] decimal(18,2) NOT NULL DEFAULT 0,
     [BudgetPostPriceDifferFromPrev] bit NOT NULL DEFAULT 0,
+    [DocumentId] uniqueidentifier NULL,
+    [TransferDate] datetime2 NULL,
+    [Number] int NULL,
+    [InvoicePeriod] datetime2 NULL,
+    [OutgoingInvoiceStatus] tinyint NOT NULL DEFAULT 0,
+    [IsAnnouncement] bit NOT NULL DEFAULT 0,
     CONSTRAINT [PK_OutgoingInvoice] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_OutgoingInvoice_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]),
     CONSTRAINT [FK_OutgoingInvoice_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [ProjectDocument] (
+    [Id] uniqueidentifier NOT NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [ProjectId] uniqueidentifier NOT NULL,
+    [DocumentId] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_ProjectDocument] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_ProjectDocument_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_ProjectDocument_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION
 );
 GO
 
@@ -1002,47 +1177,6 @@ CREATE TABLE [ProjectRecentOpen] (
     CONSTRAINT [PK_ProjectRecentOpen] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_ProjectRecentOpen_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION,
     CONSTRAINT [FK_ProjectRecentOpen_User_UserId] FOREIGN KEY ([UserId]) REFERENCES [User] ([Id]) ON DELETE NO ACTION
-);
-GO
-
-CREATE TABLE [Resource] (
-    [Id] uniqueidentifier NOT NULL,
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    [ResourceGroupId] uniqueidentifier NOT NULL,
-    [Name] nvarchar(max) NULL,
-    [ShortName] nvarchar(max) NULL,
-    [UnitCost] decimal(18,2) NOT NULL DEFAULT 0,
-    [ResourceType] tinyint NOT NULL DEFAULT 0,
-    [VatRate] decimal(18,2) NOT NULL DEFAULT 0,
-    [MarkupPercent] decimal(18,2) NOT NULL DEFAULT 0,
-    [LastUsedDate] datetime2 NULL,
-    [Notes] nvarchar(max) NULL,
-    [ProjectId] uniqueidentifier NULL,
-    [CustomerId] uniqueidentifier NULL,
-    [ParentId] uniqueidentifier NULL,
-    [ModifiedByUserId] uniqueidentifier NULL,
-    [CreatedByUserId] uniqueidentifier NULL,
-    [IsActive] bit NOT NULL DEFAULT 0,
-    [ArticleNr] nvarchar(max) NULL,
-    [NobbNr] nvarchar(max) NULL,
-    [JsonProperties] nvarchar(max) NULL,
-    [UnitName] nvarchar(max) NULL,
-    [UnitCostChangedDate] datetime2 NULL,
-    [ProductionCode] nvarchar(max) NULL,
-    [PriceRequest] nvarchar(max) NULL,
-    [IsCalculated] bit NOT NULL DEFAULT 0,
-    [IsFavorite] bit NOT NULL DEFAULT 0,
-    [UnitCostChangedByUserId] uniqueidentifier NULL,
-    [Description] nvarchar(max) NULL,
-    [Number] nvarchar(max) NULL,
-    CONSTRAINT [PK_Resource] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_Resource_Customer_CustomerId] FOREIGN KEY ([CustomerId]) REFERENCES [Customer] ([Id]),
-    CONSTRAINT [FK_Resource_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]),
-    CONSTRAINT [FK_Resource_ResourceGroup_ResourceGroupId] FOREIGN KEY ([ResourceGroupId]) REFERENCES [ResourceGroup] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_Resource_Resource_ParentId] FOREIGN KEY ([ParentId]) REFERENCES [Resource] ([Id])
 );
 GO
 
@@ -1088,79 +1222,6 @@ CREATE TABLE [AccompanyLetterDocument] (
     CONSTRAINT [PK_AccompanyLetterDocument] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_AccompanyLetterDocument_AccompanyLetter_AccompanyLetterId] FOREIGN KEY ([AccompanyLetterId]) REFERENCES [AccompanyLetter] ([Id]) ON DELETE NO ACTION,
     CONSTRAINT [FK_AccompanyLetterDocument_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]) ON DELETE NO ACTION
-);
-GO
-
-CREATE TABLE [Machine] (
-    [Id] uniqueidentifier NOT NULL,
-    [Name] nvarchar(max) NULL,
-    [ResourceId] uniqueidentifier NULL,
-    [UnitCost] decimal(18,2) NOT NULL DEFAULT 0,
-    [ActualDate] datetime2 NULL,
-    [Code] nvarchar(max) NULL,
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    [UnitName] nvarchar(max) NULL,
-    [DitioResourceId] nvarchar(max) NULL,
-    CONSTRAINT [PK_Machine] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_Machine_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id])
-);
-GO
-
-CREATE TABLE [ResourcePackageRelation] (
-    [Id] uniqueidentifier NOT NULL,
-    [ResourceId] uniqueidentifier NOT NULL,
-    [ResourcePackageId] uniqueidentifier NOT NULL,
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    CONSTRAINT [PK_ResourcePackageRelation] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_ResourcePackageRelation_ResourcePackage_ResourcePackageId] FOREIGN KEY ([ResourcePackageId]) REFERENCES [ResourcePackage] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_ResourcePackageRelation_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id]) ON DELETE NO ACTION
-);
-GO
-
-CREATE TABLE [ResourceResourceRelation] (
-    [Id] uniqueidentifier NOT NULL,
-    [ResourceId] uniqueidentifier NOT NULL,
-    [RelatedResourceId] uniqueidentifier NOT NULL,
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    [Quantity] decimal(18,2) NOT NULL DEFAULT 0,
-    CONSTRAINT [PK_ResourceResourceRelation] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_ResourceResourceRelation_Resource_RelatedResourceId] FOREIGN KEY ([RelatedResourceId]) REFERENCES [Resource] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_ResourceResourceRelation_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id]) ON DELETE NO ACTION
-);
-GO
-
-CREATE TABLE [Worker] (
-    [Id] uniqueidentifier NOT NULL,
-    [Firstname] nvarchar(max) NULL,
-    [Lastname] nvarchar(max) NULL,
-    [UnitSalary] decimal(18,2) NOT NULL DEFAULT 0,
-    [ActualDate] datetime2 NULL,
-    [Position] nvarchar(max) NULL,
-    [Email] nvarchar(max) NULL,
-    [PersonalPhone] nvarchar(max) NULL,
-    [Phone] nvarchar(max) NULL,
-    [Code] nvarchar(max) NULL,
-    [ResourceId] uniqueidentifier NULL,
-    [Address] nvarchar(max) NULL,
-    [Zip] nvarchar(max) NULL,
-    [Place] nvarchar(max) NULL,
-    [UnitCost] decimal(18,2) NOT NULL DEFAULT 0,
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    [UnitName] nvarchar(max) NULL,
-    CONSTRAINT [PK_Worker] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_Worker_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id])
 );
 GO
 
@@ -1222,6 +1283,9 @@ CREATE TABLE [Addition] (
     [DitioTaskId] nvarchar(max) NULL,
     [ExportToDitio] bit NOT NULL DEFAULT 0,
     [SmartDokSubProjectId] int NULL,
+    [DocumentId] uniqueidentifier NULL,
+    [ApprovedAmount] decimal(18,2) NOT NULL DEFAULT 0,
+    [ItemCount] int NOT NULL DEFAULT 0,
     CONSTRAINT [PK_Addition] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_Addition_AdditionGroup_AdditionGroupId] FOREIGN KEY ([AdditionGroupId]) REFERENCES [AdditionGroup] ([Id]),
     CONSTRAINT [FK_Addition_AdditionNs_AdditionNsId] FOREIGN KEY ([AdditionNsId]) REFERENCES [AdditionNs] ([Id]),
@@ -1232,52 +1296,9 @@ CREATE TABLE [Addition] (
     CONSTRAINT [FK_Addition_CustomerContactPerson_InvoiceCheckCustomerContactPersonId] FOREIGN KEY ([InvoiceCheckCustomerContactPersonId]) REFERENCES [CustomerContactPerson] ([Id]),
     CONSTRAINT [FK_Addition_Customer_CustomerId] FOREIGN KEY ([CustomerId]) REFERENCES [Customer] ([Id]),
     CONSTRAINT [FK_Addition_Customer_InvoiceCheckCustomerId] FOREIGN KEY ([InvoiceCheckCustomerId]) REFERENCES [Customer] ([Id]),
+    CONSTRAINT [FK_Addition_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]),
     CONSTRAINT [FK_Addition_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_Addition_Text_DescriptionTextId] FOREIGN KEY ([DescriptionTextId]) REFERENCES [Text] ([Id]),
-    CONSTRAINT [FK_Addition_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id])
-);
-GO
-
-CREATE TABLE [WorkerAdditionalCost] (
-    [Id] uniqueidentifier NOT NULL,
-    [WorkerId] uniqueidentifier NOT NULL,
-    [CostAmount] decimal(18,2) NOT NULL DEFAULT 0,
-    [CostDescription] nvarchar(max) NULL,
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    CONSTRAINT [PK_WorkerAdditionalCost] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_WorkerAdditionalCost_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id]) ON DELETE NO ACTION
-);
-GO
-
-CREATE TABLE [WorkerAdditionalFeeCode] (
-    [Id] uniqueidentifier NOT NULL,
-    [WorkerId] uniqueidentifier NOT NULL,
-    [FeeCodeId] uniqueidentifier NOT NULL,
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    CONSTRAINT [PK_WorkerAdditionalFeeCode] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_WorkerAdditionalFeeCode_FeeCode_FeeCodeId] FOREIGN KEY ([FeeCodeId]) REFERENCES [FeeCode] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_WorkerAdditionalFeeCode_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id]) ON DELETE NO ACTION
-);
-GO
-
-CREATE TABLE [WorkerAddress] (
-    [Id] uniqueidentifier NOT NULL,
-    [WorkerId] uniqueidentifier NOT NULL,
-    [AddressData] nvarchar(max) NULL,
-    [AddressCategory] tinyint NOT NULL DEFAULT 0,
-    [AddressSpecifier] nvarchar(max) NULL,
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    CONSTRAINT [PK_WorkerAddress] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_WorkerAddress_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id]) ON DELETE NO ACTION
+    CONSTRAINT [FK_Addition_Text_DescriptionTextId] FOREIGN KEY ([DescriptionTextId]) REFERENCES [Text] ([Id])
 );
 GO
 
@@ -1362,8 +1383,12 @@ CREATE TABLE [Budget] (
     [PrevAdditionId] uniqueidentifier NULL,
     [HasMeasurementAfterClosing] bit NOT NULL DEFAULT 0,
     [MarkupAmount] decimal(18,2) NOT NULL DEFAULT 0,
+    [CostForQuantityTypeId] uniqueidentifier NULL,
+    [InvestigationProvision] decimal(18,2) NOT NULL DEFAULT 0,
+    [RiskProvision] decimal(18,2) NOT NULL DEFAULT 0,
     CONSTRAINT [PK_Budget] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_Budget_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id]),
+    CONSTRAINT [FK_Budget_CostForQuantityType_CostForQuantityTypeId] FOREIGN KEY ([CostForQuantityTypeId]) REFERENCES [CostForQuantityType] ([Id]),
     CONSTRAINT [FK_Budget_CostGroup_CostGroupId] FOREIGN KEY ([CostGroupId]) REFERENCES [CostGroup] ([Id]),
     CONSTRAINT [FK_Budget_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION,
     CONSTRAINT [FK_Budget_Text_DescriptionTextId] FOREIGN KEY ([DescriptionTextId]) REFERENCES [Text] ([Id]),
@@ -1432,83 +1457,11 @@ CREATE TABLE [Revision] (
     [SenderName] nvarchar(max) NULL,
     [CompanyName] nvarchar(max) NULL,
     [XmlProjectType] tinyint NOT NULL DEFAULT 0,
+    [Status] tinyint NOT NULL DEFAULT 0,
+    [Description] nvarchar(max) NULL,
     CONSTRAINT [PK_Revision] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_Revision_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id]),
     CONSTRAINT [FK_Revision_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION
-);
-GO
-
-CREATE TABLE [Tender] (
-    [Id] uniqueidentifier NOT NULL,
-    [Name] nvarchar(max) NULL,
-    [TenderType] tinyint NOT NULL DEFAULT 0,
-    [TenderStatus] tinyint NOT NULL DEFAULT 0,
-    [ProjectId] uniqueidentifier NOT NULL,
-    [SequenceNr] int NOT NULL DEFAULT 0,
-    [DeliveryAddress] nvarchar(max) NULL,
-    [Place] nvarchar(max) NULL,
-    [Zip] nvarchar(max) NULL,
-    [DeliveryDeadline] datetime2 NULL,
-    [DescriptionTextId] uniqueidentifier NULL,
-    [OfferDeadline] datetime2 NULL,
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [WorkerId] uniqueidentifier NULL,
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    [AdditionId] uniqueidentifier NULL,
-    [JsonProperties] nvarchar(max) NULL,
-    [ProductionCode] nvarchar(max) NULL,
-    CONSTRAINT [PK_Tender] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_Tender_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id]),
-    CONSTRAINT [FK_Tender_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_Tender_Text_DescriptionTextId] FOREIGN KEY ([DescriptionTextId]) REFERENCES [Text] ([Id]),
-    CONSTRAINT [FK_Tender_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id])
-);
-GO
-
-CREATE TABLE [Timework] (
-    [Id] uniqueidentifier NOT NULL,
-    [ParentId] uniqueidentifier NULL,
-    [WorkerId] uniqueidentifier NULL,
-    [WorktimeFrom] datetime2 NULL,
-    [WorktimeTo] datetime2 NULL,
-    [Quantity] decimal(18,2) NOT NULL DEFAULT 0,
-    [ProjectId] uniqueidentifier NOT NULL,
-    [CostGroupId] uniqueidentifier NULL,
-    [FeeCodeId] uniqueidentifier NOT NULL,
-    [TotalSalary] decimal(18,2) NOT NULL DEFAULT 0,
-    [UnitSalary] decimal(18,2) NOT NULL DEFAULT 0,
-    [UnitCost] decimal(18,2) NOT NULL DEFAULT 0,
-    [TotalCost] decimal(18,2) NOT NULL DEFAULT 0,
-    [Notes] nvarchar(max) NULL,
-    [OutgoingInvoiceId] uniqueidentifier NULL,
-    [AdditionId] uniqueidentifier NULL,
-    [IsInvoiceAccepted] bit NOT NULL DEFAULT 0,
-    [ExportDate] datetime2 NULL,
-    [QuantityPrinted] decimal(18,2) NOT NULL DEFAULT 0,
-    [WorktimeFromPrinted] datetime2 NULL,
-    [WorktimeToPrinted] datetime2 NULL,
-    [IsQuantityPrintedModified] bit NOT NULL DEFAULT 0,
-    [IsWorktimeFromPrintedModified] bit NOT NULL DEFAULT 0,
-    [IsWorktimeToPrintedModified] bit NOT NULL DEFAULT 0,
-    [MachineId] uniqueidentifier NULL,
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [CreatedByUserId] uniqueidentifier NULL,
-    [RowVersion] rowversion NULL,
-    [SmartDokWorkHourId] int NULL,
-    [DitioId] nvarchar(max) NULL,
-    CONSTRAINT [PK_Timework] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_Timework_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id]),
-    CONSTRAINT [FK_Timework_CostGroup_CostGroupId] FOREIGN KEY ([CostGroupId]) REFERENCES [CostGroup] ([Id]),
-    CONSTRAINT [FK_Timework_FeeCode_FeeCodeId] FOREIGN KEY ([FeeCodeId]) REFERENCES [FeeCode] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_Timework_Machine_MachineId] FOREIGN KEY ([MachineId]) REFERENCES [Machine] ([Id]),
-    CONSTRAINT [FK_Timework_OutgoingInvoice_OutgoingInvoiceId] FOREIGN KEY ([OutgoingInvoiceId]) REFERENCES [OutgoingInvoice] ([Id]),
-    CONSTRAINT [FK_Timework_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_Timework_Timework_ParentId] FOREIGN KEY ([ParentId]) REFERENCES [Timework] ([Id]),
-    CONSTRAINT [FK_Timework_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id])
 );
 GO
 
@@ -1562,52 +1515,6 @@ CREATE TABLE [BudgetXml] (
 );
 GO
 
-CREATE TABLE [Calculation] (
-    [Id] uniqueidentifier NOT NULL,
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    [ResourceId] uniqueidentifier NOT NULL,
-    [Formula] nvarchar(max) NULL,
-    [UnitQuantity] decimal(18,2) NOT NULL DEFAULT 0,
-    [ResourceQuantity] decimal(18,2) NOT NULL DEFAULT 0,
-    [PostCost] decimal(18,2) NOT NULL DEFAULT 0,
-    [BudgetId] uniqueidentifier NOT NULL,
-    [LossPercent] decimal(18,2) NOT NULL DEFAULT 0,
-    [ResourceSelfCost] decimal(18,2) NOT NULL DEFAULT 0,
-    [PostPrice] decimal(18,2) NOT NULL DEFAULT 0,
-    [MarkupPercent] decimal(18,2) NOT NULL DEFAULT 0,
-    [VatRate] decimal(18,2) NOT NULL DEFAULT 0,
-    [Notes] nvarchar(max) NULL,
-    [ResourceName] nvarchar(max) NULL,
-    [ResourceShortName] nvarchar(max) NULL,
-    [ResourceNotes] nvarchar(max) NULL,
-    [PostPriceUnrounded] decimal(18,2) NOT NULL DEFAULT 0,
-    [OriginalMarkupPercent] decimal(18,2) NOT NULL DEFAULT 0,
-    [IsInvoiced] bit NOT NULL DEFAULT 0,
-    [Formula2] nvarchar(max) NULL,
-    [CreatedByUserId] uniqueidentifier NULL,
-    [ParentId] uniqueidentifier NULL,
-    [Frequency] nvarchar(max) NULL,
-    [CalculationGroupId] uniqueidentifier NULL,
-    [UnitName] nvarchar(max) NULL,
-    [SequenceNr] int NOT NULL DEFAULT 0,
-    [Sequence] decimal(18,2) NOT NULL DEFAULT 0,
-    [FormulaValue] decimal(18,2) NOT NULL DEFAULT 0,
-    [FormulaValue2] decimal(18,2) NOT NULL DEFAULT 0,
-    [IsPriceRequest] bit NOT NULL DEFAULT 0,
-    [OriginalId] uniqueidentifier NULL,
-    [Name] nvarchar(max) NULL,
-    [Number] nvarchar(max) NULL,
-    [HasPredefinedResource] bit NOT NULL DEFAULT 0,
-    CONSTRAINT [PK_Calculation] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_Calculation_Budget_BudgetId] FOREIGN KEY ([BudgetId]) REFERENCES [Budget] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_Calculation_CalculationGroup_CalculationGroupId] FOREIGN KEY ([CalculationGroupId]) REFERENCES [CalculationGroup] ([Id]),
-    CONSTRAINT [FK_Calculation_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id]) ON DELETE NO ACTION
-);
-GO
-
 CREATE TABLE [MeasurementItem] (
     [Id] uniqueidentifier NOT NULL,
     [MeasurementObjectId] uniqueidentifier NULL,
@@ -1635,8 +1542,10 @@ CREATE TABLE [MeasurementItem] (
     [IsClosing] bit NOT NULL DEFAULT 0,
     [SequenceNr2] int NOT NULL DEFAULT 0,
     [GeminiConnectedRelatedMeasurementId] uniqueidentifier NULL,
+    [DocumentId] uniqueidentifier NULL,
     CONSTRAINT [PK_MeasurementItem] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_MeasurementItem_Budget_BudgetId] FOREIGN KEY ([BudgetId]) REFERENCES [Budget] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_MeasurementItem_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]),
     CONSTRAINT [FK_MeasurementItem_MeasurementItem_ParentId] FOREIGN KEY ([ParentId]) REFERENCES [MeasurementItem] ([Id]),
     CONSTRAINT [FK_MeasurementItem_MeasurementObject_MeasurementObjectId] FOREIGN KEY ([MeasurementObjectId]) REFERENCES [MeasurementObject] ([Id]),
     CONSTRAINT [FK_MeasurementItem_OutgoingInvoice_OutgoingInvoiceId] FOREIGN KEY ([OutgoingInvoiceId]) REFERENCES [OutgoingInvoice] ([Id]),
@@ -1719,6 +1628,76 @@ CREATE TABLE [ProjectSyncInfo] (
 );
 GO
 
+CREATE TABLE [Resource] (
+    [Id] uniqueidentifier NOT NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [ResourceGroupId] uniqueidentifier NOT NULL,
+    [Name] nvarchar(max) NULL,
+    [ShortName] nvarchar(max) NULL,
+    [UnitCost] decimal(18,2) NOT NULL DEFAULT 0,
+    [ResourceType] tinyint NOT NULL DEFAULT 0,
+    [VatRate] decimal(18,2) NOT NULL DEFAULT 0,
+    [MarkupPercent] decimal(18,2) NOT NULL DEFAULT 0,
+    [LastUsedDate] datetime2 NULL,
+    [Notes] nvarchar(max) NULL,
+    [ProjectId] uniqueidentifier NULL,
+    [CustomerId] uniqueidentifier NULL,
+    [ParentId] uniqueidentifier NULL,
+    [ModifiedByUserId] uniqueidentifier NULL,
+    [CreatedByUserId] uniqueidentifier NULL,
+    [IsActive] bit NOT NULL DEFAULT 0,
+    [ArticleNr] nvarchar(max) NULL,
+    [NobbNr] nvarchar(max) NULL,
+    [JsonProperties] nvarchar(max) NULL,
+    [UnitName] nvarchar(max) NULL,
+    [UnitCostChangedDate] datetime2 NULL,
+    [ProductionCode] nvarchar(max) NULL,
+    [PriceRequest] nvarchar(max) NULL,
+    [IsCalculated] bit NOT NULL DEFAULT 0,
+    [IsFavorite] bit NOT NULL DEFAULT 0,
+    [UnitCostChangedByUserId] uniqueidentifier NULL,
+    [Description] nvarchar(max) NULL,
+    [Number] nvarchar(max) NULL,
+    [BudgetId] uniqueidentifier NULL,
+    [CalcHoursCosts] decimal(18,2) NOT NULL DEFAULT 0,
+    [UnspecType] tinyint NOT NULL DEFAULT 0,
+    [SignatureTextId] uniqueidentifier NULL,
+    [IsCalculationResource] bit NOT NULL DEFAULT 0,
+    [IsBankable] bit NOT NULL DEFAULT 0,
+    [CostMethodCode] tinyint NOT NULL DEFAULT 0,
+    [IsMarkupPercentInherited] bit NOT NULL DEFAULT 0,
+    [ResourceCatalogId] uniqueidentifier NULL,
+    [GenCost] decimal(18,2) NOT NULL DEFAULT 0,
+    [FreightRate] decimal(18,2) NOT NULL DEFAULT 0,
+    [RelRisk] decimal(18,2) NOT NULL DEFAULT 0,
+    [MeasureUnitId] uniqueidentifier NULL,
+    [WholePackUnitView] nvarchar(max) NULL,
+    [LastCalibrationDate] datetime2 NULL,
+    [LastChangedDate] datetime2 NULL,
+    [IsSummary] bit NOT NULL DEFAULT 0,
+    [IsOnReceive] bit NOT NULL DEFAULT 0,
+    [ExportByAsize] bit NOT NULL DEFAULT 0,
+    [InCostCalculation] bit NOT NULL DEFAULT 0,
+    [InVatTaxCalculation] bit NOT NULL DEFAULT 0,
+    [VatTaxRate] decimal(18,2) NULL,
+    [InCurrencyCalculation] bit NOT NULL DEFAULT 0,
+    [InProfitCalculation] bit NOT NULL DEFAULT 0,
+    [MinimalSaleQuantityView] decimal(18,2) NULL,
+    [UnitPrice] decimal(18,2) NOT NULL DEFAULT 0,
+    [OriginalName] nvarchar(max) NULL,
+    [BasicUnitId] uniqueidentifier NULL,
+    CONSTRAINT [PK_Resource] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_Resource_Budget_BudgetId] FOREIGN KEY ([BudgetId]) REFERENCES [Budget] ([Id]),
+    CONSTRAINT [FK_Resource_Customer_CustomerId] FOREIGN KEY ([CustomerId]) REFERENCES [Customer] ([Id]),
+    CONSTRAINT [FK_Resource_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]),
+    CONSTRAINT [FK_Resource_ResourceGroup_ResourceGroupId] FOREIGN KEY ([ResourceGroupId]) REFERENCES [ResourceGroup] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_Resource_Resource_ParentId] FOREIGN KEY ([ParentId]) REFERENCES [Resource] ([Id])
+);
+GO
+
 CREATE TABLE [RevisionXml] (
     [Id] uniqueidentifier NOT NULL,
     [Xml] varbinary(max) NULL,
@@ -1729,6 +1708,328 @@ CREATE TABLE [RevisionXml] (
     [SchemaValidationErrors] nvarchar(max) NULL,
     CONSTRAINT [PK_RevisionXml] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_RevisionXml_Revision_Id] FOREIGN KEY ([Id]) REFERENCES [Revision] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [MeasurementItemDocument] (
+    [Id] uniqueidentifier NOT NULL,
+    [MeasurementItemId] uniqueidentifier NOT NULL,
+    [DocumentId] uniqueidentifier NOT NULL,
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [GeminiConnectedAttachmentId] nvarchar(max) NULL,
+    [Description] nvarchar(max) NULL,
+    [Url] nvarchar(max) NULL,
+    [RowVersion] rowversion NULL,
+    [IsPrinted] bit NOT NULL DEFAULT 0,
+    [SequenceNr] int NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_MeasurementItemDocument] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_MeasurementItemDocument_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_MeasurementItemDocument_MeasurementItem_MeasurementItemId] FOREIGN KEY ([MeasurementItemId]) REFERENCES [MeasurementItem] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [MeasurementItemPicture] (
+    [Id] uniqueidentifier NOT NULL,
+    [MeasurementItemId] uniqueidentifier NOT NULL,
+    [PictureId] uniqueidentifier NOT NULL,
+    [SequenceNr] int NOT NULL DEFAULT 0,
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Description] nvarchar(max) NULL,
+    [GeminiConnectedAttachmentId] nvarchar(max) NULL,
+    [Url] nvarchar(max) NULL,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_MeasurementItemPicture] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_MeasurementItemPicture_MeasurementItem_MeasurementItemId] FOREIGN KEY ([MeasurementItemId]) REFERENCES [MeasurementItem] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_MeasurementItemPicture_Picture_PictureId] FOREIGN KEY ([PictureId]) REFERENCES [Picture] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [Calculation] (
+    [Id] uniqueidentifier NOT NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [ResourceId] uniqueidentifier NOT NULL,
+    [Formula] nvarchar(max) NULL,
+    [UnitQuantity] decimal(18,2) NOT NULL DEFAULT 0,
+    [ResourceQuantity] decimal(18,2) NOT NULL DEFAULT 0,
+    [PostCost] decimal(18,2) NOT NULL DEFAULT 0,
+    [BudgetId] uniqueidentifier NOT NULL,
+    [LossPercent] decimal(18,2) NOT NULL DEFAULT 0,
+    [ResourceSelfCost] decimal(18,2) NOT NULL DEFAULT 0,
+    [PostPrice] decimal(18,2) NOT NULL DEFAULT 0,
+    [MarkupPercent] decimal(18,2) NOT NULL DEFAULT 0,
+    [VatRate] decimal(18,2) NOT NULL DEFAULT 0,
+    [Notes] nvarchar(max) NULL,
+    [ResourceName] nvarchar(max) NULL,
+    [ResourceShortName] nvarchar(max) NULL,
+    [ResourceNotes] nvarchar(max) NULL,
+    [PostPriceUnrounded] decimal(18,2) NOT NULL DEFAULT 0,
+    [OriginalMarkupPercent] decimal(18,2) NOT NULL DEFAULT 0,
+    [IsInvoiced] bit NOT NULL DEFAULT 0,
+    [Formula2] nvarchar(max) NULL,
+    [CreatedByUserId] uniqueidentifier NULL,
+    [ParentId] uniqueidentifier NULL,
+    [Frequency] nvarchar(max) NULL,
+    [CalculationGroupId] uniqueidentifier NULL,
+    [UnitName] nvarchar(max) NULL,
+    [SequenceNr] int NOT NULL DEFAULT 0,
+    [Sequence] decimal(18,2) NOT NULL DEFAULT 0,
+    [FormulaValue] decimal(18,2) NOT NULL DEFAULT 0,
+    [FormulaValue2] decimal(18,2) NOT NULL DEFAULT 0,
+    [IsPriceRequest] bit NOT NULL DEFAULT 0,
+    [OriginalId] uniqueidentifier NULL,
+    [Name] nvarchar(max) NULL,
+    [Number] nvarchar(max) NULL,
+    [HasPredefinedResource] bit NOT NULL DEFAULT 0,
+    [BudgetUnitCost] decimal(18,2) NOT NULL DEFAULT 0,
+    [RegBudgetUnitCost] decimal(18,2) NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_Calculation] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_Calculation_Budget_BudgetId] FOREIGN KEY ([BudgetId]) REFERENCES [Budget] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_Calculation_CalculationGroup_CalculationGroupId] FOREIGN KEY ([CalculationGroupId]) REFERENCES [CalculationGroup] ([Id]),
+    CONSTRAINT [FK_Calculation_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [Machine] (
+    [Id] uniqueidentifier NOT NULL,
+    [Name] nvarchar(max) NULL,
+    [ResourceId] uniqueidentifier NULL,
+    [UnitCost] decimal(18,2) NOT NULL DEFAULT 0,
+    [ActualDate] datetime2 NULL,
+    [Code] nvarchar(max) NULL,
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [UnitName] nvarchar(max) NULL,
+    [DitioResourceId] nvarchar(max) NULL,
+    CONSTRAINT [PK_Machine] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_Machine_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id])
+);
+GO
+
+CREATE TABLE [ResourcePackageRelation] (
+    [Id] uniqueidentifier NOT NULL,
+    [ResourceId] uniqueidentifier NOT NULL,
+    [ResourcePackageId] uniqueidentifier NOT NULL,
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_ResourcePackageRelation] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_ResourcePackageRelation_ResourcePackage_ResourcePackageId] FOREIGN KEY ([ResourcePackageId]) REFERENCES [ResourcePackage] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_ResourcePackageRelation_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [ResourceResourceRelation] (
+    [Id] uniqueidentifier NOT NULL,
+    [ResourceId] uniqueidentifier NOT NULL,
+    [RelatedResourceId] uniqueidentifier NOT NULL,
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [Quantity] decimal(18,2) NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_ResourceResourceRelation] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_ResourceResourceRelation_Resource_RelatedResourceId] FOREIGN KEY ([RelatedResourceId]) REFERENCES [Resource] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_ResourceResourceRelation_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [SpecificationRevisionPosition] (
+    [Id] uniqueidentifier NOT NULL,
+    [SpecificationRevisionId] uniqueidentifier NOT NULL,
+    [PostNr] nvarchar(max) NULL,
+    [ResourceGroupId] uniqueidentifier NOT NULL,
+    [ContractorId] uniqueidentifier NULL,
+    [ResourceId] uniqueidentifier NULL,
+    [AdditionId] uniqueidentifier NULL,
+    [Description] nvarchar(max) NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_SpecificationRevisionPosition] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_SpecificationRevisionPosition_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id]),
+    CONSTRAINT [FK_SpecificationRevisionPosition_Customer_ContractorId] FOREIGN KEY ([ContractorId]) REFERENCES [Customer] ([Id]),
+    CONSTRAINT [FK_SpecificationRevisionPosition_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id])
+);
+GO
+
+CREATE TABLE [Worker] (
+    [Id] uniqueidentifier NOT NULL,
+    [Firstname] nvarchar(max) NULL,
+    [Lastname] nvarchar(max) NULL,
+    [UnitSalary] decimal(18,2) NOT NULL DEFAULT 0,
+    [ActualDate] datetime2 NULL,
+    [Position] nvarchar(max) NULL,
+    [Email] nvarchar(max) NULL,
+    [PersonalPhone] nvarchar(max) NULL,
+    [Phone] nvarchar(max) NULL,
+    [Code] nvarchar(max) NULL,
+    [ResourceId] uniqueidentifier NULL,
+    [Address] nvarchar(max) NULL,
+    [Zip] nvarchar(max) NULL,
+    [Place] nvarchar(max) NULL,
+    [UnitCost] decimal(18,2) NOT NULL DEFAULT 0,
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [UnitName] nvarchar(max) NULL,
+    CONSTRAINT [PK_Worker] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_Worker_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id])
+);
+GO
+
+CREATE TABLE [OutgoingInvoiceSubItem] (
+    [Id] uniqueidentifier NOT NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [PeriodQuantity] decimal(18,2) NOT NULL DEFAULT 0,
+    [PeriodPostPrice] decimal(18,2) NOT NULL DEFAULT 0,
+    [OriginalUnitPrice] decimal(18,2) NOT NULL DEFAULT 0,
+    [PeriodPercent] decimal(18,2) NOT NULL DEFAULT 0,
+    [OriginalPostPrice] decimal(18,2) NOT NULL DEFAULT 0,
+    [OriginalQuantity] decimal(18,2) NOT NULL DEFAULT 0,
+    [CalculationId] uniqueidentifier NULL,
+    [OutgoingInvoiceItemId] uniqueidentifier NOT NULL,
+    [ResourceName] nvarchar(max) NULL,
+    [OriginalVatRate] decimal(18,2) NOT NULL DEFAULT 0,
+    [ResourceId] uniqueidentifier NOT NULL,
+    [ResourceShortName] nvarchar(max) NULL,
+    CONSTRAINT [PK_OutgoingInvoiceSubItem] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_OutgoingInvoiceSubItem_Calculation_CalculationId] FOREIGN KEY ([CalculationId]) REFERENCES [Calculation] ([Id]),
+    CONSTRAINT [FK_OutgoingInvoiceSubItem_OutgoingInvoiceItem_OutgoingInvoiceItemId] FOREIGN KEY ([OutgoingInvoiceItemId]) REFERENCES [OutgoingInvoiceItem] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_OutgoingInvoiceSubItem_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [Tender] (
+    [Id] uniqueidentifier NOT NULL,
+    [Name] nvarchar(max) NULL,
+    [TenderType] tinyint NOT NULL DEFAULT 0,
+    [TenderStatus] tinyint NOT NULL DEFAULT 0,
+    [ProjectId] uniqueidentifier NOT NULL,
+    [SequenceNr] int NOT NULL DEFAULT 0,
+    [DeliveryAddress] nvarchar(max) NULL,
+    [Place] nvarchar(max) NULL,
+    [Zip] nvarchar(max) NULL,
+    [DeliveryDeadline] datetime2 NULL,
+    [DescriptionTextId] uniqueidentifier NULL,
+    [OfferDeadline] datetime2 NULL,
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [WorkerId] uniqueidentifier NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [AdditionId] uniqueidentifier NULL,
+    [JsonProperties] nvarchar(max) NULL,
+    [ProductionCode] nvarchar(max) NULL,
+    [TenderSpecificationId] uniqueidentifier NULL,
+    CONSTRAINT [PK_Tender] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_Tender_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id]),
+    CONSTRAINT [FK_Tender_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_Tender_TenderSpecification_TenderSpecificationId] FOREIGN KEY ([TenderSpecificationId]) REFERENCES [TenderSpecification] ([Id]),
+    CONSTRAINT [FK_Tender_Text_DescriptionTextId] FOREIGN KEY ([DescriptionTextId]) REFERENCES [Text] ([Id]),
+    CONSTRAINT [FK_Tender_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id])
+);
+GO
+
+CREATE TABLE [Timework] (
+    [Id] uniqueidentifier NOT NULL,
+    [ParentId] uniqueidentifier NULL,
+    [WorkerId] uniqueidentifier NULL,
+    [WorktimeFrom] datetime2 NULL,
+    [WorktimeTo] datetime2 NULL,
+    [Quantity] decimal(18,2) NOT NULL DEFAULT 0,
+    [ProjectId] uniqueidentifier NOT NULL,
+    [CostGroupId] uniqueidentifier NULL,
+    [FeeCodeId] uniqueidentifier NOT NULL,
+    [TotalSalary] decimal(18,2) NOT NULL DEFAULT 0,
+    [UnitSalary] decimal(18,2) NOT NULL DEFAULT 0,
+    [UnitCost] decimal(18,2) NOT NULL DEFAULT 0,
+    [TotalCost] decimal(18,2) NOT NULL DEFAULT 0,
+    [Notes] nvarchar(max) NULL,
+    [OutgoingInvoiceId] uniqueidentifier NULL,
+    [AdditionId] uniqueidentifier NULL,
+    [IsInvoiceAccepted] bit NOT NULL DEFAULT 0,
+    [ExportDate] datetime2 NULL,
+    [QuantityPrinted] decimal(18,2) NOT NULL DEFAULT 0,
+    [WorktimeFromPrinted] datetime2 NULL,
+    [WorktimeToPrinted] datetime2 NULL,
+    [IsQuantityPrintedModified] bit NOT NULL DEFAULT 0,
+    [IsWorktimeFromPrintedModified] bit NOT NULL DEFAULT 0,
+    [IsWorktimeToPrintedModified] bit NOT NULL DEFAULT 0,
+    [MachineId] uniqueidentifier NULL,
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [CreatedByUserId] uniqueidentifier NULL,
+    [RowVersion] rowversion NULL,
+    [SmartDokWorkHourId] int NULL,
+    [DitioId] nvarchar(max) NULL,
+    CONSTRAINT [PK_Timework] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_Timework_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id]),
+    CONSTRAINT [FK_Timework_CostGroup_CostGroupId] FOREIGN KEY ([CostGroupId]) REFERENCES [CostGroup] ([Id]),
+    CONSTRAINT [FK_Timework_FeeCode_FeeCodeId] FOREIGN KEY ([FeeCodeId]) REFERENCES [FeeCode] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_Timework_Machine_MachineId] FOREIGN KEY ([MachineId]) REFERENCES [Machine] ([Id]),
+    CONSTRAINT [FK_Timework_OutgoingInvoice_OutgoingInvoiceId] FOREIGN KEY ([OutgoingInvoiceId]) REFERENCES [OutgoingInvoice] ([Id]),
+    CONSTRAINT [FK_Timework_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_Timework_Timework_ParentId] FOREIGN KEY ([ParentId]) REFERENCES [Timework] ([Id]),
+    CONSTRAINT [FK_Timework_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id])
+);
+GO
+
+CREATE TABLE [WorkerAdditionalCost] (
+    [Id] uniqueidentifier NOT NULL,
+    [WorkerId] uniqueidentifier NOT NULL,
+    [CostAmount] decimal(18,2) NOT NULL DEFAULT 0,
+    [CostDescription] nvarchar(max) NULL,
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_WorkerAdditionalCost] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_WorkerAdditionalCost_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [WorkerAdditionalFeeCode] (
+    [Id] uniqueidentifier NOT NULL,
+    [WorkerId] uniqueidentifier NOT NULL,
+    [FeeCodeId] uniqueidentifier NOT NULL,
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_WorkerAdditionalFeeCode] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_WorkerAdditionalFeeCode_FeeCode_FeeCodeId] FOREIGN KEY ([FeeCodeId]) REFERENCES [FeeCode] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_WorkerAdditionalFeeCode_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [WorkerAddress] (
+    [Id] uniqueidentifier NOT NULL,
+    [WorkerId] uniqueidentifier NOT NULL,
+    [AddressData] nvarchar(max) NULL,
+    [AddressCategory] tinyint NOT NULL DEFAULT 0,
+    [AddressSpecifier] nvarchar(max) NULL,
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_WorkerAddress] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_WorkerAddress_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id]) ON DELETE NO ACTION
 );
 GO
 
@@ -1748,12 +2049,27 @@ CREATE TABLE [IncomingInvoiceItem] (
     [VismaId] int NULL,
     [VismaCreated] datetime2 NULL,
     [JsonProperties] nvarchar(max) NULL,
+    [ResourceGroupId] uniqueidentifier NULL,
     CONSTRAINT [PK_IncomingInvoiceItem] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_IncomingInvoiceItem_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id]),
     CONSTRAINT [FK_IncomingInvoiceItem_CostGroup_CostGroupId] FOREIGN KEY ([CostGroupId]) REFERENCES [CostGroup] ([Id]),
     CONSTRAINT [FK_IncomingInvoiceItem_IncomingInvoice_IncomingInvoiceId] FOREIGN KEY ([IncomingInvoiceId]) REFERENCES [IncomingInvoice] ([Id]) ON DELETE NO ACTION,
     CONSTRAINT [FK_IncomingInvoiceItem_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]),
     CONSTRAINT [FK_IncomingInvoiceItem_Tender_TenderId] FOREIGN KEY ([TenderId]) REFERENCES [Tender] ([Id])
+);
+GO
+
+CREATE TABLE [PriceRequest] (
+    [Id] uniqueidentifier NOT NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    [TenderId] uniqueidentifier NOT NULL,
+    [CreatedOnInvoiceId] uniqueidentifier NULL,
+    [AdditionItemId] uniqueidentifier NULL,
+    CONSTRAINT [PK_PriceRequest] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_PriceRequest_Tender_TenderId] FOREIGN KEY ([TenderId]) REFERENCES [Tender] ([Id]) ON DELETE NO ACTION
 );
 GO
 
@@ -1798,14 +2114,44 @@ CREATE TABLE [TenderBudget] (
     [RowVersion] rowversion NULL,
     [SourceBudgetId] uniqueidentifier NULL,
     [AcceptedBudgetId] uniqueidentifier NULL,
+    [CalculationCulture] nvarchar(max) NULL,
+    [AddedRevNr] int NULL,
+    [AdjustRevNr] int NULL,
+    [CancelRevNr] int NULL,
+    [CancelRevNrBy] int NULL,
+    [AddedRevisionId] uniqueidentifier NULL,
+    [AdjustRevisionId] uniqueidentifier NULL,
+    [CancelRevisionId] uniqueidentifier NULL,
+    [SubcontractorId] uniqueidentifier NULL,
+    [OfferRevisionId] uniqueidentifier NULL,
+    [IsUsed] bit NOT NULL DEFAULT 0,
     CONSTRAINT [PK_TenderBudget] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_TenderBudget_Budget_AcceptedBudgetId] FOREIGN KEY ([AcceptedBudgetId]) REFERENCES [Budget] ([Id]),
     CONSTRAINT [FK_TenderBudget_Budget_BudgetId] FOREIGN KEY ([BudgetId]) REFERENCES [Budget] ([Id]),
     CONSTRAINT [FK_TenderBudget_Budget_SourceBudgetId] FOREIGN KEY ([SourceBudgetId]) REFERENCES [Budget] ([Id]),
     CONSTRAINT [FK_TenderBudget_Resource_ResourceId] FOREIGN KEY ([ResourceId]) REFERENCES [Resource] ([Id]),
+    CONSTRAINT [FK_TenderBudget_Revision_AddedRevisionId] FOREIGN KEY ([AddedRevisionId]) REFERENCES [Revision] ([Id]),
+    CONSTRAINT [FK_TenderBudget_Revision_AdjustRevisionId] FOREIGN KEY ([AdjustRevisionId]) REFERENCES [Revision] ([Id]),
+    CONSTRAINT [FK_TenderBudget_Revision_CancelRevisionId] FOREIGN KEY ([CancelRevisionId]) REFERENCES [Revision] ([Id]),
     CONSTRAINT [FK_TenderBudget_Risk_RiskId] FOREIGN KEY ([RiskId]) REFERENCES [Risk] ([Id]),
     CONSTRAINT [FK_TenderBudget_Tender_TenderId] FOREIGN KEY ([TenderId]) REFERENCES [Tender] ([Id]) ON DELETE NO ACTION,
     CONSTRAINT [FK_TenderBudget_Text_DescriptionTextId] FOREIGN KEY ([DescriptionTextId]) REFERENCES [Text] ([Id])
+);
+GO
+
+CREATE TABLE [TenderCallDocument] (
+    [Id] uniqueidentifier NOT NULL,
+    [TenderId] uniqueidentifier NOT NULL,
+    [DocumentId] uniqueidentifier NOT NULL,
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [RowVersion] rowversion NULL,
+    [DeletedBy] nvarchar(max) NULL,
+    [DeletedAt] datetimeoffset NULL,
+    CONSTRAINT [PK_TenderCallDocument] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_TenderCallDocument_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_TenderCallDocument_Tender_TenderId] FOREIGN KEY ([TenderId]) REFERENCES [Tender] ([Id]) ON DELETE NO ACTION
 );
 GO
 
@@ -1824,65 +2170,6 @@ CREATE TABLE [TenderDocument] (
 );
 GO
 
-CREATE TABLE [MeasurementItemDocument] (
-    [Id] uniqueidentifier NOT NULL,
-    [MeasurementItemId] uniqueidentifier NOT NULL,
-    [DocumentId] uniqueidentifier NOT NULL,
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [GeminiConnectedAttachmentId] nvarchar(max) NULL,
-    [Description] nvarchar(max) NULL,
-    [Url] nvarchar(max) NULL,
-    [RowVersion] rowversion NULL,
-    [IsPrinted] bit NOT NULL DEFAULT 0,
-    [SequenceNr] int NOT NULL DEFAULT 0,
-    CONSTRAINT [PK_MeasurementItemDocument] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_MeasurementItemDocument_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_MeasurementItemDocument_MeasurementItem_MeasurementItemId] FOREIGN KEY ([MeasurementItemId]) REFERENCES [MeasurementItem] ([Id]) ON DELETE NO ACTION
-);
-GO
-
-CREATE TABLE [MeasurementItemPicture] (
-    [Id] uniqueidentifier NOT NULL,
-    [MeasurementItemId] uniqueidentifier NOT NULL,
-    [PictureId] uniqueidentifier NOT NULL,
-    [SequenceNr] int NOT NULL DEFAULT 0,
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Description] nvarchar(max) NULL,
-    [GeminiConnectedAttachmentId] nvarchar(max) NULL,
-    [Url] nvarchar(max) NULL,
-    [RowVersion] rowversion NULL,
-    CONSTRAINT [PK_MeasurementItemPicture] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_MeasurementItemPicture_MeasurementItem_MeasurementItemId] FOREIGN KEY ([MeasurementItemId]) REFERENCES [MeasurementItem] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_MeasurementItemPicture_Picture_PictureId] FOREIGN KEY ([PictureId]) REFERENCES [Picture] ([Id]) ON DELETE NO ACTION
-);
-GO
-
-CREATE TABLE [OutgoingInvoiceSubItem] (
-    [Id] uniqueidentifier NOT NULL,
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    [PeriodQuantity] decimal(18,2) NOT NULL DEFAULT 0,
-    [PeriodPostPrice] decimal(18,2) NOT NULL DEFAULT 0,
-    [OriginalUnitPrice] decimal(18,2) NOT NULL DEFAULT 0,
-    [PeriodPercent] decimal(18,2) NOT NULL DEFAULT 0,
-    [OriginalPostPrice] decimal(18,2) NOT NULL DEFAULT 0,
-    [OriginalQuantity] decimal(18,2) NOT NULL DEFAULT 0,
-    [CalculationId] uniqueidentifier NULL,
-    [OutgoingInvoiceItemId] uniqueidentifier NOT NULL,
-    [ResourceName] nvarchar(max) NULL,
-    [OriginalVatRate] decimal(18,2) NOT NULL DEFAULT 0,
-    CONSTRAINT [PK_OutgoingInvoiceSubItem] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_OutgoingInvoiceSubItem_Calculation_CalculationId] FOREIGN KEY ([CalculationId]) REFERENCES [Calculation] ([Id]),
-    CONSTRAINT [FK_OutgoingInvoiceSubItem_OutgoingInvoiceItem_OutgoingInvoiceItemId] FOREIGN KEY ([OutgoingInvoiceItemId]) REFERENCES [OutgoingInvoiceItem] ([Id]) ON DELETE NO ACTION
-);
-GO
-
 CREATE TABLE [OfferRevision] (
     [Id] uniqueidentifier NOT NULL,
     [SubcontractorId] uniqueidentifier NOT NULL,
@@ -1894,6 +2181,13 @@ CREATE TABLE [OfferRevision] (
     [RowVersion] rowversion NULL,
     [IsActive] bit NOT NULL DEFAULT 0,
     [Date] datetime2 NULL,
+    [AcceptedSubcontractorId] uniqueidentifier NULL,
+    [AcceptedBy] nvarchar(max) NULL,
+    [AcceptedDate] datetime2 NULL,
+    [OrderNr] nvarchar(max) NULL,
+    [ProjectOrderDate] datetime2 NULL,
+    [ProjectOrderExpiryDate] datetime2 NULL,
+    [CustomerTenderExpiryDate] datetime2 NULL,
     CONSTRAINT [PK_OfferRevision] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_OfferRevision_Subcontractor_SubcontractorId] FOREIGN KEY ([SubcontractorId]) REFERENCES [Subcontractor] ([Id]) ON DELETE NO ACTION
 );
@@ -1907,9 +2201,23 @@ CREATE TABLE [SubcontractorDocument] (
     [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
     [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
     [RowVersion] rowversion NULL,
+    [DeletedBy] nvarchar(max) NULL,
+    [DeletedAt] datetimeoffset NULL,
     CONSTRAINT [PK_SubcontractorDocument] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_SubcontractorDocument_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]) ON DELETE NO ACTION,
     CONSTRAINT [FK_SubcontractorDocument_Subcontractor_SubcontractorId] FOREIGN KEY ([SubcontractorId]) REFERENCES [Subcontractor] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [ControlPost] (
+    [Id] uniqueidentifier NOT NULL,
+    [BudgetId] uniqueidentifier NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_ControlPost] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_ControlPost_TenderBudget_BudgetId] FOREIGN KEY ([BudgetId]) REFERENCES [TenderBudget] ([Id])
 );
 GO
 
@@ -1931,10 +2239,25 @@ CREATE TABLE [Offer] (
     [OfferedUnitName] nvarchar(max) NULL,
     [OfferRevisionId] uniqueidentifier NOT NULL,
     [Formula] nvarchar(max) NULL,
+    [UnitGenCost] decimal(18,2) NOT NULL DEFAULT 0,
+    [SubcontractorLoss] decimal(18,2) NOT NULL DEFAULT 0,
+    [InvestigationProvisionCost] decimal(18,2) NOT NULL DEFAULT 0,
     CONSTRAINT [PK_Offer] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_Offer_OfferRevision_OfferRevisionId] FOREIGN KEY ([OfferRevisionId]) REFERENCES [OfferRevision] ([Id]) ON DELETE NO ACTION,
     CONSTRAINT [FK_Offer_Subcontractor_SubcontractorId] FOREIGN KEY ([SubcontractorId]) REFERENCES [Subcontractor] ([Id]) ON DELETE NO ACTION,
     CONSTRAINT [FK_Offer_TenderBudget_TenderBudgetId] FOREIGN KEY ([TenderBudgetId]) REFERENCES [TenderBudget] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+CREATE TABLE [PostControl] (
+    [Id] uniqueidentifier NOT NULL,
+    [PostId] uniqueidentifier NOT NULL,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_PostControl] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_PostControl_ControlPost_PostId] FOREIGN KEY ([PostId]) REFERENCES [ControlPost] ([Id]) ON DELETE NO ACTION
 );
 GO
 
@@ -1952,6 +2275,29 @@ CREATE TABLE [TenderCalculationRelation] (
     CONSTRAINT [FK_TenderCalculationRelation_Offer_OfferId] FOREIGN KEY ([OfferId]) REFERENCES [Offer] ([Id]),
     CONSTRAINT [FK_TenderCalculationRelation_Tender_TenderId] FOREIGN KEY ([TenderId]) REFERENCES [Tender] ([Id]) ON DELETE NO ACTION
 );
+GO
+
+CREATE TABLE [PostControlTask] (
+    [Id] uniqueidentifier NOT NULL,
+    [PostControlId] uniqueidentifier NOT NULL,
+    [TaskPostControlId] uniqueidentifier NULL,
+    [TenderBudgetId] uniqueidentifier NULL,
+    [CustomerId] uniqueidentifier NULL,
+    [TenderId] uniqueidentifier NULL,
+    [ResourceGroupId] uniqueidentifier NULL,
+    [Amount] decimal(18,2) NOT NULL DEFAULT 0,
+    [Quantity] decimal(18,2) NOT NULL DEFAULT 0,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_PostControlTask] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_PostControlTask_PostControl_PostControlId] FOREIGN KEY ([PostControlId]) REFERENCES [PostControl] ([Id]) ON DELETE NO ACTION,
+    CONSTRAINT [FK_PostControlTask_PostControl_TaskPostControlId] FOREIGN KEY ([TaskPostControlId]) REFERENCES [PostControl] ([Id])
+);
+GO
+
+CREATE INDEX [IX_AccompanyLetter_DocumentId] ON [AccompanyLetter] ([DocumentId]);
 GO
 
 CREATE INDEX [IX_AccompanyLetter_ProjectId] ON [AccompanyLetter] ([ProjectId]);
@@ -1982,6 +2328,9 @@ CREATE INDEX [IX_Addition_CustomerId] ON [Addition] ([CustomerId]);
 GO
 
 CREATE INDEX [IX_Addition_DescriptionTextId] ON [Addition] ([DescriptionTextId]);
+GO
+
+CREATE INDEX [IX_Addition_DocumentId] ON [Addition] ([DocumentId]);
 GO
 
 CREATE INDEX [IX_Addition_InvoiceCheckCustomerContactPersonId] ON [Addition] ([InvoiceCheckCustomerContactPersonId]);
@@ -2029,6 +2378,9 @@ GO
 CREATE INDEX [IX_Budget_AdditionId] ON [Budget] ([AdditionId]);
 GO
 
+CREATE INDEX [IX_Budget_CostForQuantityTypeId] ON [Budget] ([CostForQuantityTypeId]);
+GO
+
 CREATE INDEX [IX_Budget_CostGroupId] ON [Budget] ([CostGroupId]);
 GO
 
@@ -2062,10 +2414,19 @@ GO
 CREATE INDEX [IX_Calculation_ResourceId] ON [Calculation] ([ResourceId]);
 GO
 
+CREATE INDEX [IX_Company_AdministrativeAreaId] ON [Company] ([AdministrativeAreaId]);
+GO
+
+CREATE INDEX [IX_ControlPost_BudgetId] ON [ControlPost] ([BudgetId]);
+GO
+
 CREATE INDEX [IX_CustomerContactPerson_CustomerId] ON [CustomerContactPerson] ([CustomerId]);
 GO
 
 CREATE INDEX [IX_IncomingInvoice_CustomerId] ON [IncomingInvoice] ([CustomerId]);
+GO
+
+CREATE INDEX [IX_IncomingInvoice_DocumentId] ON [IncomingInvoice] ([DocumentId]);
 GO
 
 CREATE INDEX [IX_IncomingInvoiceDocument_DocumentId] ON [IncomingInvoiceDocument] ([DocumentId]);
@@ -2110,6 +2471,9 @@ GO
 CREATE INDEX [IX_MeasurementItem_DescriptionTextId] ON [MeasurementItem] ([DescriptionTextId]);
 GO
 
+CREATE INDEX [IX_MeasurementItem_DocumentId] ON [MeasurementItem] ([DocumentId]);
+GO
+
 CREATE INDEX [IX_MeasurementItem_MeasurementObjectId] ON [MeasurementItem] ([MeasurementObjectId]);
 GO
 
@@ -2146,6 +2510,9 @@ GO
 CREATE INDEX [IX_OfferRevision_SubcontractorId] ON [OfferRevision] ([SubcontractorId]);
 GO
 
+CREATE INDEX [IX_OutgoingInvoice_DocumentId] ON [OutgoingInvoice] ([DocumentId]);
+GO
+
 CREATE INDEX [IX_OutgoingInvoice_ProjectId] ON [OutgoingInvoice] ([ProjectId]);
 GO
 
@@ -2164,10 +2531,25 @@ GO
 CREATE INDEX [IX_OutgoingInvoiceSubItem_OutgoingInvoiceItemId] ON [OutgoingInvoiceSubItem] ([OutgoingInvoiceItemId]);
 GO
 
+CREATE INDEX [IX_OutgoingInvoiceSubItem_ResourceId] ON [OutgoingInvoiceSubItem] ([ResourceId]);
+GO
+
+CREATE INDEX [IX_PostControl_PostId] ON [PostControl] ([PostId]);
+GO
+
+CREATE INDEX [IX_PostControlTask_PostControlId] ON [PostControlTask] ([PostControlId]);
+GO
+
+CREATE INDEX [IX_PostControlTask_TaskPostControlId] ON [PostControlTask] ([TaskPostControlId]);
+GO
+
 CREATE INDEX [IX_PostnrChapter_AdditionId] ON [PostnrChapter] ([AdditionId]);
 GO
 
 CREATE INDEX [IX_PostNrSchema_AdditionId] ON [PostNrSchema] ([AdditionId]);
+GO
+
+CREATE INDEX [IX_PriceRequest_TenderId] ON [PriceRequest] ([TenderId]);
 GO
 
 CREATE INDEX [IX_ProductionPlanItem_BudgetId] ON [ProductionPlanItem] ([BudgetId]);
@@ -2191,6 +2573,9 @@ GO
 CREATE INDEX [IX_ProjectDocument_DocumentId] ON [ProjectDocument] ([DocumentId]);
 GO
 
+CREATE INDEX [IX_ProjectDocument_ProjectId] ON [ProjectDocument] ([ProjectId]);
+GO
+
 CREATE INDEX [IX_ProjectRecentOpen_ProjectId] ON [ProjectRecentOpen] ([ProjectId]);
 GO
 
@@ -2206,6 +2591,9 @@ GO
 CREATE INDEX [IX_ProjectSyncInfo_ProjectId] ON [ProjectSyncInfo] ([ProjectId]);
 GO
 
+CREATE INDEX [IX_Resource_BudgetId] ON [Resource] ([BudgetId]);
+GO
+
 CREATE INDEX [IX_Resource_CustomerId] ON [Resource] ([CustomerId]);
 GO
 
@@ -2216,6 +2604,9 @@ CREATE INDEX [IX_Resource_ProjectId] ON [Resource] ([ProjectId]);
 GO
 
 CREATE INDEX [IX_Resource_ResourceGroupId] ON [Resource] ([ResourceGroupId]);
+GO
+
+CREATE INDEX [IX_ResourceAddition_ExtensionId] ON [ResourceAddition] ([ExtensionId]);
 GO
 
 CREATE INDEX [IX_ResourceGroupBankRelation_ResourceBankId] ON [ResourceGroupBankRelation] ([ResourceBankId]);
@@ -2257,6 +2648,15 @@ GO
 CREATE INDEX [IX_SmallProjectDocument_SmallProjectId] ON [SmallProjectDocument] ([SmallProjectId]);
 GO
 
+CREATE INDEX [IX_SpecificationRevisionPosition_AdditionId] ON [SpecificationRevisionPosition] ([AdditionId]);
+GO
+
+CREATE INDEX [IX_SpecificationRevisionPosition_ContractorId] ON [SpecificationRevisionPosition] ([ContractorId]);
+GO
+
+CREATE INDEX [IX_SpecificationRevisionPosition_ResourceId] ON [SpecificationRevisionPosition] ([ResourceId]);
+GO
+
 CREATE INDEX [IX_Subcontractor_CustomerContactPersonId] ON [Subcontractor] ([CustomerContactPersonId]);
 GO
 
@@ -2281,13 +2681,25 @@ GO
 CREATE INDEX [IX_Tender_ProjectId] ON [Tender] ([ProjectId]);
 GO
 
+CREATE INDEX [IX_Tender_TenderSpecificationId] ON [Tender] ([TenderSpecificationId]);
+GO
+
 CREATE INDEX [IX_Tender_WorkerId] ON [Tender] ([WorkerId]);
 GO
 
 CREATE INDEX [IX_TenderBudget_AcceptedBudgetId] ON [TenderBudget] ([AcceptedBudgetId]);
 GO
 
+CREATE INDEX [IX_TenderBudget_AddedRevisionId] ON [TenderBudget] ([AddedRevisionId]);
+GO
+
+CREATE INDEX [IX_TenderBudget_AdjustRevisionId] ON [TenderBudget] ([AdjustRevisionId]);
+GO
+
 CREATE INDEX [IX_TenderBudget_BudgetId] ON [TenderBudget] ([BudgetId]);
+GO
+
+CREATE INDEX [IX_TenderBudget_CancelRevisionId] ON [TenderBudget] ([CancelRevisionId]);
 GO
 
 CREATE INDEX [IX_TenderBudget_DescriptionTextId] ON [TenderBudget] ([DescriptionTextId]);
@@ -2312,6 +2724,12 @@ CREATE INDEX [IX_TenderCalculationRelation_OfferId] ON [TenderCalculationRelatio
 GO
 
 CREATE INDEX [IX_TenderCalculationRelation_TenderId] ON [TenderCalculationRelation] ([TenderId]);
+GO
+
+CREATE INDEX [IX_TenderCallDocument_DocumentId] ON [TenderCallDocument] ([DocumentId]);
+GO
+
+CREATE INDEX [IX_TenderCallDocument_TenderId] ON [TenderCallDocument] ([TenderId]);
 GO
 
 CREATE INDEX [IX_TenderDocument_DocumentId] ON [TenderDocument] ([DocumentId]);
@@ -2386,8 +2804,15 @@ GO
 CREATE INDEX [IX_WorkerAddress_WorkerId] ON [WorkerAddress] ([WorkerId]);
 GO
 
+ALTER TABLE [Addition] ADD CONSTRAINT [FK_Addition_Worker_WorkerId] FOREIGN KEY ([WorkerId]) REFERENCES [Worker] ([Id]);
+GO
+
 -- the message-bus tables, as ServiceBus.sql (M20240405115449, which migration 1 marks as applied) creates them
 CREATE TABLE [dbo].[ServiceBus] ([id] bigint IDENTITY(1,1) NOT NULL PRIMARY KEY, [headers] varbinary(max) NOT NULL, [body] varbinary(max) NOT NULL);
 CREATE TABLE [dbo].[ServiceBusError] ([id] bigint IDENTITY(1,1) NOT NULL PRIMARY KEY, [headers] varbinary(max) NOT NULL, [body] varbinary(max) NOT NULL);
 CREATE TABLE [dbo].[ServiceBusSubscription] ([topic] nvarchar(200) NOT NULL, [address] nvarchar(200) NOT NULL, PRIMARY KEY ([topic], [address]));
+GO
+
+-- reference data the NS 3459 2023 export reads: the quantity cost type a post without one takes
+INSERT INTO [CostForQuantityType] ([Id], [Name]) VALUES (NEWID(), N'Inkludert mengde');
 GO
