@@ -71,6 +71,39 @@ public class LeftOutHandlersTests
     }
 
     [Fact]
+    public async Task CopiedSubOrderTakesItsSourcesLinesAndPlanItems()
+    {
+        using var app = new AppHost(sqlite: true);
+        Guid planItemId, calculationId;
+        Domain.Entities.Addition parent, child;
+        BudgetPost childPost;
+        await using (var db = app.Db())
+        {
+            (parent, child, _, childPost) = AdditionWithSubOrder(db);
+            var calculation = new Calculation { Id = Guid.CreateVersion7(), BudgetId = childPost.Id };
+            var planItem = new ProductionPlanItem { Id = Guid.CreateVersion7(), BudgetId = childPost.Id, ProductionPlanId = Guid.CreateVersion7() };
+            db.Track(calculation);
+            db.Track(planItem);
+            await db.SaveChangesAsync();
+            (planItemId, calculationId) = (planItem.Id, calculation.Id);
+        }
+
+        var result = await app.Mediator.Send(new CopyAddition(child, new Domain.Entities.Addition { Name = "A.2", Number = "2", ParentId = parent.Id }, false));
+
+        Assert.True(result.TransferRelationsResult.ProductionPlanModified);
+        await using var check = app.Db();
+        var copy = await check.Addition.SingleAsync(c => c.Id == result.Addition.Id);
+        Assert.Equal(("A.2", parent.Id, 1), (copy.Name, copy.ParentId, copy.SequenceNr));
+        var copiedPost = await check.Budget.SingleAsync(c => c.AdditionId == copy.Id);
+        Assert.Equal("p1", copiedPost.PostId);
+        var copiedCalculation = await check.Calculation.SingleAsync(c => c.BudgetId == copiedPost.Id);
+        Assert.NotEqual(calculationId, copiedCalculation.Id);
+        Assert.Equal(copiedPost.Id, (await check.ProductionPlanItem.SingleAsync(c => c.Id == planItemId)).BudgetId);
+        Assert.True(await check.Budget.AnyAsync(c => c.Id == childPost.Id && c.AdditionId == child.Id));
+        Assert.True(await check.Calculation.AnyAsync(c => c.Id == calculationId));
+    }
+
+    [Fact]
     public async Task DeletedInvoiceTakesItsItemsAndReopensThePreviousOne()
     {
         using var app = new AppHost(sqlite: true);

@@ -22,7 +22,7 @@ namespace Misazo.MeldeVan.Application.Addition.Command
 
         public async Task<CopyResult> Handle(CopyAddition request, CancellationToken cancel)
         {
-            var addition = await this.db.Addition.SingleAsync(c => c.Id == request.Source.Id, cancel)
+            var addition = await this.db.Addition.AsNoTracking().SingleAsync(c => c.Id == request.Source.Id, cancel)
                 .ConfigureAwait(false);
 
             // The loaded entity is reused as the copy: marked as added and given a new Id, while
