@@ -80,6 +80,7 @@ public class LeftOutHandlersTests
         await using (var db = app.Db())
         {
             (parent, child, _, childPost) = AdditionWithSubOrder(db);
+            child.IsInSmartDok = true;
             var calculation = new Calculation { Id = Guid.CreateVersion7(), BudgetId = childPost.Id };
             var planItem = new ProductionPlanItem { Id = Guid.CreateVersion7(), BudgetId = childPost.Id, ProductionPlanId = Guid.CreateVersion7() };
             db.Track(calculation);
@@ -101,6 +102,7 @@ public class LeftOutHandlersTests
         Assert.Equal(copiedPost.Id, (await check.ProductionPlanItem.SingleAsync(c => c.Id == planItemId)).BudgetId);
         Assert.True(await check.Budget.AnyAsync(c => c.Id == childPost.Id && c.AdditionId == child.Id));
         Assert.True(await check.Calculation.AnyAsync(c => c.Id == calculationId));
+        Assert.False((await check.Addition.SingleAsync(c => c.Id == child.Id)).IsInSmartDok);
     }
 
     [Fact]
