@@ -10,6 +10,7 @@ using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Resource.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
 using Misazo.MeldeVan.Application.Tender.Command;
+using Misazo.MeldeVan.Application.Tender.Query;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Entities;
 using Microsoft.EntityFrameworkCore;
@@ -218,27 +219,37 @@ public class LeftOutHandlersTests
     }
 
     [Fact]
-    public async Task NewInvoiceItemTakesTheOnlyTenderItsSupplierPricedOnTheProject()
+    public async Task NewInvoiceItemTakesTheOnlyTenderItsSupplierWonOnTheProjectWithItsOrderNr()
     {
         using var app = new AppHost();
         var customerId = Guid.CreateVersion7();
         var invoice = new Domain.Entities.IncomingInvoice { Id = Guid.CreateVersion7(), CustomerId = customerId, Amount = 1000m };
-        var tender = new Domain.Entities.Tender { Id = Guid.CreateVersion7(), ProjectId = ProjectId, Name = "Roof" };
+        var won = new Domain.Entities.Tender { Id = Guid.CreateVersion7(), ProjectId = ProjectId, Name = "Roof" };
+        var lost = new Domain.Entities.Tender { Id = Guid.CreateVersion7(), ProjectId = ProjectId, Name = "Walls" };
+        var otherSupplier = new Domain.Entities.Tender { Id = Guid.CreateVersion7(), ProjectId = ProjectId, Name = "Floor" };
         await using (var db = app.Db())
         {
-            db.Track(new Domain.Entities.Project { Id = ProjectId, Name = "P", CustomerId = customerId });
-            db.Track(tender);
+            db.Track(new Domain.Entities.Project { Id = ProjectId, Name = "P" });
+            foreach (var (tender, supplierId, isWinner) in new[] { (won, customerId, true), (lost, customerId, false), (otherSupplier, Guid.CreateVersion7(), true) })
+            {
+                var subcontractor = new Subcontractor { Id = Guid.CreateVersion7(), TenderId = tender.Id, CustomerId = supplierId, OrderNr = isWinner ? "0042" : null };
+                db.Track(tender);
+                db.Track(subcontractor);
+                db.Track(new OfferRevision { Id = Guid.CreateVersion7(), SubcontractorId = subcontractor.Id, IsWinner = isWinner });
+            }
             db.Track(invoice);
-            db.Track(new PriceRequest { Id = Guid.CreateVersion7(), TenderId = tender.Id, CreatedOnInvoiceId = invoice.Id });
             await db.SaveChangesAsync();
         }
 
+        var tenders = await app.Mediator.Send(new GetTenderPriceRequests(invoice.Id, false));
         var item = new IncomingInvoiceItem { IncomingInvoiceId = invoice.Id, ProjectId = ProjectId, Amount = 250m };
         await app.Mediator.Send(new SaveIncomingInvoiceItem(invoice, item));
 
+        var found = Assert.Single(tenders);
+        Assert.Equal((won.Id, "0042"), (found.TenderId, found.OrderNr));
         await using var check = app.Db();
         var saved = await check.IncomingInvoiceItem.SingleAsync();
-        Assert.Equal((tender.Id, 25m), (saved.TenderId, saved.ProportionPercent));
+        Assert.Equal((won.Id, 25m), (saved.TenderId, saved.ProportionPercent));
     }
 
     [Fact]

@@ -2059,20 +2059,6 @@ CREATE TABLE [IncomingInvoiceItem] (
 );
 GO
 
-CREATE TABLE [PriceRequest] (
-    [Id] uniqueidentifier NOT NULL,
-    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
-    [IsDeleted] bit NOT NULL DEFAULT 0,
-    [RowVersion] rowversion NULL,
-    [TenderId] uniqueidentifier NOT NULL,
-    [CreatedOnInvoiceId] uniqueidentifier NULL,
-    [AdditionItemId] uniqueidentifier NULL,
-    CONSTRAINT [PK_PriceRequest] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_PriceRequest_Tender_TenderId] FOREIGN KEY ([TenderId]) REFERENCES [Tender] ([Id]) ON DELETE NO ACTION
-);
-GO
-
 CREATE TABLE [Subcontractor] (
     [Id] uniqueidentifier NOT NULL,
     [CustomerId] uniqueidentifier NULL,
@@ -2547,9 +2533,6 @@ CREATE INDEX [IX_PostnrChapter_AdditionId] ON [PostnrChapter] ([AdditionId]);
 GO
 
 CREATE INDEX [IX_PostNrSchema_AdditionId] ON [PostNrSchema] ([AdditionId]);
-GO
-
-CREATE INDEX [IX_PriceRequest_TenderId] ON [PriceRequest] ([TenderId]);
 GO
 
 CREATE INDEX [IX_ProductionPlanItem_BudgetId] ON [ProductionPlanItem] ([BudgetId]);

@@ -162,7 +162,6 @@ public interface IApplicationDbContext : IDisposable, IAsyncDisposable
     IQueryable<SpecificationRevisionPosition> SpecificationRevisionPosition { get; }
     IQueryable<ResourceOffer> ResourceOffer { get; }
 
-    IQueryable<PriceRequest> TenderPriceRequest { get; }
 }
 
 public record Auditor(string UserName);

@@ -19,7 +19,7 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
 
     public async Task Handle(AcceptSubcontractorProposal request, CancellationToken cancel)
     {
-        var subcontractor = await GetSubcontractorAsync(request.SubcontractorId).ConfigureAwait(false);
+        var subcontractor = await GetSubcontractorAsync(request.SubcontractorId, request.OfferRevisionId).ConfigureAwait(false);
         var revision = await _db.OfferRevision.FirstOrDefaultAsync(p => p.Id == request.OfferRevisionId, cancel).ConfigureAwait(false);
         var project = subcontractor.Tender.Project;
         var tender = subcontractor.Tender;
@@ -131,7 +131,7 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
             // line in the same budget.
             foreach (var calc in resourceWithCalculations)
             {
-                foreach (var tenderBudget in tender.TenderBudget.Where(p => p.BudgetId == calc.BudgetId && p.Resource.ResourceType != ResourceConstants.TypeMaterial))
+                foreach (var tenderBudget in tender.TenderBudget.Where(p => p.BudgetId == calc.BudgetId && p.Resource?.ResourceType != ResourceConstants.TypeMaterial))
                 {
                     calculator.CalculationModified(calc, calc.Budget);
                     var calcue = new List<Calculation>() { calc };
@@ -157,15 +157,25 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
             _db.Track(subcontractor);
             _db.Track(project);
             _db.Track(resources.Select(p => p.TenderBudget));
+            _db.Track(resources.Select(p => p.TenderBudget.Resource));
             _db.Track(project.Budget);
             _db.Track(resourceWithCalculations);
             await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
         }).ConfigureAwait(false);
     }
 
-    private Task<Subcontractor> GetSubcontractorAsync(Guid subcontractorId)
+    private Task<Subcontractor> GetSubcontractorAsync(Guid subcontractorId, Guid revisionId)
     {
-        return _db.Subcontractor.Where(c => c.Id == subcontractorId).Include(e => e.Tender.Project).FirstOrDefaultAsync();
+        // The project's budget with its calculations' resources and groups, and the tender's lines with
+        // their resources, budgets and offers of this revision: all that the acceptance reads.
+        return _db.Subcontractor.Where(c => c.Id == subcontractorId)
+            .Include(e => e.CustomerContactPerson)
+            .Include(e => e.Tender.Project.Budget).ThenInclude(e => e.Calculation).ThenInclude(e => e.Resource.ResourceGroup)
+            .Include(e => e.Tender.TenderBudget).ThenInclude(e => e.Resource)
+            .Include(e => e.Tender.TenderBudget).ThenInclude(e => e.Budget)
+            .Include(e => e.Tender.TenderBudget).ThenInclude(e => e.Offer.Where(o => o.OfferRevisionId == revisionId))
+            .AsSplitQuery()
+            .FirstOrDefaultAsync();
     }
 
     private Task<List<Offer>> GetUnitCostOffersAsync(Guid revisionId)

@@ -50,26 +50,23 @@ public class GetTenderPriceRequestHandler : IRequestHandler<GetTenderPriceReques
             return [];
 
         //
-        // Get already confirmed prices from this invoice
+        // Get the tenders the invoice's supplier won, with their order numbers
         //
 
         var result = await
-        (from row in db.TenderPriceRequest
-         where row.Tender!.Project!.CustomerId == customerId && row.CreatedOnInvoiceId == request.IncomingInvoiceId
-         join item in db.Budget on row.AdditionItemId equals (Guid?)item.Id into _item
-         from item in _item.DefaultIfEmpty()
+        (from row in db.Subcontractor
+         where row.CustomerId == customerId && row.OfferRevision.Any(c => c.IsWinner)
          orderby row.Tender!.Project!.Name, row.Tender!.Name
          select new TenderPriceRequest
          {
-             // Only tenders whose project is billed to the invoice's customer get through. AdditionId stays null when the price request has no
-             // addition item, because of the left join.
              TenderId = row.TenderId,
              TenderName = row.Tender!.Name,
              TenderNr = row.Tender!.SequenceNr,
-             AdditionId = item != null ? (Guid?)item.AdditionId : null,
+             AdditionId = row.Tender!.AdditionId,
              ProjectId = row.Tender.ProjectId,
              ProjectNr = row.Tender!.Project!.Number,
-             ProjectName = row.Tender!.Project!.Name
+             ProjectName = row.Tender!.Project!.Name,
+             OrderNr = row.OrderNr
          }
         )
         .ToListAsync(cancel)
@@ -89,7 +86,7 @@ public class GetTenderPriceRequestHandler : IRequestHandler<GetTenderPriceReques
              where entity.TenderId != null &&
                    !resultTenderIds.Contains(entity.TenderId) &&
                    request.IncludeFromItems
-             where entity.Tender!.Project!.CustomerId == customerId
+             where entity.Tender!.Subcontractor.Any(c => c.CustomerId == customerId)
              orderby entity.Tender!.Project!.Name, entity.Tender.Name
              select new TenderPriceRequest
              {

@@ -373,6 +373,5 @@ namespace Misazo.MeldeVan.Data
         public IQueryable<PostControl> PostControl => Set<PostControl>().AsQueryable();
         public IQueryable<TenderSpecification> TenderSpecification => Set<TenderSpecification>().AsQueryable();
 
-        public IQueryable<PriceRequest> TenderPriceRequest => Set<PriceRequest>().AsQueryable();
     }
 }
