@@ -1669,7 +1669,6 @@ CREATE TABLE [Resource] (
     [IsBankable] bit NOT NULL DEFAULT 0,
     [CostMethodCode] tinyint NOT NULL DEFAULT 0,
     [IsMarkupPercentInherited] bit NOT NULL DEFAULT 0,
-    [ResourceCatalogId] uniqueidentifier NULL,
     [GenCost] decimal(18,2) NOT NULL DEFAULT 0,
     [FreightRate] decimal(18,2) NOT NULL DEFAULT 0,
     [RelRisk] decimal(18,2) NOT NULL DEFAULT 0,

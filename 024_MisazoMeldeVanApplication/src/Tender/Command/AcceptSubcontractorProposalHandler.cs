@@ -202,9 +202,10 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
 
     private async Task<Resource> GetOrCreateProjectResourceAsync(Resource resource, Guid projectId)
     {
-        // At most one project resource per catalog resource is expected, and an existing match is
-        // reused with its costs overwritten by the offer.
-        var match = await _db.Resource.FirstOrDefaultAsync(p => p.ResourceCatalogId == resource.ResourceCatalogId && p.ProjectId == projectId).ConfigureAwait(false);
+        // The line's resource when it already belongs to the project, else the project resource made
+        // from it (its ParentId); at most one is expected, and a match is reused with its costs
+        // overwritten by the offer.
+        var match = await _db.Resource.FirstOrDefaultAsync(p => (p.Id == resource.Id || p.ParentId == resource.Id) && p.ProjectId == projectId).ConfigureAwait(false);
         if (match != null)
         {
             return match;
@@ -214,6 +215,9 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
         _db.Track(projectResource);
         // The new resource is saved at once inside the transaction, so a later lookup for the same
         // catalog resource in this project finds it and reuses it instead of creating a duplicate.
+        // The save accepts every tracked row, so the acceptance's changes so far are detected first
+        // and saved with it.
+        _db.DetectChanges();
         await _db.SaveChangesAsync().ConfigureAwait(false);
         return projectResource;
     }
@@ -225,6 +229,7 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
         projectResource.Id = Guid.CreateVersion7();
         projectResource.MarkAsAdded();
         projectResource.ProjectId = projectId;
+        projectResource.ParentId = resource.Id;
         return projectResource;
     }
 
