@@ -1,3 +1,4 @@
+using Autofac;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Application.Docs.Command;
@@ -37,16 +38,10 @@ public class DocumentTests
     }
 
     [Fact]
-    public async Task SavedDocumentIsLinkedToItsOwnerAndReplacedAsTheHandlerDecides()
+    public async Task SavedProjectDocumentIsLinkedToItsProjectOnce()
     {
         using var app = new AppHost(sqlite: true);
         var project = await AddProjectAsync(app);
-        var addition = new Domain.Entities.Addition { Id = Guid.CreateVersion7(), ProjectId = project.Id };
-        await using (var db = app.Db())
-        {
-            db.Track(addition);
-            await db.SaveChangesAsync();
-        }
         var upload = new RecordingUpload();
 
         // A project keeps every document in its links; the same document saved again is not linked twice.
@@ -61,22 +56,72 @@ public class DocumentTests
         Assert.Equal([plan.Id, plan.Id], upload.Uploads.Select(u => u.DocumentId));
         await using (var db = app.Db())
             Assert.Equal("SmallProject=17\nYear=2024", (await db.Document.SingleAsync(d => d.Id == plan.Id)).KeyMetadata.ReplaceLineEndings("\n"));
+    }
 
-        // An addition holds one document: a new one takes its place and the earlier one is deleted.
-        var first = NewDocument("first", [4]);
-        var second = NewDocument("second", [5, 6]);
-        await using (var db = app.Db())
-            await new SaveAdditionDocumentHandler(db, upload).Handle(new SaveAdditionDocument(addition.Id, first), default);
-        await using (var db = app.Db())
-            await new SaveAdditionDocumentHandler(db, upload).Handle(new SaveAdditionDocument(addition.Id, second), default);
-
+    /// <summary>
+    /// The addition screen's requests: files added, a print mark toggled (the listed document sent back
+    /// to the save) and a delete.
+    /// </summary>
+    [Fact]
+    public async Task AnAdditionKeepsItsDocumentsInOrderMarksOneAndDeletesOne()
+    {
+        var upload = new RecordingUpload();
+        using var app = new AppHost(sqlite: true, register: b => b.RegisterInstance(upload).As<IRequestHandler<UploadDocumentStream>>());
+        var project = await AddProjectAsync(app);
+        var addition = new Domain.Entities.Addition { Id = Guid.CreateVersion7(), ProjectId = project.Id };
         await using (var db = app.Db())
         {
-            var stored = await db.Addition.Where(a => a.Id == addition.Id).Select(a => a.Document).SingleAsync();
-            Assert.Equal((second.Id, second.GetFileHash()), (stored.Id, stored.Checksum));
-            Assert.False(await db.Document.AnyAsync(d => d.Id == first.Id));
+            db.Track(addition);
+            await db.SaveChangesAsync();
+            // The base schema script holds the table the addition's delete clears; the Data context does not map it.
+            await db.Database.ExecuteSqlRawAsync("CREATE TABLE BusinessPartnerDocument (Id TEXT NOT NULL PRIMARY KEY, BusinessPartnerDocumentId TEXT NOT NULL)");
         }
-        Assert.Equal([5, 6], upload.Uploads[^1].Content);
+        var first = NewDocument("second-by-name", [4]);
+        var second = NewDocument("first-by-name", [5, 6]);
+
+        await app.Mediator.Send(new SaveAdditionDocument(addition.Id, first));
+        await app.Mediator.Send(new SaveAdditionDocument(addition.Id, second));
+
+        var listed = await app.Mediator.Send(new GetAdditionDocuments(addition.Id));
+        Assert.Equal([(first.Id, 1), (second.Id, 2)], listed.Select(d => (d.Id, d.SequenceNr)));
+        Assert.Equal([(first.Id, [4]), (second.Id, [5, 6])], upload.Uploads.Select(u => (u.DocumentId, u.Content)));
+
+        listed[1].IsPrinted = true;
+        await app.Mediator.Send(new SaveAdditionDocument(addition.Id, listed[1]));
+
+        Assert.Equal([(first.Id, false), (second.Id, true)],
+            (await app.Mediator.Send(new GetAdditionDocuments(addition.Id))).Select(d => (d.Id, d.IsPrinted)));
+        Assert.Equal(2, upload.Uploads.Count);
+
+        await app.Mediator.Send(new DeleteAdditionDocument(first.Id));
+
+        Assert.Equal(second.Id, Assert.Single(await app.Mediator.Send(new GetAdditionDocuments(addition.Id))).Id);
+        await using (var db = app.Db())
+            Assert.Equal([second.Id], await db.Document.Select(d => d.Id).ToListAsync());
+    }
+
+    [Fact]
+    public async Task DeletingAnIncomingInvoiceDocumentRemovesItAndLeavesTheOther()
+    {
+        var upload = new RecordingUpload();
+        using var app = new AppHost(sqlite: true, register: b => b.RegisterInstance(upload).As<IRequestHandler<UploadDocumentStream>>());
+        var invoice = new Domain.Entities.IncomingInvoice { Id = Guid.CreateVersion7(), InvoiceNr = "1" };
+        await using (var db = app.Db())
+        {
+            db.Track(invoice);
+            await db.SaveChangesAsync();
+        }
+        var kept = NewDocument("a", [1]);
+        var deleted = NewDocument("b", [2]);
+        await app.Mediator.Send(new SaveIncomingInvoiceDocument(invoice.Id, kept));
+        await app.Mediator.Send(new SaveIncomingInvoiceDocument(invoice.Id, deleted));
+        Assert.Equal([kept.Id, deleted.Id], (await app.Mediator.Send(new GetIncomingInvoiceDocuments(invoice.Id))).Select(d => d.Id));
+
+        Assert.True(await app.Mediator.Send(new DeleteIncomingInvoiceDocument(deleted.Id)));
+
+        Assert.Equal(kept.Id, Assert.Single(await app.Mediator.Send(new GetIncomingInvoiceDocuments(invoice.Id))).Id);
+        await using (var db = app.Db())
+            Assert.False(await db.Document.AnyAsync(d => d.Id == deleted.Id));
     }
 
     [Fact]

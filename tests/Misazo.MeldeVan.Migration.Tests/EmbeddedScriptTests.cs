@@ -50,6 +50,22 @@ public class EmbeddedScriptTests
         Assert.All(ScriptStarts, s => Assert.Contains(log.Sql, sql => sql.Contains(s.Value)));
     }
 
+    [Fact]
+    public void BaseSchemaCreatesTheTableTheAdditionDocumentDeleteClears()
+    {
+        var log = new LogCollector();
+        using (var provider = Preview(log, 1))
+        {
+            var resources = new DefaultEmbeddedResourceProvider(typeof(M00000000000001).Assembly);
+            new ExecuteEmbeddedSqlScriptExpression([resources]) { SqlScript = "Misazo.MeldeVan.Database.sql" }
+                .ExecuteWith(provider.GetRequiredService<IMigrationProcessor>());
+        }
+
+        // DeleteAdditionDocument: DELETE FROM BusinessPartnerDocument WHERE BusinessPartnerDocumentId = {0}
+        Assert.Contains(log.Sql, sql => sql.Contains("CREATE TABLE [BusinessPartnerDocument]")
+                                        && sql.Contains("[BusinessPartnerDocumentId] uniqueidentifier NOT NULL"));
+    }
+
     private static ServiceProvider Preview(LogCollector log, long version) => new ServiceCollection()
         .AddFluentMigratorCore()
         .AddSingleton<IAssemblySourceItem>(new AssemblySourceItem([typeof(M00000000000001).Assembly]))

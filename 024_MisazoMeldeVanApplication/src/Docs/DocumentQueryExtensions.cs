@@ -20,6 +20,12 @@ public static class DocumentQueryExtensions
         links.Where(d => d.DocumentId == documentId).ExecuteDeleteAsync(cancel);
 
     /// <summary>
+    /// Deletes the incoming invoice links to the document with the given id.
+    /// </summary>
+    public static Task<int> RemoveDocument(this IQueryable<IncomingInvoiceDocument> links, Guid documentId, CancellationToken cancel = default) =>
+        links.Where(d => d.DocumentId == documentId).ExecuteDeleteAsync(cancel);
+
+    /// <summary>
     /// Deletes the project links to the document with the given id.
     /// </summary>
     public static Task<int> RemoveDocument(this IQueryable<ProjectDocument> links, Guid documentId, CancellationToken cancel = default) =>

@@ -542,15 +542,6 @@ public class Addition : ChangeTrackingEntity, IJsonProperties, IContactInfo, IRe
     public List<Tender> Tender { get; set; }
     public List<Timework> Timework { get; set; }
 
-    private Guid? _documentId;
-    public Guid? DocumentId
-    {
-        get => _documentId;
-        set => SetField(ref _documentId, value);
-    }
-
-    public Document Document { get; set; }
-
     private decimal _approvedAmount;
     public decimal ApprovedAmount
     {

@@ -162,13 +162,4 @@ public class IncomingInvoice : ChangeTrackingEntity, IEntity, IReadonlyIncomingI
     public List<IncomingInvoiceDocument> IncomingInvoiceDocument { get; set; } = [];
 
     [NotMapped] public ExpandoObject DynamicProperties => this.GetDynamicProperties();
-
-    private Guid? _documentId;
-    public Guid? DocumentId
-    {
-        get => _documentId;
-        set => SetField(ref _documentId, value);
-    }
-
-    public Document Document { get; set; }
 }

@@ -243,13 +243,4 @@ public class MeasurementItem : ChangeTrackingEntity, IEntity
     public List<MeasurementItem> InverseParent { get; set; } = new();
     public List<MeasurementItemDocument> MeasurementItemDocument { get; set; } = new();
     public List<MeasurementItemPicture> MeasurementItemPicture { get; set; } = new();
-
-    private Guid? _documentId;
-    public Guid? DocumentId
-    {
-        get => _documentId;
-        set => SetField(ref _documentId, value, nameof(DocumentId));
-    }
-
-    public Document Document { get; set; }
 }

@@ -271,15 +271,6 @@ public class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyOutgoingI
     /// </summary>
     public bool IsLast(IEnumerable<OutgoingInvoice> invoices) => invoices.Where(p => p.ProjectId == ProjectId).All(p => p.SequenceNr <= SequenceNr);
 
-    private Guid? _documentId;
-    public Guid? DocumentId
-    {
-        get => _documentId;
-        set => SetField(ref _documentId, value);
-    }
-
-    public Document Document { get; set; }
-
     private DateTime? _transferDate;
     private int? _number;
     private DateTime? _invoicePeriod;

@@ -727,10 +727,8 @@ CREATE TABLE [IncomingInvoice] (
     [VismaId] int NULL,
     [VismaProjectNumber] nvarchar(max) NULL,
     [VismaProjectName] nvarchar(max) NULL,
-    [DocumentId] uniqueidentifier NULL,
     CONSTRAINT [PK_IncomingInvoice] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_IncomingInvoice_Customer_CustomerId] FOREIGN KEY ([CustomerId]) REFERENCES [Customer] ([Id]),
-    CONSTRAINT [FK_IncomingInvoice_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id])
+    CONSTRAINT [FK_IncomingInvoice_Customer_CustomerId] FOREIGN KEY ([CustomerId]) REFERENCES [Customer] ([Id])
 );
 GO
 
@@ -1138,14 +1136,12 @@ CREATE TABLE [OutgoingInvoice] (
     [VatRate] decimal(18,2) NOT NULL DEFAULT 0,
     [VismaInvoiceSum] decimal(18,2) NOT NULL DEFAULT 0,
     [BudgetPostPriceDifferFromPrev] bit NOT NULL DEFAULT 0,
-    [DocumentId] uniqueidentifier NULL,
     [TransferDate] datetime2 NULL,
     [Number] int NULL,
     [InvoicePeriod] datetime2 NULL,
     [OutgoingInvoiceStatus] tinyint NOT NULL DEFAULT 0,
     [IsAnnouncement] bit NOT NULL DEFAULT 0,
     CONSTRAINT [PK_OutgoingInvoice] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_OutgoingInvoice_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]),
     CONSTRAINT [FK_OutgoingInvoice_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION
 );
 GO
@@ -1283,7 +1279,6 @@ CREATE TABLE [Addition] (
     [DitioTaskId] nvarchar(max) NULL,
     [ExportToDitio] bit NOT NULL DEFAULT 0,
     [SmartDokSubProjectId] int NULL,
-    [DocumentId] uniqueidentifier NULL,
     [ApprovedAmount] decimal(18,2) NOT NULL DEFAULT 0,
     [ItemCount] int NOT NULL DEFAULT 0,
     CONSTRAINT [PK_Addition] PRIMARY KEY NONCLUSTERED ([Id]),
@@ -1296,7 +1291,6 @@ CREATE TABLE [Addition] (
     CONSTRAINT [FK_Addition_CustomerContactPerson_InvoiceCheckCustomerContactPersonId] FOREIGN KEY ([InvoiceCheckCustomerContactPersonId]) REFERENCES [CustomerContactPerson] ([Id]),
     CONSTRAINT [FK_Addition_Customer_CustomerId] FOREIGN KEY ([CustomerId]) REFERENCES [Customer] ([Id]),
     CONSTRAINT [FK_Addition_Customer_InvoiceCheckCustomerId] FOREIGN KEY ([InvoiceCheckCustomerId]) REFERENCES [Customer] ([Id]),
-    CONSTRAINT [FK_Addition_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]),
     CONSTRAINT [FK_Addition_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]) ON DELETE NO ACTION,
     CONSTRAINT [FK_Addition_Text_DescriptionTextId] FOREIGN KEY ([DescriptionTextId]) REFERENCES [Text] ([Id])
 );
@@ -1315,6 +1309,20 @@ CREATE TABLE [AdditionDocument] (
     CONSTRAINT [PK_AdditionDocument] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_AdditionDocument_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id]) ON DELETE NO ACTION,
     CONSTRAINT [FK_AdditionDocument_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]) ON DELETE NO ACTION
+);
+GO
+
+-- Not mapped by the Data context: the addition and accompany-letter document deletes remove a document's rows here by the
+-- document's id (BusinessPartnerDocumentId).
+CREATE TABLE [BusinessPartnerDocument] (
+    [Id] uniqueidentifier NOT NULL,
+    [BusinessPartnerDocumentId] uniqueidentifier NOT NULL,
+    [IsDeleted] bit NOT NULL DEFAULT 0,
+    [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [Modified] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
+    [RowVersion] rowversion NULL,
+    CONSTRAINT [PK_BusinessPartnerDocument] PRIMARY KEY NONCLUSTERED ([Id]),
+    CONSTRAINT [FK_BusinessPartnerDocument_Document_BusinessPartnerDocumentId] FOREIGN KEY ([BusinessPartnerDocumentId]) REFERENCES [Document] ([Id]) ON DELETE NO ACTION
 );
 GO
 
@@ -1542,10 +1550,8 @@ CREATE TABLE [MeasurementItem] (
     [IsClosing] bit NOT NULL DEFAULT 0,
     [SequenceNr2] int NOT NULL DEFAULT 0,
     [GeminiConnectedRelatedMeasurementId] uniqueidentifier NULL,
-    [DocumentId] uniqueidentifier NULL,
     CONSTRAINT [PK_MeasurementItem] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_MeasurementItem_Budget_BudgetId] FOREIGN KEY ([BudgetId]) REFERENCES [Budget] ([Id]) ON DELETE NO ACTION,
-    CONSTRAINT [FK_MeasurementItem_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]),
     CONSTRAINT [FK_MeasurementItem_MeasurementItem_ParentId] FOREIGN KEY ([ParentId]) REFERENCES [MeasurementItem] ([Id]),
     CONSTRAINT [FK_MeasurementItem_MeasurementObject_MeasurementObjectId] FOREIGN KEY ([MeasurementObjectId]) REFERENCES [MeasurementObject] ([Id]),
     CONSTRAINT [FK_MeasurementItem_OutgoingInvoice_OutgoingInvoiceId] FOREIGN KEY ([OutgoingInvoiceId]) REFERENCES [OutgoingInvoice] ([Id]),
@@ -2330,9 +2336,6 @@ GO
 CREATE INDEX [IX_Addition_DescriptionTextId] ON [Addition] ([DescriptionTextId]);
 GO
 
-CREATE INDEX [IX_Addition_DocumentId] ON [Addition] ([DocumentId]);
-GO
-
 CREATE INDEX [IX_Addition_InvoiceCheckCustomerContactPersonId] ON [Addition] ([InvoiceCheckCustomerContactPersonId]);
 GO
 
@@ -2405,6 +2408,9 @@ GO
 CREATE INDEX [IX_BudgetXml_BudgetId] ON [BudgetXml] ([BudgetId]);
 GO
 
+CREATE INDEX [IX_BusinessPartnerDocument_BusinessPartnerDocumentId] ON [BusinessPartnerDocument] ([BusinessPartnerDocumentId]);
+GO
+
 CREATE INDEX [IX_Calculation_BudgetId] ON [Calculation] ([BudgetId]);
 GO
 
@@ -2424,9 +2430,6 @@ CREATE INDEX [IX_CustomerContactPerson_CustomerId] ON [CustomerContactPerson] ([
 GO
 
 CREATE INDEX [IX_IncomingInvoice_CustomerId] ON [IncomingInvoice] ([CustomerId]);
-GO
-
-CREATE INDEX [IX_IncomingInvoice_DocumentId] ON [IncomingInvoice] ([DocumentId]);
 GO
 
 CREATE INDEX [IX_IncomingInvoiceDocument_DocumentId] ON [IncomingInvoiceDocument] ([DocumentId]);
@@ -2471,9 +2474,6 @@ GO
 CREATE INDEX [IX_MeasurementItem_DescriptionTextId] ON [MeasurementItem] ([DescriptionTextId]);
 GO
 
-CREATE INDEX [IX_MeasurementItem_DocumentId] ON [MeasurementItem] ([DocumentId]);
-GO
-
 CREATE INDEX [IX_MeasurementItem_MeasurementObjectId] ON [MeasurementItem] ([MeasurementObjectId]);
 GO
 
@@ -2508,9 +2508,6 @@ CREATE INDEX [IX_Offer_TenderBudgetId] ON [Offer] ([TenderBudgetId]);
 GO
 
 CREATE INDEX [IX_OfferRevision_SubcontractorId] ON [OfferRevision] ([SubcontractorId]);
-GO
-
-CREATE INDEX [IX_OutgoingInvoice_DocumentId] ON [OutgoingInvoice] ([DocumentId]);
 GO
 
 CREATE INDEX [IX_OutgoingInvoice_ProjectId] ON [OutgoingInvoice] ([ProjectId]);

@@ -15,7 +15,8 @@ public class DeleteIncomingInvoiceDocumentHandler : IRequestHandler<DeleteIncomi
 
     /// <summary>
     /// Returns false and changes nothing while any outgoing invoice still links to the document, so
-    /// an outgoing invoice never loses its file. Otherwise returns true.
+    /// an outgoing invoice never loses its file. Otherwise deletes the links and the document and
+    /// returns true.
     /// </summary>
     public async Task<bool> Handle(DeleteIncomingInvoiceDocument request, CancellationToken cancel)
     {
@@ -27,6 +28,8 @@ public class DeleteIncomingInvoiceDocumentHandler : IRequestHandler<DeleteIncomi
 
         await _db.ExecuteInTransactionAsync(async () => 
         {
+            await _db.IncomingInvoiceDocument.RemoveDocument(request.DocumentId, cancel).ConfigureAwait(false);
+            await _db.Document.RemoveDocument(request.DocumentId, cancel).ConfigureAwait(false);
             await _db.CommitAsync().ConfigureAwait(false);
         }).ConfigureAwait(false);
 

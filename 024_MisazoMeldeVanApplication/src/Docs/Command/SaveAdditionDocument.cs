@@ -7,8 +7,7 @@ using Misazo.MeldeVan.Domain.Entities;
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
 /// <summary>
-/// The Document carries the file; a null FileName means the addition's document is removed rather
-/// than replaced.
+/// The Document carries the file; a document the addition already lists carries its print mark.
 /// </summary>
 public record SaveAdditionDocument(Guid AdditionId, Domain.Entities.Document Document) : IRequest;
 
@@ -17,42 +16,31 @@ public class SaveAdditionDocumentHandler(
     IRequestHandler<UploadDocumentStream> uploadDocumentStream) : IRequestHandler<SaveAdditionDocument>
 {
     /// <summary>
-    /// Wrapped in one transaction so the relink and the delete of the old document commit or roll
-    /// back together.
+    /// Wrapped in one transaction so the document, its link and its content commit or roll back
+    /// together.
     /// </summary>
     public Task Handle(SaveAdditionDocument request, CancellationToken cancel) =>
         db.ExecuteInTransactionAsync(async () =>
         {
-            // Captured first, since after the update this addition no longer leads to its previous
-            // document. Null if none exists or the id is unknown.
-            Document? oldDocument = await db.Addition
-                .Where(a => a.Id == request.AdditionId)
-                .Select(a => a.Document)
-                .SingleOrDefaultAsync(cancel);
+            // A document the addition already lists only has the print mark of its link changed.
+            if (await db.AdditionDocument
+                    .Where(a => a.AdditionId == request.AdditionId && a.DocumentId == request.Document.Id)
+                    .ExecuteUpdateAsync(m => m.SetProperty(a => a.IsPrinted, request.Document.IsPrinted), cancel) > 0)
+                return;
 
-            Document? newDocumentWithContent = null;
-
-            if (request.Document.FileName != null)
+            // A new document is linked after the addition's last one.
+            var sequenceNr = await db.AdditionDocument.Where(a => a.AdditionId == request.AdditionId)
+                .MaxAsync(a => (int?)a.SequenceNr, cancel) ?? 0;
+            var newDocumentWithContent = request.Document.Adapt<Document>();
+            newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
+            db.Track(newDocumentWithContent);
+            db.Track(new AdditionDocument
             {
-                newDocumentWithContent = request.Document.Adapt<Document>();
-                newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
-                db.Track(newDocumentWithContent);
-                await db.SaveChangesAsync(cancel);
-                await uploadDocumentStream.Handle(
-                    new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
-            }
-
-            // Bulk update bypasses tracked entities. Without a file name the link becomes null.
-            await db.Addition
-                .Where(a => a.Id == request.AdditionId)
-                .ExecuteUpdateAsync(m => m
-                        .SetProperty(a => a.DocumentId, newDocumentWithContent != null ? newDocumentWithContent.Id : null),
-                    cancellationToken: cancel);
-
-            // Deleted only after the reference is moved away from it.
-            if (oldDocument != null)
-                await db.Document
-                    .Where(d => d.Id == oldDocument.Id)
-                    .ExecuteDeleteAsync(cancel);
+                Id = Guid.CreateVersion7(), AdditionId = request.AdditionId, DocumentId = newDocumentWithContent.Id,
+                IsPrinted = request.Document.IsPrinted, SequenceNr = sequenceNr + 1,
+            });
+            await db.SaveChangesAsync(cancel);
+            await uploadDocumentStream.Handle(
+                new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
         });
 }

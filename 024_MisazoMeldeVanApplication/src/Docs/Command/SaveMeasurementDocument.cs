@@ -7,8 +7,8 @@ using Misazo.MeldeVan.Domain.Entities;
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
 /// <summary>
-/// MeasurementItemId selects a row in MeasurementItem; a Document with a null FileName removes the
-/// link.
+/// MeasurementItemId selects a row in MeasurementItem; a document the item already lists carries
+/// its print mark.
 /// </summary>
 public record SaveMeasurementDocument(Guid MeasurementItemId, Domain.Entities.Document Document) : IRequest;
 
@@ -17,42 +17,30 @@ public class SaveMeasurementDocumentHandler(
     IRequestHandler<UploadDocumentStream> uploadDocumentStream) : IRequestHandler<SaveMeasurementDocument>
 {
     /// <summary>
-    /// Transaction keeps the relink and the removal of the previous document atomic for the
-    /// database steps.
+    /// Transaction keeps the document, its link and its content atomic for the database steps.
     /// </summary>
     public Task Handle(SaveMeasurementDocument request, CancellationToken cancel) =>
         db.ExecuteInTransactionAsync(async () =>
         {
-            // Loaded before the update, as the old link is overwritten next. Null when the
-            // measurement has no document or does not exist.
-            Document? oldDocument = await db.MeasurementItem
-                .Where(a => a.Id == request.MeasurementItemId)
-                .Select(a => a.Document)
-                .SingleOrDefaultAsync(cancel);
+            // A document the item already lists only has the print mark of its link changed.
+            if (await db.MeasurementItemDocument
+                    .Where(a => a.MeasurementItemId == request.MeasurementItemId && a.DocumentId == request.Document.Id)
+                    .ExecuteUpdateAsync(m => m.SetProperty(a => a.IsPrinted, request.Document.IsPrinted), cancel) > 0)
+                return;
 
-            Document? newDocumentWithContent = null;
-
-            if (request.Document.FileName != null)
+            // A new document is linked after the item's last one.
+            var sequenceNr = await db.MeasurementItemDocument.Where(a => a.MeasurementItemId == request.MeasurementItemId)
+                .MaxAsync(a => (int?)a.SequenceNr, cancel) ?? 0;
+            var newDocumentWithContent = request.Document.Adapt<Document>();
+            newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
+            db.Track(newDocumentWithContent);
+            db.Track(new MeasurementItemDocument
             {
-                newDocumentWithContent = request.Document.Adapt<Document>();
-                newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
-                db.Track(newDocumentWithContent);
-                await db.SaveChangesAsync(cancel);
-                await uploadDocumentStream.Handle(
-                    new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
-            }
-
-            // Executes immediately without tracking; without a file the DocumentId becomes null.
-            await db.MeasurementItem
-                .Where(a => a.Id == request.MeasurementItemId)
-                .ExecuteUpdateAsync(m => m
-                        .SetProperty(a => a.DocumentId, newDocumentWithContent != null ? newDocumentWithContent.Id : null),
-                    cancellationToken: cancel);
-
-            // Runs last so the measurement no longer references the document being deleted.
-            if (oldDocument != null)
-                await db.Document
-                    .Where(d => d.Id == oldDocument.Id)
-                    .ExecuteDeleteAsync(cancel);
+                Id = Guid.CreateVersion7(), MeasurementItemId = request.MeasurementItemId, DocumentId = newDocumentWithContent.Id,
+                IsPrinted = request.Document.IsPrinted, SequenceNr = sequenceNr + 1,
+            });
+            await db.SaveChangesAsync(cancel);
+            await uploadDocumentStream.Handle(
+                new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
         });
 }

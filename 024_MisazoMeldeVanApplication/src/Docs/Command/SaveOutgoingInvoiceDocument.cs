@@ -7,8 +7,8 @@ using Misazo.MeldeVan.Domain.Entities;
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
 /// <summary>
-/// Targets one outgoing invoice; a null FileName on the Document clears its link instead of
-/// attaching a new file.
+/// Targets one outgoing invoice; a document the invoice already lists carries its print mark, any
+/// other is attached as a new file.
 /// </summary>
 public record SaveOutgoingInvoiceDocument(Guid OutgoingInvoiceId, Domain.Entities.Document Document) : IRequest;
 
@@ -24,36 +24,25 @@ public class SaveOutgoingInvoiceDocumentHandler(
     public Task Handle(SaveOutgoingInvoiceDocument request, CancellationToken cancel) =>
         db.ExecuteInTransactionAsync(async () =>
         {
-            // Must be read before relinking, because the update replaces the only reference from
-            // this invoice. Null when none exists or the id is unknown.
-            Document? oldDocument = await db.OutgoingInvoice
-                .Where(a => a.Id == request.OutgoingInvoiceId)
-                .Select(a => a.Document)
-                .SingleOrDefaultAsync(cancel);
+            // A document the invoice already lists only has the print mark of its link changed.
+            if (await db.OutgoingInvoiceDocument
+                    .Where(a => a.OutgoingInvoiceId == request.OutgoingInvoiceId && a.DocumentId == request.Document.Id)
+                    .ExecuteUpdateAsync(m => m.SetProperty(a => a.IsPrinted, request.Document.IsPrinted), cancel) > 0)
+                return;
 
-            Document? newDocumentWithContent = null;
-
-            if (request.Document.FileName != null)
+            // A new document is linked after the invoice's last one.
+            var sequenceNr = await db.OutgoingInvoiceDocument.Where(a => a.OutgoingInvoiceId == request.OutgoingInvoiceId)
+                .MaxAsync(a => (int?)a.SequenceNr, cancel) ?? 0;
+            var newDocumentWithContent = request.Document.Adapt<Document>();
+            newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
+            db.Track(newDocumentWithContent);
+            db.Track(new OutgoingInvoiceDocument
             {
-                newDocumentWithContent = request.Document.Adapt<Document>();
-                newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
-                db.Track(newDocumentWithContent);
-                await db.SaveChangesAsync(cancel);
-                await uploadDocumentStream.Handle(
-                    new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
-            }
-
-            // Bulk update outside the change tracker; null DocumentId when no file name was given.
-            await db.OutgoingInvoice
-                .Where(a => a.Id == request.OutgoingInvoiceId)
-                .ExecuteUpdateAsync(m => m
-                        .SetProperty(a => a.DocumentId, newDocumentWithContent != null ? newDocumentWithContent.Id : null),
-                    cancellationToken: cancel);
-
-            // Follows the update so this invoice no longer points at the removed document.
-            if (oldDocument != null)
-                await db.Document
-                    .Where(d => d.Id == oldDocument.Id)
-                    .ExecuteDeleteAsync(cancel);
+                Id = Guid.CreateVersion7(), OutgoingInvoiceId = request.OutgoingInvoiceId, DocumentId = newDocumentWithContent.Id,
+                IsPrinted = request.Document.IsPrinted, SequenceNr = sequenceNr + 1,
+            });
+            await db.SaveChangesAsync(cancel);
+            await uploadDocumentStream.Handle(
+                new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
         });
 }
