@@ -50,6 +50,9 @@ using Misazo.MeldeVan.Infrastructure.Reporting;
 using Misazo.MeldeVan.Infrastructure.Services;
 using Misazo.MeldeVan.Infrastructure.Settings;
 using Misazo.MeldeVan.Invoicing;
+using Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral;
+using Misazo.MeldeVan.Invoicing.Views.Addition.NsNotification;
+using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Json;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.MasterProject;
@@ -721,6 +724,22 @@ public static class CompositionRootExtensions
             });
         }
 
+        // NsGeneralFactory and NsNotificationFactory take the addition's spec: the presenter gets the
+        // form of that NS standard (NS 8405 has no notice form of its own and takes that of NS 8407,
+        // the standard that followed it).
+        builder.RegisterType<NsGeneralPresenter>().As<IPresenter<INsGeneralView>>()
+            .OnPreparing(e => e.Parameters = e.Parameters.Append(NsView<INsGeneralView>(e, spec => spec switch
+            {
+                AdditionSpec.Ns8405 => typeof(Ns8405GeneralView),
+                AdditionSpec.Ns8407 => typeof(Ns8407GeneralView),
+                AdditionSpec.Ns8415 => typeof(Ns8415GeneralView),
+                AdditionSpec.Ns8416 => typeof(Ns8416GeneralView),
+                _ => typeof(Ns8417GeneralView)
+            })));
+        builder.RegisterType<NsNotificationPresenter>().As<IPresenter<INsNotificationView>>()
+            .OnPreparing(e => e.Parameters = e.Parameters.Append(NsView<INsNotificationView>(e, spec =>
+                spec is AdditionSpec.Ns8405 or AdditionSpec.Ns8407 ? typeof(Ns8407NotificationView) : typeof(Ns8417NotificationView))));
+
         builder
             .RegisterType<CustomerList>()
             .As<ICustomerList>()
@@ -751,6 +770,9 @@ public static class CompositionRootExtensions
             .As<ILayoutManager>()
             .SingleInstance();
     }
+
+    private static Parameter NsView<TView>(PreparingEventArgs e, Func<AdditionSpec, Type> viewOfSpec) =>
+        new TypedParameter(typeof(TView), e.Context.Resolve(viewOfSpec(e.Parameters.Named<AdditionSpec>("spec"))));
 
     public static void AddSettings(this ContainerBuilder builder, IInternalSettings settings)
     {

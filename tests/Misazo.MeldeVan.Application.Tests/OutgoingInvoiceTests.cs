@@ -10,9 +10,9 @@ using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
 
 public class OutgoingInvoiceTests
 {
-    private static async Task<(AppHost App, Guid ProjectId)> ProjectWithPostsAsync()
+    private static async Task<(AppHost App, Guid ProjectId)> ProjectWithPostsAsync(bool sqlite = false)
     {
-        var app = new AppHost();
+        var app = new AppHost(sqlite: sqlite);
         var project = await app.Mediator.Send(new CreateProject(app.User.Id));
         project.Name = "P";
         await app.Mediator.Send(new SaveProject(project));
@@ -69,5 +69,28 @@ public class OutgoingInvoiceTests
         var result = await app.Mediator.Send(new CreateInvoice(projectId, OutgoingInvoiceType.Invoice, []));
 
         Assert.Null(result.Invoice);
+    }
+
+    [Fact]
+    public async Task DeletingAnInvoiceLeavesTheMeasurementsItInvoicedNotInvoiced()
+    {
+        var (app, projectId) = await ProjectWithPostsAsync(sqlite: true);
+        using var _ = app;
+        var invoice = (await app.Mediator.Send(new CreateInvoice(projectId, OutgoingInvoiceType.Invoice, []))).Invoice;
+        var measurement = Guid.CreateVersion7();
+        await using (var db = app.Db())
+        {
+            await db.Database.ExecuteSqlRawAsync("PRAGMA foreign_keys = ON");
+            var post = await db.Budget.FirstAsync(c => c.ProjectId == projectId);
+            db.Track(new Domain.Entities.MeasurementItem { Id = measurement, BudgetId = post.Id, Quantity = 1m, MeasurementStatus = MeasurementStatus.Released, OutgoingInvoiceId = invoice.Id });
+            await db.SaveChangesAsync();
+        }
+
+        var result = await app.Mediator.Send(new TryDeleteOutgoingInvoice(invoice));
+
+        Assert.Equal(InvoiceDeleteResult.Success, result.DeleteResult);
+        await using var check = app.Db();
+        Assert.False(await check.OutgoingInvoice.AnyAsync(c => c.Id == invoice.Id));
+        Assert.Null((await check.MeasurementItem.SingleAsync(c => c.Id == measurement)).OutgoingInvoiceId);
     }
 }

@@ -5,6 +5,6 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsCostSpec;
 /// <summary>
 /// A cost specification form (NS 8406) shown for one addition.
 /// </summary>
-public interface INsCostSpecView : IViewWithCommand<INsCostSpecViewCommand>
+public interface INsCostSpecView : IViewWithCommand<INsCostSpecViewCommand>, IAddition
 {
 }

@@ -6,7 +6,8 @@ namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command;
 public partial class TryDeleteOutgoingInvoiceHandler
 {
     /// <summary>
-    /// Deletes the invoice's items with their sub-items and returns the invoice its creation closed
+    /// Deletes the invoice's items with their sub-items, leaves the measurements it invoiced not
+    /// invoiced again, and returns the invoice its creation closed
     /// (as CreateInvoice finds it): the latest earlier one of its type (a final invoice counts as an
     /// invoice) that, for an addition invoice, shares one of its additions; null when there is none.
     /// </summary>
@@ -21,6 +22,8 @@ public partial class TryDeleteOutgoingInvoiceHandler
             .OrderByDescending(c => c.SequenceNr)
             .Select(c => (Guid?)c.Id)
             .FirstOrDefaultAsync(cancel).ConfigureAwait(false);
+        await db.MeasurementItem.Where(c => c.OutgoingInvoiceId == invoice.Id)
+            .ExecuteUpdateAsync(q => q.SetProperty(c => c.OutgoingInvoiceId, (Guid?)null), cancel).ConfigureAwait(false);
         await db.OutgoingInvoiceSubItem.Where(c => c.OutgoingInvoiceItem.OutgoingInvoiceId == invoice.Id).ExecuteDeleteAsync(cancel).ConfigureAwait(false);
         await db.OutgoingInvoiceItem.Where(c => c.OutgoingInvoiceId == invoice.Id).ExecuteDeleteAsync(cancel).ConfigureAwait(false);
         return previousId;
