@@ -77,52 +77,54 @@ DEALLOCATE c;",
     /// <inheritdoc cref="IDbMaintenance.ClearSoftDeletedRecordsAsync"/>
     public async Task<Dictionary<string, List<string>>> ClearSoftDeletedRecordsAsync(Action<int?> callback)
     {
-        var result = new Dictionary<string, List<string>>();
+        var errors = new Dictionary<string, List<string>>();
         var connection = CreateConnection();
         await using var _ = connection.ConfigureAwait(false);
         callback(null);
-        var tables = (await connection.QueryAsync<string>(
-            @"SELECT t.[name] FROM sys.tables t
+        // SQL Server lists its tables in sys.tables; SQLite, the database the tests run on, in sqlite_master.
+        var sqlServer = connection is SqlConnection;
+        var tables = (await connection.QueryAsync<string>(sqlServer
+            ? @"SELECT t.[name] FROM sys.tables t
 JOIN sys.columns d ON d.[object_id] = t.[object_id] AND d.[name] = 'IsDeleted'
 JOIN sys.columns k ON k.[object_id] = t.[object_id] AND k.[name] = 'Id'
 WHERE SCHEMA_NAME(t.[schema_id]) = 'dbo'
-ORDER BY t.[name]").ConfigureAwait(false)).ToList();
+ORDER BY t.[name]"
+            : @"SELECT m.name FROM sqlite_master m
+WHERE m.type = 'table' AND EXISTS (SELECT 1 FROM pragma_table_info(m.name) d WHERE d.name = 'IsDeleted')
+AND EXISTS (SELECT 1 FROM pragma_table_info(m.name) k WHERE k.name = 'Id')
+ORDER BY m.name").ConfigureAwait(false)).ToList();
 
-        // A row still referenced by another deleted row fails on its foreign key; such tables are
-        // tried again after the others, as long as a pass removes something.
+        // A row still referenced by another row fails on its foreign key; such tables are tried
+        // again after the others, as long as a pass clears a table. The tables that still fail are
+        // returned with the reason the database gave.
         var pending = tables;
         int done = 0;
         while (pending.Count > 0)
         {
-            var failed = new List<string>();
+            errors.Clear();
             foreach (var table in pending)
             {
                 try
                 {
-                    var ids = (await connection.QueryAsync<string>(
-                        "DECLARE @sql nvarchar(max) = N'DELETE FROM [dbo].' + QUOTENAME(@table) + N' OUTPUT CONVERT(nvarchar(100), DELETED.[Id]) WHERE [IsDeleted] = 1'; EXEC sp_executesql @sql;",
-                        new { table }, commandTimeout: 0).ConfigureAwait(false)).ToList();
-                    if (ids.Count > 0)
-                    {
-                        if (!result.TryGetValue(table, out var list))
-                            result[table] = list = new List<string>();
-                        list.AddRange(ids);
-                    }
+                    await connection.ExecuteAsync(sqlServer
+                            ? "DECLARE @sql nvarchar(max) = N'DELETE FROM [dbo].' + QUOTENAME(@table) + N' WHERE [IsDeleted] = 1'; EXEC sp_executesql @sql;"
+                            : $"DELETE FROM \"{table.Replace("\"", "\"\"")}\" WHERE IsDeleted = 1",
+                        new { table }, commandTimeout: 0).ConfigureAwait(false);
                     done++;
-                    callback(tables.Count == 0 ? 100 : done * 100 / tables.Count);
+                    callback(done * 100 / tables.Count);
                 }
-                catch (SqlException e) when (e.Number == 547)
+                catch (DbException e)
                 {
-                    failed.Add(table);
+                    errors[table] = [e.Message];
                 }
             }
 
-            if (failed.Count == pending.Count)
+            if (errors.Count == pending.Count)
                 break;
-            pending = failed;
+            pending = errors.Keys.ToList();
         }
 
-        return result;
+        return errors;
     }
 
     /// <inheritdoc cref="IDbMaintenance.GetDatabaseInfoAsync"/>

@@ -14,8 +14,8 @@ public interface IDbMaintenance
     Task IndexOptimizeAsync();
         
     /// <summary>
-    /// The callback receives progress values, possibly null; the result maps each table to the
-    /// removed record identifiers.
+    /// The callback receives progress values, possibly null; the result maps each table that could
+    /// not be cleared to the reasons.
     /// </summary>
     Task<Dictionary<string, List<string>>> ClearSoftDeletedRecordsAsync(Action<int?> callback);
         
