@@ -71,7 +71,7 @@ public class TimeRegistrationPresenter : Presenter<ITimeRegistrationView>
         // cost update.
         var costModified = View.Settings.IsModified(c => c.RegularCost,
                                                     c => c.SocialIrregularCost);
-        await _mediator.Send(new Save(View.Settings));
+        await _mediator.Send(new Save([View.Settings, .. View.WorkerFeeCodes, .. View.MachineFeeCodes]));
         if (costModified)
         {
             // Runs after the settings are saved, and the event is published last, so listeners see

@@ -2833,6 +2833,114 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Postal code.
+        /// </summary>
+        internal static string ZipCode {
+            get {
+                return ResourceManager.GetString("ZipCode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Web.
+        /// </summary>
+        internal static string Web {
+            get {
+                return ResourceManager.GetString("Web", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Logo.
+        /// </summary>
+        internal static string Logo {
+            get {
+                return ResourceManager.GetString("Logo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Logo alignment.
+        /// </summary>
+        internal static string LogoAlignment {
+            get {
+                return ResourceManager.GetString("LogoAlignment", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Sector.
+        /// </summary>
+        internal static string IndustrialSector {
+            get {
+                return ResourceManager.GetString("IndustrialSector", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Day starts.
+        /// </summary>
+        internal static string DayStartTime {
+            get {
+                return ResourceManager.GetString("DayStartTime", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Day ends.
+        /// </summary>
+        internal static string DayEndTime {
+            get {
+                return ResourceManager.GetString("DayEndTime", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Hours per day.
+        /// </summary>
+        internal static string DayWorkload {
+            get {
+                return ResourceManager.GetString("DayWorkload", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Worker fee code.
+        /// </summary>
+        internal static string WorkerFeeCode {
+            get {
+                return ResourceManager.GetString("WorkerFeeCode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Machine fee code.
+        /// </summary>
+        internal static string MachineFeeCode {
+            get {
+                return ResourceManager.GetString("MachineFeeCode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Regular cost.
+        /// </summary>
+        internal static string RegularCost {
+            get {
+                return ResourceManager.GetString("RegularCost", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Social and irregular costs.
+        /// </summary>
+        internal static string SocialIrregularCost {
+            get {
+                return ResourceManager.GetString("SocialIrregularCost", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Original.
         /// </summary>
         internal static string Original {
