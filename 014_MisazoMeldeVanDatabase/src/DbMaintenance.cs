@@ -81,18 +81,12 @@ DEALLOCATE c;",
         var connection = CreateConnection();
         await using var _ = connection.ConfigureAwait(false);
         callback(null);
-        // SQL Server lists its tables in sys.tables; SQLite, the database the tests run on, in sqlite_master.
-        var sqlServer = connection is SqlConnection;
-        var tables = (await connection.QueryAsync<string>(sqlServer
-            ? @"SELECT t.[name] FROM sys.tables t
+        var tables = (await connection.QueryAsync<string>(
+            @"SELECT t.[name] FROM sys.tables t
 JOIN sys.columns d ON d.[object_id] = t.[object_id] AND d.[name] = 'IsDeleted'
 JOIN sys.columns k ON k.[object_id] = t.[object_id] AND k.[name] = 'Id'
 WHERE SCHEMA_NAME(t.[schema_id]) = 'dbo'
-ORDER BY t.[name]"
-            : @"SELECT m.name FROM sqlite_master m
-WHERE m.type = 'table' AND EXISTS (SELECT 1 FROM pragma_table_info(m.name) d WHERE d.name = 'IsDeleted')
-AND EXISTS (SELECT 1 FROM pragma_table_info(m.name) k WHERE k.name = 'Id')
-ORDER BY m.name").ConfigureAwait(false)).ToList();
+ORDER BY t.[name]").ConfigureAwait(false)).ToList();
 
         // A row still referenced by another row fails on its foreign key; such tables are tried
         // again after the others, as long as a pass clears a table. The tables that still fail are
@@ -106,14 +100,13 @@ ORDER BY m.name").ConfigureAwait(false)).ToList();
             {
                 try
                 {
-                    await connection.ExecuteAsync(sqlServer
-                            ? "DECLARE @sql nvarchar(max) = N'DELETE FROM [dbo].' + QUOTENAME(@table) + N' WHERE [IsDeleted] = 1'; EXEC sp_executesql @sql;"
-                            : $"DELETE FROM \"{table.Replace("\"", "\"\"")}\" WHERE IsDeleted = 1",
+                    await connection.ExecuteAsync(
+                        "DECLARE @sql nvarchar(max) = N'DELETE FROM [dbo].' + QUOTENAME(@table) + N' WHERE [IsDeleted] = 1'; EXEC sp_executesql @sql;",
                         new { table }, commandTimeout: 0).ConfigureAwait(false);
                     done++;
-                    callback(done * 100 / tables.Count);
+                    callback(tables.Count == 0 ? 100 : done * 100 / tables.Count);
                 }
-                catch (DbException e)
+                catch (SqlException e) when (e.Number == 547)
                 {
                     errors[table] = [e.Message];
                 }
