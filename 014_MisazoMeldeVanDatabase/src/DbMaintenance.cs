@@ -77,7 +77,7 @@ DEALLOCATE c;",
     /// <inheritdoc cref="IDbMaintenance.ClearSoftDeletedRecordsAsync"/>
     public async Task<Dictionary<string, List<string>>> ClearSoftDeletedRecordsAsync(Action<int?> callback)
     {
-        var result = new Dictionary<string, List<string>>();
+        var errors = new Dictionary<string, List<string>>();
         var connection = CreateConnection();
         await using var _ = connection.ConfigureAwait(false);
         callback(null);
@@ -88,41 +88,36 @@ JOIN sys.columns k ON k.[object_id] = t.[object_id] AND k.[name] = 'Id'
 WHERE SCHEMA_NAME(t.[schema_id]) = 'dbo'
 ORDER BY t.[name]").ConfigureAwait(false)).ToList();
 
-        // A row still referenced by another deleted row fails on its foreign key; such tables are
-        // tried again after the others, as long as a pass removes something.
+        // A row still referenced by another row fails on its foreign key; such tables are tried
+        // again after the others, as long as a pass clears a table. The tables that still fail are
+        // returned with the reason the database gave.
         var pending = tables;
         int done = 0;
         while (pending.Count > 0)
         {
-            var failed = new List<string>();
+            errors.Clear();
             foreach (var table in pending)
             {
                 try
                 {
-                    var ids = (await connection.QueryAsync<string>(
-                        "DECLARE @sql nvarchar(max) = N'DELETE FROM [dbo].' + QUOTENAME(@table) + N' OUTPUT CONVERT(nvarchar(100), DELETED.[Id]) WHERE [IsDeleted] = 1'; EXEC sp_executesql @sql;",
-                        new { table }, commandTimeout: 0).ConfigureAwait(false)).ToList();
-                    if (ids.Count > 0)
-                    {
-                        if (!result.TryGetValue(table, out var list))
-                            result[table] = list = new List<string>();
-                        list.AddRange(ids);
-                    }
+                    await connection.ExecuteAsync(
+                        "DECLARE @sql nvarchar(max) = N'DELETE FROM [dbo].' + QUOTENAME(@table) + N' WHERE [IsDeleted] = 1'; EXEC sp_executesql @sql;",
+                        new { table }, commandTimeout: 0).ConfigureAwait(false);
                     done++;
                     callback(tables.Count == 0 ? 100 : done * 100 / tables.Count);
                 }
                 catch (SqlException e) when (e.Number == 547)
                 {
-                    failed.Add(table);
+                    errors[table] = [e.Message];
                 }
             }
 
-            if (failed.Count == pending.Count)
+            if (errors.Count == pending.Count)
                 break;
-            pending = failed;
+            pending = errors.Keys.ToList();
         }
 
-        return result;
+        return errors;
     }
 
     /// <inheritdoc cref="IDbMaintenance.GetDatabaseInfoAsync"/>
