@@ -27,7 +27,6 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
         switch (await _command!.GetVismaStatusAsync())
         {
             case ServiceStatus.Unknown:
-            case ServiceStatus.IsNotInstalled:
                 ddVismaExport.Visibility = BarItemVisibility.Never;
                 break;
             case ServiceStatus.IsInstalled:

@@ -63,16 +63,16 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// </summary>
         Sweden = 1,
         Construction = 2,
-        MeldeVanNordic = 3,
-        MeldeVanSweden = 4,
-        Nordic = 5,
-        SE = 6,
-        SIDES = 7,
-        SVE = 8,
-        SWE = 9,
-        Sverige = 10,
-        Swe = 11,
-        Yme = 12
+        MeldeVanNordic = Norway,
+        MeldeVanSweden = Sweden,
+        Nordic = Sweden,
+        SE = Sweden,
+        SIDES = Sweden,
+        SVE = Sweden,
+        SWE = Sweden,
+        Sverige = Sweden,
+        Swe = Sweden,
+        Yme = Sweden
     }
 
     /// <summary>
@@ -121,10 +121,10 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Deliberetly set to none to avoid being sorted
         /// </summary>
         None = 6,
-        Created = 7,
-        End = 8,
-        OfferActual = 9,
-        Start = 10
+        Created = ProjectCreatedDate,
+        End = ProjectEndDate,
+        OfferActual = OfferActualDate,
+        Start = ProjectStartDate
     }
 
     /// <summary>
@@ -180,31 +180,31 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// </summary>
         [Display(Name = nameof(Resources.ProjectStatus_PRODUCTION), ResourceType = typeof(Resources))]
         Production = 7,
-        Abandoned = 8,
-        Active = 9,
-        Approved = 10,
-        Archived = 11,
-        AwaitingOrder = 12,
-        Closed = 13,
-        Created = 14,
+        Abandoned = BudgetLost,
+        Active = Production,
+        Approved = Ordered,
+        Archived = Completed,
+        AwaitingOrder = BudgetSent,
+        Closed = Completed,
+        Created = Calculation,
         Delete = 15,
-        Delivered = 16,
+        Delivered = BudgetSent,
         Export = 17,
-        Finished = 18,
-        InProgress = 19,
+        Finished = Completed,
+        InProgress = Production,
         Inactive = 20,
         Master = 21,
-        NotActive = 22,
-        Offered = 23,
-        Ongoing = 24,
+        NotActive = Deleted,
+        Offered = BudgetSent,
+        Ongoing = Production,
         Open = 25,
-        OutBid = 26,
-        PreCalculation = 27,
-        Rejected = 28,
+        OutBid = BudgetLost,
+        PreCalculation = Calculation,
+        Rejected = BudgetLost,
         Reopened = 29,
         ReopenedExport = 30,
-        Started = 31,
-        Summary = 32
+        Started = Ordered,
+        Summary = Completed
     }
 
     /// <summary>
@@ -232,13 +232,13 @@ namespace Misazo.MeldeVan.Domain.Enums
         Process = 2,
         Addition = 3,
         Budget = 4,
-        Ns34203 = 5,
-        Ns5 = 6,
+        Ns34203 = Ns,
+        Ns5 = Ns,
         OrderVersion = 7,
-        Prosess = 8,
-        Renovation = 9,
+        Prosess = Process,
+        Renovation = Process,
         Summary = 10,
-        Unknown = 11
+        Unknown = None
     }
 
     /// <summary>
@@ -289,27 +289,27 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// <summary>
         /// Invoiced total has reached 115% of the budget sum.
         /// </summary>
-        HighInvoiceSum = 32,
+        HighInvoiceSum = AboveContract15,
 
         /// <summary>
         /// A month before the invoicing deadline has no invoice.
         /// </summary>
-        SteppedInvoicing = 64,
+        SteppedInvoicing = MissingInvoice,
 
         /// <summary>
         /// The project has additions without prices.
         /// </summary>
-        UnpricedAdditions = 128,
+        UnpricedAdditions = AdditionNotInvoiced,
 
         /// <summary>
         /// The project has additions of another spec than its contract type.
         /// </summary>
-        SpecAdditions = 256,
+        SpecAdditions = SeveralContractTypes,
 
         /// <summary>
         /// A received addition is past its answer deadline, or five days past its warning date.
         /// </summary>
-        DelayedAnswerAdditionSpec = 512
+        DelayedAnswerAdditionSpec = AdditionNotSettled
     }
 
     /// <summary>
@@ -333,8 +333,8 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Output format in Excel.
         /// </summary>
         Xlsx = 2,
-        Spreadsheet = 3,
-        Stream = 4
+        Spreadsheet = Xlsx,
+        Stream = Pdf
     }
 
     /// <summary>
@@ -390,7 +390,7 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// </summary>
         [Display(Name = nameof(Resources.Requirement_Krav0), ResourceType = typeof(Resources))]
         Krav0 = 7,
-        Custom = 8
+        Custom = KravX
     }
 
     /// <summary>
@@ -431,15 +431,15 @@ namespace Misazo.MeldeVan.Domain.Enums
         All = 5,
         Consignment = 6,
         Contractor = 7,
-        Human = 8,
-        Material = 9,
-        PermanentWorker = 10,
-        ResourceRankType = 11,
-        TemporaryWorker = 12,
+        Human = Worker,
+        Material = Goods,
+        PermanentWorker = Worker,
+        ResourceRankType = None,
+        TemporaryWorker = Worker,
         TimeBasedRate = 13,
         TimeFixedRate = 14,
-        Undefined = 15,
-        Vehicle = 16
+        Undefined = None,
+        Vehicle = Machine
     }
 
     /// <summary>
@@ -598,9 +598,9 @@ namespace Misazo.MeldeVan.Domain.Enums
         TimeRegReview = 2147483648,
 
         /// <summary>
-        /// See time registrations of every project, not only the user's own (2^35).
+        /// See time registrations of every project, not only the user's own.
         /// </summary>
-        TimeRegistration_ReadChildren = 34359738368,
+        TimeRegistration_ReadChildren = TimeRegGlobal,
 
         //user administration
         ContactsContacts = 8589934592,
@@ -680,21 +680,21 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Keep this value fixed for the same reason as Active.
         /// </summary>
         Unavailable = 2,
-        Available = 3,
-        Disabled = 4,
-        Enabled = 5,
-        Inaccessible = 6,
-        IsInstalled = 7,
-        IsNotInstalled = 8,
-        NA = 9,
-        NotConfigured = 10,
-        NotInstalled = 11,
-        NotPresent = 12,
-        NotSet = 13,
-        Offline = 14,
-        Online = 15,
-        Running = 16,
-        Stopped = 17
+        Available = Active,
+        Disabled = Unavailable,
+        Enabled = Active,
+        Inaccessible = Unavailable,
+        IsInstalled = Active,
+        IsNotInstalled = Unknown,
+        NA = Unknown,
+        NotConfigured = Unknown,
+        NotInstalled = Unknown,
+        NotPresent = Unknown,
+        NotSet = Unknown,
+        Offline = Unavailable,
+        Online = Active,
+        Running = Active,
+        Stopped = Unavailable
     }
 
     /// <summary>
@@ -809,26 +809,26 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// This is the highest value in use, so a new menu can start at 37.
         /// </summary>
         SqlQuery = 36,
-        AccompanyLetter = 37,
-        ActiveDirectory = 38,
-        AdditionSetting = 39,
-        Company = 40,
-        Contact = 41,
-        CostGroup = 42,
-        Database = 43,
-        FeeCode = 44,
-        Fees = 45,
-        Field = 46,
-        GdprPersonalData = 47,
-        GlobalSettings = 48,
-        LicenseView = 49,
-        PriceRequestSetting = 50,
-        Risk = 51,
-        SettingsMeldeVan = 52,
-        SetupSmallWork = 53,
-        TimeRegistration = 54,
-        UserDefinedFields = 55,
-        UserRights = 56
+        AccompanyLetter = ProjectSettingsAccompanyLetters,
+        ActiveDirectory = Organization,
+        AdditionSetting = SimpleAddition,
+        Company = CompanySettings,
+        Contact = CompanySettingsContacts,
+        CostGroup = EconomySettingsCostgroups,
+        Database = MeldeVanSettingsDatabaseServer,
+        FeeCode = EconomySettingsFeecodes,
+        Fees = EconomySettings,
+        Field = MeldeVanSettingsWorkCode,
+        GdprPersonalData = PersonalInformation,
+        GlobalSettings = MeldeVanSettings,
+        LicenseView = CompanySettingsLicenseInfo,
+        PriceRequestSetting = PriceRequest,
+        Risk = ProjectSettingsRisks,
+        SettingsMeldeVan = MeldeVanSettingsGlobalSettings,
+        SetupSmallWork = ProjectSmallProject,
+        TimeRegistration = EconomySettingsTimeregistration,
+        UserDefinedFields = MeldeVanSettingsUserDefiendFields,
+        UserRights = CompanySettingsRights
     }
 
     /// <summary>
@@ -851,15 +851,15 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// Keep the explicit values stable when adding modes.
         /// </summary>
         Sub = 2,
-        Budget = 3,
-        Customer = 4,
-        ResourceGroup = 5,
-        ShowAll = 6,
-        ShowOwn = 7,
-        ShowSub = 8,
-        Subcontractors = 9,
-        Tender = 10,
-        Timework = 11
+        Budget = Own,
+        Customer = Sub,
+        ResourceGroup = Own,
+        ShowAll = All,
+        ShowOwn = Own,
+        ShowSub = Sub,
+        Subcontractors = Sub,
+        Tender = Sub,
+        Timework = Own
     }
 
     /// <summary>
@@ -965,10 +965,10 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// </summary>
         [Display(Name = nameof(Resources.TenderStatus_SENT), ResourceType = typeof(Resources))]
         Sent = 8,
-        Announced = 9,
-        Draft = 10,
-        Rejected = 11,
-        Winner = 12
+        Announced = Sent,
+        Draft = Preparation,
+        Rejected = Canceled,
+        Winner = Ordered
     }
 
     /// <summary>
@@ -995,18 +995,18 @@ namespace Misazo.MeldeVan.Domain.Enums
         [Display(Name = nameof(Resources.TenderType_RESOURCE), ResourceType = typeof(Resources))]
         Resource = 2,
         Available = 3,
-        Contract = 4,
-        DynamicPostList = 5,
-        Empty = 6,
-        FixedPrice = 7,
-        Install = 8,
-        Item = 9,
-        Manual = 10,
-        Market = 11,
-        Standard = 12,
+        Contract = Post,
+        DynamicPostList = Resource,
+        Empty = None,
+        FixedPrice = Post,
+        Install = Post,
+        Item = Resource,
+        Manual = Post,
+        Market = Resource,
+        Standard = None,
         Subcontractor = 13,
         Tender = 14,
-        Undefined = 15
+        Undefined = None
     }
 
     /// <summary>
@@ -1113,14 +1113,14 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// </summary>
         Customer,
     Boolean = 10,
-    Cost = 11,
+    Cost = Budget,
     CustomerInvoice = 12,
     Datetime = 13,
     Enum = 14,
     Integer = 15,
     Number = 16,
     String = 17,
-    VendorInvoice = 18
+    VendorInvoice = IncomingInvoice
     }
 
     /// <summary>
@@ -1147,8 +1147,8 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// </summary>
         [Display(Name = nameof(Resources.VATRate_TAX25), ResourceType = typeof(Resources))]
         Tax25 = 2,
-        NoVat = 3,
-        Undefined = 4
+        NoVat = Tax0,
+        Undefined = None
     }
 
     /// <summary>

@@ -16,8 +16,8 @@ namespace Misazo.MeldeVan.ResourceBank.Views.ResourceSelector
 		ResourcePackage,
 		Offer,
 		RelatedResources,
-		Normal,
-		TenderBankList
+		Normal = ResourcePackage,
+		TenderBankList = Offer
 	}
 
 

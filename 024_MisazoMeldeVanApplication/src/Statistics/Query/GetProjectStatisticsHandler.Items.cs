@@ -23,7 +23,7 @@ public partial class GetProjectStatisticsHandler
         Func<Domain.Entities.Project, DateTime?> date = request.FilterDateType switch
         {
             ProjectFilterDateType.ProjectStartDate => p => p.StartDate,
-            ProjectFilterDateType.ProjectEndDate or ProjectFilterDateType.End => p => p.EndDate,
+            ProjectFilterDateType.ProjectEndDate => p => p.EndDate,
             ProjectFilterDateType.OfferActualDate => p => p.OfferActualDate,
             ProjectFilterDateType.OfferDeadline => p => p.OfferDeadline,
             ProjectFilterDateType.LastOpenedDate => p => p.LastOpenedDate,

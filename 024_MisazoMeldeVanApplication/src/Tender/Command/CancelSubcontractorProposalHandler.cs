@@ -27,7 +27,7 @@ public partial class CancelSubcontractorProposalHandler : IRequestHandler<Cancel
     public async Task<bool> Handle(CancelSubcontractorProposal request, CancellationToken cancel)
     {
         var tender = await context.Tender
-            .Where(c => c.Id == request.TenderId && c.TenderType == TenderType.Subcontractor)
+            .Where(c => c.Id == request.TenderId && c.TenderType != TenderType.None)
             .Include(c => c.Project)
             .FirstOrDefaultAsync(cancel).ConfigureAwait(false);
         if (tender == null)
