@@ -1,0 +1,77 @@
+using Microsoft.EntityFrameworkCore;
+using Misazo.MeldeVan.Application.Common.Models;
+using Misazo.MeldeVan.Application.ServiceBus.Query;
+using Misazo.MeldeVan.Application.Statistics.Query;
+using Misazo.MeldeVan.Application.Tender.Command;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
+using Xunit;
+
+namespace Misazo.MeldeVan.Application.Tests;
+
+/// <summary>
+/// A name one part writes and the name another part reads for the same meaning meet: the tender
+/// type, the integration status and the resource statistics' show modes.
+/// </summary>
+public class EnumMeaningTests
+{
+    [Fact]
+    public async Task ANewTenderGivenPostsBecomesTheFixedPriceTenderTheOffersScreenLetsSelectPostsFor()
+    {
+        using var app = new AppHost();
+        Guid tenderId = Guid.CreateVersion7();
+        await using (var db = app.Db())
+        {
+            // As the subcontractor screen adds a new tender.
+            db.Track(new Domain.Entities.Tender { Id = tenderId, ProjectId = Guid.CreateVersion7(), Name = "Ground", TenderType = TenderType.Standard });
+            await db.SaveChangesAsync();
+        }
+
+        var post = new TenderBudget { Id = Guid.CreateVersion7(), TenderId = tenderId, PostNr = "01", Selected = true, DescriptionText = new Text { Id = Guid.CreateVersion7() } };
+        var result = await app.Mediator.Send(new SaveSelectedPosts(tenderId, [post]));
+
+        Assert.True(result.TenderBudgetChanged);
+        await using var check = app.Db();
+        Assert.Equal(TenderType.FixedPrice, (await check.Tender.SingleAsync(c => c.Id == tenderId)).TenderType);
+    }
+
+    [Theory]
+    [InlineData(-2, ServiceStatus.Enabled)]
+    [InlineData(-10, ServiceStatus.Inaccessible)]
+    public async Task ASmartDokHeartbeatWithinFiveMinutesReadsAsTheStatusTheTimeRegistrationScreenEnablesSyncFor(int minutes, ServiceStatus shown)
+    {
+        using var app = new AppHost();
+        await using (var db = app.Db())
+        {
+            db.Track(new ServiceBusInfo { Id = Guid.CreateVersion7(), SmartDokHeartbeat = DateTime.UtcNow.AddMinutes(minutes) });
+            await db.SaveChangesAsync();
+        }
+
+        Assert.Equal(shown, await app.Mediator.Send(new GetSmartDokStatus()));
+    }
+
+    [Fact]
+    public async Task TheResourceGroupListOfAProjectWithHoursInAGroupIsNotEmptyInTheOwnModeTheViewReturns()
+    {
+        using var app = new AppHost();
+        Guid projectId = Guid.CreateVersion7(), group = Guid.CreateVersion7(), tender = Guid.CreateVersion7(), tenderBudget = Guid.CreateVersion7(),
+            post = Guid.CreateVersion7(), control = Guid.CreateVersion7(), customer = Guid.CreateVersion7();
+        await using (var db = app.Db())
+        {
+            db.Track(new ResourceGroup { Id = group, Name = "Crew" });
+            db.Track(new Domain.Entities.Tender { Id = tender, ProjectId = projectId, Name = "Ground" });
+            db.Track(new TenderBudget { Id = tenderBudget, TenderId = tender, PostNr = "01" });
+            db.Track(new ControlPost { Id = post, BudgetId = tenderBudget });
+            db.Track(new PostControl { Id = control, PostId = post });
+            db.Track(new PostControlTask { Id = Guid.CreateVersion7(), PostControlId = control, TaskPostControlId = control, TenderBudgetId = tenderBudget, CustomerId = customer, ResourceGroupId = group, Amount = 500m, Quantity = 5m });
+            await db.SaveChangesAsync();
+        }
+
+        await using var context = app.Db();
+        var rows = await new GetResourceGroupStatisticsHandler(context, new EmptyCustomerList()).Handle(new GetResourceGroupStatistics(projectId), default);
+
+        // The presenter keeps the rows whose mode equals the view's, or every row for All.
+        Assert.Equal(group, Assert.Single(rows, p => p.ShowMode == StatisticShowMode.ShowOwn).ResourceGroupId);
+        Assert.Empty(rows.Where(p => p.ShowMode == StatisticShowMode.ShowSub));
+    }
+}
