@@ -17,7 +17,7 @@ namespace Misazo.MeldeVan.Reports.Constants {
 			NsSpecification = 5,
 			NsAnswer = 6,
 			Behandlingskontroll = 0,
-			Calculation = 1,
+			Calculation = Calculation2,
 			NoPriceAddition = 8
 		}
 		

@@ -52,7 +52,7 @@ public enum AdditionCostBasis : byte
 
     [Display(Name = "AdditionCostBasis_NEWORDER_NS8417", ResourceType = typeof(Resources))]
     NewOrderNs8417,
-    AdditionalOrder = 13,
-    Deviation = 14,
-    Order = 15
+    AdditionalOrder = NewOrderNs8406,
+    Deviation = DeviationNs8406,
+    Order = NewOrderNs8406
 }

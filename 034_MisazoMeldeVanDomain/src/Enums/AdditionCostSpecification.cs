@@ -17,7 +17,7 @@ public enum AdditionCostSpecification : byte
 
     [Display(Name = "AdditionCostSpecification_NOTADDED", ResourceType = typeof(Resources))]
     NotAdded,
-    Hour = 3,
-    IngenKravNaarDenneSpesifiseringBenyttes = 4,
-    Unknown = 5
+    Hour = None,
+    IngenKravNaarDenneSpesifiseringBenyttes = None,
+    Unknown = None
 }

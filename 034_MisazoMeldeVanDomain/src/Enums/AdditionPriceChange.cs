@@ -54,15 +54,15 @@ public enum AdditionPriceChange : byte
 
     [Display(Name = "AdditionPriceChange_REALCOST_NS8417", ResourceType = typeof(Resources))]
     RealCostNs8417,
-    Accepted_PriceChange_Addition = 16,
-    AutomaticPrice = 17,
-    AvBudget = 18,
-    AvOffer = 19,
-    BothUnknown = 20,
-    CalculatedPrice = 21,
-    KnownOrPartialKnown = 22,
-    NewUnknown = 23,
-    NyePrisBestemmelser = 24,
-    NyttEnhetspris = 25,
-    Rejected_PriceChange_Addition = 26
+    Accepted_PriceChange_Addition = NegotiationNs8415,
+    AutomaticPrice = RealCostNs8417,
+    AvBudget = NegotiationNs8405,
+    AvOffer = OfferNs8405,
+    BothUnknown = NegotiationNs8416,
+    CalculatedPrice = NegotiationNs8417,
+    KnownOrPartialKnown = MixedNs8416,
+    NewUnknown = RealCostNs8416,
+    NyePrisBestemmelser = RealCostNs8407,
+    NyttEnhetspris = NegotiationNs8407,
+    Rejected_PriceChange_Addition = RealCostNs8415
 }

@@ -44,5 +44,5 @@ public enum AdditionType : byte
         Regular = 16,
         Simple = 17,
         TauId = 18,
-        Undefined = 19
+        Undefined = None
 }

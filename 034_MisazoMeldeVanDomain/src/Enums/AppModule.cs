@@ -61,19 +61,19 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// </summary>
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.AppModule_ProdCodeStatistics))]
         ProdCodeStatistics = 20,
-        Addition = 21,
-        Asset = 22,
-        Customer = 23,
-        IncomingInvoice = 24,
-        Invoicing = 25,
+        Addition = TimeRegister,
+        Asset = Measurements,
+        Customer = ContactRegister,
+        IncomingInvoice = IncomingInvoicesRegister,
+        Invoicing = Additions,
         Main = 26,
         Module = 27,
-        Offer = 28,
-        Production = 29,
-        Subcontractor = 30,
-        TimeSumStat = 31,
-        TimeTracking = 32,
-        Worktypes = 33,
-        outgoinginvoice = 34
+        Offer = AccompanyLetter,
+        Production = LogBook,
+        Subcontractor = Subcontracting,
+        TimeSumStat = TimeStatistics,
+        TimeTracking = MachineRegister,
+        Worktypes = EmployeeRegister,
+        outgoinginvoice = Invoice
     }
 }

@@ -21,7 +21,7 @@ namespace Misazo.MeldeVan.Domain.Enums
         Measurements = 3,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.BudgetRelation_Tender))]
         Tender = 4,
-        Measurement = 5,
+        Measurement = Measurements,
         SamePlan = 6
     }
 }

@@ -12,9 +12,9 @@ public enum ChapterPostType : byte
 {
     Normal = 0,
         Header = 1,
-    NormalPost = 2,
-    Payment = 3,
-    Post = 4,
-    WithOffer = 5,
-    XmlProject = 6
+    NormalPost = Normal,
+    Payment = Normal,
+    Post = Normal,
+    WithOffer = Normal,
+    XmlProject = Normal
 }

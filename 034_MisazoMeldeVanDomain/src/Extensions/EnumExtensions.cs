@@ -56,7 +56,9 @@ public static class EnumExtensions
 		where TAttribute : Attribute
 	{
 		// Combined flags or undefined numbers have no matching field, so they return null.
-		var mInfo = e.GetType().GetField(e.ToString());
+		// Of the names sharing a value (an alias and the name it stands for), the one carrying the attribute is read.
+		var mInfo = e.GetType().GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => Equals(f.GetValue(null), e))
+			.OrderBy(f => !f.IsDefined(typeof(TAttribute), false)).FirstOrDefault();
 		return mInfo == null
 			? null
 			: mInfo.GetCustomAttributes(typeof(TAttribute), false).FirstOrDefault() as TAttribute;

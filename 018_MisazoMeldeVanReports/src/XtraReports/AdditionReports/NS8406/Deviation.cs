@@ -101,8 +101,8 @@ public class Deviation : XtraReport
 	/// <param name="model">Addition report model.</param>
 	private void Init(AdditionReport model)
 	{
-		bool isReasonDelay     = model.Addition.AdditionReason is AdditionReason.Delay;
-		bool isReasonDeviation = model.Addition.AdditionReason is AdditionReason.Deviation;
+		bool isReasonDelay     = model.Addition.AdditionReason is AdditionReason.DelayNs8406;
+		bool isReasonDeviation = model.Addition.AdditionReason is AdditionReason.DeviationNs8406;
 
 		// Exactly one reason label shows. If the reason is neither Delay nor Deviation, both
 		// labels stay hidden.

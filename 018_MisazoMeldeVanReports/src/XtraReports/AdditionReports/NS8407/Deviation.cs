@@ -26,12 +26,12 @@ public partial class Deviation : DevExpress.XtraReports.UI.XtraReport
     {
         // Each of these cells holds fixed resource text and has CanShrink set, so a null Text lets
         // its row collapse; only the cell matching the reason keeps its text.
-        if (model.Addition.AdditionReason != AdditionReason.Deviation)
+        if (model.Addition.AdditionReason != AdditionReason.DeviationNs8407)
         {
             cellDeviation.Text = null;
         }
 
-        if (model.Addition.AdditionReason != AdditionReason.Delay)
+        if (model.Addition.AdditionReason != AdditionReason.DelayNs8407)
         {
             cellDelay.Text = null;
         }

@@ -18,10 +18,10 @@ namespace Misazo.MeldeVan.Reports.XtraReports.AdditionReports.NS8417
         {
             // Only the cell matching the reason keeps its text; the others are emptied and, having
             // CanShrink set, collapse. A reason outside these four leaves all four cells empty.
-            if (model.Addition.AdditionReason != AdditionReason.Deviation)
+            if (model.Addition.AdditionReason != AdditionReason.DeviationNs8417)
                 cellDeviation.Text = null;
 
-            if (model.Addition.AdditionReason != AdditionReason.Delay)
+            if (model.Addition.AdditionReason != AdditionReason.DelayNs8417)
                 cellDelay.Text = null;
 
             if (model.Addition.AdditionReason != AdditionReason.NotificationIntentional)
