@@ -311,7 +311,7 @@ public class MeldeVanSettings : IMeldeVanSettings, IConnectionSettings
         Unaware,
         System,
         PerMonitorV2,
-        DpiUnaware,
-        DpiUnawareGdiScaled,
+        DpiUnaware = Unaware,
+        DpiUnawareGdiScaled = 4,
     }
 }

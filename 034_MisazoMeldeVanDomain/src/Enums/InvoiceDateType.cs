@@ -13,11 +13,11 @@ public enum InvoiceDateType
     Invoice = 0,
         Received = 1,
         Due = 2,
-    DueDate = 3,
-    InvoiceArrived = 4,
-    InvoiceCreated = 5,
-    InvoiceDate = 6,
+    DueDate = Due,
+    InvoiceArrived = Received,
+    InvoiceCreated = Invoice,
+    InvoiceDate = Invoice,
     None = 7,
-    PaymentDue = 8,
-    ReceivedDate = 9
+    PaymentDue = Due,
+    ReceivedDate = Received
 }

@@ -16,12 +16,12 @@ public enum InvoiceImportMode : byte
         Invoices = 0,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.InvoiceImportMode_CostRows))]
         CostRows = 1,
-        AggregateItems = 2,
-        ByName = 3,
-        Cost = 4,
-        Default = 5,
-        Expense = 6,
-        Income = 7,
-        Invoice = 8,
-        SaveAsIs = 9
+        AggregateItems = CostRows,
+        ByName = Invoices,
+        Cost = CostRows,
+        Default = Invoices,
+        Expense = Invoices,
+        Income = CostRows,
+        Invoice = Invoices,
+        SaveAsIs = Invoices
 }

@@ -16,11 +16,11 @@ public enum ContractStatus
     Closed,
 
     [JsonStringEnumMemberName(nameof(NotConnected))]
-    NotConnected,
+    NotConnected = Closed,
 
     [JsonStringEnumMemberName(nameof(ActiveCollaboration))]
-    ActiveCollaboration,
+    ActiveCollaboration = Active,
 
     [JsonStringEnumMemberName(nameof(Locked))]
-    Locked,
+    Locked = Closed,
 }
