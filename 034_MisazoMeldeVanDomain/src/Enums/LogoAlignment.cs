@@ -19,6 +19,6 @@ public enum LogoAlignment : byte
         Middle = 2,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.LogoAlignment_Right))]
         Right = 0,
-        CENTER = 3,
-        LEFT = 4
+        CENTER = Middle,
+        LEFT = Left
 }

@@ -16,5 +16,5 @@ public enum MeasurementReportFileTemplate : byte
         DatePostNrNoticeNr = 0,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.MeasurementReportFileTemplate_PostNrNoticeNrDate))]
         PostNrNoticeNrDate = 1,
-        None = 2
+        None = DatePostNrNoticeNr
 }

@@ -20,6 +20,6 @@ public enum MeasurementReportLocation : byte
         ChapterLevel1 = 1 << 0,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.MeasurementReportLocation_PostLevel))]
         PostLevel = 1 << 1,
-        Chapter = 4,
-        PostNr = 8
+        Chapter = ChapterLevel1,
+        PostNr = PostLevel
 }

@@ -28,12 +28,12 @@ public enum MeasurementStatus : byte
         Disputed = 5,
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.MeasurementStatus_SENT))]
         Sent = 6,
-        AcceptedById = 7,
-        Confirmed = 8,
-        ConfirmedByTP = 9,
+        AcceptedById = Closed,
+        Confirmed = Closed,
+        ConfirmedByTP = Closed,
         Internal = 10,
-        InvoiceDisputed = 11,
-        Ongoing = 12,
-        Released = 13,
+        InvoiceDisputed = Disputed,
+        Ongoing = None,
+        Released = Closed,
         Whole = 14
 }

@@ -9,7 +9,7 @@ public enum MeasurementType : byte
     Differential = 0,
         CalculatedDifferential = 1,
         Total = 2,
-    AccumulatedValue = 3,
-    DailyValue = 4,
-    MinMaxWithTimeStamp = 5
+    AccumulatedValue = Total,
+    DailyValue = Differential,
+    MinMaxWithTimeStamp = CalculatedDifferential
 }

@@ -9,7 +9,7 @@ public enum NodeType
     Child = 1,
         Sibling = 2,
         Parent = 3,
-    Master = 4,
-    Post = 5,
-    PredefinedPost = 6
+    Master = Parent,
+    Post = Sibling,
+    PredefinedPost = Child
 }

@@ -23,17 +23,17 @@ public enum MeasurementType
     Total,
 
     [JsonStringEnumMemberName(nameof(AccumulatedValue))]
-    AccumulatedValue,
+    AccumulatedValue = Total,
 
     [JsonStringEnumMemberName(nameof(DailyValue))]
-    DailyValue,
+    DailyValue = Differential,
 
     [JsonStringEnumMemberName(nameof(MinMaxWithTimeStamp))]
-    MinMaxWithTimeStamp,
+    MinMaxWithTimeStamp = CalculatedDifferential,
 
     [JsonStringEnumMemberName(nameof(Budget))]
-    Budget,
+    Budget = 6,
 
     [JsonStringEnumMemberName(nameof(Additional))]
-    Additional,
+    Additional = 7,
 }
