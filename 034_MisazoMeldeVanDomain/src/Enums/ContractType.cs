@@ -38,11 +38,11 @@ public enum ContractType : byte
         ProjectContract = 9,
 
         // Project standards of the connected project service (007 TypeConverter).
-        BasicContract = 10,
-        Basic = 11,
-        Expanded = 12,
-        Full = 13,
-        MetaData = 14,
-        Postnr = 15,
-        Undefined = 17,
+        BasicContract = Ns8405,
+        Basic = Ns8406,
+        Expanded = Ns8407,
+        Full = Ns8415,
+        MetaData = Ns8416,
+        Postnr = Ns8417,
+        Undefined = None,
 }

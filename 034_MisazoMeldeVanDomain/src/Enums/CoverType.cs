@@ -9,6 +9,6 @@ public enum CoverType : byte
     Markup = 0,
         Risk1 = 1,
         Risk2 = 2,
-    FixedCost = 3,
-    Overhead = 4
+    FixedCost = Risk2,
+    Overhead = Risk1
 }

@@ -9,8 +9,8 @@ public enum DeletingResult
     None,
     Success,
     NotAllowed,
-    Done = 3,
-    Failed = 4,
-    Protected = 5,
-    Succeed = 6
+    Done = Success,
+    Failed = NotAllowed,
+    Protected = NotAllowed,
+    Succeed = Success
 }
