@@ -71,7 +71,6 @@ public class SyncModelBuilder : ISyncModelBuilder
                 Status = project.GeminiConnectedProjectStatus switch
                 {
                     GeminiConnectedProjectStatus.NotConnected_Working => ProjectStatus.NotConnected,
-                    GeminiConnectedProjectStatus.NotConnected_Restricted => ProjectStatus.NotConnected,
                     GeminiConnectedProjectStatus.CollaborationActive => ProjectStatus.ActiveCollaboration,
                     _ => throw new System.ArgumentOutOfRangeException()
                 }
@@ -192,7 +191,6 @@ public class SyncModelBuilder : ISyncModelBuilder
                 contract.Status = values.AdditionContractStatus switch
                 {
                     GeminiConnectedContractStatus.NotConnected_Restricted => ContractStatus.NotConnected,
-                    GeminiConnectedContractStatus.NotConnected_Working => ContractStatus.NotConnected,
                     GeminiConnectedContractStatus.CollaborationActive => ContractStatus.ActiveCollaboration,
                     GeminiConnectedContractStatus.CollaborationBlocked => ContractStatus.NotConnected,
                     _ => throw new ArgumentOutOfRangeException()
@@ -223,7 +221,6 @@ public class SyncModelBuilder : ISyncModelBuilder
                 contract.Status = values.GeminiConnectedContractStatus switch
                 {
                     GeminiConnectedContractStatus.NotConnected_Restricted => ContractStatus.NotConnected,
-                    GeminiConnectedContractStatus.NotConnected_Working => ContractStatus.NotConnected,
                     GeminiConnectedContractStatus.CollaborationActive => ContractStatus.ActiveCollaboration,
                     GeminiConnectedContractStatus.CollaborationBlocked => ContractStatus.NotConnected,
                     _ => throw new ArgumentOutOfRangeException()
