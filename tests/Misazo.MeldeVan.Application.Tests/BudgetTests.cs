@@ -2,6 +2,10 @@ using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
+using Misazo.MeldeVan.Abstractions.Xml;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Text;
+using Autofac;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
 
@@ -78,5 +82,25 @@ public class BudgetTests
         var found = await app.Mediator.Send(new ExperienceSearch(null, [], own, [PostnrChapter.AllPostsId], current.Id));
 
         Assert.Equal([sameCode.Id, shorterCode.Id], found.Select(c => c.BudgetId));
+    }
+
+    [Fact]
+    public async Task PostAddedAsTheBudgetScreenAddsItCanBePricedAndAHeadingCannot()
+    {
+        // The shell's registrations of the text converter a heading's description is written with.
+        using var app = new AppHost(register: b =>
+        {
+            b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
+            b.RegisterType<Misazo.MeldeVan.Xml.TextConverter>().As<ITextConverter>();
+        });
+        var project = await app.Mediator.Send(new CreateProject(app.User.Id));
+        var chapter = new PostnrChapter { Id = PostnrChapter.AllPostsId, Name = "Roads" };
+
+        var post = await app.Mediator.Send(new AddNewPost(null, chapter, ChapterPostType.NormalPost, project, null));
+        var heading = await app.Mediator.Send(new AddNewPost(null, chapter, ChapterPostType.Header, project, null));
+
+        await using var check = app.Db();
+        Assert.True(await check.Budget.AnyAsync(c => c.Id == post.Budget.Id && c.CanBePriced));
+        Assert.True(await check.Budget.AnyAsync(c => c.Id == heading.Budget.Id && !c.CanBePriced));
     }
 }

@@ -1,5 +1,13 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using MediatR;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
+using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Application.Tender.Command;
+using Misazo.MeldeVan.Budgeting.Views.Subcontractor;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Application.Measurement.Command;
 using Misazo.MeldeVan.Application.Measurement.Query;
 using Misazo.MeldeVan.Common.Extensions;
@@ -37,6 +45,39 @@ public sealed class BudgetingTests : IDisposable
         // The presenter reports false to the grid, which keeps the row of an object still in use.
         Assert.False(await new DeleteMeasurementObjectHandler(db).Handle(new DeleteMeasurementObject(used.Id), default));
         Assert.True(await new DeleteMeasurementObjectHandler(db).Handle(new DeleteMeasurementObject(unused.Id), default));
+    }
+
+    /// <summary>
+    /// The subcontracting tab's "remove from budget" (SubcontractorPresenter.RemovePriceRequestAsync
+    /// through the view's command): a proposal priced into a cost-locked post is not cancelled, and
+    /// the result is the one the view answers with its "deleting not allowed" message. The presenter's
+    /// constructor needs its WinForms view, so it is made without it and given the mediator it keeps.
+    /// </summary>
+    [Fact]
+    public async Task CostLockedProposalCancel_ReturnsTheResultTheViewReports()
+    {
+        var project = new Project { Id = Guid.NewGuid(), Name = "Project", Number = "P1" };
+        var tender = new Tender { Id = Guid.NewGuid(), ProjectId = project.Id, TenderType = TenderType.Subcontractor };
+        var group = new ResourceGroup { Id = Guid.NewGuid() };
+        var resource = new Resource { Id = Guid.NewGuid(), ResourceGroupId = group.Id };
+        var budget = new Budget { Id = Guid.NewGuid(), ProjectId = project.Id, IsCostLocked = true };
+        var calculation = new Calculation { Id = Guid.NewGuid(), BudgetId = budget.Id, ResourceId = resource.Id };
+        await _db.AddAsync(project, tender, group, resource, budget, calculation,
+            new TenderCalculationRelation { Id = Guid.NewGuid(), TenderId = tender.Id, CalculationId = calculation.Id });
+
+        await using var db = _db.NewContext();
+        var mediator = new ServiceCollection()
+            .AddMediatR(c => c.RegisterServicesFromAssembly(typeof(CancelSubcontractorProposal).Assembly))
+            .AddSingleton<IApplicationDbContext>(db)
+            .BuildServiceProvider().GetRequiredService<IMediator>();
+        var presenter = (SubcontractorPresenter)RuntimeHelpers.GetUninitializedObject(typeof(SubcontractorPresenter));
+        typeof(SubcontractorPresenter).GetField("_mediator", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(presenter, mediator);
+        ISubcontractorViewCommand command = new SubcontractorViewCommand(removePriceRequestAsync: typeof(SubcontractorPresenter)
+            .GetMethod("RemovePriceRequestAsync", BindingFlags.NonPublic | BindingFlags.Instance)!
+            .CreateDelegate<Func<Tender, Task<DeletingResult>>>(presenter));
+
+        Assert.Equal(DeletingResult.Protected, await command.RemovePriceRequestAsync(tender));
+        Assert.True(await db.TenderCalculationRelation.AnyAsync(c => c.TenderId == tender.Id));
     }
 }
 
