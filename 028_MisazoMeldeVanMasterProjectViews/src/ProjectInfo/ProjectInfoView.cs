@@ -75,7 +75,7 @@ public class ProjectInfoView : UserControlWithProgressBar, IProjectInfoView
 			var added = projectSelector.GetSelectedProjects().Select(c => c.Id).Where(id => !current.Contains(id)).ToArray();
 			if (added.Length > 0)
 			{
-				await WithProgressBarAsync(() => _command.AssembleMasterProjectAsync(added));
+				await WithProgressBarAsync(() => _command.AssembleMasterProjectAsync([.. current, .. added]));
 				await ReloadAsync();
 			}
 		}

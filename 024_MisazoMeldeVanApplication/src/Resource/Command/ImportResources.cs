@@ -62,6 +62,7 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
 
                 // The ids are collected first so the group list is not changed while it is being
                 // enumerated.
+                await db.SoftDeleteAsync<Domain.Entities.Resource>(p => removable.Contains(p.Id), cancel).ConfigureAwait(false);
                 await db.SaveChangesAsync(cancel).ConfigureAwait(false);
                 foreach (var id in removable)
                     request.Group.List.RemoveAll(p => p.Id == id);
@@ -202,6 +203,7 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                     res.OriginalName = src.OriginalName;
                     res.BasicUnitId  = src.BasicUnitId;
                 }
+                db.Track(request.Group.List);
 
                 // Snapshot names on calculations and invoice items are refreshed from their
                 // resources. This covers only resources whose names were pending before the
@@ -263,7 +265,9 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                         res.Notes        = null;
                         res.ProjectId    = null;
                         res.Project      = null;
+                        res.ResourceGroupId = request.Group.Id;
                         request.Group.List.Add(res);
+                        db.Track(res);
                         result = true;
                     }
 
