@@ -30,14 +30,72 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
         // missing from ResourceGroup.
         sg.Item2.ForEach(p => p.ResourceGroupName = resDic[p.ResourceGroupId]);
 
-        var model = sg.Item1.Concat<StatCostGroup>(sg.Item2);
+        // Contract posts and approved additions, counted and corrected as the project statistics
+        // count them. A post with a tender is given to subcontractors (Sub), the others are the
+        // company's own.
+        var posts = await Db.Budget
+            .Where(b => b.ProjectId == request.ProjectId && !b.IsOptional
+                        && (b.AdditionId == null ? !b.IsAlternative : b.Addition.AdditionStatus == AdditionStatus.Approved))
+            .Select(b => new
+            {
+                b.Id,
+                b.CostGroupId,
+                IsAddition = b.AdditionId != null,
+                IsSub = b.TenderBudgetBudget.Any(),
+                b.PostCost,
+                b.PostPrice,
+                CorrectedCost = b.Quantity > 0 ? b.PostCost * b.PrognosedQuantity / b.Quantity : b.PostCost,
+                CorrectedPrice = b.Quantity > 0 ? b.PostPrice * b.PrognosedQuantity / b.Quantity : b.PostPrice
+            })
+            .ToListAsync(cancel).ConfigureAwait(false);
 
-        // Budget rows are ordered by cost group id, calculated rows by resource group id, so both
-        // kinds interleave in one sequence. Rows without SequenceNr sort after all numbered rows
-        // within the same key.
-        return model
-            .OrderBy(p => p.CostGroupId != null ? p.CostGroupId : p.ResourceGroupId)
-            .ThenBy(p => p.SequenceNr != null ? p.SequenceNr : int.MaxValue)
+        var budgets = await GetBudgetsAsync(posts.Select(p => p.Id).ToArray()).ConfigureAwait(false);
+        foreach (var row in budgets)
+        {
+            var post = posts.Find(p => p.Id == row.BudgetId);
+            (row.PostCost, row.PostPrice, row.CorrectedCost, row.CorrectedPrice) = (post.PostCost, post.PostPrice, post.CorrectedCost, post.CorrectedPrice);
+        }
+
+        var hours = await GetTimeworkStatsByCostGroupAsync(request.ProjectId).ConfigureAwait(false);
+        var invoices = await GetIncomingInvoiceStatsByCostGroupAsync(request.ProjectId).ConfigureAwait(false);
+        var names = await Db.CostGroup
+            .Select(p => new { p.Id, p.Code, p.Description })
+            .ToDictionaryAsync(p => p.Id, p => p.Code + " " + p.Description, cancel).ConfigureAwait(false);
+
+        // One row per cost group and mode. Hours are the company's own work, so Sub rows have none;
+        // produced cost is the hours cost, as in the project statistics.
+        return posts.Select(p => p.CostGroupId)
+            .Concat(hours.Select(p => p.CostGroupId))
+            .Concat(invoices.Select(p => p.CostGroupId))
+            .Distinct()
+            .SelectMany(key => new[] { StatisticShowMode.All, StatisticShowMode.Own, StatisticShowMode.Sub }.Select(mode =>
+            {
+                var own = mode != StatisticShowMode.Sub;
+                var modePosts = posts.FindAll(p => p.CostGroupId == key && (mode == StatisticShowMode.All || p.IsSub == !own));
+                var hourList = own ? hours.FindAll(p => p.CostGroupId == key) : [];
+                var invoiceList = invoices.FindAll(p => p.CostGroupId == key && (mode == StatisticShowMode.All || p.Type == mode));
+
+                return new StatCostGroup
+                {
+                    CostGroupId = key,
+                    Description = key is { } id ? names.GetValueOrDefault(id) : null,
+                    Type = mode,
+                    OriginalCost = modePosts.Where(p => !p.IsAddition).Sum(p => p.PostCost),
+                    OriginalPrice = modePosts.Where(p => !p.IsAddition).Sum(p => p.PostPrice),
+                    CorrectedCost = modePosts.Where(p => !p.IsAddition).Sum(p => p.CorrectedCost),
+                    CorrectedPrice = modePosts.Where(p => !p.IsAddition).Sum(p => p.CorrectedPrice),
+                    AdditionsCost = modePosts.Where(p => p.IsAddition).Sum(p => p.CorrectedCost),
+                    AdditionsPrice = modePosts.Where(p => p.IsAddition).Sum(p => p.CorrectedPrice),
+                    HoursCost = hourList.Sum(p => p.TotalCost),
+                    ProducedCost = hourList.Sum(p => p.TotalCost),
+                    InvoicesOwnCost = invoiceList.Where(p => p.Type == StatisticShowMode.Own).Sum(p => p.Amount),
+                    InvoicesTenderCost = invoiceList.Where(p => p.Type == StatisticShowMode.Sub).Sum(p => p.Amount),
+                    BudgetList = budgets.FindAll(b => modePosts.Exists(p => p.Id == b.BudgetId)),
+                    CalcList = own ? sg.Item2.FindAll(p => p.CostGroupId == key) : [],
+                    HourList = hourList,
+                    InvoiceList = invoiceList
+                };
+            }))
             .ToList();
     }
 
