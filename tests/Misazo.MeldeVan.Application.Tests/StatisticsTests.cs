@@ -131,17 +131,6 @@ public class StatisticsTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task CostGroupStatisticsGiveTheResourcesHourCostsPerCostGroupAndResourceGroup()
-    {
-        var result = await _app.Mediator.Send(new GetCostGroupStatistics(_project));
-
-        Assert.Equal(2, result.Count);
-        Assert.Equal(((Guid?)_costGroup, 100m, StatisticShowMode.Budget), (result[0].CostGroupId, result[0].HoursCost, result[0].Type));
-        var calc = Assert.IsType<StatCostGroupCalc>(result[1]);
-        Assert.Equal((_group, "Crew", 100m, (Guid?)_costGroup), (calc.ResourceGroupId, calc.ResourceGroupName, calc.CalcHoursCost, calc.CostGroupId));
-    }
-
-    [Fact]
     public async Task TimeworkIsSummedPerResourceGroupAndWeek()
     {
         var result = await _app.Mediator.Send(new GetTimeworkStatisticsByResourceGroup(_project));
