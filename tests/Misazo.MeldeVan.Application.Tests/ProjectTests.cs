@@ -1,3 +1,5 @@
+using Misazo.MeldeVan.Application.MasterProject.Command;
+using Misazo.MeldeVan.Application.MasterProject.Query;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Project.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
@@ -54,5 +56,24 @@ public class ProjectTests
         using var app = new AppHost();
 
         await Assert.ThrowsAnyAsync<InvalidOperationException>(() => app.Mediator.Send(new GetProjectById(Guid.CreateVersion7())));
+    }
+
+    [Fact]
+    public async Task ChoosingAFurtherSubprojectKeepsTheEarlierOnes()
+    {
+        using var app = new AppHost(sqlite: true);
+        var ids = Enumerable.Range(0, 4).Select(_ => Guid.CreateVersion7()).ToArray();
+        await using (var db = app.Db())
+        {
+            db.Track(ids.Select(id => new Domain.Entities.Project { Id = id, Name = id.ToString() }));
+            await db.SaveChangesAsync();
+        }
+        await app.Mediator.Send(new AssembleMasterProject(ids[0], [ids[1], ids[2]]));
+
+        // As the master's info screen does on a further pick: its current subprojects and the new one.
+        var current = (await app.Mediator.Send(new GetMasterProjectById(ids[0]))).SubProjects.Select(p => p.Id);
+        await app.Mediator.Send(new AssembleMasterProject(ids[0], [.. current, ids[3]]));
+
+        Assert.Equal(ids[1..].Order(), (await app.Mediator.Send(new GetMasterProjectById(ids[0]))).SubProjects.Select(p => p.Id).Order());
     }
 }
