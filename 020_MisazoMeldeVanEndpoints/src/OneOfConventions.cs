@@ -7,8 +7,13 @@ namespace Misazo.MeldeVan.Endpoints;
 /// <summary>
 /// Represents a result that is either a Created response or a problem details response.
 /// </summary>
-public class CreatedError<TValue>(OneOf<Microsoft.AspNetCore.Http.HttpResults.Created<TValue>, FastEndpoints.ProblemDetails> _) : OneOfBase<Microsoft.AspNetCore.Http.HttpResults.Created<TValue>, FastEndpoints.ProblemDetails>(_)
+public class CreatedError<TValue>(OneOf<Microsoft.AspNetCore.Http.HttpResults.Created<TValue>, FastEndpoints.ProblemDetails> _) : OneOfBase<Microsoft.AspNetCore.Http.HttpResults.Created<TValue>, FastEndpoints.ProblemDetails>(_), Microsoft.AspNetCore.Http.IResult
 {
+    /// <summary>
+    /// Sends the result it holds, so the endpoint answers with it rather than with the wrapper.
+    /// </summary>
+    public Task ExecuteAsync(Microsoft.AspNetCore.Http.HttpContext httpContext) => Match(created => created.ExecuteAsync(httpContext), problem => problem.ExecuteAsync(httpContext));
+
     #region Implicit Conversions and Operator
         /// <summary>
         /// Implicitly converts an object of type `Microsoft.AspNetCore.Http.HttpResults.Created<TValue>` to `CreatedError<TValue>`.
@@ -32,8 +37,13 @@ public class CreatedError<TValue>(OneOf<Microsoft.AspNetCore.Http.HttpResults.Cr
 /// <summary>
 /// Represents a result that is either an Ok response or a problem details response.
 /// </summary>
-public class OkError<TValue>(OneOf<Microsoft.AspNetCore.Http.HttpResults.Ok<TValue>, FastEndpoints.ProblemDetails> _) : OneOfBase<Microsoft.AspNetCore.Http.HttpResults.Ok<TValue>, FastEndpoints.ProblemDetails>(_)
+public class OkError<TValue>(OneOf<Microsoft.AspNetCore.Http.HttpResults.Ok<TValue>, FastEndpoints.ProblemDetails> _) : OneOfBase<Microsoft.AspNetCore.Http.HttpResults.Ok<TValue>, FastEndpoints.ProblemDetails>(_), Microsoft.AspNetCore.Http.IResult
 {
+    /// <summary>
+    /// Sends the result it holds, so the endpoint answers with it rather than with the wrapper.
+    /// </summary>
+    public Task ExecuteAsync(Microsoft.AspNetCore.Http.HttpContext httpContext) => Match(ok => ok.ExecuteAsync(httpContext), problem => problem.ExecuteAsync(httpContext));
+
     #region Implicit Conversions and Operator
         public static implicit operator OkError<TValue>(Microsoft.AspNetCore.Http.HttpResults.Ok<TValue> _) => new OkError<TValue>(_);
         public static explicit operator Microsoft.AspNetCore.Http.HttpResults.Ok<TValue>(OkError<TValue> _) => _.AsT0;

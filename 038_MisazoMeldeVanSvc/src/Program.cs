@@ -398,28 +398,7 @@ namespace Misazo.MeldeVan.Svc
             // be matched.
             app.UseRateLimiter();
             app.UseDefaultExceptionHandler(null, false, false)
-                .UseFastEndpoints(c =>
-                {
-                    c.Versioning.Prefix = "v";
-                    c.Versioning.DefaultVersion = 0;
-                    c.Endpoints.RoutePrefix = "api";
-                    c.Serializer.Options.PropertyNamingPolicy = JsonNamingPolicy.CamelCase;
-                    c.Serializer.Options.Converters.Add(new JsonStringEnumConverter());
-                    c.Errors.UseProblemDetails(x =>
-                    {
-                        x.AllowDuplicateErrors = true;
-                        x.IndicateErrorCode = true;
-                        x.IndicateErrorSeverity = true;
-                        x.TypeValue = "https://www.rfc-editor.org/rfc/rfc7231#section-6.5.1";
-                        x.TitleValue = "One or more validation errors occurred.";
-                        x.TitleTransformer = pd => pd.Status switch
-                        {
-                            400 => "Validation Error",
-                            404 => "Not Found",
-                            _ => "One or more errors occurred!"
-                        };
-                    });
-                })
+                .UseFastEndpoints(ApiExtensions.ConfigureEndpoints)
                 .UseSwaggerGen();
             // API paths authenticate by API key and everything else by cookie; the branches are
             // mutually exclusive so a request runs only one scheme.

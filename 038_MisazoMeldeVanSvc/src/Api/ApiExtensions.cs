@@ -5,6 +5,8 @@ using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.EntityFrameworkCore;
 using System.Linq;
+using System.Text.Json;
+using System.Text.Json.Serialization;
 using Misazo.MeldeVan.Svc.Data;
 using Misazo.MeldeVan.Database;
 using Misazo.MeldeVan.Data.Extensions;
@@ -24,6 +26,33 @@ namespace Misazo.MeldeVan.Svc.Api
         public static IApplicationBuilder UseApiKeyAuth(this IApplicationBuilder app)
         {
             return app.UseMiddleware<ApiKeyAuthenticationMiddleware>();
+        }
+
+        /// <summary>
+        /// The API's FastEndpoints settings: versioned routes under api, camel-case JSON with enum
+        /// names, and problem details for errors.
+        /// </summary>
+        public static void ConfigureEndpoints(FastEndpoints.Config c)
+        {
+            c.Versioning.Prefix = "v";
+            c.Versioning.DefaultVersion = 0;
+            c.Endpoints.RoutePrefix = "api";
+            c.Serializer.Options.PropertyNamingPolicy = JsonNamingPolicy.CamelCase;
+            c.Serializer.Options.Converters.Add(new JsonStringEnumConverter());
+            c.Errors.UseProblemDetails(x =>
+            {
+                x.AllowDuplicateErrors = true;
+                x.IndicateErrorCode = true;
+                x.IndicateErrorSeverity = true;
+                x.TypeValue = "https://www.rfc-editor.org/rfc/rfc7231#section-6.5.1";
+                x.TitleValue = "One or more validation errors occurred.";
+                x.TitleTransformer = pd => pd.Status switch
+                {
+                    400 => "Validation Error",
+                    404 => "Not Found",
+                    _ => "One or more errors occurred!"
+                };
+            });
         }
 
 

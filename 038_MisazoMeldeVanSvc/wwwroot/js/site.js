@@ -1,12 +1,14 @@
 // The admin pages' calls in place. A form inside an element with data-list posts through fetch, and
 // the answer of its action (the last part of the button's or the form's URL) fills the page: Edit's
-// form opens in .editor, Save, Delete and Sync reload .list from data-list, ConnectTo<prefix> fills
+// form opens in .editor, Save, Delete and Sync reload .list from data-list (where it names one),
+// Filter's rows fill .list, ConnectTo<prefix> fills
 // the <prefix>.Database field's choices, GenerateApiKey fills the button's data-field, CheckDb's
 // text is an error. The button's data-done is shown on success, data-failed on 401, and
-// data-confirm is asked first; any other failure shows the server's error text in .status.
+// data-confirm is asked first; any other failure shows the server's error text in .status. A GET form
+// (a download) is left to the browser.
 document.addEventListener('submit', async event => {
     const page = event.target.closest('[data-list]');
-    if (!page) return;
+    if (!page || event.target.method === 'get') return;
     event.preventDefault();
     const form = event.target, button = event.submitter, texts = button?.dataset ?? {};
     if (texts.confirm && !confirm(texts.confirm)) return;
@@ -21,9 +23,10 @@ document.addEventListener('submit', async event => {
         if (!response.ok) throw new Error(response.status === 401 && texts.failed || errorText(text) || response.statusText);
         if (action === 'CheckDb' && text) throw new Error(text);
         if (action === 'Edit') page.querySelector('.editor').innerHTML = text;
-        if (action === 'Save') page.querySelector('.editor').replaceChildren();
-        if (['Save', 'Delete', 'Sync'].includes(action))
+        if (action === 'Save') page.querySelector('.editor')?.replaceChildren();
+        if (['Save', 'Delete', 'Sync'].includes(action) && page.dataset.list)
             page.querySelector('.list').innerHTML = await (await fetch(page.dataset.list)).text();
+        if (action === 'Filter') page.querySelector('.list').innerHTML = text;
         if (action.startsWith('ConnectTo')) fillDatabases(form.elements[action.replace('ConnectTo', '') + '.Database'], JSON.parse(text));
         if (action === 'GenerateApiKey') form.elements[texts.field].value = text;
         status.textContent = texts.done ?? '';

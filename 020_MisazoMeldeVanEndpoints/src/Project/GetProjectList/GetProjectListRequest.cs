@@ -5,6 +5,5 @@ namespace Misazo.MeldeVan.Endpoints.Project.GetProjectList;
 
 public class GetProjectListRequest
 {
-    [FromQuery]
     public DateTime? ModifiedSince { get; set; }
 }
