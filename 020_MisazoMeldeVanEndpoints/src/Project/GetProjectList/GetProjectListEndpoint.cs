@@ -30,7 +30,8 @@ internal sealed class GetProjectListEndpoint : Endpoint<
 
     public override async Task<Ok<List<GetProjectListResponse>>> ExecuteAsync(GetProjectListRequest request, CancellationToken ct)
     {
-        var query = new GetAllProjects(request.ModifiedSince);
+        // The query value is bound in local time (a UTC one is converted); Modified is stored in UTC.
+        var query = new GetAllProjects(request.ModifiedSince?.ToUniversalTime());
         var results = await _sender.Send(query, ct);
 
         return TypedResults.Ok(
