@@ -11,6 +11,7 @@ namespace Misazo.MeldeVan.Svc.Tests;
 /// <summary>
 /// The x-api-key scheme as the service registers it, over endpoint settings stored in LiteDB.
 /// </summary>
+[Collection(ServiceHost.LiteDb)]
 public class ApiKeyAuthenticationTests
 {
     [Theory]

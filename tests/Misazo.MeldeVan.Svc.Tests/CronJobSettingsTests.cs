@@ -15,6 +15,7 @@ namespace Misazo.MeldeVan.Svc.Tests;
 /// <summary>
 /// Cron jobs saved from the admin pages into LiteDB, and the scheduler built from them.
 /// </summary>
+[Collection(ServiceHost.LiteDb)]
 public class CronJobSettingsTests : IDisposable
 {
     private readonly LiteDatabase _liteDb = new(new MemoryStream());

@@ -18,6 +18,7 @@ namespace Misazo.MeldeVan.Svc.Tests;
 /// <summary>
 /// The Endpoints admin page: its edit form as the service renders it, saved through HTTP after the login.
 /// </summary>
+[Collection(ServiceHost.LiteDb)]
 public class EndpointsPageTests
 {
     [Fact]

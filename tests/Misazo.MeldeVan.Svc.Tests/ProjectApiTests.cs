@@ -12,6 +12,7 @@ namespace Misazo.MeldeVan.Svc.Tests;
 /// <summary>
 /// The REST API's project endpoints through HTTP on the service's host, with an endpoint's API key.
 /// </summary>
+[Collection(ServiceHost.LiteDb)]
 public class ProjectApiTests : IAsyncLifetime
 {
     private readonly TestDb _db = new();

@@ -30,6 +30,12 @@ using WebApplication = Microsoft.AspNetCore.Builder.WebApplication;
 /// </summary>
 internal sealed class ServiceHost : IAsyncDisposable
 {
+    /// <summary>
+    /// The tests that store settings in LiteDB run one at a time: LiteDB's global mapper publishes a type's mapping before
+    /// it has filled it in, so a test reading it meanwhile stores a document without its id.
+    /// </summary>
+    public const string LiteDb = "LiteDB";
+
     private readonly WebApplication _app;
     private readonly HttpClient _client;
     private readonly CookieContainer _cookies = new();
