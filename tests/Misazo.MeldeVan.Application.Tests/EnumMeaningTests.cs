@@ -27,7 +27,7 @@ public class EnumMeaningTests
             await db.SaveChangesAsync();
         }
 
-        var post = new TenderBudget { Id = Guid.CreateVersion7(), TenderId = tenderId, PostNr = "01", Selected = true, DescriptionText = new Text { Id = Guid.CreateVersion7() } };
+        var post = new TenderBudget { Id = Guid.CreateVersion7(), TenderId = tenderId, PostNr = "01", Selected = true, DescriptionText = new Domain.Entities.Text { Id = Guid.CreateVersion7() } };
         var result = await app.Mediator.Send(new SaveSelectedPosts(tenderId, [post]));
 
         Assert.True(result.TenderBudgetChanged);
