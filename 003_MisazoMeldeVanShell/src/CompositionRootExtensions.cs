@@ -779,6 +779,12 @@ public static class CompositionRootExtensions
             .As(typeof(ILogger<>))
             .SingleInstance();
 
+        // The plain ILogger that behaviours, handlers and hosted services take, from the same factory.
+        builder
+            .Register(c => c.Resolve<ILoggerFactory>().CreateLogger(nameof(ShellApplication)))
+            .As<ILogger>()
+            .SingleInstance();
+
         // This hook adds LoggingMiddleware to the resolve pipeline of every component registration
         // in the container, including those added before this call.
         builder.ComponentRegistryBuilder.Registered += (c, args) =>

@@ -346,6 +346,8 @@ namespace Misazo.MeldeVan.Shell
                 StopApplication();
                 return;
             }
+            // Kept with its access time, so the next start picks it and the settings lists show it.
+            ((IConnectionSettings)_settings).AddOrUpdateServer(_server).Accessed = DateTime.Now;
             _settings.Write();
             Shell.SetWindowTitle(_server, _semVersion);
         }

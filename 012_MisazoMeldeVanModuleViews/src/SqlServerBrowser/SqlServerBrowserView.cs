@@ -32,6 +32,7 @@ public class SqlServerBrowserView : MeldeVanDialog, ISqlServerBrowserView
     {
         _command = command;
         InitializeComponent();
+        CreateButtons([DialogResult.Yes, DialogResult.OK, DialogResult.Cancel], ConfigureButtons);
     }
 
     public Guid? ActiveServerId { get; set; }

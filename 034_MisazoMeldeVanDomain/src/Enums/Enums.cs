@@ -63,8 +63,8 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// </summary>
         Sweden = 1,
         Construction = 2,
-        MeldeVanNordic = 3,
-        MeldeVanSweden = 4,
+        MeldeVanNordic = Norway,
+        MeldeVanSweden = Sweden,
         Nordic = 5,
         SE = 6,
         SIDES = 7,

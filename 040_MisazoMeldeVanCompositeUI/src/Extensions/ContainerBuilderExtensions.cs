@@ -1,6 +1,7 @@
 using System.Reflection;
 using Autofac;
 using Autofac.Core;
+using Autofac.Features.AttributeFilters;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 
 namespace Misazo.MeldeVan.CompositeUI.Extensions;
@@ -9,10 +10,11 @@ public static class ContainerBuilderExtensions
 {
     /// <summary>
     /// Registers the assembly's views (as themselves and as their view interfaces), presenters
-    /// (as IPresenter&lt;TView&gt;) and view commands (as their command interfaces; a view's
+    /// (as IPresenter&lt;TView&gt; and Presenter&lt;TView&gt;, their [KeyFilter] parameters
+    /// honoured) and view commands (as their command interfaces; a view's
     /// constructor takes one, which the presenter then replaces through WithCommand), a new
-    /// instance per resolve. The assembly's
-    /// <c>delegate IPresenter&lt;IXView&gt; XxxFactory(...)</c> types then resolve as Autofac
+    /// instance per resolve. The assembly's <c>delegate IPresenter&lt;IXView&gt; XxxFactory(...)</c>
+    /// (or Presenter&lt;IXView&gt;) types then resolve as Autofac
     /// delegate factories, their arguments matched to the presenter's constructor by name.
     /// <paramref name="onActivated"/> runs for each view created. Views are owned by whoever shows
     /// them: disposing a view ends its scope (see LifetimeScopeExtensions.View).
@@ -47,7 +49,8 @@ public static class ContainerBuilderExtensions
             {
                 builder.RegisterType(presenterType)
                     .AsSelf()
-                    .As(typeof(IPresenter<>).MakeGenericType(viewType))
+                    .As(typeof(IPresenter<>).MakeGenericType(viewType), typeof(Presenter<>).MakeGenericType(viewType))
+                    .WithAttributeFiltering()
                     .InstancePerDependency();
             }
         }
