@@ -9,7 +9,7 @@ namespace Misazo.MeldeVan.Infrastructure.Logging;
 /// </summary>
 public class LoggingMiddleware : IResolveMiddleware
 {
-    public PipelinePhase Phase => PipelinePhase.ResolveRequestStart;
+    public PipelinePhase Phase => PipelinePhase.RegistrationPipelineStart;
 
     public void Execute(ResolveRequestContext context, Action<ResolveRequestContext> next)
     {
