@@ -8,8 +8,6 @@ using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Diagnostics;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.Logging;
-using Microsoft.Extensions.Logging.Abstractions;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Behavior;
 using Misazo.MeldeVan.Application.Common.Caching;
@@ -17,12 +15,14 @@ using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Data;
+using Misazo.MeldeVan.Shell;
 
 namespace Misazo.MeldeVan.Application.Tests;
 
 /// <summary>
 /// The mediator joined as the desktop shell joins it (CompositionRootExtensions.AddMediator):
-/// MediatR over the Application assembly with its behaviours, populated into Autofac, and one
+/// MediatR over the Application assembly with its behaviours, populated into Autofac, the shell's
+/// own logging registration (CompositionRootExtensions.AddLogging), and one
 /// DataContext per request scope; the database is EF Core InMemory, or an in-memory SQLite
 /// database for handlers that run raw SQL, bulk updates and deletes (SQLite keeps no foreign keys here).
 /// </summary>
@@ -70,7 +70,7 @@ public sealed class AppHost : IDisposable
         builder.RegisterAssemblyTypes(assembly).AsClosedTypesOf(typeof(ICacheInvalidator<>));
 
         builder.RegisterType<Subject<MediatorCall>>().As<IObservable<MediatorCall>>().As<IObserver<MediatorCall>>().SingleInstance();
-        builder.RegisterInstance(NullLogger.Instance).As<ILogger>();
+        builder.AddLogging(new ServiceCollection().AddLogging());
         builder.RegisterType<CachingService>().As<IAppCache>().SingleInstance();
         builder.Register(_ => new ConfigurationBuilder<IProduct>().Build()).As<IProduct>().SingleInstance();
         builder.RegisterInstance(User).As<IUser>();
