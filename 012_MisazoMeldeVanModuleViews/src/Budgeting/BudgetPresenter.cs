@@ -912,7 +912,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
 
         private async Task SetFixedPricesAsync()
         {
-            if (await _mediator.Send(new SetFixedPrices(_projectId, _project.IsPriceFixed)))
+            if ((await _mediator.Send(new Misazo.MeldeVan.Application.Project.Command.SaveProject(_project))).BudgetChanged)
             {
                 await ReloadBudgetsAndDescriptionsAsync();
             }

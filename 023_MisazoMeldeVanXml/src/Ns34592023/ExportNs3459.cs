@@ -166,12 +166,12 @@ public partial class ExportNs3459 : Export, IExportNs3459
                     });
                 }
 
-                // The release number is taken across all posts, not only this group. Ids ending in
+                // The release number is taken across all posts, not only this group. No id, or ids ending in
                 // the schema file name never count. For example, if TryGetKn parses 2 and 5 from
                 // the ids, the release is 6. If nothing parses, Max yields null and the release
                 // falls back to 1.
                 var release = posts.Select(p => p.XmlProjectId)
-                    .Select(s => s.EndsWith("ns3459-2023.xsd")
+                    .Select(s => s is null || s.EndsWith("ns3459-2023.xsd")
                         ? null
                         : TryGetKn(s, out var k) ? k : (int?)null).Max() + 1 ?? 1;
 

@@ -10,7 +10,7 @@ namespace Misazo.MeldeVan.Domain.Custom;
 /// </summary>
 public class PostnrChapterTree
 {
-    private const int MaxLevel = 6;
+    public const int MaxLevel = 6;
     
     private readonly List<PostnrChapter> _roots = [];
     private readonly Dictionary<Guid, PostnrChapter> _nodes = [];

@@ -90,6 +90,12 @@ public class PostNrSchema : ChangeTrackingEntity, IEntity
     /// </summary>
     [NotMapped] public string ChapterSeparator { get; set; } = ".";
 
+    /// <summary>
+    /// The type of the chapter levels the schema adds itself (those of a project made in the
+    /// program), which both NS 3459 exporters write for a chapter of that level.
+    /// </summary>
+    public const PostnrType ChapterLevelType = PostnrType.Level;
+
     private static bool IsSequenceNrLevel(PostnrType type) => type.IsSequenceNrType();
 
     private PostNrLevel GetOrAddLevel(PostnrType type)
@@ -141,7 +147,7 @@ public class PostNrSchema : ChangeTrackingEntity, IEntity
             return;
 
         for (var i = chapters.Count + 1; i < levelNr; i++)
-            Levels.Add(new PostNrLevel(PostnrType.None) { IsActive = true });
+            Levels.Add(new PostNrLevel(ChapterLevelType) { IsActive = true });
         Levels.Add(level);
     }
 
@@ -155,7 +161,7 @@ public class PostNrSchema : ChangeTrackingEntity, IEntity
         var chapters = ChapterLevels;
         for (var i = chapters.Count; i < levelCount; i++)
         {
-            var level = new PostNrLevel(PostnrType.None) { IsActive = true };
+            var level = new PostNrLevel(ChapterLevelType) { IsActive = true };
             Levels.Add(level);
             chapters.Add(level);
             modified = true;

@@ -12,15 +12,13 @@ public record SetFixedPrices
 /// <summary>
 /// Switches fixed prices for a project and returns the value that was set.
 /// </summary>
-public class SetFixedPricesHandler(IApplicationDbContext db) : IRequestHandler<SetFixedPrices, bool>
+public class SetFixedPricesHandler : IRequestHandler<SetFixedPrices, bool>
 {
-    public async Task<bool> Handle(SetFixedPrices request, CancellationToken cancel)
+    public Task<bool> Handle(SetFixedPrices request, CancellationToken cancel)
     {
-        // The flag lives on the project row; it is written directly, so the project the caller
-        // tracks in the same context is not tracked a second time.
-        await db.Project.Where(p => p.Id == request.ProjectId)
-            .ExecuteUpdateAsync(s => s.SetProperty(p => p.IsPriceFixed, request.IsPriceFixed), cancel)
-            .ConfigureAwait(false);
-        return request.IsPriceFixed;
+        // The flag lives on the project row, which the caller saves with the project (SaveProject
+        // right after this): writing the row here too would move its row version under the
+        // caller's copy, and that save, or the next one, would fail.
+        return Task.FromResult(request.IsPriceFixed);
     }
 }

@@ -1,6 +1,7 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.Budget.Query;
@@ -42,12 +43,14 @@ public class GetPostNrSchemaHandler : IRequestHandler<GetPostNrSchema, PostNrSch
         if (schema == null)
         {
             // The default schema is not added to the context, so nothing is stored unless the
-            // caller saves it; each miss returns a new Id.
+            // caller saves it; each miss returns a new Id. It has a chapter level, not yet active,
+            // at each depth the chapter tree allows, so chapters can be added at any of them.
             schema = new PostNrSchema
             {
                 Id = Guid.CreateVersion7(),
                 ProjectId = request.ProjectId,
-                AdditionId = request.AdditionId
+                AdditionId = request.AdditionId,
+                Levels = [.. Enumerable.Range(0, PostnrChapterTree.MaxLevel).Select(_ => new PostNrLevel(PostNrSchema.ChapterLevelType))]
             };
         }
         else

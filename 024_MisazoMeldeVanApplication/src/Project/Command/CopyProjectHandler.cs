@@ -317,9 +317,8 @@ public class CopyProjectHandler : IRequestHandler<CopyProject, Guid>
         Dictionary<Guid, Guid> dic = new ();
         foreach (var source in list)
         {
-            // The clone is not marked as added itself. It is tracked as a new entity because its
-            // Id is replaced before Track.
             var add = source.Clone();
+            add.MarkAsAdded();
             add.Id = Guid.CreateVersion7();
             add.ProjectId = targetProjectId;
             // Description, reason and consequence texts are copied as new Text rows, so editing
