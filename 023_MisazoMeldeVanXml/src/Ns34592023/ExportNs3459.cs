@@ -166,8 +166,8 @@ public partial class ExportNs3459 : Export, IExportNs3459
                     });
                 }
 
-                // The release number is taken across all posts, not only this group. No id, or ids ending in
-                // the schema file name never count. For example, if TryGetKn parses 2 and 5 from
+                // The release number is taken across all posts, not only this group. Missing ids
+                // (posts not imported) and ids ending in the schema file name never count. For example, if TryGetKn parses 2 and 5 from
                 // the ids, the release is 6. If nothing parses, Max yields null and the release
                 // falls back to 1.
                 var release = posts.Select(p => p.XmlProjectId)

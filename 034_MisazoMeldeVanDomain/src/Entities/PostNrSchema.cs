@@ -92,7 +92,7 @@ public class PostNrSchema : ChangeTrackingEntity, IEntity
 
     /// <summary>
     /// The type of the chapter levels the schema adds itself (those of a project made in the
-    /// program), which both NS 3459 exporters write for a chapter of that level.
+    /// program); chapters added at such a level take it, and the NS 3459 exports write it.
     /// </summary>
     public const PostnrType ChapterLevelType = PostnrType.Level;
 

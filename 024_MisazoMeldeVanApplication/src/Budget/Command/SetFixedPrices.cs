@@ -10,7 +10,8 @@ public record SetFixedPrices
     (Guid ProjectId, bool IsPriceFixed) : IRequest<bool>;
 
 /// <summary>
-/// Switches fixed prices for a project and returns the value that was set.
+/// Switches fixed prices for a project and returns the value that was set; the flag itself is
+/// saved with the project.
 /// </summary>
 public class SetFixedPricesHandler : IRequestHandler<SetFixedPrices, bool>
 {
