@@ -18,7 +18,7 @@ public class ResourceImportTests
         await using (var db = app.Db())
         {
             db.Track(new DefaultProjectSettings { Id = Guid.CreateVersion7(), VatRate = 25m });
-            db.Track(new ResourceBank { Id = bankId, Name = "Bank" });
+            db.Track(new Domain.Entities.ResourceBank { Id = bankId, Name = "Bank" });
             db.Track(new ResourceGroup { Id = groupId, Name = "Timber", IsActive = true });
             db.Track(new ResourceGroupBankRelation { Id = Guid.CreateVersion7(), ResourceBankId = bankId, ResourceGroupId = groupId });
             db.Track(new ResourceRow { Id = Guid.CreateVersion7(), ResourceGroupId = groupId, Name = "Plank", UnitCost = 10m, IsActive = true });
