@@ -13,6 +13,6 @@ internal abstract class ProjectResponse
     public string? Currency { get; set; }
     public string? OfferNumber { get; set; }
 
-    [JsonConverter(typeof(JsonStringEnumConverter))]
+    [JsonConverter(typeof(DeclaredEnumNameConverter<ProjectStatus>))]
     public ProjectStatus Status { get; set; }
 }
