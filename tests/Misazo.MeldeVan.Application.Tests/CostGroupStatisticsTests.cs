@@ -7,10 +7,11 @@ namespace Misazo.MeldeVan.Application.Tests;
 
 using Misazo.MeldeVan.Domain.Entities;
 using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
+using ResourceRow = Misazo.MeldeVan.Domain.Entities.Resource;
 
 /// <summary>
 /// A project with own and tendered posts, an approved and a not approved addition, hours and invoices
-/// with and without a tender, in two cost groups. The hours carry no date: the week grouping is a SQL
+/// with and without a tender, in two cost groups, and a worker's calculation lines on an own post of each. The hours carry no date: the week grouping is a SQL
 /// Server function that neither test provider runs.
 /// </summary>
 public class CostGroupStatisticsTests
@@ -23,7 +24,7 @@ public class CostGroupStatisticsTests
         await app.Mediator.Send(new SaveProject(project));
         Guid Id() => Guid.CreateVersion7();
         Guid ground = Id(), walls = Id(), tender = Id(), ownPost = Id(), subPost = Id(), wallPost = Id(), subAddition = Id(), approved = Id(), notified = Id(),
-            worker = Id(), machine = Id(), customer = Id(), ownInvoice = Id(), subInvoice = Id();
+            worker = Id(), machine = Id(), customer = Id(), ownInvoice = Id(), subInvoice = Id(), crew = Id(), builder = Id();
         await using (var db = app.Db())
         {
             db.Track(new CostGroup { Id = ground, Code = "10", Description = "Ground" });
@@ -36,6 +37,10 @@ public class CostGroupStatisticsTests
             db.Track(new BudgetPost { Id = wallPost, ProjectId = project.Id, PostNr = "03", Quantity = 1m, PrognosedQuantity = 1m, PostCost = 50m, PostPrice = 70m, CostGroupId = walls });
             db.Track(new BudgetPost { Id = subAddition, ProjectId = project.Id, AdditionId = approved, PostNr = "A1", Quantity = 2m, PrognosedQuantity = 3m, PostCost = 40m, PostPrice = 50m, CostGroupId = walls });
             db.Track(new BudgetPost { Id = Id(), ProjectId = project.Id, AdditionId = notified, PostNr = "A2", PostCost = 999m, PostPrice = 999m, CostGroupId = walls });
+            db.Track(new ResourceGroup { Id = crew, Name = "Crew" });
+            db.Track(new ResourceRow { Id = builder, Name = "Builder", ResourceType = ResourceType.Worker, ResourceGroupId = crew, ProjectId = project.Id });
+            db.Track(new Calculation { Id = Id(), BudgetId = ownPost, ResourceId = builder, ResourceQuantity = 5m, PostCost = 40m, PostPrice = 60m });
+            db.Track(new Calculation { Id = Id(), BudgetId = wallPost, ResourceId = builder, ResourceQuantity = 2m, PostCost = 20m, PostPrice = 30m });
             db.Track(new TenderBudget { Id = Id(), TenderId = tender, BudgetId = subPost, PostNr = "02" });
             db.Track(new TenderBudget { Id = Id(), TenderId = tender, BudgetId = subAddition, PostNr = "A1" });
             db.Track(new Worker { Id = worker, Firstname = "Ola", Lastname = "Nord", Code = "W1" });
@@ -76,5 +81,13 @@ public class CostGroupStatisticsTests
         Assert.Equal(("A1", 40m, 60m), (Assert.Single(subWalls.BudgetList).Postnr, subWalls.BudgetList[0].PostCost, subWalls.BudgetList[0].CorrectedCost));
         Assert.All(result.FindAll(p => p.Type == StatisticShowMode.Sub), p => Assert.Empty(p.HourList));
         Assert.All(result, p => Assert.NotNull(p.CalcList));
+
+        // With the hours button down a post shows its worker and machine calculation lines, corrected by its prognosed quantity,
+        // and each cost group has one resource-group row with the calculated cost.
+        var ownGroundPost = Assert.Single(result.Single(p => p.CostGroupId == ground && p.Type == StatisticShowMode.Own).BudgetList);
+        ownGroundPost.OnlyHours = true;
+        Assert.Equal((40m, 60m, 48m, 72m), (ownGroundPost.PostCost, ownGroundPost.PostPrice, ownGroundPost.CorrectedCost, ownGroundPost.CorrectedPrice));
+        Assert.Equal([(ground, "Crew", 40m, 48m), (walls, "Crew", 20m, 20m)],
+            all.OrderBy(p => p.Description).Select(p => Assert.Single(p.CalcList)).Select(c => ((Guid?)c.CostGroupId, c.ResourceGroupName, c.CalcHoursCost, c.CalcCorrectedCost)));
     }
 }

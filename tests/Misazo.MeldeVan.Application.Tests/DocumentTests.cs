@@ -100,6 +100,43 @@ public class DocumentTests
             Assert.Equal([second.Id], await db.Document.Select(d => d.Id).ToListAsync());
     }
 
+    /// <summary>
+    /// The accompany-letter screen's requests: two files added, a listed document sent back (as a mark
+    /// toggle sends it) and a delete.
+    /// </summary>
+    [Fact]
+    public async Task AnAccompanyLetterListsBothDocumentsKeepsThemOnAMarkToggleAndDeletesOne()
+    {
+        var upload = new RecordingUpload();
+        using var app = new AppHost(sqlite: true, register: b => b.RegisterInstance(upload).As<IRequestHandler<UploadDocumentStream>>());
+        var letter = new Domain.Entities.AccompanyLetter { Id = Guid.CreateVersion7() };
+        await using (var db = app.Db())
+        {
+            db.Track(letter);
+            await db.SaveChangesAsync();
+            await db.Database.ExecuteSqlRawAsync("CREATE TABLE BusinessPartnerDocument (Id TEXT NOT NULL PRIMARY KEY, BusinessPartnerDocumentId TEXT NOT NULL)");
+        }
+        var first = NewDocument("a", [1]);
+        var second = NewDocument("b", [2]);
+        await app.Mediator.Send(new SaveAccompanyLetterDocument(letter.Id, first));
+        await app.Mediator.Send(new SaveAccompanyLetterDocument(letter.Id, second));
+
+        var listed = await app.Mediator.Send(new GetAccompanyLetterDocuments(letter.Id));
+        Assert.Equal([first.Id, second.Id], listed.Select(d => d.Id));
+
+        listed[0].IsPrinted = true;
+        await app.Mediator.Send(new SaveAccompanyLetterDocument(letter.Id, listed[0]));
+
+        Assert.Equal([first.Id, second.Id], (await app.Mediator.Send(new GetAccompanyLetterDocuments(letter.Id))).Select(d => d.Id));
+        Assert.Equal([first.Id, second.Id], upload.Uploads.Select(u => u.DocumentId));
+
+        await app.Mediator.Send(new DeleteAccompanyLetterDocument(first.Id));
+
+        Assert.Equal(second.Id, Assert.Single(await app.Mediator.Send(new GetAccompanyLetterDocuments(letter.Id))).Id);
+        await using (var db = app.Db())
+            Assert.Equal([second.Id], await db.Document.Select(d => d.Id).ToListAsync());
+    }
+
     [Fact]
     public async Task DeletingAnIncomingInvoiceDocumentRemovesItAndLeavesTheOther()
     {

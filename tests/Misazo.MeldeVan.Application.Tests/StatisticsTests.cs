@@ -36,7 +36,7 @@ public class StatisticsTests : IAsyncLifetime
         await using var db = _app.Db();
         db.Track(new ResourceGroup { Id = _group, Name = "Crew" });
         db.Track(new CostGroup { Id = _costGroup, Code = "10", Description = "Ground" });
-        db.Track(new ResourceRow { Id = _workerRes, Name = "Builder", ResourceType = ResourceType.Worker, ResourceGroupId = _group, ProjectId = _project, BudgetId = _contract, CalcHoursCosts = 100m });
+        db.Track(new ResourceRow { Id = _workerRes, Name = "Builder", ResourceType = ResourceType.Worker, ResourceGroupId = _group, ProjectId = _project });
         db.Track(new ResourceRow { Id = _machineRes, Name = "Digger", ResourceType = ResourceType.Machine, ResourceGroupId = _group, UnspecType = ResTypeUnspecType.Unspecified });
         db.Track(new ResourceRow { Id = _crewRes, Name = "Crew hours", ResourceType = ResourceType.Human, ResourceGroupId = _group });
         db.Track(new Worker { Id = _worker, Firstname = "Ola", Lastname = "Nord", Code = "W1", ResourceId = _workerRes });

@@ -91,13 +91,4 @@ public class AccompanyLetter : ChangeTrackingEntity, IReadonlyAccompanyLetter, I
     /// </summary>
     public Project Project { get; set; }
     public List<AccompanyLetterDocument> AccompanyLetterDocument { get; set; }
-
-    private Guid? _documentId;
-    public Guid? DocumentId
-    {
-        get => _documentId;
-        set => SetField(ref _documentId, value);
-    }
-
-    public Document Document { get; set; }
 }

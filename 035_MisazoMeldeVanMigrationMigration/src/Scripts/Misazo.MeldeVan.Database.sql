@@ -1013,9 +1013,7 @@ CREATE TABLE [AccompanyLetter] (
     [Created] datetime2 NOT NULL DEFAULT (GETUTCDATE()),
     [IsDeleted] bit NOT NULL DEFAULT 0,
     [RowVersion] rowversion NULL,
-    [DocumentId] uniqueidentifier NULL,
     CONSTRAINT [PK_AccompanyLetter] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_AccompanyLetter_Document_DocumentId] FOREIGN KEY ([DocumentId]) REFERENCES [Document] ([Id]),
     CONSTRAINT [FK_AccompanyLetter_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id])
 );
 GO
@@ -1667,8 +1665,6 @@ CREATE TABLE [Resource] (
     [UnitCostChangedByUserId] uniqueidentifier NULL,
     [Description] nvarchar(max) NULL,
     [Number] nvarchar(max) NULL,
-    [BudgetId] uniqueidentifier NULL,
-    [CalcHoursCosts] decimal(18,2) NOT NULL DEFAULT 0,
     [UnspecType] tinyint NOT NULL DEFAULT 0,
     [SignatureTextId] uniqueidentifier NULL,
     [IsCalculationResource] bit NOT NULL DEFAULT 0,
@@ -1695,7 +1691,6 @@ CREATE TABLE [Resource] (
     [OriginalName] nvarchar(max) NULL,
     [BasicUnitId] uniqueidentifier NULL,
     CONSTRAINT [PK_Resource] PRIMARY KEY NONCLUSTERED ([Id]),
-    CONSTRAINT [FK_Resource_Budget_BudgetId] FOREIGN KEY ([BudgetId]) REFERENCES [Budget] ([Id]),
     CONSTRAINT [FK_Resource_Customer_CustomerId] FOREIGN KEY ([CustomerId]) REFERENCES [Customer] ([Id]),
     CONSTRAINT [FK_Resource_Project_ProjectId] FOREIGN KEY ([ProjectId]) REFERENCES [Project] ([Id]),
     CONSTRAINT [FK_Resource_ResourceGroup_ResourceGroupId] FOREIGN KEY ([ResourceGroupId]) REFERENCES [ResourceGroup] ([Id]) ON DELETE NO ACTION,
@@ -2288,9 +2283,6 @@ CREATE TABLE [PostControlTask] (
 );
 GO
 
-CREATE INDEX [IX_AccompanyLetter_DocumentId] ON [AccompanyLetter] ([DocumentId]);
-GO
-
 CREATE INDEX [IX_AccompanyLetter_ProjectId] ON [AccompanyLetter] ([ProjectId]);
 GO
 
@@ -2568,9 +2560,6 @@ CREATE INDEX [IX_ProjectSyncInfo_BudgetId] ON [ProjectSyncInfo] ([BudgetId]);
 GO
 
 CREATE INDEX [IX_ProjectSyncInfo_ProjectId] ON [ProjectSyncInfo] ([ProjectId]);
-GO
-
-CREATE INDEX [IX_Resource_BudgetId] ON [Resource] ([BudgetId]);
 GO
 
 CREATE INDEX [IX_Resource_CustomerId] ON [Resource] ([CustomerId]);

@@ -18,39 +18,22 @@ public class SaveAccompanyLetterDocumentHandler(
     public Task Handle(SaveAccompanyLetterDocument request, CancellationToken cancel) =>
         db.ExecuteInTransactionAsync(async () =>
         {
-            // Read before the update, because once DocumentId changes the old document can no
-            // longer be reached through this record. Null when the record is missing or has no
-            // document.
-            Document? oldDocument = await db.AccompanyLetter
-                .Where(a => a.Id == request.AccompanyLetterId)
-                .Select(a => a.Document)
-                .SingleOrDefaultAsync(cancel);
+            // A document the letter already lists keeps its link as it is (the link carries no
+            // print mark).
+            if (await db.AccompanyLetterDocument
+                    .AnyAsync(a => a.AccompanyLetterId == request.AccompanyLetterId && a.DocumentId == request.Document.Id, cancel))
+                return;
 
-            Document? newDocumentWithContent = null;
-
-            if (request.Document.FileName != null)
+            // A new document is linked to the letter beside the ones it lists.
+            var newDocumentWithContent = request.Document.Adapt<Document>();
+            newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
+            db.Track(newDocumentWithContent);
+            db.Track(new AccompanyLetterDocument
             {
-                newDocumentWithContent = request.Document.Adapt<Document>();
-                newDocumentWithContent.Checksum = request.Document.GetFileHash()!;
-                db.Track(newDocumentWithContent);
-                await db.SaveChangesAsync(cancel);
-                await uploadDocumentStream.Handle(
-                    new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
-            }
-
-            // Runs directly in the database, outside the change tracker. A null FileName sets
-            // DocumentId to null. An unknown id matches no row.
-            await db.AccompanyLetter
-                .Where(a => a.Id == request.AccompanyLetterId)
-                .ExecuteUpdateAsync(m => m
-                        .SetProperty(a => a.DocumentId, newDocumentWithContent != null ? newDocumentWithContent.Id : null),
-                    cancellationToken: cancel);
-
-            // Runs after the link is changed, so no row of this kind still points at the document
-            // being deleted.
-            if (oldDocument != null)
-                await db.Document
-                    .Where(d => d.Id == oldDocument.Id)
-                    .ExecuteDeleteAsync(cancel);
+                Id = Guid.CreateVersion7(), AccompanyLetterId = request.AccompanyLetterId, DocumentId = newDocumentWithContent.Id,
+            });
+            await db.SaveChangesAsync(cancel);
+            await uploadDocumentStream.Handle(
+                new UploadDocumentStream(new MemoryStream(request.Document.File!), newDocumentWithContent.Id), cancel);
         });
 }

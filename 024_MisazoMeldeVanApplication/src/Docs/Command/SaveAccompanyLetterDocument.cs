@@ -4,7 +4,6 @@ using Misazo.MeldeVan.Domain.Entities;
 namespace Misazo.MeldeVan.Application.Docs.Command;
 
 /// <summary>
-/// Carries the accompanying letter id and the document to save for it; a Document with a null
-/// FileName clears the link instead of attaching a file.
+/// Carries the accompanying letter id and the document to save for it.
 /// </summary>
 public record SaveAccompanyLetterDocument(Guid AccompanyLetterId, Document Document) : IRequest;

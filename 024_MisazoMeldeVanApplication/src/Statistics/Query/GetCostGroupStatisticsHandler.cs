@@ -45,7 +45,12 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
                 b.PostCost,
                 b.PostPrice,
                 CorrectedCost = b.Quantity > 0 ? b.PostCost * b.PrognosedQuantity / b.Quantity : b.PostCost,
-                CorrectedPrice = b.Quantity > 0 ? b.PostPrice * b.PrognosedQuantity / b.Quantity : b.PostPrice
+                CorrectedPrice = b.Quantity > 0 ? b.PostPrice * b.PrognosedQuantity / b.Quantity : b.PostPrice,
+                b.Quantity,
+                b.PrognosedQuantity,
+                // The post's hours figures are those of its worker and machine calculation lines.
+                PostCostHours = b.Calculation.Where(c => c.Resource.ResourceType == ResourceType.Worker || c.Resource.ResourceType == ResourceType.Machine).Sum(c => c.PostCost),
+                PostPriceHours = b.Calculation.Where(c => c.Resource.ResourceType == ResourceType.Worker || c.Resource.ResourceType == ResourceType.Machine).Sum(c => c.PostPrice)
             })
             .ToListAsync(cancel).ConfigureAwait(false);
 
@@ -54,6 +59,8 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
         {
             var post = posts.Find(p => p.Id == row.BudgetId);
             (row.PostCost, row.PostPrice, row.CorrectedCost, row.CorrectedPrice) = (post.PostCost, post.PostPrice, post.CorrectedCost, post.CorrectedPrice);
+            (row.PostCostHours, row.PostPriceHours, row.CorrectedCostHours, row.CorrectedPriceHours) = (post.PostCostHours, post.PostPriceHours,
+                Corrected(post.PostCostHours, post.Quantity, post.PrognosedQuantity), Corrected(post.PostPriceHours, post.Quantity, post.PrognosedQuantity));
         }
 
         var hours = await GetTimeworkStatsByCostGroupAsync(request.ProjectId).ConfigureAwait(false);
@@ -102,19 +109,27 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
     private async Task<(List<StatCostGroup>, List<StatCostGroupCalc>)> GetCostGroupStatsAsync(Guid projectId)
     {
 #pragma warning disable CS0618 // Don't generate warning - entity proerty used in expression
-        // Each resource yields one item carrying its budget's cost group, its resource group and
-        // its calculated hour costs. The whole set is loaded into memory because it feeds both the
+        // Each worker and machine calculation line of a counted post (contract posts and approved
+        // additions) yields one item carrying its post's cost group, its resource's group and its
+        // calculated hour costs. The whole set is loaded into memory because it feeds both the
         // per cost group totals and the per resource group rows.
-        var listCosts = await Db.Resource
-            .Where(p => p.ProjectId == projectId)
-            .Select(p => new
+        var listCosts = await Db.Calculation
+            .Where(c => c.Budget.ProjectId == projectId && !c.Budget.IsOptional
+                        && (c.Budget.AdditionId == null ? !c.Budget.IsAlternative : c.Budget.Addition.AdditionStatus == AdditionStatus.Approved)
+                        && (c.Resource.ResourceType == ResourceType.Worker || c.Resource.ResourceType == ResourceType.Machine))
+            .Select(c => new
             {
-                CostGroupId = p.Budget.CostGroupId,
-                ResourceGroupId = p.ResourceGroupId,
-                HoursCost = p.CalcHoursCosts
+                CostGroupId = c.Budget.CostGroupId,
+                ResourceGroupId = c.Resource.ResourceGroupId,
+                IsAddition = c.Budget.AdditionId != null,
+                c.ResourceQuantity,
+                HoursCost = c.PostCost,
+                c.PostPrice,
+                c.Budget.Quantity,
+                c.Budget.PrognosedQuantity
             }).ToListAsync().ConfigureAwait(false);
 
-        // Resources whose budget has no cost group end up together in one row with a null
+        // Lines whose post has no cost group end up together in one row with a null
         // CostGroupId.
         var list = listCosts
             .GroupBy(p => p.CostGroupId)
@@ -126,22 +141,43 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
             })
             .ToList();
 
-        // Every resource with a resource group gives its own row; rows are not summed per resource
-        // group here.
+        // One row per cost group and resource group: the contract's original and corrected
+        // figures, the approved additions' corrected figures.
         var listCalc = listCosts
-            //Include cost group only when exists cost group for this reosurce group
-            .Where(p => p.ResourceGroupId != null)
-            .Select(p => new StatCostGroupCalc()
+            .GroupBy(p => (p.CostGroupId, p.ResourceGroupId))
+            .Select(p =>
             {
-                CostGroupId = p.CostGroupId,
-                ResourceGroupId = p.ResourceGroupId,
-                CalcHoursCost = p.HoursCost,
-                Type = StatisticShowMode.Budget
+                var contract = p.Where(w => !w.IsAddition).ToList();
+                var additions = p.Where(w => w.IsAddition).ToList();
+                return new StatCostGroupCalc()
+                {
+                    CostGroupId = p.Key.CostGroupId,
+                    ResourceGroupId = p.Key.ResourceGroupId,
+                    CalcHoursCost = p.Sum(w => w.HoursCost),
+                    CalcOriginalQuantity = contract.Sum(w => w.ResourceQuantity),
+                    CalcCorrectionQuantity = contract.Sum(w => Corrected(w.ResourceQuantity, w.Quantity, w.PrognosedQuantity) - w.ResourceQuantity),
+                    CalcAdditionsQuantity = additions.Sum(w => Corrected(w.ResourceQuantity, w.Quantity, w.PrognosedQuantity)),
+                    CalcOriginalCost = contract.Sum(w => w.HoursCost),
+                    CalcCorrectedCost = contract.Sum(w => Corrected(w.HoursCost, w.Quantity, w.PrognosedQuantity)),
+                    CalcCorrectionCost = contract.Sum(w => Corrected(w.HoursCost, w.Quantity, w.PrognosedQuantity) - w.HoursCost),
+                    CalcAdditionsCost = additions.Sum(w => Corrected(w.HoursCost, w.Quantity, w.PrognosedQuantity)),
+                    CalcOriginalPrice = contract.Sum(w => w.PostPrice),
+                    CalcCorrectedPrice = contract.Sum(w => Corrected(w.PostPrice, w.Quantity, w.PrognosedQuantity)),
+                    CalcAdditionsPrice = additions.Sum(w => Corrected(w.PostPrice, w.Quantity, w.PrognosedQuantity)),
+                    Type = StatisticShowMode.Budget
+                };
             })
             .ToList();
 #pragma warning restore CS0618 // Don't generate warning - entity proerty used in expression 
         return (list, listCalc);
     }
+
+    /// <summary>
+    /// A post's figure scaled by its prognosed quantity, as the project statistics correct it
+    /// (unchanged for a post without quantity).
+    /// </summary>
+    private static decimal Corrected(decimal value, decimal quantity, decimal prognosedQuantity) =>
+        quantity > 0 ? value * prognosedQuantity / quantity : value;
 
     /// <summary>
     /// Get Budgets with described additions
