@@ -39,16 +39,19 @@ public static class OpenApiSchemaExtensions
     public static IOpenApiSchema ToOpenApiSchema(this JsonSchemaString jsonSchema)
     {
         // Empty or whitespace text yields an untyped object schema instead of an error.
+        // default placeholder schema
+        var schema = new OpenApiSchema { Type = JsonSchemaType.Object };
         if (!string.IsNullOrWhiteSpace(jsonSchema.Value))
         {
             // Parsed as OpenAPI 3.1 JSON; diagnostics are discarded, so parse problems are not
             // reported here.
-            return OpenApiModelFactory.Parse<OpenApiSchema>(jsonSchema.Value, OpenApiSpecVersion.OpenApi3_1, new(),
+            schema = OpenApiModelFactory.Parse<OpenApiSchema>(jsonSchema.Value, OpenApiSpecVersion.OpenApi3_1, new(),
                 out _, "json");
         }
 
-        // default placeholder schema
-        return new OpenApiSchema { Type = JsonSchemaType.Object };
+        // A schema without fields is read as one with no properties (Microsoft.OpenApi leaves them null).
+        schema?.Properties ??= new Dictionary<string, IOpenApiSchema>();
+        return schema;
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls;
+using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -21,17 +22,22 @@ public class ResourceCoverView : MeldeVanDialog, IResourceCoverView
     public ResourceCoverView(IResourceCoverViewCommand command)
     {
         _command = command;
-        CreateButtons([DialogResult.OK, DialogResult.Cancel]);
-        FormClosing += async (_, e) =>
-        {
-            if (DialogResult == DialogResult.OK && Resources is { } resources)
-                await _command.SaveAsync(resources);
-        };
+        CreateButtons([DialogResult.OK, DialogResult.Cancel],
+            buttons => buttons[DialogResult.OK].OnAsyncClick(BtnOk_ClickAsync).DisposeWhen(this));
         Controls.Add(_gridResourceGroups);
         Controls.Add(_gridResources);
     }
 
     public void WithCommand(IResourceCoverViewCommand command) => _command = command;
+
+    private async Task BtnOk_ClickAsync(object sender, EventArgs e)
+    {
+        // The dialog closes with OK only after the save has finished.
+        DialogResult = DialogResult.None;
+        if (Resources is { } resources)
+            await _command.SaveAsync(resources);
+        DialogResult = DialogResult.OK;
+    }
 
     protected override Task ViewReadyAsync() => WithProgressBarAsync(_command.ViewReadyAsync);
 

@@ -92,6 +92,7 @@ namespace Misazo.MeldeVan.Statistics.Views.TimeStatistics
         protected override async Task ViewReadyAsync()
         {
             _layoutManager.ApplyLayout(gridView1);
+            await RefreshDataAsync();
             btnPrint.AddCustomReportsMenu(await _command.GetCustomReportsAsync(), null, t => WithProgressBarAsync(t)).DisposeWhen(this);
         }
 
