@@ -3,15 +3,18 @@ using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.ServiceBus.Query;
 using Misazo.MeldeVan.Application.Statistics.Query;
 using Misazo.MeldeVan.Application.Tender.Command;
+using Misazo.MeldeVan.Data;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Infrastructure.Connected;
+using Misazo.MeldeVan.Json;
 using Xunit;
 
 namespace Misazo.MeldeVan.Application.Tests;
 
 /// <summary>
 /// A name one part writes and the name another part reads for the same meaning meet: the tender
-/// type, the integration status and the resource statistics' show modes.
+/// type, the integration status, the resource statistics' show modes and the connected contract status.
 /// </summary>
 public class EnumMeaningTests
 {
@@ -73,5 +76,23 @@ public class EnumMeaningTests
         // The presenter keeps the rows whose mode equals the view's, or every row for All.
         Assert.Equal(group, Assert.Single(rows, p => p.ShowMode == StatisticShowMode.ShowOwn).ResourceGroupId);
         Assert.Empty(rows.Where(p => p.ShowMode == StatisticShowMode.ShowSub));
+    }
+
+    [Fact]
+    public async Task TheContractTheSyncModelBuildsForANotConnectedProjectGoesOutAsNotConnected()
+    {
+        using var app = new AppHost();
+        var projectId = Guid.CreateVersion7();
+        await using (var db = app.Db())
+        {
+            db.Track(new Domain.Entities.Project { Id = projectId, Name = "Bridge", Number = "P1" });
+            await db.SaveChangesAsync();
+        }
+
+        var json = new SystemTextJsonSerializer(JsonSerializerDefaultsFactory.CreateDefaultOptions());
+        var scope = new ConnectedProject(projectId, projectId, Guid.CreateVersion7(), GeminiConnectedProjectStatus.NotConnected, false, false).Scope(Guid.CreateVersion7());
+        var contract = await new SyncModelBuilder(new ApplicationDbContextFactory(app.Db), json).GetContractSyncModelAsync(scope, withPostNumberParts: false);
+
+        Assert.Contains("\"status\":\"NotConnected\"", json.Serialize(contract.Model));
     }
 }

@@ -1,4 +1,7 @@
+using System.Text.Json;
+using Misazo.MeldeVan.Connected.Projects.Models.Enums;
 using Misazo.MeldeVan.Infrastructure.Connected;
+using Misazo.MeldeVan.Json;
 using Xunit;
 using ConnectedRole = Misazo.MeldeVan.Connected.Projects.Models.Enums.TenantRoleInProject;
 using DomainRole = Misazo.MeldeVan.Domain.Enums.TenantRoleInProject;
@@ -15,5 +18,18 @@ public class TypeConverterTests
     {
         Assert.Equal(domain, TypeConverter.ConvertTenantRole(connected));
         Assert.Equal(connected, domain.ConvertTenantRoleInProject());
+    }
+
+    [Fact]
+    public void TheClientsOwnOptions_WriteEveryPartTypeAndContractStatusUnderTheFirstCommitsName()
+    {
+        // The options the shell hands the connected client's Flurl serializer.
+        var options = JsonSerializerDefaultsFactory.CreateDefaultOptions();
+        string[] partTypes = ["None", "DisciplineChapter", "BuildingPart", "MainSerialNumber", "SubSerialNumber", "MainGroup", "SubGroup", "Place",
+            "Element", "Process", "RequisitionId", "Type1", "Type2", "Type3", "Type4", "Type5", "Type6"];
+
+        Assert.Equal(partTypes, Enum.GetValues<PostNumberPartCodeType>().Distinct().Select(v => JsonSerializer.Serialize(v, options).Trim('"')));
+        Assert.Equal(["Active", "Closed", "NotConnected", "ActiveCollaboration"],
+            Enum.GetValues<ContractStatus>().Distinct().Select(v => JsonSerializer.Serialize(v, options).Trim('"')));
     }
 }

@@ -723,6 +723,8 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
                 e.DisplayText = AdditionalCosts.FirstOrDefault(p => p.Id == ((Guid?)e.Value))?.Fullname;
             }
         }
+        else if (e.Column.Name == colStatus.Name && e.Value is ProjectStatus status)
+            e.DisplayText = status.GetName();
     }
 
     private Task Filter_EditValueChangedAsync(object sender, EventArgs e)
@@ -1441,6 +1443,7 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
         repositoryItemGridLookUpEdit1View.Name = "repositoryItemGridLookUpEdit1View";
         repositoryItemGridLookUpEdit1View.OptionsSelection.EnableAppearanceFocusedCell = false;
         repositoryItemGridLookUpEdit1View.OptionsView.ShowGroupPanel = false;
+        repositoryItemGridLookUpEdit1View.CustomColumnDisplayText += gridView4_CustomColumnDisplayText;
         // 
         // colName
         // 

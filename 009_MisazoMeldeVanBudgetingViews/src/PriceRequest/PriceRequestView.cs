@@ -6,6 +6,7 @@ using Misazo.MeldeVan.Budgeting.Properties;
 using Misazo.MeldeVan.Controls;
 using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Localization;
 
 namespace Misazo.MeldeVan.Budgeting.Views.PriceRequest;
@@ -128,7 +129,7 @@ public class PriceRequestView : MeldeVanDialog, IPriceRequestView
         chkXlsx = new CheckEdit();
         chkPdf = new CheckEdit();
         chkCurrentSorting = new CheckEdit();
-        cmbNs3459Version = new ComboBoxEdit();
+        cmbNs3459Version = new LookUpEdit();
         txtReplyTo = new TextEdit();
         SuspendLayout();
         // 
@@ -160,7 +161,11 @@ public class PriceRequestView : MeldeVanDialog, IPriceRequestView
         // 
         cmbNs3459Version.Dock = DockStyle.Bottom;
         cmbNs3459Version.Name = "cmbNs3459Version";
-        cmbNs3459Version.Properties.Items.AddRange(new object[] { Ns3459Version.Ns34592009, Ns3459Version.Ns34592012, Ns3459Version.Ns34592023 });
+        cmbNs3459Version.Properties.DataSource = Ns3459Version.None.ToListItem();
+        cmbNs3459Version.Properties.DisplayMember = "Text";
+        cmbNs3459Version.Properties.ValueMember = "Value";
+        cmbNs3459Version.Properties.Columns.Add(new LookUpColumnInfo("Text"));
+        cmbNs3459Version.Properties.ShowHeader = cmbNs3459Version.Properties.ShowFooter = false;
         cmbNs3459Version.EditValue = Ns3459Version.Ns34592023;
         // 
         // chkXlsx
@@ -212,6 +217,6 @@ public class PriceRequestView : MeldeVanDialog, IPriceRequestView
     private CheckEdit chkXlsx;
     private CheckEdit chkPdf;
     private CheckEdit chkCurrentSorting;
-    private ComboBoxEdit cmbNs3459Version;
+    private LookUpEdit cmbNs3459Version;
     private TextEdit txtReplyTo;
 }

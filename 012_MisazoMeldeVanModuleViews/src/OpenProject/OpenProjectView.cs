@@ -851,6 +851,7 @@ public partial class OpenProjectView : UserControlWithProgressBar, IOpenProjectV
         //
         resources.ApplyResources(colGeminiConnected, "colGeminiConnected");
         colGeminiConnected.FieldName = "GeminiConnectedProjectStatus";
+        gridControl1.RepositoryItems.Add(colGeminiConnected.ColumnEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit { DataSource = GeminiConnectedProjectStatus.NotConnected.ToListItem(true), DisplayMember = "Text", ValueMember = "Value" });
         colGeminiConnected.Name = "colGeminiConnected";
         colGeminiConnected.OptionsColumn.AllowEdit = false;
         colGeminiConnected.OptionsColumn.ReadOnly = true;

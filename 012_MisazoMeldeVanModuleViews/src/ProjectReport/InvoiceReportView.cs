@@ -115,10 +115,13 @@ public class InvoiceReportView : UserControlWithProgressBar, IInvoiceReportView
         {
             // The merged group takes its value from whichever row it met first, so the header
             // names both types instead of that one value.
-            if (e.IsForGroupRow)
-                if (e.Value is OutgoingInvoiceType type && type != OutgoingInvoiceType.Deposit)
-                    e.DisplayText = $"{OutgoingInvoiceType.Standard.GetName()}/{OutgoingInvoiceType.Additional.GetName()}";
+            if (e.IsForGroupRow && e.Value is OutgoingInvoiceType type && type != OutgoingInvoiceType.Deposit)
+                e.DisplayText = $"{OutgoingInvoiceType.Standard.GetName()}/{OutgoingInvoiceType.Additional.GetName()}";
+            else if (e.Value is OutgoingInvoiceType value)
+                e.DisplayText = value.GetName();
         }
+        else if (Equals(e.Column, colProjectStatus) && e.Value is ProjectStatus status)
+            e.DisplayText = status.GetName();
         else if (Equals(e.Column, colMonth))
         {
             // Month must be 1 to 12 or the DateTime constructor throws. The year is arbitrary and

@@ -16,10 +16,10 @@ public enum ContractStatus
     Closed,
 
     [JsonStringEnumMemberName(nameof(NotConnected))]
-    NotConnected = Closed,
+    NotConnected,
 
     [JsonStringEnumMemberName(nameof(ActiveCollaboration))]
-    ActiveCollaboration = Active,
+    ActiveCollaboration,
 
     [JsonStringEnumMemberName(nameof(Locked))]
     Locked = Closed,

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Text.Json.Serialization;
 
 namespace Misazo.MeldeVan.Connected.Projects.Models.Enums
 {
@@ -28,23 +29,23 @@ namespace Misazo.MeldeVan.Connected.Projects.Models.Enums
         Type4,
         Type5,
         Type6,
-        AdministrativeOrganization = DisciplineChapter,
-        AdministrativePlace = BuildingPart,
-        Part = MainSerialNumber,
-        CollectionOfObjects = SubSerialNumber,
-        CurvesAndSurfaces = MainGroup,
-        Section = SubGroup,
-        ReferenceSystem = Place,
-        ISystemOfPlace = Element,
-        ObjectCharacteristic = Process,
-        Characteristic = RequisitionId,
-        Immovable = Type1,
-        EquipmentComponent = Type2,
-        Activity = Type3,
-        Position = Type4,
-        MeasurementTask = Type5,
-        MeasurementJob = Type6,
-        SequenceNumber = MainSerialNumber,
-        Level1 = DisciplineChapter,
+        [JsonStringEnumMemberName(nameof(DisciplineChapter))] AdministrativeOrganization = DisciplineChapter,
+        [JsonStringEnumMemberName(nameof(BuildingPart))] AdministrativePlace = BuildingPart,
+        [JsonStringEnumMemberName(nameof(MainSerialNumber))] Part = MainSerialNumber,
+        [JsonStringEnumMemberName(nameof(SubSerialNumber))] CollectionOfObjects = SubSerialNumber,
+        [JsonStringEnumMemberName(nameof(MainGroup))] CurvesAndSurfaces = MainGroup,
+        [JsonStringEnumMemberName(nameof(SubGroup))] Section = SubGroup,
+        [JsonStringEnumMemberName(nameof(Place))] ReferenceSystem = Place,
+        [JsonStringEnumMemberName(nameof(Element))] ISystemOfPlace = Element,
+        [JsonStringEnumMemberName(nameof(Process))] ObjectCharacteristic = Process,
+        [JsonStringEnumMemberName(nameof(RequisitionId))] Characteristic = RequisitionId,
+        [JsonStringEnumMemberName(nameof(Type1))] Immovable = Type1,
+        [JsonStringEnumMemberName(nameof(Type2))] EquipmentComponent = Type2,
+        [JsonStringEnumMemberName(nameof(Type3))] Activity = Type3,
+        [JsonStringEnumMemberName(nameof(Type4))] Position = Type4,
+        [JsonStringEnumMemberName(nameof(Type5))] MeasurementTask = Type5,
+        [JsonStringEnumMemberName(nameof(Type6))] MeasurementJob = Type6,
+        [JsonStringEnumMemberName(nameof(MainSerialNumber))] SequenceNumber = MainSerialNumber,
+        [JsonStringEnumMemberName(nameof(DisciplineChapter))] Level1 = DisciplineChapter,
     }
 }

@@ -499,6 +499,7 @@ public class DocumentTemplatesView : UserControlWithProgressBar, IDocumentTempla
         // 
         colModule.FieldName = "Module";
         colModule.Name = "colModule";
+        grdcDocumentTemplate.RepositoryItems.Add(colModule.ColumnEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit { DataSource = bindSrcModule, DisplayMember = "Text", ValueMember = "Value" });
         resources.ApplyResources(colModule, "colModule");
         // 
         // barManager1

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using MediatR;
@@ -76,8 +77,10 @@ public class SaveUserDefinedSchemaHandler(IApplicationDbContext db) : IRequestHa
                     updateSql = "JSON_MODIFY([JsonProperties], @Selector, FORMAT(@NewValue,'yyyy-MM-dd''T''HH:mm:ss.fff'))";
                 }
 
+                // The table carries the type's first-declared name; ToString() may give an alias (VendorInvoice for IncomingInvoice).
+                var table = typeof(UserDefinedFieldType).GetFields(BindingFlags.Public | BindingFlags.Static).First(f => Equals(f.GetValue(null), request.SchemaType)).Name;
                 // NOTE: JSON_VALUE will break Indexes unless persisted columns are defined.
-                await db.ExecuteSqlRawAsync($"UPDATE [{request.SchemaType}] SET [JsonProperties] = {updateSql} WHERE JSON_VALUE([JsonProperties], @Selector) = @PrevValue", [parameter1, parameter2, parameter3], cancel).ConfigureAwait(false);
+                await db.ExecuteSqlRawAsync($"UPDATE [{table}] SET [JsonProperties] = {updateSql} WHERE JSON_VALUE([JsonProperties], @Selector) = @PrevValue", [parameter1, parameter2, parameter3], cancel).ConfigureAwait(false);
             }
         }
 
