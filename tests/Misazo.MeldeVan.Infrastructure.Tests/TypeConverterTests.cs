@@ -21,7 +21,7 @@ public class TypeConverterTests
     }
 
     [Fact]
-    public void TheClientsOwnOptions_WriteEveryPartTypeAndContractStatusUnderTheFirstCommitsName()
+    public void TheClientsOwnOptions_WriteEveryPartTypeContractStatusAndMeasurementTypeUnderTheFirstCommitsName()
     {
         // The options the shell hands the connected client's Flurl serializer.
         var options = JsonSerializerDefaultsFactory.CreateDefaultOptions();
@@ -31,5 +31,7 @@ public class TypeConverterTests
         Assert.Equal(partTypes, Enum.GetValues<PostNumberPartCodeType>().Distinct().Select(v => JsonSerializer.Serialize(v, options).Trim('"')));
         Assert.Equal(["Active", "Closed", "NotConnected", "ActiveCollaboration"],
             Enum.GetValues<ContractStatus>().Distinct().Select(v => JsonSerializer.Serialize(v, options).Trim('"')));
+        Assert.Equal(["Differential", "CalculatedDifferential", "Total", "Budget", "Additional"],
+            Enum.GetValues<MeasurementType>().Distinct().Select(v => JsonSerializer.Serialize(v, options).Trim('"')));
     }
 }

@@ -21,6 +21,6 @@ public enum ContractStatus
     [JsonStringEnumMemberName(nameof(ActiveCollaboration))]
     ActiveCollaboration,
 
-    [JsonStringEnumMemberName(nameof(Locked))]
+    [JsonStringEnumMemberName(nameof(Closed))]
     Locked = Closed,
 }

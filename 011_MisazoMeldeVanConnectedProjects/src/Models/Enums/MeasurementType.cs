@@ -22,13 +22,13 @@ public enum MeasurementType
     [JsonStringEnumMemberName(nameof(Total))]
     Total,
 
-    [JsonStringEnumMemberName(nameof(AccumulatedValue))]
+    [JsonStringEnumMemberName(nameof(Total))]
     AccumulatedValue = Total,
 
-    [JsonStringEnumMemberName(nameof(DailyValue))]
+    [JsonStringEnumMemberName(nameof(Differential))]
     DailyValue = Differential,
 
-    [JsonStringEnumMemberName(nameof(MinMaxWithTimeStamp))]
+    [JsonStringEnumMemberName(nameof(CalculatedDifferential))]
     MinMaxWithTimeStamp = CalculatedDifferential,
 
     [JsonStringEnumMemberName(nameof(Budget))]
