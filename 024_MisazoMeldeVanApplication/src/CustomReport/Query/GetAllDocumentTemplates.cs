@@ -19,8 +19,8 @@ public class GetAllDocumentTemplatesHandler : IRequestHandler<GetAllDocumentTemp
 
     public async Task<List<DocumentTemplate>> Handle(GetAllDocumentTemplates request, CancellationToken cancel)
     {
-        // Projects every column except the template content, so listing stays light; LoadTemplate
-        // fills the content in later.
+        // Projects every column with the template content: a row edited in the list is saved
+        // whole, so a row listed without its content would be saved with none.
         var query = _db.DocumentTemplate.OrderBy(c => c.Name)
                        .Select(p => new DocumentTemplate
                         {
@@ -28,6 +28,7 @@ public class GetAllDocumentTemplatesHandler : IRequestHandler<GetAllDocumentTemp
                             Name = p.Name,
                             OutputFormat = p.OutputFormat,
                             Module = p.Module,
+                            Document = p.Document,
                             Created = p.Created,
                             Modified = p.Modified,
                             RowVersion = p.RowVersion,

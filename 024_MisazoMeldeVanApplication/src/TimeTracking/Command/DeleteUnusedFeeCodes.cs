@@ -6,7 +6,8 @@ namespace Misazo.MeldeVan.Application.TimeTracking.Command;
 
 
 /// <summary>
-/// Returns the ids of fee codes still used by some time entry.
+/// Deletes the fee codes no time entry uses and returns their ids, which the fee-code page drops
+/// from its list.
 /// </summary>
 public record DeleteUnusedFeeCodes : IRequest<HashSet<Guid>>;
 
@@ -24,7 +25,9 @@ public class DeleteUnusedFeeCodesHandler : IRequestHandler<DeleteUnusedFeeCodes,
         // Ids are read before the delete, so fee codes used by any time entry, including
         // soft-deleted ones if the query sees them, survive.
         var ids = await dbContext.Timework.Select(s => s.FeeCodeId).Distinct().ToListAsync<Guid>(cancel).ConfigureAwait(false);
-        _ = await dbContext.SoftDeleteAsync(dbContext.FeeCode.Where(fee => !ids.Contains(fee.Id)), cancel).ConfigureAwait(false);
-        return new HashSet<Guid>(ids);
+        var unused = dbContext.FeeCode.Where(fee => !ids.Contains(fee.Id));
+        var deleted = await unused.Select(fee => fee.Id).ToListAsync(cancel).ConfigureAwait(false);
+        _ = await dbContext.SoftDeleteAsync(unused, cancel).ConfigureAwait(false);
+        return new HashSet<Guid>(deleted);
     }
 }

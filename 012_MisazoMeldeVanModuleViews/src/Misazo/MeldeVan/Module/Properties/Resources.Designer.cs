@@ -2941,6 +2941,33 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to E-mail signature, price requests.
+        /// </summary>
+        internal static string EmailSignature {
+            get {
+                return ResourceManager.GetString("EmailSignature", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to E-mail signature, orders.
+        /// </summary>
+        internal static string EmailSignature2 {
+            get {
+                return ResourceManager.GetString("EmailSignature2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Reply to.
+        /// </summary>
+        internal static string ReplyTo {
+            get {
+                return ResourceManager.GetString("ReplyTo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Original.
         /// </summary>
         internal static string Original {
