@@ -42,14 +42,13 @@ public class BudgetMadeInTheProgramTests
     }
 
     /// <summary>
-    /// The first chapter goes under the "show all posts" node the chapter editor shows at the top
-    /// (PostnrEditorPresenter); the post goes under that chapter (its price is not looked at). Both
-    /// exporters write the file, the 2012 one with the chapter, the 2023 one (the dialog's choice for
-    /// a budget without revisions) with a post that carries no XML project id; each importer reads
-    /// its file back.
+    /// Two chapters added as the budget screen adds them, under the "show all posts" node the chapter editor shows
+    /// at the top (PostnrEditorPresenter), and three priced posts in them. Each edition's exporter
+    /// writes the budget as the export dialog asks (with descriptions), and the same edition's importer reads it
+    /// into a new project as the import dialog does (descriptions, prices and new posts ticked).
     /// </summary>
     [Fact]
-    public async Task FirstChapterAndPostAreAdded_AndTheBudgetExportsTo2012And2023()
+    public async Task BudgetWithChapters_ExportedInEachEdition_ImportsBackWithItsChaptersPostsAndTotal()
     {
         using var app = new AppHost(sqlite: true, register: b =>
         {
@@ -67,11 +66,15 @@ public class BudgetMadeInTheProgramTests
         var project = await CreateProjectAsync(app, customer.Id);
         var tree = await app.Mediator.Send(new GetChapterTree(project.Id));
         var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/" };
-        var added = await app.Mediator.Send(new AddNewChapter(project.Id, null, allPosts, NodeType.Child, "01", "Grunnarbeid", tree));
-        Assert.True(added.Success, added.ErrorCode.ToString());
-        var post = await app.Mediator.Send(new AddNewPost(null, added.NewChapter, ChapterPostType.Normal, project, null));
+        var first = (await app.Mediator.Send(new AddNewChapter(project.Id, null, allPosts, NodeType.Child, "01", "Grunnarbeid", tree))).NewChapter;
+        var second = (await app.Mediator.Send(new AddNewChapter(project.Id, null, allPosts, NodeType.Child, "02", "Betong", tree))).NewChapter;
+        foreach (var (chapter, price) in new[] { (first, 200m), (first, 30m), (second, 1000m) })
+        {
+            var post = (await app.Mediator.Send(new AddNewPost(null, chapter, ChapterPostType.Normal, project, null))).Budget;
+            (post.UnitName, post.Quantity, post.UnitPrice, post.PostPrice) = ("m2", 1m, price, price);
+            await app.Mediator.Send(new SaveBudget(post));
+        }
 
-        Assert.Equal(added.NewChapter.Id, post.Budget.PostnrChapterId);
         var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         try
         {
@@ -79,16 +82,26 @@ public class BudgetMadeInTheProgramTests
             var richText = new RichTextControllerFactory();
             var json = new SystemTextJsonSerializer();
             var version = SemVersion.Parse("6.1.0", SemVersionStyles.Strict);
-            async Task<string> ExportAsync(IExportNs3459 export) => Assert.Single(await export.ExportNs3459Async(project.Id, app.User.Id, null, null, null,
-                ProjectType.Ns, XmlDataFormat.ProjectData, convertPostId: false, combineFiles: false, followRevision: false, withDescription: false,
-                Path.Combine(path, Guid.NewGuid().ToString()))).FileName;
+            (IExportNs3459, IImportNs3459)[] editions =
+            [
+                (new Misazo.MeldeVan.Xml.Ns34592009.ExportNs3459(factory, richText, json), new Misazo.MeldeVan.Xml.Ns34592009.ImportNs3459(factory, richText, json)),
+                (new Misazo.MeldeVan.Xml.Ns34592012.ExportNs3459(factory, richText, version, json), new Misazo.MeldeVan.Xml.Ns34592012.ImportNs3459(factory, richText, new DescriptionGenerator(richText), json)),
+                (new Misazo.MeldeVan.Xml.Ns34592023.ExportNs3459(factory, richText, version, json), new Misazo.MeldeVan.Xml.Ns34592023.ImportNs3459(factory, richText, new DescriptionGenerator(richText), json))
+            ];
+            foreach (var (export, import) in editions)
+            {
+                var file = Assert.Single(await export.ExportNs3459Async(project.Id, app.User.Id, null, null, null, ProjectType.Ns, XmlDataFormat.ProjectData,
+                    convertPostId: false, combineFiles: false, followRevision: false, withDescription: true, Path.Combine(path, Guid.NewGuid().ToString())));
+                var target = await app.Mediator.Send(new CreateProject(app.User.Id));
+                await import.LoadAsync(file.FileName);
+                await (await import.ImportAsync(target, true, true, true, null, true)).AcceptChangesAsync();
 
-            var file2012 = await ExportAsync(new Misazo.MeldeVan.Xml.Ns34592012.ExportNs3459(factory, richText, version, json));
-            var file2023 = await ExportAsync(new Misazo.MeldeVan.Xml.Ns34592023.ExportNs3459(factory, richText, version, json));
-
-            Assert.Equal(1, (await new Misazo.MeldeVan.Xml.Ns34592012.ImportNs3459(factory, richText, new DescriptionGenerator(richText), json).LoadAsync(file2012)).TotalPosts);
-            Assert.Contains("<Kode>01</Kode><Navn>Grunnarbeid</Navn>", await File.ReadAllTextAsync(file2012));
-            Assert.Equal(1, (await new Misazo.MeldeVan.Xml.Ns34592023.ImportNs3459(factory, richText, new DescriptionGenerator(richText), json).LoadAsync(file2023)).TotalPosts);
+                await using var check = app.Db();
+                var chapters = await check.PostnrChapter.Where(c => c.ProjectId == target.Id).ToDictionaryAsync(c => c.Id, c => $"{c.Code} {c.Name}");
+                var posts = await check.Budget.Where(c => c.ProjectId == target.Id).ToListAsync();
+                Assert.Equal(["01 Grunnarbeid", "01 Grunnarbeid", "02 Betong"], posts.Select(c => chapters[c.PostnrChapterId!.Value]).Order());
+                Assert.Equal(1230m, posts.Sum(c => c.PostPrice));
+            }
         }
         finally
         {
@@ -100,7 +113,7 @@ public class BudgetMadeInTheProgramTests
     }
 
     [Fact]
-    public async Task FullCopyOfAProjectWithAnAddition_HasTheAddition()
+    public async Task FullCopyOfAProjectWithAnAddition_HasTheGivenNameAndTheAddition()
     {
         using var app = new AppHost(sqlite: true);
         var project = await CreateProjectAsync(app);
@@ -114,6 +127,7 @@ public class BudgetMadeInTheProgramTests
         var copyId = await app.Mediator.Send(new CopyProject(project.Id, new CopyProjectOption { Full = true, UserId = app.User.Id }, "Kopi"));
 
         await using var check = app.Db();
+        Assert.Equal("Kopi", (await check.Project.SingleAsync(c => c.Id == copyId)).Name);
         var copied = Assert.Single(await check.Addition.Where(c => c.ProjectId == copyId).ToListAsync());
         Assert.Equal("Tillegg 1", copied.Name);
         Assert.NotEqual(addition.Id, copied.Id);

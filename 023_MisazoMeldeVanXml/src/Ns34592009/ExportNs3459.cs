@@ -732,6 +732,7 @@ public class ExportNs3459 : Export, IExportNs3459
             PostnrType.Trade => nsePostnrdeltype.Fag,
             PostnrType.WorkCode => nsePostnrdeltype.Arbeidstype,
             PostnrType.Chapter => nsePostnrdeltype.Post_kapittel,
+            PostnrType.Level => nsePostnrdeltype.Post_kapittel,
             PostnrType.SubChapter => nsePostnrdeltype.underkapittel,
             PostnrType.Group => nsePostnrdeltype.Gruppe,
             PostnrType.SubGroup => nsePostnrdeltype.Undergruppe,

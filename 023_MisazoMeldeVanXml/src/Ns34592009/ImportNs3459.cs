@@ -800,6 +800,7 @@ public partial class ImportNs3459(IApplicationDbContextFactory dbContextFactory,
 		XmlSchemas.Ns34592009.nsePostnrdeltype.Postgruppe6 => PostnrType.PostGroup6,
 		XmlSchemas.Ns34592009.nsePostnrdeltype.Postgruppe7 => PostnrType.PostGroup7,
 		XmlSchemas.Ns34592009.nsePostnrdeltype.Undervisningspostgruppe => PostnrType.SubclassPostGroup,
+		XmlSchemas.Ns34592009.nsePostnrdeltype.Post_kapittel => PostnrType.Level,
 		_ => throw new Exception("Type not found")
 	};
 }

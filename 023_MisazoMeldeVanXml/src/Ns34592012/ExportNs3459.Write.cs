@@ -5,7 +5,9 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Xml;
 using System.Xml.Schema;
+using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Shared.Extensions;
 using Misazo.MeldeVan.Xml.Models;
 using Misazo.MeldeVan.XmlSchemas.Ns34592012;
@@ -23,28 +25,30 @@ public partial class ExportNs3459
     /// One file with every post, named after the project code, the project in it named as given.
     /// </summary>
     private Task<XmlExportResult> ExportCombinedFileAsync(Prosjekt projectData, string finalName, string name, Dictionary<string, List<string>> files, Ns3459 ns,
-        DateTime timestamp, TimeSpan timeout, bool addRuntimeParam, IDictionary<string, string> customTags, List<Budget> budgets, Project project, string path)
+        DateTime timestamp, TimeSpan timeout, bool addRuntimeParam, IDictionary<string, string> customTags, List<Budget> budgets, Project project, string path,
+        PostnrChapterTree chapters, PostNrSchema schema)
     {
         var fileName = GetFileName(project, new Revision { XmlProjectName = finalName }, path);
-        return Task.FromResult(Write(ns, projectData, name, budgets, project, fileName, files, timestamp));
+        return Task.FromResult(Write(ns, projectData, name, budgets, project, fileName, files, timestamp, chapters, schema));
     }
 
     /// <summary>
     /// One file with the posts under the header given, named after the project.
     /// </summary>
     private Task<XmlExportResult> ExportPostAsync(nstGenerelt generelt, Ns3459 ns, Dictionary<string, List<string>> files, DateTime timestamp, TimeSpan timeout,
-        int offerDaysExpire, int xxPostId, bool convertPostId, IDictionary<string, string> customTags, Prosjekt projectData, List<Budget> budgets, Project project, string path)
+        int offerDaysExpire, int xxPostId, bool convertPostId, IDictionary<string, string> customTags, Prosjekt projectData, List<Budget> budgets, Project project, string path,
+        PostnrChapterTree chapters, PostNrSchema schema)
     {
         ns.Generelt = generelt;
-        return Task.FromResult(Write(ns, projectData, project.Name, budgets, project, GetFileName(project, null, path), files, timestamp));
+        return Task.FromResult(Write(ns, projectData, project.Name, budgets, project, GetFileName(project, null, path), files, timestamp, chapters, schema));
     }
 
     /// <summary>
     /// Serializes the document to the file and validates it against the 2012 schema; the file's errors are also
-    /// kept in files under its name.
+    /// kept in files under its name. Each post carries the codes of its chapters as post number parts.
     /// </summary>
     private XmlExportResult Write(Ns3459 ns, Prosjekt projectData, string name, List<Budget> budgets, Project project, string fileName,
-        Dictionary<string, List<string>> files, DateTime timestamp)
+        Dictionary<string, List<string>> files, DateTime timestamp, PostnrChapterTree chapters, PostNrSchema schema)
     {
         ns.Generelt.Dato = timestamp;
         ns.Versjon = nseVersjon.Item2012;
@@ -61,6 +65,11 @@ public partial class ExportNs3459
                 {
                     ID = c.PostId,
                     Postnr = c.PostNr,
+                    Postnrdeler = GetChapterPath(chapters, c.PostnrChapterId).Select(p => new nstPostnrdel
+                    {
+                        Kode = p.Code,
+                        Type = ToNs3459V2012(p.PostnrType != PostnrType.NotBound ? p.PostnrType : schema.GetChapterLevel(p.Level).PostnrType)
+                    }).ToList(),
                     Prisinfo = c.CanBePriced
                         ? new nstPrisinfoProsjektdata
                         {

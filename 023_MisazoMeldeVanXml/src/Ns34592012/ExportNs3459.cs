@@ -151,7 +151,9 @@ public partial class ExportNs3459 : Export, IExportNs3459
                     customTags: null,
                     budgets: targetBudgets,
                     project: project,
-                    path: path);
+                    path: path,
+                    chapters: await chapterTreeTask.Value.ConfigureAwait(false),
+                    schema: await projectPostNrSchemaTask.Value.ConfigureAwait(false));
             res.Add(result);
         }
         else
@@ -175,7 +177,9 @@ public partial class ExportNs3459 : Export, IExportNs3459
                     projectData: projectData,
                     budgets: targetBudgets,
                     project: project,
-                    path: path);
+                    path: path,
+                    chapters: await chapterTreeTask.Value.ConfigureAwait(false),
+                    schema: await projectPostNrSchemaTask.Value.ConfigureAwait(false));
             res.Add(exportResult);
         }
 

@@ -195,6 +195,7 @@ namespace Misazo.MeldeVan.Xml.Ns34592012
                 XmlSchemas.Ns34592012.nsePostnrdeltype.Item0000A00A0 => Domain.Enums.PostnrType.ChapterNNNNANNNN,
                 XmlSchemas.Ns34592012.nsePostnrdeltype.Item12A0 => Domain.Enums.PostnrType.ChapterANNAN,
                 XmlSchemas.Ns34592012.nsePostnrdeltype.Item12A0A0 => Domain.Enums.PostnrType.ChapterANNANN,
+                XmlSchemas.Ns34592012.nsePostnrdeltype.Level => Domain.Enums.PostnrType.Level,
                 _ => throw new Exception("Type not found"),
             };
         }

@@ -1,5 +1,8 @@
 using System.Text;
 using System.Xml.Serialization;
+using Misazo.MeldeVan.Domain.Custom;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.XmlSchemas.Ns34592023;
 using Prosjekt = Misazo.MeldeVan.Xml.Ns34592023.Models.Prosjekt;
 
@@ -21,15 +24,20 @@ public partial class ExportNs3459
     }
 
     /// <summary>
-    /// The posts of one XML project as project data posts, with unit, quantity and prices where a post can be
-    /// priced.
+    /// The posts of one XML project as project data posts, with the codes of their chapters as post number parts,
+    /// and unit, quantity and prices where a post can be priced.
     /// </summary>
-    private static Task<List<nstPostNSProsjektdata>> GetPostNrGruppe(List<Models.Post> posts, string xmlProjectId)
+    private static Task<List<nstPostNSProsjektdata>> GetPostNrGruppe(List<Models.Post> posts, string xmlProjectId, PostnrChapterTree chapters, PostNrSchema schema)
     {
         return Task.FromResult(posts.Select(p => new nstPostNSProsjektdata
         {
             ID = p.Budget.PostId,
             Postnr = p.Budget.PostNr,
+            Postnrdeler = GetChapterPath(chapters, p.Budget.PostnrChapterId).Select(c => new nstPostnrdel
+            {
+                Kode = c.Code,
+                Type = ToNs3459V2023(c.PostnrType != PostnrType.Ingen ? c.PostnrType : schema.GetChapterLevel(c.Level).PostnrType)
+            }).ToList(),
             Prisinfo = p.Budget.CanBePriced
                 ? new nstPrisinfoProsjektdata
                 {

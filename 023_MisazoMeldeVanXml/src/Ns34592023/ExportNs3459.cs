@@ -177,7 +177,9 @@ public partial class ExportNs3459 : Export, IExportNs3459
 
                 var nstPostnrplan = new nstPostnrplan
                 {
-                    Postnr = [.. await GetPostNrGruppe(postnrPlan, xmlProjectId: revisionPosts.Key)]
+                    PostnrdelKoder = ConvertChapterTree(null, await chaptersCache, await schema, revisionPosts.Key,
+                        revisionPosts.Where(p => p.PostnrChapterId.HasValue).Select(p => p.PostnrChapterId.Value).ToArray()),
+                    Postnr = [.. await GetPostNrGruppe(postnrPlan, xmlProjectId: revisionPosts.Key, await chaptersCache, await schema)]
                 };
 
                 var prosjekt = new Prosjekt(await schema, project,
@@ -379,6 +381,8 @@ public partial class ExportNs3459 : Export, IExportNs3459
             PostnrType.N => nsePostnrdeltype.N,
             PostnrType.P => nsePostnrdeltype.P,
             PostnrType.Q => nsePostnrdeltype.Q,
+            // The schema's own chapter levels go out as generic parts (14), which the importer reads back.
+            PostnrType.Level => nsePostnrdeltype.Item14,
             _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
         };
     }

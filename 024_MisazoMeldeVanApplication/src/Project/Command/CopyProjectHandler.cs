@@ -42,7 +42,7 @@ public class CopyProjectHandler : IRequestHandler<CopyProject, Guid>
         Project project;
         if (request.Options.Full)
         {
-            project = await CopyProjectAsync(request.SourceProjectId).ConfigureAwait(false);
+            project = await CopyProjectAsync(request.SourceProjectId, request.Name).ConfigureAwait(false);
         }
         else
         {
@@ -147,9 +147,10 @@ public class CopyProjectHandler : IRequestHandler<CopyProject, Guid>
     }
 
     /// <summary>
-    /// When copying full, the project itself is cloned and linked to its source as parent
+    /// When copying full, the project itself is cloned and linked to its source as parent; it takes the name
+    /// given, as a partial copy does
     /// </summary>
-    private async Task<Project> CopyProjectAsync(Guid sourceProjectId)
+    private async Task<Project> CopyProjectAsync(Guid sourceProjectId, string name)
     {
         var sourceProject = await db.Project.Where(c => c.Id == sourceProjectId).SingleAsync().ConfigureAwait(false);
         var project = sourceProject.Clone();
@@ -158,6 +159,7 @@ public class CopyProjectHandler : IRequestHandler<CopyProject, Guid>
         project.MarkAsAdded();
         project.Id = Guid.CreateVersion7();
         project.ParentId = sourceProject.Id;
+        project.Name = name?.Trim();
         project.GeminiConnectedProjectStatus = GeminiConnectedProjectStatus.None;
         db.Track(project);
         return project;
