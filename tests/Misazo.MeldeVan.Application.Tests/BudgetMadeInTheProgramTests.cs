@@ -67,8 +67,10 @@ public class BudgetMadeInTheProgramTests
         var tree = await app.Mediator.Send(new GetChapterTree(project.Id));
         var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/" };
         var first = (await app.Mediator.Send(new AddNewChapter(project.Id, null, allPosts, NodeType.Child, "01", "Grunnarbeid", tree))).NewChapter;
-        var second = (await app.Mediator.Send(new AddNewChapter(project.Id, null, allPosts, NodeType.Child, "02", "Betong", tree))).NewChapter;
-        foreach (var (chapter, price) in new[] { (first, 200m), (first, 30m), (second, 1000m) })
+        var second = (await app.Mediator.Send(new AddNewChapter(project.Id, null, first, NodeType.Sibling, "02", "Betong", tree))).NewChapter;
+        var sub = (await app.Mediator.Send(new AddNewChapter(project.Id, null, first, NodeType.Child, "01", "Graving", tree))).NewChapter;
+        Assert.Equal(sub.Id, Assert.Single(new PostnrChapterTree(await app.Db().PostnrChapter.ToListAsync()).FindById(first.Id).Children).Id);
+        foreach (var (chapter, price) in new[] { (first, 200m), (sub, 30m), (second, 1000m) })
         {
             var post = (await app.Mediator.Send(new AddNewPost(null, chapter, ChapterPostType.Normal, project, null))).Budget;
             (post.UnitName, post.Quantity, post.UnitPrice, post.PostPrice) = ("m2", 1m, price, price);
@@ -99,7 +101,7 @@ public class BudgetMadeInTheProgramTests
                 await using var check = app.Db();
                 var chapters = await check.PostnrChapter.Where(c => c.ProjectId == target.Id).ToDictionaryAsync(c => c.Id, c => $"{c.Code} {c.Name}");
                 var posts = await check.Budget.Where(c => c.ProjectId == target.Id).ToListAsync();
-                Assert.Equal(["01 Grunnarbeid", "01 Grunnarbeid", "02 Betong"], posts.Select(c => chapters[c.PostnrChapterId!.Value]).Order());
+                Assert.Equal(["01 Graving", "01 Grunnarbeid", "02 Betong"], posts.Select(c => chapters[c.PostnrChapterId!.Value]).Order());
                 Assert.Equal(1230m, posts.Sum(c => c.PostPrice));
             }
         }

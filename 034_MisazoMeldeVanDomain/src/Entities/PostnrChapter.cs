@@ -26,10 +26,8 @@ public class PostnrChapter : ChangeTrackingEntity, IEntity, IReadonlyPostnrChapt
     private int? _addedRevNr;
     private PostnrType _postnrType;
     private bool _isPredefined;
-    private int _level;
     private bool _isProject;
     private Guid? _prevChapterId;
-    private string _parentPath;
 
     [NotMapped] public List<PostnrChapter> Children { get; set; } = [];
     [NotMapped] public List<Text> Texts { get; set; } = [];
@@ -124,11 +122,10 @@ public class PostnrChapter : ChangeTrackingEntity, IEntity, IReadonlyPostnrChapt
         set => SetField(ref _isPredefined, value);
     }
 
-    public int Level
-    {
-        get => _level;
-        set => SetField(ref _level, value);
-    }
+    /// <summary>
+    /// The depth and the parent's path follow from Path: "/1/2/" is at level 2 under "/1/".
+    /// </summary>
+    [NotMapped] public int Level => string.IsNullOrEmpty(Path) ? 0 : Path.Count(c => c == '/') - 1;
 
     public bool IsProject
     {
@@ -142,11 +139,7 @@ public class PostnrChapter : ChangeTrackingEntity, IEntity, IReadonlyPostnrChapt
         set => SetField(ref _prevChapterId, value);
     }
 
-    public string ParentPath
-    {
-        get => _parentPath;
-        set => SetField(ref _parentPath, value);
-    }
+    [NotMapped] public string ParentPath => string.IsNullOrEmpty(Path) ? null : Path[..(Path.TrimEnd('/').LastIndexOf('/') + 1)];
 
 
     /// <summary>

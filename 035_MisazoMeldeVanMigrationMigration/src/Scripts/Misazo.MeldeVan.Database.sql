@@ -1418,10 +1418,8 @@ CREATE TABLE [PostnrChapter] (
     [AddedRevNr] int NULL,
     [PostnrType] tinyint NOT NULL DEFAULT 0,
     [IsPredefined] bit NOT NULL DEFAULT 0,
-    [Level] int NOT NULL DEFAULT 0,
     [IsProject] bit NOT NULL DEFAULT 0,
     [PrevChapterId] uniqueidentifier NULL,
-    [ParentPath] nvarchar(max) NULL,
     CONSTRAINT [PK_PostnrChapter] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_PostnrChapter_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id])
 );
