@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
-using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Shared.Extensions;
@@ -26,18 +25,6 @@ namespace Misazo.MeldeVan.Xml
     public abstract partial class Export
     {
         protected readonly TeksterService _teksterService = new();
-
-        /// <summary>
-        /// The chapters from the root down to the chapter given, which a post's number parts are written from;
-        /// none for a post without chapter.
-        /// </summary>
-        protected static List<PostnrChapter> GetChapterPath(PostnrChapterTree tree, Guid? chapterId)
-        {
-            var path = new List<PostnrChapter>();
-            for (var chapter = tree.FindById(chapterId); chapter != null; chapter = tree.GetParent(chapter.Id))
-                path.Insert(0, chapter);
-            return path;
-        }
 
         /// <summary>
         /// The client of the export: the addition's customer when the addition has one, else the project's.

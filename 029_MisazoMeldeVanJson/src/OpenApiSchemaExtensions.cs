@@ -38,16 +38,12 @@ public static class OpenApiSchemaExtensions
     /// <returns>An <see cref="IOpenApiSchema"/> instance representing the schema described by the provided JSON string.</returns>
     public static IOpenApiSchema ToOpenApiSchema(this JsonSchemaString jsonSchema)
     {
-        // Empty or whitespace text yields an untyped object schema instead of an error.
-        // default placeholder schema
-        var schema = new OpenApiSchema { Type = JsonSchemaType.Object };
-        if (!string.IsNullOrWhiteSpace(jsonSchema.Value))
-        {
-            // Parsed as OpenAPI 3.1 JSON; diagnostics are discarded, so parse problems are not
-            // reported here.
-            schema = OpenApiModelFactory.Parse<OpenApiSchema>(jsonSchema.Value, OpenApiSpecVersion.OpenApi3_1, new(),
-                out _, "json");
-        }
+        // Empty or whitespace text yields an untyped object schema (the default placeholder) instead
+        // of an error. Other text is parsed as OpenAPI 3.1 JSON; diagnostics are discarded, so parse
+        // problems are not reported here.
+        var schema = string.IsNullOrWhiteSpace(jsonSchema.Value)
+            ? new OpenApiSchema { Type = JsonSchemaType.Object }
+            : OpenApiModelFactory.Parse<OpenApiSchema>(jsonSchema.Value, OpenApiSpecVersion.OpenApi3_1, new(), out _, "json");
 
         // A schema without fields is read as one with no properties (Microsoft.OpenApi leaves them null).
         schema?.Properties ??= new Dictionary<string, IOpenApiSchema>();

@@ -33,8 +33,9 @@ public class ViewImplementationTests
             .Distinct()
             .ToList();
 
+        var implemented = types.Where(t => t is { IsClass: true, IsAbstract: false }).SelectMany(t => t.GetInterfaces()).ToHashSet();
         var missing = viewInterfaces
-            .Where(i => !types.Any(t => t is { IsClass: true, IsAbstract: false } && t.GetInterfaces().Contains(i)))
+            .Where(i => !implemented.Contains(i))
             .Select(i => i.FullName)
             .Order()
             .ToList();

@@ -65,7 +65,7 @@ public partial class ExportNs3459
                 {
                     ID = c.PostId,
                     Postnr = c.PostNr,
-                    Postnrdeler = GetChapterPath(chapters, c.PostnrChapterId).Select(p => new nstPostnrdel
+                    Postnrdeler = chapters.GetChapterPath(c.PostnrChapterId).Select(p => new nstPostnrdel
                     {
                         Kode = p.Code,
                         Type = ToNs3459V2012(p.PostnrType != PostnrType.NotBound ? p.PostnrType : schema.GetChapterLevel(p.Level).PostnrType)

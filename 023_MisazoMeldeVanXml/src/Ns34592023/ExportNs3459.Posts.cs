@@ -33,7 +33,7 @@ public partial class ExportNs3459
         {
             ID = p.Budget.PostId,
             Postnr = p.Budget.PostNr,
-            Postnrdeler = GetChapterPath(chapters, p.Budget.PostnrChapterId).Select(c => new nstPostnrdel
+            Postnrdeler = chapters.GetChapterPath(p.Budget.PostnrChapterId).Select(c => new nstPostnrdel
             {
                 Kode = c.Code,
                 Type = ToNs3459V2023(c.PostnrType != PostnrType.Ingen ? c.PostnrType : schema.GetChapterLevel(c.Level).PostnrType)

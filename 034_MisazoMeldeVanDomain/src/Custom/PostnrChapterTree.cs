@@ -201,17 +201,25 @@ public class PostnrChapterTree
     
     public string GetCodePath(Guid? id, string separator = ".")
     {
-        var reverse = new List<string>();
+        // Codes run from the root down, e.g. codes 1, 2, 3 with "." give "1.2.3".
+        return string.Join(separator, GetChapterPath(id).Select(c => c.Code));
+    }
+
+    /// <summary>
+    /// The chapters from the root down to the chapter given; none for an unknown or null id.
+    /// </summary>
+    public List<PostnrChapter> GetChapterPath(Guid? id)
+    {
+        var reverse = new List<PostnrChapter>();
 
         var chapter = FindById(id);
         while (chapter != null)
         {
-            // Codes run from the root down, e.g. codes 1, 2, 3 with "." give "1.2.3".
-            reverse.Insert(0, chapter.Code);
+            reverse.Insert(0, chapter);
             chapter = GetParent(chapter.Id);
         }
 
-        return string.Join(separator, reverse);
+        return reverse;
     }
 
     public List<PostnrChapter> GetSiblings(Guid id)
