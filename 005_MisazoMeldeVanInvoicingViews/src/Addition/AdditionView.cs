@@ -95,6 +95,11 @@ public class AdditionView : UserControlWithProgressBar, IAdditionView
             new GridColumn { FieldName = nameof(Domain.Entities.Addition.Name), Caption = Resources.Name, Visible = true, VisibleIndex = 1 },
             new GridColumn { FieldName = nameof(Domain.Entities.Addition.AdditionSpec), Caption = Resources.ContractStandard, Visible = true, VisibleIndex = 2, OptionsColumn = { AllowEdit = false } }
         });
+        grdvAdditions.CustomColumnDisplayText += (_, e) =>
+        {
+            if (e.Value is AdditionSpec spec)
+                e.DisplayText = spec.GetName();
+        };
 
         tabs.TabPages.AddRange(new[] { tabDetails, tabNotification, tabBudget, tabMeasurement, tabContacts, tabDocuments, tabTimer, tabInvoices });
         split.Panel1.Controls.Add(gridAdditions);

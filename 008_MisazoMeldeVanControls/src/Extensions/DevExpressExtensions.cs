@@ -30,6 +30,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 using EnumsNET;
 using Microsoft.OpenApi;
 using Misazo.MeldeVan.Common.Interfaces;
+using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Infrastructure.Reporting;
 
@@ -55,6 +56,18 @@ namespace Misazo.MeldeVan.Controls.Extensions
             edit.Disposed += (_, _) => clearButton.Dispose();
         }
         
+        /// <summary>
+        /// Lists the items once each under their text, in one column, and sets the chosen item's value.
+        /// </summary>
+        public static void ShowListItems(this LookUpEdit edit, List<ListItem> items)
+        {
+            edit.Properties.DataSource = items;
+            edit.Properties.DisplayMember = nameof(ListItem.Text);
+            edit.Properties.ValueMember = nameof(ListItem.Value);
+            edit.Properties.Columns.Add(new LookUpColumnInfo(nameof(ListItem.Text)));
+            edit.Properties.ShowHeader = edit.Properties.ShowFooter = false;
+        }
+
         /// <summary>
         /// Unlike the LookUpEdit overload, clearing always sets null. The handler is attached to
         /// the repository item, so every editor created from it gets this behaviour.

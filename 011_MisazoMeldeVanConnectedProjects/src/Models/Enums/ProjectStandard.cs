@@ -32,21 +32,21 @@ public enum ProjectStandard
     [JsonStringEnumMemberName("NS8417")]
     Ns8417,
 
-    [JsonStringEnumMemberName(nameof(NS_2768))]
-    NS_2768,
+    [JsonStringEnumMemberName("NS8405")]
+    NS_2768 = Ns8405,
 
-    [JsonStringEnumMemberName(nameof(NS_3453_M))]
-    NS_3453_M,
+    [JsonStringEnumMemberName("NS8406_2009")]
+    NS_3453_M = Ns8406,
 
-    [JsonStringEnumMemberName(nameof(NS_3453))]
-    NS_3453,
+    [JsonStringEnumMemberName("NS8407")]
+    NS_3453 = Ns8407,
 
-    [JsonStringEnumMemberName(nameof(NS_3420))]
-    NS_3420,
+    [JsonStringEnumMemberName("NS8415")]
+    NS_3420 = Ns8415,
 
-    [JsonStringEnumMemberName(nameof(NS_3459_1))]
-    NS_3459_1,
+    [JsonStringEnumMemberName("NS8416")]
+    NS_3459_1 = Ns8416,
 
-    [JsonStringEnumMemberName(nameof(NS_3459_2))]
-    NS_3459_2,
+    [JsonStringEnumMemberName("NS8417")]
+    NS_3459_2 = Ns8417,
 }

@@ -1,7 +1,9 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Extensions;
 
 namespace Misazo.MeldeVan.Module.Views.Budgeting.Forms;
 
@@ -12,13 +14,11 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Forms;
 public class SetCoverOnPosts : BudgetToolDialog
 {
     private readonly TextEdit _percent;
-    private readonly ComboBoxEdit _coverType = new() { Dock = DockStyle.Top };
+    private readonly LookUpEdit _coverType = new() { Dock = DockStyle.Top };
 
     public SetCoverOnPosts(bool useRiskCovers)
     {
-        foreach (var type in Enum.GetValues<CoverType>())
-            if (useRiskCovers || type is not (CoverType.Risk1 or CoverType.Risk2))
-                _coverType.Properties.Items.Add(type);
+        _coverType.ShowListItems(CoverType.Markup.ToListItem().FindAll(p => useRiskCovers || p.Value is not (CoverType.Risk1 or CoverType.Risk2)));
         _coverType.EditValue = CoverType.Markup;
         Controls.Add(_coverType);
         _coverType.BringToFront();

@@ -18,9 +18,9 @@ partial class GeneralSettingsView
     private DevExpress.XtraEditors.LabelControl lblVatRate;
     private DevExpress.XtraEditors.TextEdit txtVatRate;
     private DevExpress.XtraEditors.LabelControl lblMeasurementStatus;
-    private DevExpress.XtraEditors.ComboBoxEdit cmbMeasurementStatus;
+    private DevExpress.XtraEditors.LookUpEdit cmbMeasurementStatus;
     private DevExpress.XtraEditors.LabelControl lblAdditionType;
-    private DevExpress.XtraEditors.ComboBoxEdit cmbAdditionType;
+    private DevExpress.XtraEditors.LookUpEdit cmbAdditionType;
     private DevExpress.XtraEditors.LabelControl lblDescriptionFontName;
     private DevExpress.XtraEditors.TextEdit txtDescriptionFontName;
     private DevExpress.XtraEditors.LabelControl lblDescriptionFontSize;
@@ -56,9 +56,9 @@ partial class GeneralSettingsView
         this.lblVatRate = new DevExpress.XtraEditors.LabelControl();
         this.txtVatRate = new DevExpress.XtraEditors.TextEdit();
         this.lblMeasurementStatus = new DevExpress.XtraEditors.LabelControl();
-        this.cmbMeasurementStatus = new DevExpress.XtraEditors.ComboBoxEdit();
+        this.cmbMeasurementStatus = new DevExpress.XtraEditors.LookUpEdit();
         this.lblAdditionType = new DevExpress.XtraEditors.LabelControl();
-        this.cmbAdditionType = new DevExpress.XtraEditors.ComboBoxEdit();
+        this.cmbAdditionType = new DevExpress.XtraEditors.LookUpEdit();
         this.lblDescriptionFontName = new DevExpress.XtraEditors.LabelControl();
         this.txtDescriptionFontName = new DevExpress.XtraEditors.TextEdit();
         this.lblDescriptionFontSize = new DevExpress.XtraEditors.LabelControl();

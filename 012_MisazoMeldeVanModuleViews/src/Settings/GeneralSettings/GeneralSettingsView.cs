@@ -1,7 +1,9 @@
 using System.Globalization;
 using Misazo.MeldeVan.Controls;
+using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Infrastructure.Settings;
 using Misazo.MeldeVan.Module.Properties;
 using Misazo.MeldeVan.Module.Views.Settings.GeneralSettings.Models;
@@ -44,7 +46,7 @@ public partial class GeneralSettingsView : UserControlEx, IGeneralSettingsView
         groupSettings.Text = Resources.GeneralSettings;
         groupProjectSettings.Text = Infrastructure.Properties.Resources.DefaultProjectSettings;
         cmbDpiMode.Properties.Items.AddRange(Enum.GetValues<MeldeVanSettings.HighDpiMode>());
-        cmbMeasurementStatus.Properties.Items.AddRange(Enum.GetValues<MeasurementStatus>());
-        cmbAdditionType.Properties.Items.AddRange(Enum.GetValues<AdditionType>());
+        cmbMeasurementStatus.ShowListItems(MeasurementStatus.None.ToListItem(true));
+        cmbAdditionType.ShowListItems(AdditionType.None.ToListItem(true));
     }
 }
