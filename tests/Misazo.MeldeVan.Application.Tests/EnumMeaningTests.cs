@@ -14,7 +14,8 @@ namespace Misazo.MeldeVan.Application.Tests;
 
 /// <summary>
 /// A name one part writes and the name another part reads for the same meaning meet: the tender
-/// type, the integration status, the resource statistics' show modes and the connected contract status.
+/// type, the integration status, the resource statistics' show modes and the connected contract
+/// status and standard.
 /// </summary>
 public class EnumMeaningTests
 {
@@ -81,18 +82,42 @@ public class EnumMeaningTests
     [Fact]
     public async Task TheContractTheSyncModelBuildsForANotConnectedProjectGoesOutAsNotConnected()
     {
-        using var app = new AppHost();
+        Assert.Contains("\"status\":\"NotConnected\"", await SendContractAsync(ContractType.None));
+    }
+
+    [Theory]
+    [InlineData(ContractType.Ns8405, "NS8405")]
+    [InlineData(ContractType.Ns8406, "NS8406_2009")]
+    [InlineData(ContractType.Ns8407, "NS8407")]
+    [InlineData(ContractType.Ns8415, "NS8415")]
+    [InlineData(ContractType.Ns8416, "NS8416")]
+    [InlineData(ContractType.Ns8417, "NS8417")]
+    public async Task AProjectsContractGoesOutUnderTheFirstCommitsStandardNameAndComesBackAsItsContractType(ContractType type, string standard)
+    {
+        var sent = await SendContractAsync(type);
+
+        Assert.Contains($"\"standard\":\"{standard}\"", sent);
+        Assert.Equal(type, TypeConverter.ConvertStandard(Json.Deserialize<Connected.Projects.Models.Contract>(sent)!.Standard));
+    }
+
+    // The options the shell hands the connected client's serializer.
+    private static readonly SystemTextJsonSerializer Json = new(JsonSerializerDefaultsFactory.CreateDefaultOptions());
+
+    /// <summary>
+    /// The budget contract the sync model builds for a not-connected project of the given type, as the client writes it.
+    /// </summary>
+    private static async Task<string> SendContractAsync(ContractType type)
+    {
+        using var app = new AppHost(sqlite: true);
         var projectId = Guid.CreateVersion7();
         await using (var db = app.Db())
         {
-            db.Track(new Domain.Entities.Project { Id = projectId, Name = "Bridge", Number = "P1" });
+            db.Track(new Domain.Entities.Project { Id = projectId, Name = "Bridge", Number = "P1", ContractType = type });
             await db.SaveChangesAsync();
         }
 
-        var json = new SystemTextJsonSerializer(JsonSerializerDefaultsFactory.CreateDefaultOptions());
         var scope = new ConnectedProject(projectId, projectId, Guid.CreateVersion7(), GeminiConnectedProjectStatus.NotConnected, false, false).Scope(Guid.CreateVersion7());
-        var contract = await new SyncModelBuilder(new ApplicationDbContextFactory(app.Db), json).GetContractSyncModelAsync(scope, withPostNumberParts: false);
-
-        Assert.Contains("\"status\":\"NotConnected\"", json.Serialize(contract.Model));
+        var contract = await new SyncModelBuilder(new ApplicationDbContextFactory(app.Db), Json).GetContractSyncModelAsync(scope, withPostNumberParts: false);
+        return Json.Serialize(contract.Model);
     }
 }
