@@ -42,27 +42,67 @@ public class BudgetMadeInTheProgramTests
     }
 
     /// <summary>
-    /// Two chapters added as the budget screen adds them, under the "show all posts" node the chapter editor shows
-    /// at the top (PostnrEditorPresenter), and three priced posts in them. Each edition's exporter
-    /// writes the budget as the export dialog asks (with descriptions), and the same edition's importer reads it
-    /// into a new project as the import dialog does (descriptions, prices and new posts ticked).
+    /// The program joined with what the NS 3459 export reads: the company, the user and a quantity cost type.
     /// </summary>
-    [Fact]
-    public async Task BudgetWithChapters_ExportedInEachEdition_ImportsBackWithItsChaptersPostsAndTotal()
+    private static async Task<AppHost> NewAppAsync(params object[] rows)
     {
-        using var app = new AppHost(sqlite: true, register: b =>
+        var app = new AppHost(sqlite: true, register: b =>
         {
             b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
             b.RegisterType<TextConverter>().As<ITextConverter>();
         });
-        var customer = new Customer { Id = Guid.NewGuid(), Name = "Kommunen" };
-        await using (var db = app.Db())
-        {
-            db.AddRange(customer, new Company { Id = Guid.NewGuid(), Name = "Bygg AS" }, new User { Id = app.User.Id, FullName = app.User.FullName },
-                new CostForQuantityType { Id = Guid.NewGuid(), Name = "Inkludert mengde" });
-            await db.SaveChangesAsync();
-        }
+        await using var db = app.Db();
+        db.AddRange([new Company { Id = Guid.NewGuid(), Name = "Bygg AS" }, new User { Id = app.User.Id, FullName = app.User.FullName },
+            new CostForQuantityType { Id = Guid.NewGuid(), Name = "Inkludert mengde" }, .. rows]);
+        await db.SaveChangesAsync();
+        return app;
+    }
 
+    /// <summary>
+    /// Each edition's exporter and importer, built as the shell registers them.
+    /// </summary>
+    private static Dictionary<string, (IExportNs3459 Export, IImportNs3459 Import)> Editions(AppHost app)
+    {
+        var factory = new ApplicationDbContextFactory(app.Db);
+        var richText = new RichTextControllerFactory();
+        var json = new SystemTextJsonSerializer();
+        var version = SemVersion.Parse("6.1.0", SemVersionStyles.Strict);
+        return new()
+        {
+            ["2009"] = (new Misazo.MeldeVan.Xml.Ns34592009.ExportNs3459(factory, richText, json), new Misazo.MeldeVan.Xml.Ns34592009.ImportNs3459(factory, richText, json)),
+            ["2012"] = (new Misazo.MeldeVan.Xml.Ns34592012.ExportNs3459(factory, richText, version, json), new Misazo.MeldeVan.Xml.Ns34592012.ImportNs3459(factory, richText, new DescriptionGenerator(richText), json)),
+            ["2023"] = (new Misazo.MeldeVan.Xml.Ns34592023.ExportNs3459(factory, richText, version, json), new Misazo.MeldeVan.Xml.Ns34592023.ImportNs3459(factory, richText, new DescriptionGenerator(richText), json))
+        };
+    }
+
+    /// <summary>
+    /// The budget written as the export dialog asks (with descriptions); the file's name.
+    /// </summary>
+    private static async Task<string> ExportAsync(AppHost app, IExportNs3459 export, Guid projectId, string path) =>
+        Assert.Single(await export.ExportNs3459Async(projectId, app.User.Id, null, null, null, ProjectType.Ns, XmlDataFormat.ProjectData,
+            convertPostId: false, combineFiles: false, followRevision: false, withDescription: true, Path.Combine(path, Guid.NewGuid().ToString()))).FileName;
+
+    /// <summary>
+    /// The file read into a new project as the import dialog does (descriptions, prices and new posts ticked).
+    /// </summary>
+    private static async Task<Project> ImportAsync(AppHost app, IImportNs3459 import, string file, Guid? customerId = null)
+    {
+        var target = await CreateProjectAsync(app, customerId);
+        await import.LoadAsync(file);
+        await (await import.ImportAsync(target, true, true, true, null, true)).AcceptChangesAsync();
+        return target;
+    }
+
+    /// <summary>
+    /// Two chapters added as the budget screen adds them, under the "show all posts" node the chapter editor shows
+    /// at the top (PostnrEditorPresenter), and three priced posts in them. Each edition's exporter
+    /// writes the budget, and the same edition's importer reads it into a new project.
+    /// </summary>
+    [Fact]
+    public async Task BudgetWithChapters_ExportedInEachEdition_ImportsBackWithItsChaptersPostsAndTotal()
+    {
+        var customer = new Customer { Id = Guid.NewGuid(), Name = "Kommunen" };
+        using var app = await NewAppAsync(customer);
         var project = await CreateProjectAsync(app, customer.Id);
         var tree = await app.Mediator.Send(new GetChapterTree(project.Id));
         var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/" };
@@ -80,23 +120,9 @@ public class BudgetMadeInTheProgramTests
         var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         try
         {
-            var factory = new ApplicationDbContextFactory(app.Db);
-            var richText = new RichTextControllerFactory();
-            var json = new SystemTextJsonSerializer();
-            var version = SemVersion.Parse("6.1.0", SemVersionStyles.Strict);
-            (IExportNs3459, IImportNs3459)[] editions =
-            [
-                (new Misazo.MeldeVan.Xml.Ns34592009.ExportNs3459(factory, richText, json), new Misazo.MeldeVan.Xml.Ns34592009.ImportNs3459(factory, richText, json)),
-                (new Misazo.MeldeVan.Xml.Ns34592012.ExportNs3459(factory, richText, version, json), new Misazo.MeldeVan.Xml.Ns34592012.ImportNs3459(factory, richText, new DescriptionGenerator(richText), json)),
-                (new Misazo.MeldeVan.Xml.Ns34592023.ExportNs3459(factory, richText, version, json), new Misazo.MeldeVan.Xml.Ns34592023.ImportNs3459(factory, richText, new DescriptionGenerator(richText), json))
-            ];
-            foreach (var (export, import) in editions)
+            foreach (var (export, import) in Editions(app).Values)
             {
-                var file = Assert.Single(await export.ExportNs3459Async(project.Id, app.User.Id, null, null, null, ProjectType.Ns, XmlDataFormat.ProjectData,
-                    convertPostId: false, combineFiles: false, followRevision: false, withDescription: true, Path.Combine(path, Guid.NewGuid().ToString())));
-                var target = await app.Mediator.Send(new CreateProject(app.User.Id));
-                await import.LoadAsync(file.FileName);
-                await (await import.ImportAsync(target, true, true, true, null, true)).AcceptChangesAsync();
+                var target = await ImportAsync(app, import, await ExportAsync(app, export, project.Id, path));
 
                 await using var check = app.Db();
                 var chapters = await check.PostnrChapter.Where(c => c.ProjectId == target.Id).ToDictionaryAsync(c => c.Id, c => $"{c.Code} {c.Name}");
@@ -112,6 +138,49 @@ public class BudgetMadeInTheProgramTests
                 Directory.Delete(path, true);
             }
         }
+    }
+
+    /// <summary>
+    /// A file of each edition with chapters in two levels, of part types its importer reads (2012's "0" in a post
+    /// is a sequence number, so 123 and 1234 there), and posts in both levels. Imported, exported in its edition and
+    /// imported again, each chapter nests under its parent in the file, with its posts; then a chapter is added
+    /// beside and below an imported sub-chapter.
+    /// </summary>
+    [Theory]
+    [InlineData("2009", "Prosjekter", "Prosjektdata", "Hovedavdeling", "Avdeling")]
+    [InlineData("2012", "Prosjektdata", "Poster", "123", "1234")]
+    [InlineData("2023", "Prosjektdata", "Poster", "0", "14")]
+    public async Task BudgetImportedFromAFile_ExportsAndImportsAgainInItsEdition_AndTakesNewChapters(string edition, string projects, string posts, string top, string sub)
+    {
+        var customer = new Customer { Id = Guid.NewGuid(), Name = "Kommunen" };
+        using var app = await NewAppAsync(customer);
+        var (export, import) = Editions(app)[edition];
+        string Code(string type, string code, string children = "") => $"<PostnrdelKode><Type>{type}</Type><Kode>{code}</Kode><PostnrdelKoder>{children}</PostnrdelKoder></PostnrdelKode>";
+        string Post(int id, string price, params string[] codes) => $"<Post><ID>{id}</ID><Postnr>{id}</Postnr><Postnrdeler>{string.Concat(codes.Select((c, i) =>
+            $"<Postnrdel><Type>{(i == 0 ? top : sub)}</Type><Kode>{c}</Kode></Postnrdel>"))}</Postnrdeler><Prisinfo><Enhet>m2</Enhet><Mengde>1</Mengde><Enhetspris>{price}</Enhetspris><Sum>{price}</Sum></Prisinfo></Post>";
+        var path = Directory.CreateTempSubdirectory().FullName;
+        var file = Path.Combine(path, "in.xml");
+        await File.WriteAllTextAsync(file, $"<NS3459 Versjon=\"{edition}\" xmlns=\"http://www.standard.no/ns3459\"><{projects}><ProsjektNS><ID>P1</ID><Navn>Skole</Navn><Postnrplan><PostnrdelKoder>" +
+            $"{Code(top, "01", Code(sub, "01"))}{Code(top, "02", Code(sub, "01"))}</PostnrdelKoder></Postnrplan><{posts}>{Post(1, "200", "01")}{Post(2, "30", "01", "01")}{Post(3, "1000", "02", "01")}" +
+            $"</{posts}></ProsjektNS></{projects}></NS3459>");
+
+        PostnrChapterTree tree = null!;
+        foreach (var _ in new[] { 1, 2 })
+        {
+            var target = await ImportAsync(app, import, file, customer.Id);
+            tree = await app.Mediator.Send(new GetChapterTree(target.Id));
+            await using var check = app.Db();
+            var stored = await check.Budget.Where(c => c.ProjectId == target.Id).ToListAsync();
+            Assert.Equal(["01 200", "01.01 30", "02.01 1000"], stored.Select(c => $"{tree.GetCodePath(c.PostnrChapterId)} {c.PostPrice:0}").Order());
+            file = await ExportAsync(app, export, target.Id, path);
+        }
+
+        var imported = tree.GetAllChapters().Single(c => tree.GetCodePath(c.Id) == "01.01");
+        Assert.True((await app.Mediator.Send(new AddNewChapter(imported.ProjectId, null, imported, NodeType.Sibling, "02", "Sprenging", tree))).Success);
+        Assert.True((await app.Mediator.Send(new AddNewChapter(imported.ProjectId, null, imported, NodeType.Child, "01", "Fjell", tree))).Success);
+        tree = await app.Mediator.Send(new GetChapterTree(imported.ProjectId));
+        Assert.Equal(["01", "01.01", "01.01.01", "01.02", "02", "02.01"], tree.GetAllChapters().Select(c => tree.GetCodePath(c.Id)).Order());
+        Directory.Delete(path, true);
     }
 
     [Fact]

@@ -740,6 +740,24 @@ public class ExportNs3459 : Export, IExportNs3459
             PostnrType.SubDrawing => nsePostnrdeltype.Tegningsdel,
             PostnrType.SubItem => nsePostnrdeltype.Delemne,
             PostnrType.SequenceNr => nsePostnrdeltype.Løpenr,
+            // The types the importer reads from a 2009 file go back as the part type they were read from.
+            PostnrType.Area => nsePostnrdeltype.Hovedavdeling,
+            PostnrType.TenderSequence => nsePostnrdeltype.Sekvens,
+            PostnrType.TenderPosition => nsePostnrdeltype.Posisjon,
+            PostnrType.Operation => nsePostnrdeltype.Operasjon,
+            PostnrType.ResourceType => nsePostnrdeltype.Ressurstype,
+            PostnrType.Department => nsePostnrdeltype.Avdeling,
+            PostnrType.Subdepartment => nsePostnrdeltype.Underavdeling,
+            PostnrType.MainPostGroup => nsePostnrdeltype.Hovedpostgruppe,
+            PostnrType.MaxLevels => nsePostnrdeltype.MaksNivaer,
+            PostnrType.PostGroup1 => nsePostnrdeltype.Postgruppe1,
+            PostnrType.PostGroup2 => nsePostnrdeltype.Postgruppe2,
+            PostnrType.PostGroup3 => nsePostnrdeltype.Postgruppe3,
+            PostnrType.PostGroup4 => nsePostnrdeltype.Postgruppe4,
+            PostnrType.PostGroup5 => nsePostnrdeltype.Postgruppe5,
+            PostnrType.PostGroup6 => nsePostnrdeltype.Postgruppe6,
+            PostnrType.PostGroup7 => nsePostnrdeltype.Postgruppe7,
+            PostnrType.SubclassPostGroup => nsePostnrdeltype.Undervisningspostgruppe,
             _ => throw new Exception("Type not found")
         };
     }

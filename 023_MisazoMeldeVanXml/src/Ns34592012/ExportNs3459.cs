@@ -224,6 +224,39 @@ public partial class ExportNs3459 : Export, IExportNs3459
                 return nsePostnrdeltype.NccsSkadeTiltakskode;
             case PostnrType.Matrise:
                 return nsePostnrdeltype.Matrise;
+            // The types the importer reads from a 2012 file go back as the part type they were read from.
+            case PostnrType.ChapterAN:
+                return nsePostnrdeltype.Item123;
+            case PostnrType.ChapterANNN:
+                return nsePostnrdeltype.Item1234;
+            case PostnrType.ChapterANNNN:
+                return nsePostnrdeltype.Item12345;
+            case PostnrType.ChapterNNAN:
+                return nsePostnrdeltype.Item0;
+            case PostnrType.ChapterNNNAN:
+                return nsePostnrdeltype.Item00;
+            case PostnrType.ChapterAAN:
+                return nsePostnrdeltype.Item1;
+            case PostnrType.ChapterNNANN:
+                return nsePostnrdeltype.Item00A0;
+            case PostnrType.ChapterNANN:
+                return nsePostnrdeltype.Item0A0;
+            case PostnrType.ChapterNNN:
+                return nsePostnrdeltype.Item000;
+            case PostnrType.ChapterNNNN:
+                return nsePostnrdeltype.Item0000;
+            case PostnrType.ChapterNNNNN:
+                return nsePostnrdeltype.Item00000;
+            case PostnrType.ChapterNNNANN:
+                return nsePostnrdeltype.Item000A0;
+            case PostnrType.ChapterNNNNANNN:
+                return nsePostnrdeltype.Item0000A00;
+            case PostnrType.ChapterNNNNANNNN:
+                return nsePostnrdeltype.Item0000A00A0;
+            case PostnrType.ChapterANNAN:
+                return nsePostnrdeltype.Item12A0;
+            case PostnrType.ChapterANNANN:
+                return nsePostnrdeltype.Item12A0A0;
             case PostnrType.NotBound:
                 // NotBound is meant to be resolved by the caller through the schema level;
                 // reaching this case means no type could be found.

@@ -381,8 +381,25 @@ public partial class ExportNs3459 : Export, IExportNs3459
             PostnrType.N => nsePostnrdeltype.N,
             PostnrType.P => nsePostnrdeltype.P,
             PostnrType.Q => nsePostnrdeltype.Q,
-            // The schema's own chapter levels go out as generic parts (14), which the importer reads back.
+            // The schema's own chapter levels go out as generic parts (14), which the importer reads back as Generic.
             PostnrType.Level => nsePostnrdeltype.Item14,
+            // The types the importer reads from a 2023 file go back as the part type they were read from.
+            PostnrType.KontraktsDelPostnr => nsePostnrdeltype.Item0,
+            PostnrType.AvdelingsDelPostnr => nsePostnrdeltype.Item1,
+            PostnrType.AnleggsDelPostnr => nsePostnrdeltype.Item2,
+            PostnrType.EnhetsDelPostnr => nsePostnrdeltype.Item3,
+            PostnrType.CpDelPostnr => nsePostnrdeltype.Item4,
+            PostnrType.Alternativ1 => nsePostnrdeltype.Item5,
+            PostnrType.InitialSequenceNumber => nsePostnrdeltype.Item6,
+            PostnrType.ContinuousSequenceNumber => nsePostnrdeltype.Item7,
+            PostnrType.SekvensNr => nsePostnrdeltype.Item8,
+            PostnrType.Rekvisisjon1 => nsePostnrdeltype.Item9,
+            PostnrType.Rekvisisjon2 => nsePostnrdeltype.Item10,
+            PostnrType.Rekvisisjon3 => nsePostnrdeltype.Item11,
+            PostnrType.Rekvisisjon4 => nsePostnrdeltype.Item12,
+            PostnrType.Milepael => nsePostnrdeltype.Item13,
+            PostnrType.Generic => nsePostnrdeltype.Item14,
+            PostnrType.OrdningsKode => nsePostnrdeltype.Item15,
             _ => throw new ArgumentOutOfRangeException(nameof(type), type, null)
         };
     }

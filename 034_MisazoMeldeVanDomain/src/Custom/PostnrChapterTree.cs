@@ -383,9 +383,10 @@ public class PostnrChapterTree
             return;
         }
 
-        // Without a schema level, or off the fixed level, the existing SequenceNr order is kept
-        // and only Path is rebuilt, e.g. "/0/2/".
-        var pnl = fixedLevel == 0 || fixedLevel == level ? schema.GetChapterLevel(level) : null;
+        // Off the fixed level, the existing SequenceNr order is kept and only Path is rebuilt,
+        // e.g. "/0/2/". A depth the schema has no level for (an imported schema holds only the
+        // file's levels) sorts as the level a new schema has there, so siblings get their own paths.
+        var pnl = fixedLevel == 0 || fixedLevel == level ? schema.GetChapterLevel(level) ?? new PostNrLevel(PostNrSchema.ChapterLevelType) : null;
         if (pnl != null)
         {
             chapters.Sort((c1, c2) => ChapterComparer(c1, c2, pnl));

@@ -20,7 +20,8 @@ public class Prosjekt : nstProsjekt
     public Prosjekt(PostNrSchema schema, Project project, PostnrChapterTree chapters, User user, SemVersion semVersion, IJsonSerializer jsonSerializer,
         nstPostnrplan postnrplan, Guid? additionId, Guid? subcontractorId, Revision revision, bool convertPostId, string kn)
     {
-        ID = kn;
+        // A budget made in the program has no XML project id: the project's own id stands in, as in the 2012 export.
+        ID = kn ?? project.Id.ToString();
         Navn = project.Name;
         Valuta = string.IsNullOrEmpty(project.CurrencyCode) ? "NOK" : project.CurrencyCode;
         Postnrplan = postnrplan;

@@ -81,7 +81,9 @@ public class AddNewChapterHandler : IRequestHandler<AddNewChapter, AddNewChapter
             // A child sits one level below the target chapter; a sibling or parent takes the
             // target's own level.
             var level = request.NodeType == NodeType.Child ? request.Chapter.Level + 1 : request.Chapter.Level;
-            var chapterLevel = schema.GetChapterLevel(level);
+            // A depth the stored schema lacks (an imported one holds only the file's levels) takes
+            // the level a new schema has there; SyncChapterLevels below then adds it to the schema.
+            var chapterLevel = schema.GetChapterLevel(level) ?? new PostNrLevel(PostNrSchema.ChapterLevelType);
             if (!chapterLevel.ValidateCode(request.ChapterCode))
                 return new AddNewChapterResult {ErrorCode = AddNewChapterErrorCode.CodeDoesNotMatchLevelRequirements};
 
