@@ -27,7 +27,8 @@ using Customer = Misazo.MeldeVan.Domain.Entities.Customer;
 /// <summary>
 /// A budget made in the program, as a new user makes it: a project from CreateProject, a first chapter
 /// and a post added as the budget screen adds them, then fixed price and lock, a full copy and the
-/// NS 3459 exports. SQLite, as the chapter and post handlers run bulk updates.
+/// NS 3459 exports; and a budget imported from a file of each edition. SQLite, as the chapter and post handlers
+/// run bulk updates.
 /// </summary>
 public class BudgetMadeInTheProgramTests
 {
@@ -96,7 +97,8 @@ public class BudgetMadeInTheProgramTests
     /// <summary>
     /// Two chapters added as the budget screen adds them, under the "show all posts" node the chapter editor shows
     /// at the top (PostnrEditorPresenter), and three priced posts in them. Each edition's exporter
-    /// writes the budget, and the same edition's importer reads it into a new project.
+    /// writes the budget, with the project's id for the XML project id it lacks, and the same edition's importer reads
+    /// it into a new project.
     /// </summary>
     [Fact]
     public async Task BudgetWithChapters_ExportedInEachEdition_ImportsBackWithItsChaptersPostsAndTotal()
@@ -129,6 +131,7 @@ public class BudgetMadeInTheProgramTests
                 var posts = await check.Budget.Where(c => c.ProjectId == target.Id).ToListAsync();
                 Assert.Equal(["01 Graving", "01 Grunnarbeid", "02 Betong"], posts.Select(c => chapters[c.PostnrChapterId!.Value]).Order());
                 Assert.Equal(1230m, posts.Sum(c => c.PostPrice));
+                Assert.All(posts, c => Assert.Equal(project.Id.ToString(), c.XmlProjectId));
             }
         }
         finally
