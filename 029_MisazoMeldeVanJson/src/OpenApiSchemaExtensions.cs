@@ -45,8 +45,9 @@ public static class OpenApiSchemaExtensions
             ? new OpenApiSchema { Type = JsonSchemaType.Object }
             : OpenApiModelFactory.Parse<OpenApiSchema>(jsonSchema.Value, OpenApiSpecVersion.OpenApi3_1, new(), out _, "json");
 
-        // A schema without fields is read as one with no properties (Microsoft.OpenApi leaves them null).
+        // A schema without fields is read as one with no properties and no required list (Microsoft.OpenApi leaves them null).
         schema?.Properties ??= new Dictionary<string, IOpenApiSchema>();
+        schema?.Required ??= new HashSet<string>();
         return schema;
     }
 

@@ -1112,14 +1112,8 @@ namespace Misazo.MeldeVan.Domain.Enums
         /// This is 9. It must stay last unless explicit values are added.
         /// </summary>
         Customer,
-    Boolean = 10,
     Cost = Budget,
     CustomerInvoice = 12,
-    Datetime = 13,
-    Enum = 14,
-    Integer = 15,
-    Number = 16,
-    String = 17,
     VendorInvoice = IncomingInvoice
     }
 

@@ -334,7 +334,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public void AddRange(GridBand[] bands) { foreach (var b in bands) Add(b); }
         public void Remove(GridBand band) => List.Remove(band);
         public int IndexOf(GridBand band) => List.IndexOf(band);
-        public new IEnumerator<GridBand> GetEnumerator() => List.Cast<GridBand>().GetEnumerator();
+        public new IEnumerator<GridBand> GetEnumerator() => InnerList.Cast<GridBand>().GetEnumerator();
     }
 
     public class GridBandColumnCollection : CollectionBase, IEnumerable<BandedGridColumn>
@@ -342,7 +342,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         private readonly GridBand _band;
         public GridBandColumnCollection(GridBand band) { _band = band; }
         public int Add(BandedGridColumn column) { column.OwnerBand = _band; return List.Add(column); }
-        public new IEnumerator<BandedGridColumn> GetEnumerator() => List.Cast<BandedGridColumn>().GetEnumerator();
+        public new IEnumerator<BandedGridColumn> GetEnumerator() => InnerList.Cast<BandedGridColumn>().GetEnumerator();
     }
 
     public class BandedGridColumn : GridColumn

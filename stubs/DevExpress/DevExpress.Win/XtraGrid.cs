@@ -33,7 +33,7 @@ namespace DevExpress.XtraGrid
 
     public class ViewRepositoryCollection : CollectionBase, IEnumerable<BaseView>
     {
-        IEnumerator<BaseView> IEnumerable<BaseView>.GetEnumerator() => List.Cast<BaseView>().GetEnumerator();
+        IEnumerator<BaseView> IEnumerable<BaseView>.GetEnumerator() => InnerList.Cast<BaseView>().GetEnumerator();
         public int Add(BaseView view) => List.Contains(view) ? List.IndexOf(view) : List.Add(view);
         public void AddRange(BaseView[] views) { foreach (var v in views) Add(v); }
     }
@@ -203,12 +203,12 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnCollection : CollectionBase, IEnumerable<GridColumn>
     {
         internal ColumnView View { get; set; }
-        public GridColumn ColumnByName(string name) => List.Cast<GridColumn>().FirstOrDefault(c => c.Name == name);
+        public GridColumn ColumnByName(string name) => InnerList.Cast<GridColumn>().FirstOrDefault(c => c.Name == name);
         public virtual int Add(GridColumn column) { column.View = View; column.AbsoluteIndex = Count; return List.Add(column); }
         protected virtual GridColumn CreateColumn() => new GridColumn();
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         public void Remove(GridColumn column) => List.Remove(column);
-        public new IEnumerator<GridColumn> GetEnumerator() => List.Cast<GridColumn>().GetEnumerator();
+        public new IEnumerator<GridColumn> GetEnumerator() => InnerList.Cast<GridColumn>().GetEnumerator();
     }
 }
 

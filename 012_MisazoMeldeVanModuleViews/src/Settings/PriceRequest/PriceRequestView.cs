@@ -16,24 +16,24 @@ namespace Misazo.MeldeVan.Module.Views.Settings.PriceRequest;
 public class PriceRequestView : UserControlWithProgressBar, IPriceRequestView
 {
     private ISettingsPriceRequestViewCommand _command;
-    private readonly BindingSource bindSrcPriceRequest = new();
+    private readonly BindingSource bindSrcPriceRequest = new() { DataSource = typeof(PriceRequestSettings) };
 
     public PriceRequestView(ISettingsPriceRequestViewCommand command)
     {
         _command = command;
         var panel = new PanelControl { Dock = DockStyle.Fill };
         var y = 8;
-        foreach (var (caption, editor, member) in new (string, BaseEdit, string)[]
+        foreach (var (caption, editor, property, member) in new (string, Control, string, string)[]
                  {
-                     (Resources.EmailSignature, new MemoEdit { Height = 120 }, nameof(PriceRequestSettings.EmailSignature)),
-                     (Resources.EmailSignature2, new MemoEdit { Height = 120 }, nameof(PriceRequestSettings.EmailSignature2)),
-                     (Resources.ReplyTo, new TextEdit(), nameof(PriceRequestSettings.ReplyTo)),
+                     (Resources.EmailSignature, new RichEditControlEx { Height = 120 }, "HtmlText", nameof(PriceRequestSettings.EmailSignature)),
+                     (Resources.EmailSignature2, new RichEditControlEx { Height = 120 }, "HtmlText", nameof(PriceRequestSettings.EmailSignature2)),
+                     (Resources.ReplyTo, new TextEdit(), "EditValue", nameof(PriceRequestSettings.ReplyTo)),
                  })
         {
             panel.Controls.Add(new LabelControl { Text = caption, Location = new System.Drawing.Point(8, y + 3), Width = 160 });
             editor.Location = new System.Drawing.Point(176, y);
             editor.Width = 400;
-            editor.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", bindSrcPriceRequest, member, true));
+            editor.DataBindings.Add(new System.Windows.Forms.Binding(property, bindSrcPriceRequest, member, true));
             panel.Controls.Add(editor);
             y += editor.Height + 6;
         }

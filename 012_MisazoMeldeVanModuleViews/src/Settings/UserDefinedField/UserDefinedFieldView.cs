@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Misazo.MeldeVan.CompositeUI.Presentation;
+using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Json;
@@ -22,6 +23,8 @@ public class UserDefinedFieldView : MeldeVan.Controls.UserControlWithProgressBar
     {
         _command = command;
         InitializeComponent();
+        gridView1.OnAsyncValidateRow(gridView1_ValidateRowAsync);
+        gridView1.OnAsyncKeyUp(gridView1_KeyUpAsync);
     }
 
     private System.ComponentModel.IContainer components = null!;
@@ -53,12 +56,12 @@ public class UserDefinedFieldView : MeldeVan.Controls.UserControlWithProgressBar
 
     private List<ListItem> Types { get; } =
     [
-        new(WrittingSystem.I("7af85220-dad6-4d29-c338-264019ce0077", "String"), UserDefinedFieldType.String) ,
-        new(WrittingSystem.I("8a082458-5313-4bd2-827d-1e7b880996eb", "Integer"), UserDefinedFieldType.Integer),
-        new(WrittingSystem.I("7f5d04b2-0b8a-4a3f-95fd-38bdaa52af36", "Number"), UserDefinedFieldType.Number),
-        new(WrittingSystem.I("5b18e97b-67de-48ac-a039-aa1602fe2e29", "Datetime"), UserDefinedFieldType.Datetime),
-        new(WrittingSystem.I("7f29bc3d-86a9-4fde-97af-060bdbcbf140", "Boolean"), UserDefinedFieldType.Boolean),
-        new(WrittingSystem.I("3ce2e0d0-d628-4d22-b142-e4c1bf2dcb4f", "Enum"), UserDefinedFieldType.Enum),
+        new(WrittingSystem.I("7af85220-dad6-4d29-c338-264019ce0077", "String"), SchemaPropertyType.String) ,
+        new(WrittingSystem.I("8a082458-5313-4bd2-827d-1e7b880996eb", "Integer"), SchemaPropertyType.Integer),
+        new(WrittingSystem.I("7f5d04b2-0b8a-4a3f-95fd-38bdaa52af36", "Number"), SchemaPropertyType.Number),
+        new(WrittingSystem.I("5b18e97b-67de-48ac-a039-aa1602fe2e29", "Datetime"), SchemaPropertyType.Datetime),
+        new(WrittingSystem.I("7f29bc3d-86a9-4fde-97af-060bdbcbf140", "Boolean"), SchemaPropertyType.Boolean),
+        new(WrittingSystem.I("3ce2e0d0-d628-4d22-b142-e4c1bf2dcb4f", "Enum"), SchemaPropertyType.Enum),
     ];
 
     public Dictionary<UserDefinedFieldType, IOpenApiSchema> Schemas { get; set; } = new();
@@ -144,7 +147,7 @@ public class UserDefinedFieldView : MeldeVan.Controls.UserControlWithProgressBar
             {
                 // The old default may not fit the editor for the new type.
                 currentSchema.DefaultValue = null;
-                currentSchema.Precision = (JsonSchemaType)e.Value == JsonSchemaType.Number ? defaultPrecision : null;
+                currentSchema.Precision = (SchemaPropertyType)e.Value == SchemaPropertyType.Number ? defaultPrecision : null;
             }
         }
     }
@@ -621,6 +624,7 @@ public class UserDefinedFieldView : MeldeVan.Controls.UserControlWithProgressBar
                     schema.Type = JsonSchemaType.String;
                     // Enums must not be null here. Row validation ensures this for enum rows
                     // committed through the grid.
+                    schema.Enum = new List<JsonNode>();
                     foreach (var p in Enums)
                     {
                         schema.Enum.Add(p);
