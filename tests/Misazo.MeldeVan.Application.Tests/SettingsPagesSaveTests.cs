@@ -1,17 +1,25 @@
+using System.Text.Json.Nodes;
+using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.OpenApi;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.CustomReport.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.Tender.Command;
 using Misazo.MeldeVan.Application.TimeTracking.Command;
 using Misazo.MeldeVan.Application.TimeTracking.Query;
+using Misazo.MeldeVan.Application.UserDefinedSchema.Command;
+using Misazo.MeldeVan.Application.UserDefinedSchema.Query;
+using Misazo.MeldeVan.Controls.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Json;
 using Xunit;
 
 namespace Misazo.MeldeVan.Application.Tests;
 
 /// <summary>
-/// The price request, fee code and document template settings pages, through the requests their
+/// The price request, fee code, document template and user-defined field settings pages, through the requests their
 /// presenters send.
 /// </summary>
 public class SettingsPagesSaveTests
@@ -73,5 +81,39 @@ public class SettingsPagesSaveTests
         var saved = await check.DocumentTemplate.SingleAsync();
         Assert.Equal("Offer 2026", saved.Name);
         Assert.Equal(new byte[] { 1, 2, 3 }, saved.Document);
+    }
+
+    [Fact]
+    public async Task UserDefinedFieldOfEachTypeIsSavedReadBackAndShownAsAColumn()
+    {
+        using var app = new AppHost(sqlite: true);
+        await using (var db = app.Db())
+        {
+            db.Track(new UserDefinedField { Id = Guid.CreateVersion7(), Type = UserDefinedFieldType.Budget, JsonSchema = """{"type":"object","properties":{"Old":{"type":"string"}}}""" });
+            await db.SaveChangesAsync();
+        }
+        async Task<IOpenApiSchema> Read() => new JsonSchemaString((await app.Mediator.Send(new GetUserDefinedFields())).Single().JsonSchema).ToOpenApiSchema();
+
+        // As UserDefinedFieldView.SaveCurrentSchemaAsync saves the rows (SchemaProperty.ToOpenApiSchema).
+        var schema = await Read();
+        schema.Properties.Clear();
+        schema.Required.Clear();
+        var date = new DateTimeOffset(new DateTime(2026, 3, 1));
+        schema.Properties.Add("FInt", new OpenApiSchema { Type = JsonSchemaType.Integer, Format = "int32", Default = JsonValue.Create((object)5) });
+        schema.Properties.Add("FNum", new OpenApiSchema { Type = JsonSchemaType.Number, Format = "decimal", MultipleOf = 2, Default = JsonValue.Create((object)12.5m) });
+        schema.Properties.Add("FDate", new OpenApiSchema { Type = JsonSchemaType.String | JsonSchemaType.Null, Format = "date-time", Default = JsonValue.Create(date) });
+        schema.Properties.Add("FBool", new OpenApiSchema { Type = JsonSchemaType.Boolean, Default = JsonValue.Create((object)true) });
+        schema.Properties.Add("FEnum", new OpenApiSchema { Type = JsonSchemaType.String, Enum = ["A", "B"], Default = JsonValue.Create((object)"B") });
+        schema.Properties.Add("FText", new OpenApiSchema { Type = JsonSchemaType.String, Default = JsonValue.Create((object)"text") });
+        await app.Mediator.Send(new SaveUserDefinedSchema(UserDefinedFieldType.Budget, schema));
+
+        var saved = await Read();
+        Assert.Equal(new object[] { 5, 12.5m, date, true, "B", "text" }, saved.Properties.Values.Select(p => p.GetDefaultValue().Value));
+        Assert.Equal(schema.Properties.Values.Select(p => (p.Type, p.Format, p.MultipleOf, p.Enum?.Count)), saved.Properties.Values.Select(p => (p.Type, p.Format, p.MultipleOf, p.Enum?.Count)));
+
+        // As BudgetView shows them.
+        var view = new GridView();
+        view.AddSchemaColumns(saved);
+        Assert.Equal(saved.Properties.Keys.Select(k => "dynCol" + k), view.Columns.Select(c => c.Name));
     }
 }
