@@ -21,7 +21,7 @@ public class BudgetTests
     [Fact]
     public async Task BudgetPostIsSavedWithItsCalculationAndLoadedBack()
     {
-        using var app = new AppHost();
+        using var app = new AppHost(sqlite: true);
         var project = await app.Mediator.Send(new CreateProject(app.User.Id));
         project.Name = "P";
         await app.Mediator.Send(new SaveProject(project));
@@ -45,6 +45,14 @@ public class BudgetTests
         var projectResource = await check.Resource.SingleAsync(c => c.Id == calculation.ResourceId);
         Assert.Equal((bankResource.Id, project.Id), (projectResource.ParentId, projectResource.ProjectId));
         Assert.True(await check.Budget.AnyAsync(c => c.Id == post.Id && c.ProjectId == project.Id));
+
+        // The resource cover dialog's OK with a 20 % markup on the project's resource reprices the post.
+        projectResource = Assert.Single(await app.Mediator.Send(new GetResources(project.Id)));
+        var cost = (await check.Budget.SingleAsync(c => c.Id == post.Id)).PostCost;
+        projectResource.MarkupPercent = 20m;
+        Assert.True(await app.Mediator.Send(new ApplyResourceMarkupPercent(project.Id, [projectResource])));
+        await using var after = app.Db();
+        Assert.Equal((500m, 600m), (cost, (await after.Budget.SingleAsync(c => c.Id == post.Id)).PostPrice));
     }
 
     [Fact]

@@ -41,9 +41,10 @@ public class CostGroupStatisticsTests
             db.Track(new ResourceRow { Id = builder, Name = "Builder", ResourceType = ResourceType.Worker, ResourceGroupId = crew, ProjectId = project.Id });
             db.Track(new Calculation { Id = Id(), BudgetId = ownPost, ResourceId = builder, ResourceQuantity = 5m, PostCost = 40m, PostPrice = 60m });
             db.Track(new Calculation { Id = Id(), BudgetId = wallPost, ResourceId = builder, ResourceQuantity = 2m, PostCost = 20m, PostPrice = 30m });
+            db.Track(new Calculation { Id = Id(), BudgetId = subPost, ResourceId = builder, ResourceQuantity = 3m, PostCost = 30m, PostPrice = 45m });
             db.Track(new TenderBudget { Id = Id(), TenderId = tender, BudgetId = subPost, PostNr = "02" });
             db.Track(new TenderBudget { Id = Id(), TenderId = tender, BudgetId = subAddition, PostNr = "A1" });
-            db.Track(new Worker { Id = worker, Firstname = "Ola", Lastname = "Nord", Code = "W1" });
+            db.Track(new Worker { Id = worker, Firstname = "Ola", Lastname = "Nord", Code = "W1", ResourceId = builder });
             db.Track(new Machine { Id = machine, Name = "Digger", Code = "M1" });
             db.Track(new Timework { Id = Id(), ProjectId = project.Id, WorkerId = worker, Quantity = 8m, TotalCost = 400m, CostGroupId = ground });
             db.Track(new Timework { Id = Id(), ProjectId = project.Id, MachineId = machine, Quantity = 2m, TotalCost = 300m, CostGroupId = walls });
@@ -83,11 +84,14 @@ public class CostGroupStatisticsTests
         Assert.All(result, p => Assert.NotNull(p.CalcList));
 
         // With the hours button down a post shows its worker and machine calculation lines, corrected by its prognosed quantity,
-        // and each cost group has one resource-group row with the calculated cost.
+        // and each cost group has one resource-group row with the calculated cost (Own: of its own posts' lines) and the cost of
+        // the hours booked in the group as produced cost (the machine has no resource, so Walls has none).
         var ownGroundPost = Assert.Single(result.Single(p => p.CostGroupId == ground && p.Type == StatisticShowMode.Own).BudgetList);
         ownGroundPost.OnlyHours = true;
         Assert.Equal((40m, 60m, 48m, 72m), (ownGroundPost.PostCost, ownGroundPost.PostPrice, ownGroundPost.CorrectedCost, ownGroundPost.CorrectedPrice));
-        Assert.Equal([(ground, "Crew", 40m, 48m), (walls, "Crew", 20m, 20m)],
-            all.OrderBy(p => p.Description).Select(p => Assert.Single(p.CalcList)).Select(c => ((Guid?)c.CostGroupId, c.ResourceGroupName, c.CalcHoursCost, c.CalcCorrectedCost)));
+        var hoursRows = result.FindAll(p => p.Type != StatisticShowMode.Sub).OrderBy(p => p.Description).ThenBy(p => p.Type).ToList();
+        hoursRows.ForEach(p => p.OnlyHours = true);
+        Assert.Equal([(ground, "Crew", 70m, 78m, 400m, 78m), (ground, "Crew", 40m, 48m, 400m, 48m), (walls, "Crew", 20m, 20m, 0m, 320m), (walls, "Crew", 20m, 20m, 0m, 320m)],
+            hoursRows.Select(p => (Assert.Single(p.CalcList), p)).Select(r => ((Guid?)r.Item1.CostGroupId, r.Item1.ResourceGroupName, r.Item1.CalcHoursCost, r.Item1.CalcCorrectedCost, r.p.ProducedCost, r.p.PrognosedCost)));
     }
 }

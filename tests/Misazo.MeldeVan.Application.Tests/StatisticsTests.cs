@@ -18,7 +18,7 @@ using ResourceRow = Misazo.MeldeVan.Domain.Entities.Resource;
 /// </summary>
 public class StatisticsTests : IAsyncLifetime
 {
-    private readonly AppHost _app = new();
+    private readonly AppHost _app = new(sqlite: true);
     private Guid _project;
     private readonly Guid _group = Guid.CreateVersion7(), _costGroup = Guid.CreateVersion7(), _workerRes = Guid.CreateVersion7(),
         _machineRes = Guid.CreateVersion7(), _crewRes = Guid.CreateVersion7(), _worker = Guid.CreateVersion7(), _machine = Guid.CreateVersion7(),
@@ -119,6 +119,10 @@ public class StatisticsTests : IAsyncLifetime
             result.Select(p => (p.Type, p.CostGroupId, p.ResourceQuantity, p.TimeworkQuantity, p.ProducedQuantity, p.MeasurementQuantity)));
         Assert.All(result, p => Assert.Equal(("Crew hours", "Crew"), (p.ResourceName, p.ResourceGroupName)));
         Assert.Equal("10 Ground", result[0].CostGroupName);
+
+        // 5 January alone: only the 8-hour day (2 x 8, timework 7) and its side work.
+        var day = await _app.Mediator.Send(new GetSummaryTimeStatistics(_project, new DateTime(2026, 1, 5), new DateTime(2026, 1, 5), "8", "6"));
+        Assert.Equal([(16m, 7m), (0m, 3m), (5m, 0m)], day.Select(p => (p.ResourceQuantity, p.TimeworkQuantity)));
     }
 
     [Fact]

@@ -32,10 +32,14 @@ public class ResourceCoverView : MeldeVanDialog, IResourceCoverView
 
     private async Task BtnOk_ClickAsync(object sender, EventArgs e)
     {
-        // The dialog closes with OK only after the save has finished.
+        // The dialog closes with OK only after the save has finished; a refused save (an invoiced
+        // post) is shown and the dialog stays open.
         DialogResult = DialogResult.None;
-        if (Resources is { } resources)
-            await _command.SaveAsync(resources);
+        if (Resources is { } resources && !await _command.SaveAsync(resources))
+        {
+            ShowWarning(Properties.Resources.PostIsInvoiced);
+            return;
+        }
         DialogResult = DialogResult.OK;
     }
 

@@ -49,7 +49,8 @@ public class ApplyResourceMarkupPercentHandler : IRequestHandler<ApplyResourceMa
             }
         }
 
-        db.TrackGraph(budgets);
+        db.Track(budgets.SelectMany(p => p.Calculation));
+        db.Track(budgets);
 
         // Returns false when nothing was written.
         return 0 < await db.SaveChangesAsync(cancel).ConfigureAwait(false);

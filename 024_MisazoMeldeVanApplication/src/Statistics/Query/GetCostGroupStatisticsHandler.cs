@@ -64,6 +64,8 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
         }
 
         var hours = await GetTimeworkStatsByCostGroupAsync(request.ProjectId).ConfigureAwait(false);
+        // A resource-group row's produced cost is the hours booked in its cost group and resource group.
+        sg.Item2.ForEach(p => p.CalcProducedCost = hours.Where(h => h.CostGroupId == p.CostGroupId && h.ResourceGroupId == p.ResourceGroupId).Sum(h => h.TotalCost));
         var invoices = await GetIncomingInvoiceStatsByCostGroupAsync(request.ProjectId).ConfigureAwait(false);
         var names = await Db.CostGroup
             .Select(p => new { p.Id, p.Code, p.Description })
@@ -98,7 +100,7 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
                     InvoicesOwnCost = invoiceList.Where(p => p.Type == StatisticShowMode.Own).Sum(p => p.Amount),
                     InvoicesTenderCost = invoiceList.Where(p => p.Type == StatisticShowMode.Sub).Sum(p => p.Amount),
                     BudgetList = budgets.FindAll(b => modePosts.Exists(p => p.Id == b.BudgetId)),
-                    CalcList = own ? sg.Item2.FindAll(p => p.CostGroupId == key) : [],
+                    CalcList = own ? sg.Item2.FindAll(p => p.CostGroupId == key && p.Type == mode) : [],
                     HourList = hourList,
                     InvoiceList = invoiceList
                 };
@@ -122,6 +124,8 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
                 CostGroupId = c.Budget.CostGroupId,
                 ResourceGroupId = c.Resource.ResourceGroupId,
                 IsAddition = c.Budget.AdditionId != null,
+                IsSub = c.Budget.TenderBudgetBudget.Any(),
+                Mode = StatisticShowMode.All,
                 c.ResourceQuantity,
                 HoursCost = c.PostCost,
                 c.PostPrice,
@@ -141,10 +145,11 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
             })
             .ToList();
 
-        // One row per cost group and resource group: the contract's original and corrected
-        // figures, the approved additions' corrected figures.
-        var listCalc = listCosts
-            .GroupBy(p => (p.CostGroupId, p.ResourceGroupId))
+        // One row per cost group and resource group for All, and one for Own from the lines of
+        // posts without a tender: the contract's original and corrected figures, the approved
+        // additions' corrected figures.
+        var listCalc = listCosts.Concat(listCosts.Where(p => !p.IsSub).Select(p => p with { Mode = StatisticShowMode.Own }))
+            .GroupBy(p => (p.CostGroupId, p.ResourceGroupId, p.Mode))
             .Select(p =>
             {
                 var contract = p.Where(w => !w.IsAddition).ToList();
@@ -164,7 +169,7 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
                     CalcOriginalPrice = contract.Sum(w => w.PostPrice),
                     CalcCorrectedPrice = contract.Sum(w => Corrected(w.PostPrice, w.Quantity, w.PrognosedQuantity)),
                     CalcAdditionsPrice = additions.Sum(w => Corrected(w.PostPrice, w.Quantity, w.PrognosedQuantity)),
-                    Type = StatisticShowMode.Budget
+                    Type = p.Key.Mode
                 };
             })
             .ToList();
@@ -263,7 +268,7 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
     }
 
     /// <summary>
-    /// Create timework list by cost group
+    /// Create timework list by cost group and resource group (of the worker, else the machine)
     /// </summary>
     private Task<List<StatTimework>> GetTimeworkStatsByCostGroupAsync(Guid projectId)
     {
@@ -277,13 +282,15 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
             {
                 Year = p.WorktimeFrom != null ? p.WorktimeFrom.Value.Year : 0,
                 Week = p.WorktimeFrom != null ? DbFunctionExtensions.DatePart("ISO_WEEK", p.WorktimeFrom) : 0,
-                CostGroupId = p.CostGroupId
+                CostGroupId = p.CostGroupId,
+                ResourceGroupId = p.WorkerId != null ? (Guid?)p.Worker.Resource.ResourceGroupId : (Guid?)p.Machine.Resource.ResourceGroupId
             })
             .Select(p => new StatTimework()
             {
                 Year = p.Key.Year,
                 Week = p.Key.Week,
                 CostGroupId = p.Key.CostGroupId,
+                ResourceGroupId = p.Key.ResourceGroupId,
                 WorkerHours = p.Sum(c => c.WorkerId != null ? c.Quantity : 0),
                 WorkerCost = p.Sum(c => c.WorkerId != null ? c.TotalCost : 0),
                 MachineHours = p.Sum(c => c.MachineId != null ? c.Quantity : 0),

@@ -90,10 +90,10 @@ public class GetSummaryTimeStatisticsHandler(IApplicationDbContext db) : IReques
         Dictionary<Guid, RelationTimeUtilization> consDic =
             (await db.RelationTimeUtilization.Where(p => p.ProjectId == request.ProjectId && resType.Contains(p.ResourceType)).ToListAsync(cancel).ConfigureAwait(false))
             .ToDictionary(p => p.Id);
-        // Days with null or zero hours, over all dates, since no date filter is applied to them; a
+        // Days with null or zero hours, in the same date range as the days with hours; a
         // relation with no utilization row falls back to 0 hours and no ratio.
         IEnumerable<ConstructionRelation> xxlAbs =
-            from a in constructions.Where(p => p.Hours is null or 0)
+            from a in constructions.Where(p => p.Hours is null or 0 && (!request.DateFrom.HasValue || request.DateFrom <= p.Day && p.Day <= request.DateTo))
             join b in db.Constructions_Resource_XXL on a.Id equals b.Construction_Id
             where resType.Contains(b.Resource_Type)
             let unspecificRow = consDic.GetValueOrDefault(b.Id)

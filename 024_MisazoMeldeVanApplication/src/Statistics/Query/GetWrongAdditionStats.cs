@@ -60,10 +60,10 @@ public class GetWrongAdditionStatsHandler : IRequestHandler<GetWrongAdditionStat
             .Select(p => p.Id)
             .ToArray();
 
-        // GetValueOrDefault turns a null AdditionId into Guid.Empty, which matches no addition
-        // key, so invoice items without an addition are dropped.
+        // A null AdditionId matches no addition key, so invoice items without an addition are
+        // dropped.
         var invoiceItems = await db.OutgoingInvoiceItem
-            .Where(p => keys2.Contains(p.AdditionId.GetValueOrDefault()) && p.OutgoingInvoice.OutgoingInvoiceStatus == OutgoingInvoiceStatus.NotApproved)
+            .Where(p => keys2.Contains(p.AdditionId.Value) && p.OutgoingInvoice.OutgoingInvoiceStatus == OutgoingInvoiceStatus.NotApproved)
             .Select(p => new WrongAdditionRow
             {
                 AdditionId = p.AdditionId.Value,
@@ -75,7 +75,7 @@ public class GetWrongAdditionStatsHandler : IRequestHandler<GetWrongAdditionStat
         // Type tells row kinds apart: 0 is production, 1 is budget and 2 is invoice. Budget and
         // invoice rows both go into Items.
         var budgets = await db.Budget
-            .Where(p => keys.Contains(p.AdditionId.GetValueOrDefault()))
+            .Where(p => keys.Contains(p.AdditionId.Value))
             .Select(p => new WrongAdditionRow
             {
                 AdditionId = p.AdditionId.Value,
@@ -85,7 +85,7 @@ public class GetWrongAdditionStatsHandler : IRequestHandler<GetWrongAdditionStat
             }).ToListAsync().ConfigureAwait(false);
 
         var productions = await db.MeasurementItem
-            .Where(p => keys.Contains(p.Budget.AdditionId.GetValueOrDefault()))
+            .Where(p => keys.Contains(p.Budget.AdditionId.Value))
             .Select(p => new WrongAdditionRow
             {
                 AdditionId = p.Budget.AdditionId.Value,
