@@ -3,6 +3,7 @@ using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
 using Misazo.MeldeVan.Abstractions.Xml;
+using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Text;
 using Autofac;
@@ -15,13 +16,14 @@ using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
 using Resource = Misazo.MeldeVan.Domain.Entities.Resource;
 using Project = Misazo.MeldeVan.Domain.Entities.Project;
 using PostnrChapter = Misazo.MeldeVan.Domain.Entities.PostnrChapter;
+using Calculation = Misazo.MeldeVan.Domain.Entities.Calculation;
 
 public class BudgetTests
 {
     [Fact]
     public async Task BudgetPostIsSavedWithItsCalculationAndLoadedBack()
     {
-        using var app = new AppHost(sqlite: true);
+        using var app = new AppHost();
         var project = await app.Mediator.Send(new CreateProject(app.User.Id));
         project.Name = "P";
         await app.Mediator.Send(new SaveProject(project));
@@ -45,14 +47,32 @@ public class BudgetTests
         var projectResource = await check.Resource.SingleAsync(c => c.Id == calculation.ResourceId);
         Assert.Equal((bankResource.Id, project.Id), (projectResource.ParentId, projectResource.ProjectId));
         Assert.True(await check.Budget.AnyAsync(c => c.Id == post.Id && c.ProjectId == project.Id));
+    }
 
-        // The resource cover dialog's OK with a 20 % markup on the project's resource reprices the post.
-        projectResource = Assert.Single(await app.Mediator.Send(new GetResources(project.Id)));
-        var cost = (await check.Budget.SingleAsync(c => c.Id == post.Id)).PostCost;
-        projectResource.MarkupPercent = 20m;
-        Assert.True(await app.Mediator.Send(new ApplyResourceMarkupPercent(project.Id, [projectResource])));
-        await using var after = app.Db();
-        Assert.Equal((500m, 600m), (cost, (await after.Budget.SingleAsync(c => c.Id == post.Id)).PostPrice));
+    [Fact]
+    public async Task ResourceMarkupSentByTheResourceCoverDialogRepricesThePostThatUsesTheResource()
+    {
+        using var app = new AppHost(sqlite: true);
+        var project = await app.Mediator.Send(new CreateProject(app.User.Id));
+        await app.Mediator.Send(new SaveProject(project));
+        var post = new BudgetPost { Id = Guid.CreateVersion7(), ProjectId = project.Id, PostNr = "01", Quantity = 1m, PostCost = 200m, PostPrice = 200m, UnitPrice = 200m, RoundingAppliedTo = RoundingAppliedTo.PostPrice };
+        var resourceId = Guid.CreateVersion7();
+        await using (var db = app.Db())
+        {
+            db.Track(new Resource { Id = resourceId, Name = "Builder", UnitName = "h", UnitCost = 100m, ProjectId = project.Id });
+            db.Track(post);
+            db.Track(new Calculation { Id = Guid.CreateVersion7(), BudgetId = post.Id, ResourceId = resourceId, ResourceQuantity = 2m, ResourceSelfCost = 100m, PostCost = 200m, PostPrice = 200m, PostPriceUnrounded = 200m });
+            await db.SaveChangesAsync();
+        }
+
+        // The dialog's OK sends the project's resources as loaded, those whose markup changed.
+        var resources = await app.Mediator.Send(new GetResources(project.Id));
+        resources.Single(c => c.Id == resourceId).MarkupPercent = 20m;
+        Assert.True(await app.Mediator.Send(new ApplyResourceMarkupPercent(project.Id, resources.FindAll(c => c.IsModified(e => e.MarkupPercent)))));
+
+        await using var check = app.Db();
+        var calculation = await check.Calculation.SingleAsync();
+        Assert.Equal((240m, 20m, 240m), ((await check.Budget.SingleAsync(c => c.Id == post.Id)).PostPrice, calculation.MarkupPercent, calculation.PostPrice));
     }
 
     [Fact]
