@@ -11,8 +11,8 @@ using ResourceRow = Misazo.MeldeVan.Domain.Entities.Resource;
 
 /// <summary>
 /// A project with own and tendered posts, an approved and a not approved addition, hours and invoices
-/// with and without a tender, in two cost groups, and a worker's calculation lines on an own post of each. The hours carry no date: the week grouping is a SQL
-/// Server function that neither test provider runs.
+/// with and without a tender, in two cost groups, and a worker's calculation lines on an own post of each and on a tendered post. The hours carry no date:
+/// the week grouping is a SQL Server function that neither test provider runs, and SQLite cannot even take it into a query, so this runs in memory.
 /// </summary>
 public class CostGroupStatisticsTests
 {
