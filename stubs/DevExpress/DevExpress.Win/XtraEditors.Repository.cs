@@ -61,7 +61,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : CollectionBase, IEnumerable<EditorButton>
     {
-        IEnumerator<EditorButton> IEnumerable<EditorButton>.GetEnumerator() => List.Cast<EditorButton>().GetEnumerator();
+        IEnumerator<EditorButton> IEnumerable<EditorButton>.GetEnumerator() => InnerList.Cast<EditorButton>().GetEnumerator();
         public EditorButton this[int index] => (EditorButton)List[index];
         public int Add(EditorButton button) { button.Index = Count; return List.Add(button); }
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
@@ -198,7 +198,7 @@ namespace DevExpress.XtraEditors.Controls
         public bool Contains(object item) => List.Contains(item);
         public void BeginUpdate() { }
         public void EndUpdate() { }
-        public IEnumerable<object> Where(Func<object, bool> predicate) => List.Cast<object>().Where(predicate);
+        public IEnumerable<object> Where(Func<object, bool> predicate) => InnerList.Cast<object>().Where(predicate);
     }
 
     public class ListBoxItem
@@ -225,7 +225,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public class CheckedListBoxItemCollection : ListBoxItemCollection, IEnumerable<CheckedListBoxItem>
     {
-        IEnumerator<CheckedListBoxItem> IEnumerable<CheckedListBoxItem>.GetEnumerator() => List.Cast<CheckedListBoxItem>().GetEnumerator();
+        IEnumerator<CheckedListBoxItem> IEnumerable<CheckedListBoxItem>.GetEnumerator() => InnerList.Cast<CheckedListBoxItem>().GetEnumerator();
         internal object Owner { get; set; }
         public new CheckedListBoxItem this[int index] => (CheckedListBoxItem)List[index];
         public void Add(object value, bool isChecked) => Add(new CheckedListBoxItem(value, isChecked));
