@@ -161,11 +161,7 @@ public class PriceRequestView : MeldeVanDialog, IPriceRequestView
         // 
         cmbNs3459Version.Dock = DockStyle.Bottom;
         cmbNs3459Version.Name = "cmbNs3459Version";
-        cmbNs3459Version.Properties.DataSource = Ns3459Version.None.ToListItem();
-        cmbNs3459Version.Properties.DisplayMember = "Text";
-        cmbNs3459Version.Properties.ValueMember = "Value";
-        cmbNs3459Version.Properties.Columns.Add(new LookUpColumnInfo("Text"));
-        cmbNs3459Version.Properties.ShowHeader = cmbNs3459Version.Properties.ShowFooter = false;
+        cmbNs3459Version.ShowListItems(Ns3459Version.None.ToListItem());
         cmbNs3459Version.EditValue = Ns3459Version.Ns34592023;
         // 
         // chkXlsx
