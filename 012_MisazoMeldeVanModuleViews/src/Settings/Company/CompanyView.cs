@@ -17,7 +17,7 @@ namespace Misazo.MeldeVan.Module.Views.Settings.Company;
 public class CompanyView : UserControlWithProgressBar, ICompanyView
 {
     private ICompanyViewCommand _command;
-    private readonly BindingSource bindSrcCompany = new();
+    private readonly BindingSource bindSrcCompany = new() { DataSource = typeof(Domain.Entities.Company) };
 
     public CompanyView(ICompanyViewCommand command)
     {

@@ -18,7 +18,7 @@ namespace Misazo.MeldeVan.Module.Views.Settings.TimeRegistration;
 public class TimeRegistrationView : UserControlWithProgressBar, ITimeRegistrationView
 {
     private ITimeRegistrationViewCommand _command;
-    private readonly BindingSource bindSrcSettings = new();
+    private readonly BindingSource bindSrcSettings = new() { DataSource = typeof(TimeRegistrationSettings) };
     private readonly LookUpEdit _lookUpWorkerFeeCode = new();
     private readonly LookUpEdit _lookUpMachineFeeCode = new();
     private readonly GridControl _gridWorkerFeeCodes = new() { Dock = DockStyle.Fill };
