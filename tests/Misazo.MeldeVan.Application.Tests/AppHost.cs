@@ -23,7 +23,7 @@ namespace Misazo.MeldeVan.Application.Tests;
 /// The mediator joined as the desktop shell joins it (CompositionRootExtensions.AddMediator):
 /// MediatR over the Application assembly with its behaviours, populated into Autofac, the shell's
 /// own logging registration (CompositionRootExtensions.AddLogging), and one
-/// DataContext per request scope; the database is EF Core InMemory, or an in-memory SQLite
+/// DataContextWithSoftDeleteFilter per request scope, the context class the shell gives the handlers; the database is EF Core InMemory, or an in-memory SQLite
 /// database for handlers that run raw SQL, bulk updates and deletes (SQLite keeps no foreign keys here).
 /// </summary>
 public sealed class AppHost : IDisposable
@@ -77,7 +77,7 @@ public sealed class AppHost : IDisposable
         builder.RegisterType<EmptyCustomerList>().As<ICustomerList>();
         builder.Register(_ =>
             {
-                var db = new ApplicationDbContextFactory(Db).CreateDbContext();
+                var db = new ApplicationDbContextFactory(HandlerDb).CreateDbContext();
                 db.GuardedAuditor = new Auditor(User.Username);
                 return db;
             })
@@ -98,6 +98,8 @@ public sealed class AppHost : IDisposable
     /// </summary>
     public DataContext Db() => _connection is null ? new(_options) : new SqliteDataContext(_options);
 
+    private DataContext HandlerDb() => _connection is null ? new DataContextWithSoftDeleteFilter(_options) : new SqliteDataContextWithSoftDeleteFilter(_options);
+
     public void Dispose()
     {
         _container.Dispose();
@@ -106,17 +108,31 @@ public sealed class AppHost : IDisposable
 
     /// <summary>
     /// SQLite has no rowversion type: the column gets a default so inserts that leave it to the
-    /// server succeed.
+    /// server succeed. The handlers' context also filters soft-deleted rows, as the shell's does.
     /// </summary>
     private sealed class SqliteDataContext(DbContextOptions options) : DataContext(options)
     {
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
             base.OnModelCreating(modelBuilder);
-            foreach (var property in modelBuilder.Model.GetEntityTypes().Select(t => t.FindProperty("RowVersion")).OfType<Microsoft.EntityFrameworkCore.Metadata.IMutableProperty>())
-            {
-                property.SetDefaultValueSql("randomblob(8)");
-            }
+            SetRowVersionDefault(modelBuilder);
+        }
+    }
+
+    private sealed class SqliteDataContextWithSoftDeleteFilter(DbContextOptions options) : DataContextWithSoftDeleteFilter(options)
+    {
+        protected override void OnModelCreating(ModelBuilder modelBuilder)
+        {
+            base.OnModelCreating(modelBuilder);
+            SetRowVersionDefault(modelBuilder);
+        }
+    }
+
+    private static void SetRowVersionDefault(ModelBuilder modelBuilder)
+    {
+        foreach (var property in modelBuilder.Model.GetEntityTypes().Select(t => t.FindProperty("RowVersion")).OfType<Microsoft.EntityFrameworkCore.Metadata.IMutableProperty>())
+        {
+            property.SetDefaultValueSql("randomblob(8)");
         }
     }
 }
