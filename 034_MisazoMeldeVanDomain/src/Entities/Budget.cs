@@ -84,7 +84,7 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
 
     [NotMapped] public bool NeglectDescriptionChanges { get; set; }
     [NotMapped] public bool IsProcess { get; set; }
-    [NotMapped] public bool CanAddMeasurementItem { get; set; }
+    [NotMapped] public bool CanAddMeasurementItem => !IsMeasurementCompleted;
     [NotMapped] public string Description { get; set; }
     [NotMapped] public bool CalculationsLoaded { get; set; }
     [NotMapped] public bool CopyWithChapter { get; set; }
@@ -581,6 +581,16 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     /// Sum of the period quantities invoiced on this line; filled by the query that loads it.
     /// </summary>
     [NotMapped] public decimal InvoicedQuantity { get; set; }
+
+    /// <summary>
+    /// Measured quantity of the line, its share of the line's quantity and its newest measurement
+    /// date, from the measurement items loaded with it.
+    /// </summary>
+    [NotMapped] public decimal Produced => MeasurementItem.Sum(p => p.Quantity);
+
+    [NotMapped] public decimal ProducedPercent => Quantity == 0 ? 0 : Produced / Quantity * 100;
+
+    [NotMapped] public DateTime? LastMeasurementDate => MeasurementItem.Max(p => p.Date);
 
     /// <summary>
     /// Sets the prognosis when the measurement is completed or reopened: a completed line is

@@ -48,8 +48,8 @@ public class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyOutgoingI
 
     [NotMapped] public Guid[] AdditionIds { get; set; }
     [NotMapped] public string[] Additions { get; set; }
-    [NotMapped] public bool IsAddition { get; set; }
-    [NotMapped] public decimal MaxDeposit { get; set; }
+    [NotMapped] public bool IsAddition => OutgoingInvoiceType == OutgoingInvoiceType.AdditionTax;
+    [NotMapped] public decimal MaxDeposit => BudgetPostPrice * MaxDepositPercent / 100;
     [NotMapped] public List<Addition> AdditionList { get; set; } = [];
     [NotMapped] public AdditionInfo[] AdditionArray { get; set; }
 

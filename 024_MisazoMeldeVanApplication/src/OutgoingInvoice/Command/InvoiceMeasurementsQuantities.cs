@@ -53,10 +53,10 @@ public class InvoiceMeasurementsQuantitiesHandler : IRequestHandler<InvoiceMeasu
                 select i.BudgetId
             ).ToArrayAsync().ConfigureAwait(false);
             // The released and internal measurements of the invoice's posts up to the cut-off that
-            // no invoice holds yet become this invoice's; each line invoices their quantity, and the
+            // no other invoice holds become this invoice's; each line invoices their quantity, and the
             // calculator derives the line's prices and the invoice's totals from it.
             var measurements = await _db.MeasurementItem
-                .Where(m => ibkeys.Contains(m.BudgetId) && m.OutgoingInvoiceId == null && statuses.Contains(m.MeasurementStatus) && m.Date <= until)
+                .Where(m => ibkeys.Contains(m.BudgetId) && (m.OutgoingInvoiceId == null || m.OutgoingInvoiceId == request.Invoice.Id) && statuses.Contains(m.MeasurementStatus) && m.Date <= until)
                 .ToListAsync(cancel).ConfigureAwait(false);
             foreach (var item in request.InvoiceItems)
             {

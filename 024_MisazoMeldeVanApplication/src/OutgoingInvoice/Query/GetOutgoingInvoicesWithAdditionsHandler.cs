@@ -39,6 +39,8 @@ public class GetOutgoingInvoicesWithAdditionsHandler : IRequestHandler<GetOutgoi
             invoice.AdditionArray = additions
                 .Where(p => p.OutgoingInvoiceId == invoice.Id)
                 .Select(w => new Domain.Entities.OutgoingInvoice.AdditionInfo(w.AdditionId, w.AdditionInfo, w.Sum)).ToArray();
+            invoice.AdditionIds = invoice.AdditionArray.Select(p => p.AdditionId).Distinct().ToArray();
+            invoice.Additions = invoice.AdditionArray.Select(p => p.Info).ToArray();
         }
 
         return invoices;
