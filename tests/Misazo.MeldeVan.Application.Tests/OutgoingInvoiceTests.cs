@@ -1,12 +1,22 @@
+using Autofac;
+using Misazo.MeldeVan.Abstractions.Xml;
+using Misazo.MeldeVan.Application.Addition.Command;
+using Misazo.MeldeVan.Application.Budget.Command;
+using Misazo.MeldeVan.Application.Measurement.Command;
 using Misazo.MeldeVan.Application.OutgoingInvoice.Command;
+using Misazo.MeldeVan.Application.OutgoingInvoice.Query;
 using Misazo.MeldeVan.Application.Project.Command;
+using Misazo.MeldeVan.Application.Shared.Command;
+using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Text;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
 
 namespace Misazo.MeldeVan.Application.Tests;
 
 using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
+using Project = Misazo.MeldeVan.Domain.Entities.Project;
 
 public class OutgoingInvoiceTests
 {
@@ -21,6 +31,133 @@ public class OutgoingInvoiceTests
         db.Track(new BudgetPost { Id = Guid.CreateVersion7(), ProjectId = project.Id, PostNr = "02", Quantity = 2m, UnitPrice = 100m, PostPrice = 200m, UnitName = "stk" });
         await db.SaveChangesAsync();
         return (app, project.Id);
+    }
+
+    /// <summary>
+    /// A project made in the program (VAT 25 %, retention 10 % capped at 5 %) with three posts added and priced as the
+    /// budget screen does: 100 m x 50, 10 pcs x 300, 20 m2 x 25 (8,500).
+    /// </summary>
+    internal static async Task<(AppHost App, Project Project, BudgetPost[] Posts)> PricedProjectAsync()
+    {
+        var app = new AppHost(sqlite: true, register: b =>
+        {
+            b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
+            b.RegisterType<Misazo.MeldeVan.Xml.TextConverter>().As<ITextConverter>();
+        });
+        var project = await app.Mediator.Send(new CreateProject(app.User.Id));
+        (project.Name, project.DefaultVatRate, project.DepositPercent, project.MaxDepositPercent) = ("P", 25m, 10m, 5m);
+        await app.Mediator.Send(new Save(project, true));
+        var posts = new List<BudgetPost>();
+        foreach (var (unit, quantity, price) in new[] { ("m", 100m, 50m), ("stk", 10m, 300m), ("m2", 20m, 25m) })
+        {
+            posts.Add(await AddPricedPostAsync(app, project, null, unit, quantity, price));
+        }
+
+        return (app, project, posts.ToArray());
+    }
+
+    private static async Task<BudgetPost> AddPricedPostAsync(AppHost app, Project project, Guid? additionId, string unit, decimal quantity, decimal price)
+    {
+        var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/" };
+        var post = (await app.Mediator.Send(new AddNewPost(null, allPosts, ChapterPostType.Normal, project, additionId))).Budget;
+        (post.UnitName, post.Quantity, post.UnitPrice, post.PostPrice) = (unit, quantity, price, quantity * price);
+        await app.Mediator.Send(new SaveBudget(post));
+        return post;
+    }
+
+    /// <summary>
+    /// A released measurement of the post, as the measurement screen adds one and the user fills in its quantity and status.
+    /// </summary>
+    internal static async Task<MeasurementItem> MeasureAsync(AppHost app, BudgetPost post, decimal quantity)
+    {
+        var item = new MeasurementItem { Date = DateTime.Now };
+        await app.Mediator.Send(new SaveMeasurementItem(item, post.Id));
+        (item.Quantity, item.MeasurementStatus) = (quantity, MeasurementStatus.Released);
+        await app.Mediator.Send(new SaveMeasurementItem(item, post.Id));
+        return item;
+    }
+
+    /// <summary>
+    /// The invoices as the outgoing-invoice screen lists them, each with its lines loaded.
+    /// </summary>
+    private static async Task<List<Domain.Entities.OutgoingInvoice>> ListInvoicesAsync(AppHost app, Guid projectId)
+    {
+        var invoices = await app.Mediator.Send(new GetOutgoingInvoicesWithAdditions(projectId));
+        foreach (var invoice in invoices) await app.Mediator.Send(new LoadInvoiceItems(invoice));
+        return invoices;
+    }
+
+    [Fact]
+    public async Task InvoicingMeasurementsAgainOnTheOpenInvoiceKeepsItsFigures()
+    {
+        var (app, project, posts) = await PricedProjectAsync();
+        using var _ = app;
+        var measured = new[] { 40m, 10m, 8m };
+        foreach (var (post, quantity) in posts.Zip(measured)) await MeasureAsync(app, post, quantity);
+        await app.Mediator.Send(new CreateInvoice(project.Id, OutgoingInvoiceType.Invoice, []));
+        var invoice = Assert.Single(await ListInvoicesAsync(app, project.Id));
+
+        for (var run = 0; run < 2; run++)
+        {
+            await app.Mediator.Send(new InvoiceMeasurementsQuantities(invoice.OutgoingInvoiceItem, invoice, project.Id));
+        }
+
+        invoice = Assert.Single(await ListInvoicesAsync(app, project.Id));
+        Assert.Equal(5200m, invoice.PeriodAmount);
+        Assert.Equal(measured, posts.Select(p => invoice.OutgoingInvoiceItem.Single(c => c.BudgetId == p.Id).PeriodQuantity));
+        await using var check = app.Db();
+        Assert.All(await check.MeasurementItem.ToListAsync(), c => Assert.Equal(invoice.Id, c.OutgoingInvoiceId));
+    }
+
+    /// <summary>
+    /// Lines filled to 5,200 in the invoice grid: the retention is 10 % of it (520), and the amount deducted is capped at
+    /// 5 % of the contract (425).
+    /// </summary>
+    [Fact]
+    public async Task InvoiceDeductsItsRetentionUpToTheCap()
+    {
+        var (app, project, posts) = await PricedProjectAsync();
+        using var _ = app;
+        await app.Mediator.Send(new CreateInvoice(project.Id, OutgoingInvoiceType.Invoice, []));
+        var invoice = Assert.Single(await ListInvoicesAsync(app, project.Id));
+
+        foreach (var (post, quantity) in posts.Zip(new[] { 40m, 10m, 8m }))
+        {
+            var item = invoice.OutgoingInvoiceItem.Single(c => c.BudgetId == post.Id);
+            item.PeriodQuantity = quantity;
+            await app.Mediator.Send(new SaveOutgoingInvoiceItem(invoice, item));
+        }
+
+        await using var check = app.Db();
+        var stored = await check.OutgoingInvoice.SingleAsync(c => c.Id == invoice.Id);
+        Assert.Equal((520m, 425m), (stored.Deposit, stored.DepositAmount));
+    }
+
+    /// <summary>
+    /// A regular invoice and one made from the additions menu for an addition with one post (300), listed as the screen
+    /// lists them; a header edit of each saves and the list reloads.
+    /// </summary>
+    [Fact]
+    public async Task InvoiceFromTheAdditionsMenuIsListedAsAnAdditionInvoiceAndHeadersSave()
+    {
+        var (app, project, _) = await PricedProjectAsync();
+        using var __ = app;
+        var addition = (await app.Mediator.Send(new CreateAddition(project, AdditionSpec.Regular, "Extra", "1", AdditionType.Deviation))).Addition;
+        await AddPricedPostAsync(app, project, addition.Id, "stk", 1m, 300m);
+        await app.Mediator.Send(new CreateInvoice(project.Id, OutgoingInvoiceType.Invoice, []));
+        await app.Mediator.Send(new CreateInvoice(project.Id, OutgoingInvoiceType.Mosrad, [addition.Id]));
+
+        foreach (var invoice in await ListInvoicesAsync(app, project.Id))
+        {
+            invoice.GeneralNotes = "Merknad";
+            Assert.Equal(InvoiceStoreResult.Success, (await app.Mediator.Send(new SaveOutgoingInvoice(invoice))).StoreResult);
+        }
+
+        var listed = (await ListInvoicesAsync(app, project.Id)).ToDictionary(c => c.IsAddition);
+        Assert.Equal([new(addition.Id, addition.Fullname, 300m)], listed[true].AdditionArray);
+        Assert.Equal([addition.Id], listed[true].AdditionIds);
+        Assert.Equal([addition.Fullname], listed[true].Additions);
+        Assert.Equal((0, "Merknad"), (listed[false].AdditionIds.Length, listed[false].GeneralNotes));
     }
 
     [Fact]
