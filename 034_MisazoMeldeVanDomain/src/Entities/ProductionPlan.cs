@@ -96,5 +96,11 @@ public class ProductionPlan : ChangeTrackingEntity, IEntity, IReadonlyProduction
         set => SetField(ref _correctedPostCost, value);
     }
 
+    [NotMapped] public decimal PostCost { get; set; }
+    [NotMapped] public decimal PostPrice { get; set; }
+    [NotMapped] public decimal CorrectedPostPrice { get; set; }
+    [NotMapped] public decimal CompletedCost { get; set; }
+    [NotMapped] public decimal RemainedCost => CorrectedPostCost - CompletedCost;
+
     public List<ProductionPlanItem> ProductionPlanItem { get; set; } = [];
 }

@@ -89,6 +89,11 @@ public class ProductionPlanItem : ChangeTrackingEntity, IEntity
         set => SetField(ref _completedTaskQuantity, value);
     }
 
+    [NotMapped] public decimal WorkerHours { get; set; }
+    [NotMapped] public decimal MachineHours { get; set; }
+    [NotMapped] public decimal CompletedPercent => TaskQuantity > 0 ? CompletedTaskQuantity / TaskQuantity * 100 : 0;
+    [NotMapped] public string AdditionFullName => Budget?.Addition?.Fullname;
+
     public ProductionPlan ProductionPlan { get; set; }
     public Budget Budget { get; set; }
 }

@@ -458,16 +458,19 @@ namespace Misazo.MeldeVan.ProductionPlan.Views.ProductionPlan
                 // Both buttons stay disabled while the save is awaited, so a second click can't
                 // swap rows that are in the middle of moving.
                 CheckUpDownButtons(true);
-                // Swaps SequenceNr between the focused row and the row above it. Only cp2 is saved
-                // here, so cp's new number is persisted only if saving cp2 also carries its
-                // sibling.
+                // Swaps SequenceNr between the focused row and the row above it and saves both;
+                // list-changed events are off during the swap, so the focused row is not saved a
+                // second time by the list-changed handler.
                 var cp= (Misazo.MeldeVan.Domain.Entities.ProductionPlan)view.GetRow(index);
                 var cp2 = (Misazo.MeldeVan.Domain.Entities.ProductionPlan)view.GetRow(index - 1);
                 var sort = cp.SequenceNr;
                 var sort2 = cp2.SequenceNr;
+                RiseListChangeEvents(false);
                 cp.SequenceNr = sort2;
                 cp2.SequenceNr = sort;
+                RiseListChangeEvents(true);
                 await _command.SaveProductionPlanAsync(cp2);
+                await _command.SaveProductionPlanAsync(cp);
                 RefreshGant();
                 view.ClearSelection();
                 view.RefreshData();
@@ -492,9 +495,12 @@ namespace Misazo.MeldeVan.ProductionPlan.Views.ProductionPlan
                 var cp2 = (Misazo.MeldeVan.Domain.Entities.ProductionPlan)view.GetRow(index + 1);
                 var sort = cp.SequenceNr;
                 var sort2 = cp2.SequenceNr;
+                RiseListChangeEvents(false);
                 cp.SequenceNr = sort2;
                 cp2.SequenceNr = sort;
+                RiseListChangeEvents(true);
                 await _command.SaveProductionPlanAsync(cp2);
+                await _command.SaveProductionPlanAsync(cp);
                 RefreshGant();
                 view.ClearSelection();
                 view.RefreshData();

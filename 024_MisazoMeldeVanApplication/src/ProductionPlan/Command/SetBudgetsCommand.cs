@@ -37,6 +37,11 @@ public class SetBudgetsHandler(IApplicationDbContext db) : IRequestHandler<SetBu
         // duplicate items.
         var added = request.Budgets.Where(p => !budgetIds.Contains(p.BudgetId)).ToArray();
 
+        // The original task quantity is the task percent of the post's quantity, e.g. 50 % of 4 gives 2.
+        var requestedIds = request.Budgets.Select(p => p.BudgetId).ToArray();
+        var quantities = await db.Budget.Where(p => requestedIds.Contains(p.Id)).Select(p => new { p.Id, p.Quantity })
+            .ToDictionaryAsync(p => p.Id, p => p.Quantity, cancel).ConfigureAwait(false);
+
         // Deletes, inserts and percent updates commit together or not at all.
         await db.ExecuteInTransactionAsync(async () =>
         {
@@ -52,7 +57,8 @@ public class SetBudgetsHandler(IApplicationDbContext db) : IRequestHandler<SetBu
                     Id = Guid.CreateVersion7(),
                     BudgetId = i.BudgetId,
                     ProductionPlanId = request.ProductionPlanId,
-                    TaskPercent = i.TaskPercent
+                    TaskPercent = i.TaskPercent,
+                    OriginalTaskQuantity = quantities[i.BudgetId] * i.TaskPercent / 100
                 });
             }
 
@@ -64,6 +70,7 @@ public class SetBudgetsHandler(IApplicationDbContext db) : IRequestHandler<SetBu
                 if (line != null)
                 {
                     item.TaskPercent = line.TaskPercent;
+                    item.OriginalTaskQuantity = quantities[item.BudgetId] * line.TaskPercent / 100;
                     db.Track(item);
                 }
             }
