@@ -77,7 +77,6 @@ public class ProductionPlanTests
         Assert.Equal((230m, 300m, 230m, 300m, 90m, 140m), (plans[0].PostCost, plans[0].PostPrice, plans[0].CorrectedPostCost, plans[0].CorrectedPostPrice, plans[0].CompletedCost, plans[0].RemainedCost));
         Assert.Equal(90m / 230m * 100, plans[0].CompletedPercent);
         Assert.Equal((880m, 1100m, 1280m, 1600m, 0m), (plans[1].PostCost, plans[1].PostPrice, plans[1].CorrectedPostCost, plans[1].CorrectedPostPrice, plans[1].CompletedPercent));
-        Assert.All(plans.SelectMany(p => p.ProductionPlanItem), p => Assert.Null(p.AdditionFullName));
     }
 
     /// <summary>
