@@ -11,7 +11,7 @@ public class DomainRuleTests
     [Fact]
     public void BudgetCalculator_EvaluatesTheLineFormulaIntoQuantitiesCostAndPrice()
     {
-        var budget = new Budget { Quantity = 10M, RoundingAppliedTo = Domain.Enums.RoundingAppliedTo.PostPrice, RoundingPrecision = 1M };
+        var budget = new Budget { Quantity = 10M };
         var line = new Calculation { Formula = "2*(3+1)", Frequency = "2", ResourceSelfCost = 5M, MarkupPercent = 10M };
         budget.Calculation.Add(line);
 

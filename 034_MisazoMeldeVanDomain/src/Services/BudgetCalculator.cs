@@ -457,6 +457,11 @@ public class BudgetCalculator
                 b.PostPrice = b.Quantity == 0M ? 0M : RoundPrice(b.PostPriceUnrounded, b.RoundingPrecision);
                 b.UnitPrice = b.Quantity == 0M ? b.PostPriceUnrounded : b.PostPrice / b.Quantity;
                 break;
+
+            case RoundingAppliedTo.None:
+                b.PostPrice = b.PostPriceUnrounded;
+                b.UnitPrice = b.Quantity == 0M ? b.PostPriceUnrounded : b.PostPrice / b.Quantity;
+                break;
         }
 
         foreach (var c in b.Calculation)

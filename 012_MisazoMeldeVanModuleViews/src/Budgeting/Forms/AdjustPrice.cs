@@ -4,7 +4,8 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Forms;
 
 /// <summary>
 /// Adjusts the chosen posts to a new total price. The caller gives the current totals, which the
-/// dialog shows for the choice made; TotalPrice is the total entered.
+/// dialog shows for the choice made; TotalPrice is the percentage that brings that total to the
+/// total entered.
 /// </summary>
 public class AdjustPrice : BudgetToolDialog
 {
@@ -15,8 +16,22 @@ public class AdjustPrice : BudgetToolDialog
     {
         _totalPrice = AddNumber(Properties.Resources.PostPrice);
         Controls.Add(_currentTotal);
-        Shown += (_, _) => _currentTotal.Text = $"{PostPriceTotalSelected:N2} / {PostPriceTotalInChapter:N2}";
+        Shown += (_, _) => ShowCurrentTotal();
+        _selection.SelectedIndexChanged += (_, _) => ShowCurrentTotal();
     }
+
+    private void ShowCurrentTotal() => _currentTotal.Text = $"{CurrentTotal:N2}";
+
+    /// <summary>
+    /// The current total of the posts the choice adjusts; all active posts are the selected ones and
+    /// those without them.
+    /// </summary>
+    private decimal CurrentTotal => Selected switch
+    {
+        BudgetSelected.AllActive => PostPriceTotalSelected + PostPriceTotalAllWoSelected,
+        BudgetSelected.Choosen => PostPriceTotalSelected,
+        _ => PostPriceTotalInChapter,
+    };
 
     public decimal PostPriceTotalSelected { get; set; }
 
@@ -26,5 +41,8 @@ public class AdjustPrice : BudgetToolDialog
 
     public decimal PostPriceTotalAllWoSelectedInChapter { get; set; }
 
-    public decimal TotalPrice => Number(_totalPrice) ?? 0m;
+    /// <summary>
+    /// An empty total leaves the prices as they are; so does a chosen set without a price.
+    /// </summary>
+    public decimal TotalPrice => CurrentTotal == 0m ? 0m : ((Number(_totalPrice) ?? CurrentTotal) - CurrentTotal) / CurrentTotal * 100;
 }

@@ -11,7 +11,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Forms;
 /// </summary>
 public abstract class BudgetToolDialog : MeldeVanDialog
 {
-    private readonly RadioGroup _selection = new() { Dock = DockStyle.Top, Height = 80 };
+    protected readonly RadioGroup _selection = new() { Dock = DockStyle.Top, Height = 80 };
 
     protected BudgetToolDialog()
     {

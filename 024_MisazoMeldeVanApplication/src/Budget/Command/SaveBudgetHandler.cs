@@ -59,8 +59,10 @@ public class SaveBudgetHandler : IRequestHandler<SaveBudget, SaveBudgetResult> {
 		if (request.Budget.SequenceNr1 == String.Empty) request.Budget.SequenceNr1 = null;
 		if (request.Budget.SequenceNr2 == String.Empty) request.Budget.SequenceNr2 = null;
 
+		// The lines loaded with the post (recalculated with it) are saved with it.
 		await db.ExecuteInTransactionAsync(async () => {
 			db.Track(request.Budget);
+			db.Track(request.Budget.Calculation);
 			await db.SaveChangesAsync(cancel).ConfigureAwait(false);
 		}).ConfigureAwait(false);
 
