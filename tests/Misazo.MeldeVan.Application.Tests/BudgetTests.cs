@@ -1,10 +1,12 @@
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Project.Command;
+using Misazo.MeldeVan.Application.Resource.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
 using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Services;
 using Misazo.MeldeVan.Text;
 using Autofac;
 using Microsoft.EntityFrameworkCore;
@@ -16,7 +18,6 @@ using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
 using Resource = Misazo.MeldeVan.Domain.Entities.Resource;
 using Project = Misazo.MeldeVan.Domain.Entities.Project;
 using PostnrChapter = Misazo.MeldeVan.Domain.Entities.PostnrChapter;
-using Calculation = Misazo.MeldeVan.Domain.Entities.Calculation;
 
 public class BudgetTests
 {
@@ -49,30 +50,100 @@ public class BudgetTests
         Assert.True(await check.Budget.AnyAsync(c => c.Id == post.Id && c.ProjectId == project.Id));
     }
 
-    [Fact]
-    public async Task ResourceMarkupSentByTheResourceCoverDialogRepricesThePostThatUsesTheResource()
+    /// <summary>
+    /// The shell's registrations of the text converter a heading's description is written with.
+    /// </summary>
+    private static AppHost NewApp(bool sqlite = false) => new(sqlite: sqlite, register: b =>
     {
-        using var app = new AppHost(sqlite: true);
+        b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
+        b.RegisterType<Misazo.MeldeVan.Xml.TextConverter>().As<ITextConverter>();
+    });
+
+    /// <summary>
+    /// A post as a new user prices it: a project and chapter, a post of 10 m2 added and saved as the budget screen
+    /// does, a worker at 500/h and goods at 120/m2 (markup 10 %) saved in the resource bank, picked into the post and
+    /// given the formulas 0.3 and 1 in the calculations panel.
+    /// </summary>
+    private static async Task<(Project Project, BudgetPost Post)> PricedPostAsync(AppHost app)
+    {
         var project = await app.Mediator.Send(new CreateProject(app.User.Id));
         await app.Mediator.Send(new SaveProject(project));
-        var post = new BudgetPost { Id = Guid.CreateVersion7(), ProjectId = project.Id, PostNr = "01", Quantity = 1m, PostCost = 200m, PostPrice = 200m, UnitPrice = 200m, RoundingAppliedTo = RoundingAppliedTo.PostPrice };
-        var resourceId = Guid.CreateVersion7();
+        var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/" };
+        var chapter = (await app.Mediator.Send(new AddNewChapter(project.Id, null, allPosts, NodeType.Child, "01", "Gulv", await app.Mediator.Send(new GetChapterTree(project.Id))))).NewChapter;
+        var post = (await app.Mediator.Send(new AddNewPost(null, chapter, ChapterPostType.Normal, project, null))).Budget;
+        (post.UnitName, post.Quantity) = ("m2", 10m);
+        await app.Mediator.Send(new SaveBudget(post));
+        Resource[] bank = [new() { IsActive = true, Name = "Worker", UnitName = "h", UnitCost = 500m, MarkupPercent = 10m },
+            new() { IsActive = true, Name = "Parquet", UnitName = "m2", UnitCost = 120m, MarkupPercent = 10m }];
+        foreach (var resource in bank)
+        {
+            await app.Mediator.Send(new SaveResource(resource, await app.Mediator.Send(new GetResourceTree(null)), null, null));
+        }
+
+        await app.Mediator.Send(new CreateCalculations(await app.Mediator.Send(new GetResourceTree(project.Id)), [.. bank.Select(c => c.Id)], null, false, post, project, null));
+        foreach (var (line, formula) in post.Calculation.OrderBy(c => c.ResourceSelfCost).Zip(["1", "0.3"]))
+        {
+            // The panel flags a line whose formula was empty to take its markup back (CellValueChanging).
+            (line.UpdateMarkupPercent, line.Formula) = (true, formula);
+            await app.Mediator.Send(new SaveCalculation(line, post, project));
+        }
+
+        return (project, post);
+    }
+
+    [Fact]
+    public async Task LinesPickedAndEditedInTheCalculationsPanelPriceThePost()
+    {
+        using var app = NewApp(sqlite: true);
+        var (_, post) = await PricedPostAsync(app);
+
+        await using var check = app.Db();
+        var stored = await check.Budget.SingleAsync(c => c.Id == post.Id);
+        Assert.Equal((2700m, 2970m, 297m), (stored.PostCost, stored.PostPrice, stored.UnitPrice));
+        Assert.Equal([(3m, 1500m, 1650m), (10m, 1200m, 1320m)],
+            (await check.Calculation.Where(c => c.BudgetId == post.Id).ToListAsync()).OrderBy(c => c.ResourceQuantity).Select(c => (c.ResourceQuantity, c.PostCost, c.PostPrice)));
+    }
+
+    /// <summary>
+    /// The budget grid's save of an edited quantity (BudgetPresenter.SaveBudgetAsync), with the direct-cost
+    /// resource the database is made with.
+    /// </summary>
+    [Fact]
+    public async Task QuantityChangedInTheGridIsSavedWithThePostsRecalculatedLines()
+    {
+        using var app = NewApp(sqlite: true);
+        var (project, post) = await PricedPostAsync(app);
         await using (var db = app.Db())
         {
-            db.Track(new Resource { Id = resourceId, Name = "Builder", UnitName = "h", UnitCost = 100m, ProjectId = project.Id });
-            db.Track(post);
-            db.Track(new Calculation { Id = Guid.CreateVersion7(), BudgetId = post.Id, ResourceId = resourceId, ResourceQuantity = 2m, ResourceSelfCost = 100m, PostCost = 200m, PostPrice = 200m, PostPriceUnrounded = 200m });
+            db.Track(new Resource { Id = Resource.DirectCostId, Name = "Direct cost", VatRate = 25m, UnitName = "kr", UnitCost = 1m, IsActive = true });
             await db.SaveChangesAsync();
         }
 
+        post.Quantity = 20m;
+        new BudgetCalculator(project).BudgetModified(post, await app.Mediator.Send(new GetDirectCostResource()));
+        await app.Mediator.Send(new SaveBudget(post));
+
+        await using var check = app.Db();
+        var stored = await check.Budget.SingleAsync(c => c.Id == post.Id);
+        Assert.Equal((5400m, 5940m), (stored.PostCost, stored.PostPrice));
+        Assert.Equal([(6m, 3000m), (20m, 2400m)],
+            (await check.Calculation.Where(c => c.BudgetId == post.Id).ToListAsync()).OrderBy(c => c.ResourceQuantity).Select(c => (c.ResourceQuantity, c.PostCost)));
+    }
+
+    [Fact]
+    public async Task ResourceMarkupSentByTheResourceCoverDialogRepricesThePostThatUsesTheResource()
+    {
+        using var app = NewApp(sqlite: true);
+        var (project, post) = await PricedPostAsync(app);
+
         // The dialog's OK sends the project's resources as loaded, those whose markup changed.
         var resources = await app.Mediator.Send(new GetResources(project.Id));
-        resources.Single(c => c.Id == resourceId).MarkupPercent = 20m;
+        resources.Single(c => c.Name == "Worker").MarkupPercent = 20m;
         Assert.True(await app.Mediator.Send(new ApplyResourceMarkupPercent(project.Id, resources.FindAll(c => c.IsModified(e => e.MarkupPercent)))));
 
         await using var check = app.Db();
-        var calculation = await check.Calculation.SingleAsync();
-        Assert.Equal((240m, 20m, 240m), ((await check.Budget.SingleAsync(c => c.Id == post.Id)).PostPrice, calculation.MarkupPercent, calculation.PostPrice));
+        var worker = await check.Calculation.SingleAsync(c => c.BudgetId == post.Id && c.ResourceSelfCost == 500m);
+        Assert.Equal((3120m, 20m, 1800m), ((await check.Budget.SingleAsync(c => c.Id == post.Id)).PostPrice, worker.MarkupPercent, worker.PostPrice));
     }
 
     [Fact]
@@ -115,12 +186,7 @@ public class BudgetTests
     [Fact]
     public async Task PostAddedAsTheBudgetScreenAddsItCanBePricedAndAHeadingCannot()
     {
-        // The shell's registrations of the text converter a heading's description is written with.
-        using var app = new AppHost(register: b =>
-        {
-            b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
-            b.RegisterType<Misazo.MeldeVan.Xml.TextConverter>().As<ITextConverter>();
-        });
+        using var app = NewApp();
         var project = await app.Mediator.Send(new CreateProject(app.User.Id));
         var chapter = new PostnrChapter { Id = PostnrChapter.AllPostsId, Name = "Roads" };
 
