@@ -112,6 +112,9 @@ namespace Misazo.MeldeVan.Xml
                         SubcontractorId = subcontractorId,
                         OfferedQuantity = post.Quantity.Value,
                         UnitCost = post.UnitPrice ?? throw new ValidationException("Post.Price is required"),
+                        // As a typed offer is saved (SaveOffer): its post cost for the requested quantity, and its first unit cost.
+                        PostCost = post.UnitPrice.Value * tenderBudget.RequestedQuantity,
+                        OriginalUnitCost = post.UnitPrice.Value,
                         Created = DateTime.UtcNow
                     });
 

@@ -12,10 +12,11 @@ namespace Misazo.MeldeVan.Application.Tender.Command;
 
 using Misazo.MeldeVan.Domain.Entities;
 
-public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICustomerList customerList) : IRequestHandler<AcceptSubcontractorProposal>
+public partial class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICustomerList customerList, IRequestHandler<CancelSubcontractorProposal, bool> cancelHandler) : IRequestHandler<AcceptSubcontractorProposal>
 {
     private IApplicationDbContext _db = db;
     private ICustomerList _customerList = customerList;
+    private IRequestHandler<CancelSubcontractorProposal, bool> _cancelHandler = cancelHandler;
 
     public async Task Handle(AcceptSubcontractorProposal request, CancellationToken cancel)
     {
@@ -28,13 +29,21 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
         var calculator = new BudgetCalculator(project);
         await _db.ExecuteInTransactionAsync(async () =>
         {
+            // The tender's earlier calculations are taken out first, as cancelling the proposal does, unless
+            // the user keeps them. This runs before anything changes, since its save accepts every tracked row.
+            if (!request.KeepCalculation)
+            {
+                await _cancelHandler.Handle(new CancelSubcontractorProposal(tender.Id), cancel).ConfigureAwait(false);
+            }
+
             // Update project revision
             revision.IsWinner = true;
             revision.AcceptedSubcontractorId = subcontractor.Id;
             revision.AcceptedBy = subcontractor.CustomerContactPerson?.FullName;
             // The acceptance keeps its time of day, while the order date keeps only the date.
             revision.AcceptedDate = DateTime.Now;
-            revision.OrderNr = await GetNewSubcontractorOrderNrAsync();
+            // The subcontractor's order number is kept when it has one and no new one is asked for.
+            revision.OrderNr = request.GenerateOrderNr || string.IsNullOrEmpty(subcontractor.OrderNr) ? await GetNewSubcontractorOrderNrAsync() : subcontractor.OrderNr;
             revision.ProjectOrderDate = DateTime.Today;
             revision.ProjectOrderExpiryDate = revision.CustomerTenderExpiryDate;
 
@@ -120,6 +129,9 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
                 budget.RiskProvision = riskProvision;
             }
 
+            // A tender of posts puts the offered posts' costs into the budget
+            await AddPostCalculationsAsync(request, subcontractor, customer, calculator, cancel).ConfigureAwait(false);
+
             // Recalculate Calculations
             var resourceIdTenderIds = await _db.TenderCalculationRelation
                 .Where(p => p.TenderId == tender.Id)
@@ -167,12 +179,13 @@ public class AcceptSubcontractorProposalHandler(IApplicationDbContext db, ICusto
     private Task<Subcontractor> GetSubcontractorAsync(Guid subcontractorId, Guid revisionId)
     {
         // The project's budget with its calculations' resources and groups, and the tender's lines with
-        // their resources, budgets and offers of this revision: all that the acceptance reads.
+        // their resources, budgets, descriptions and offers of this revision: all that the acceptance reads.
         return _db.Subcontractor.Where(c => c.Id == subcontractorId)
             .Include(e => e.CustomerContactPerson)
             .Include(e => e.Tender.Project.Budget).ThenInclude(e => e.Calculation).ThenInclude(e => e.Resource.ResourceGroup)
             .Include(e => e.Tender.TenderBudget).ThenInclude(e => e.Resource)
             .Include(e => e.Tender.TenderBudget).ThenInclude(e => e.Budget)
+            .Include(e => e.Tender.TenderBudget).ThenInclude(e => e.DescriptionText)
             .Include(e => e.Tender.TenderBudget).ThenInclude(e => e.Offer.Where(o => o.OfferRevisionId == revisionId))
             .AsSplitQuery()
             .FirstOrDefaultAsync();
