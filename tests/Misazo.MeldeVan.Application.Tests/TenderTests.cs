@@ -1,6 +1,17 @@
+using Autofac;
+using Misazo.MeldeVan.Abstractions.Xml;
+using Misazo.MeldeVan.Application.Budget.Command;
+using Misazo.MeldeVan.Application.Budget.Query;
+using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Tender.Command;
+using Misazo.MeldeVan.Application.Tender.Query;
+using Misazo.MeldeVan.Common.Extensions;
+using Misazo.MeldeVan.Data;
+using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Text;
+using Misazo.MeldeVan.Xml;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
 
@@ -11,7 +22,8 @@ using Resource = Misazo.MeldeVan.Domain.Entities.Resource;
 using Tender = Misazo.MeldeVan.Domain.Entities.Tender;
 
 /// <summary>
-/// The subcontracting requests of the offers screen.
+/// The subcontracting requests of the offers screen; the tender of posts on SQLite, as accepting and cancelling
+/// run bulk updates.
 /// </summary>
 public class TenderTests
 {
@@ -81,5 +93,135 @@ public class TenderTests
         Assert.Equal(100m, (await check.Resource.SingleAsync(c => c.Id == concrete.Id)).UnitCost);
         Assert.Equal(50m, (await check.Resource.SingleAsync(c => c.Id == labour.Id)).UnitCost);
         Assert.True((await check.OfferRevision.SingleAsync(c => c.Id == revision.Id)).IsWinner);
+    }
+
+    /// <summary>
+    /// A project made in the program with posts of 10 m3 and 5 m2, a tender of both posts (SaveTender, then
+    /// SaveSelectedPosts of the lines GetTenderBudgets offers) and a subcontractor with its first revision.
+    /// </summary>
+    private static async Task<(AppHost App, List<TenderBudget> Lines, Subcontractor Subcontractor)> TenderOfPostsAsync()
+    {
+        var app = new AppHost(sqlite: true, register: b =>
+        {
+            b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
+            b.RegisterType<TextConverter>().As<ITextConverter>();
+        });
+        var project = await app.Mediator.Send(new CreateProject(app.User.Id));
+        project.Name = "Skole";
+        await app.Mediator.Send(new SaveProject(project));
+        var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/" };
+        var chapter = (await app.Mediator.Send(new AddNewChapter(project.Id, null, allPosts, NodeType.Child, "01", "Betong", await app.Mediator.Send(new GetChapterTree(project.Id))))).NewChapter;
+        foreach (var (unit, quantity) in new[] { ("m3", 10m), ("m2", 5m) })
+        {
+            var post = (await app.Mediator.Send(new AddNewPost(null, chapter, ChapterPostType.Normal, project, null))).Budget;
+            (post.UnitName, post.Quantity) = (unit, quantity);
+            await app.Mediator.Send(new SaveBudget(post));
+        }
+
+        var tender = new Tender { Id = Guid.CreateVersion7(), Name = "Betongarbeid" };
+        await app.Mediator.Send(new SaveTender(tender, project.Id));
+        var lines = await app.Mediator.Send(new GetTenderBudgets(tender.Id));
+        lines.ForEach(c => c.Selected = true);
+        await app.Mediator.Send(new SaveSelectedPosts(tender.Id, lines));
+        var subcontractor = new Subcontractor { Id = Guid.CreateVersion7(), TenderId = tender.Id };
+        await app.Mediator.Send(new SaveSubcontractor(subcontractor));
+        return (app, lines.OrderBy(c => c.RequestedQuantity).ToList(), subcontractor);
+    }
+
+    /// <summary>
+    /// Unit costs typed into the offers grid, on the placeholder offers it makes for the lines.
+    /// </summary>
+    private static async Task TypeOffersAsync(AppHost app, List<TenderBudget> lines, Subcontractor subcontractor, params decimal[] unitCosts)
+    {
+        foreach (var (line, unitCost) in lines.Zip(unitCosts))
+        {
+            var offer = new Offer { OfferedQuantity = line.RequestedQuantity, OfferedUnitName = line.RequestedUnitName, VatRate = line.Budget.VatRate, SubcontractorId = subcontractor.Id,
+                TenderBudgetId = line.Id, OfferRevisionId = subcontractor.OfferRevision[0].Id, TenderBudget = line };
+            offer.MarkAsUnchanged();
+            offer.UnitCost = unitCost;
+            await app.Mediator.Send(new SaveOffer(offer));
+        }
+    }
+
+    /// <summary>
+    /// The tender's calculations in the posts (the costlier first), as (post cost, unrounded price).
+    /// </summary>
+    private static async Task<(decimal, decimal)[]> TenderCalculationsAsync(AppHost app, Guid tenderId)
+    {
+        await using var check = app.Db();
+        return (await check.TenderCalculationRelation.Where(c => c.TenderId == tenderId && !c.IsDeleted && !c.Calculation.IsDeleted).Select(c => c.Calculation).ToListAsync())
+            .OrderByDescending(c => c.PostCost).Select(c => (c.PostCost, c.PostPriceUnrounded)).ToArray();
+    }
+
+    [Fact]
+    public async Task AcceptedOffersOnATenderOfPostsPutASubcontractCalculationIntoEachPost_AndCancellingTakesThemOut()
+    {
+        var (app, lines, subcontractor) = await TenderOfPostsAsync();
+        using var _ = app;
+        await TypeOffersAsync(app, lines, subcontractor, 1100m, 90m);
+        var revisionId = subcontractor.OfferRevision[0].Id;
+
+        await app.Mediator.Send(new AcceptSubcontractorProposal(subcontractor.Id, revisionId, 10m, false, true, false));
+
+        // The price (and so the markup) the calculator stores follows the unrounded one once a post with no rounding takes
+        // its unrounded price (issue 50).
+        Assert.Equal([(5500m, 6050m), (900m, 990m)], await TenderCalculationsAsync(app, lines[0].TenderId));
+        await using (var check = app.Db())
+        {
+            var posts = (await check.Budget.Where(c => lines.Select(l => l.BudgetId).Contains(c.Id)).ToListAsync()).OrderBy(c => c.Quantity).ToList();
+            Assert.Equal([5500m, 900m], posts.Select(c => c.PostCost));
+            var resources = await check.Calculation.Where(c => c.Budget.Id == posts[1].Id).Select(c => c.Resource).ToListAsync();
+            Assert.Equal(($"leverer {posts[1].PostNr}", 90m, posts[1].ProjectId), (resources[0].Name, resources[0].UnitCost, resources[0].ProjectId));
+            Assert.All(await check.TenderBudget.Where(c => c.TenderId == lines[0].TenderId).ToListAsync(), c => Assert.Equal((subcontractor.Id, revisionId), (c.SubcontractorId, c.OfferRevisionId)));
+        }
+
+        Assert.True(await app.Mediator.Send(new CancelSubcontractorProposal(lines[0].TenderId)));
+
+        Assert.Empty(await TenderCalculationsAsync(app, lines[0].TenderId));
+        await using var after = app.Db();
+        Assert.All(await after.Budget.Where(c => lines.Select(l => l.BudgetId).Contains(c.Id)).ToListAsync(), c => Assert.Equal(0m, c.PostCost));
+    }
+
+    /// <summary>
+    /// Accepting again replaces the tender's calculations and keeps the order number unless a new one is asked for;
+    /// with "keep calculations" the posts keep the ones they have.
+    /// </summary>
+    [Fact]
+    public async Task AcceptingAgainReplacesTheTendersCalculations_UnlessTheyAreKept()
+    {
+        var (app, lines, subcontractor) = await TenderOfPostsAsync();
+        using var _ = app;
+        await TypeOffersAsync(app, lines, subcontractor, 1100m, 90m);
+        var revisionId = subcontractor.OfferRevision[0].Id;
+        await app.Mediator.Send(new AcceptSubcontractorProposal(subcontractor.Id, revisionId, 10m, false, true, false));
+
+        await app.Mediator.Send(new AcceptSubcontractorProposal(subcontractor.Id, revisionId, 20m, false, false, false));
+        Assert.Equal([(5500m, 6600m), (900m, 1080m)], await TenderCalculationsAsync(app, lines[0].TenderId));
+        await app.Mediator.Send(new AcceptSubcontractorProposal(subcontractor.Id, revisionId, 30m, false, false, true));
+
+        Assert.Equal([(5500m, 6600m), (900m, 1080m)], await TenderCalculationsAsync(app, lines[0].TenderId));
+        await using var check = app.Db();
+        Assert.Equal("1", (await check.OfferRevision.SingleAsync(c => c.Id == revisionId)).OrderNr);
+    }
+
+    /// <summary>
+    /// A subcontractor's offers imported from an NS 3459 2012 price offer written by hand are stored as typed ones:
+    /// with the post cost of the requested quantity.
+    /// </summary>
+    [Fact]
+    public async Task OfferImportedFromAFileHasThePostCostOfTheRequestedQuantity()
+    {
+        var (app, lines, subcontractor) = await TenderOfPostsAsync();
+        using var _ = app;
+        var file = Path.GetTempFileName();
+        await File.WriteAllTextAsync(file, "<NS3459 Versjon=\"2012\" xmlns=\"http://www.standard.no/ns3459\"><Pristilbud><ProsjektNS><ID>P1</ID><Navn>Skole</Navn><Poster>" +
+            string.Concat(lines.Zip([1000m, 95m], (c, price) => $"<Post><ID>{c.PostId}</ID><Postnr>{c.PostNr}</Postnr><Prisinfo><Enhet>{c.RequestedUnitName}</Enhet><Mengde>{c.RequestedQuantity}</Mengde><Enhetspris>{price}</Enhetspris></Prisinfo></Post>")) +
+            "</Poster></ProsjektNS></Pristilbud></NS3459>");
+
+        await new Misazo.MeldeVan.Xml.Ns34592012.ImportOffers(new ApplicationDbContextFactory(app.Db), new RichTextControllerFactory()).ImportAsync(file, subcontractor.Id, subcontractor.OfferRevision[0].Id);
+
+        File.Delete(file);
+        await using var check = app.Db();
+        Assert.Equal([(1000m, 5000m, 1000m), (95m, 950m, 95m)], (await check.Offer.ToListAsync()).OrderByDescending(c => c.UnitCost).Select(c => (c.UnitCost, c.PostCost, c.OriginalUnitCost)));
     }
 }
