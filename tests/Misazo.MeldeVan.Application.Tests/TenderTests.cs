@@ -129,18 +129,23 @@ public class TenderTests
     }
 
     /// <summary>
-    /// Unit costs typed into the offers grid, on the placeholder offers it makes for the lines.
+    /// Unit costs of 1,100 and 90 typed into the offers grid, on the placeholder offers it makes for the lines, and the
+    /// offers sent to the budget at 10 % markup with a new order number; the revision's id.
     /// </summary>
-    private static async Task TypeOffersAsync(AppHost app, List<TenderBudget> lines, Subcontractor subcontractor, params decimal[] unitCosts)
+    private static async Task<Guid> AcceptTypedOffersAsync(AppHost app, List<TenderBudget> lines, Subcontractor subcontractor)
     {
-        foreach (var (line, unitCost) in lines.Zip(unitCosts))
+        var revisionId = subcontractor.OfferRevision[0].Id;
+        foreach (var (line, unitCost) in lines.Zip([1100m, 90m]))
         {
             var offer = new Offer { OfferedQuantity = line.RequestedQuantity, OfferedUnitName = line.RequestedUnitName, VatRate = line.Budget.VatRate, SubcontractorId = subcontractor.Id,
-                TenderBudgetId = line.Id, OfferRevisionId = subcontractor.OfferRevision[0].Id, TenderBudget = line };
+                TenderBudgetId = line.Id, OfferRevisionId = revisionId, TenderBudget = line };
             offer.MarkAsUnchanged();
             offer.UnitCost = unitCost;
             await app.Mediator.Send(new SaveOffer(offer));
         }
+
+        await app.Mediator.Send(new AcceptSubcontractorProposal(subcontractor.Id, revisionId, 10m, false, true, false));
+        return revisionId;
     }
 
     /// <summary>
@@ -158,10 +163,8 @@ public class TenderTests
     {
         var (app, lines, subcontractor) = await TenderOfPostsAsync();
         using var _ = app;
-        await TypeOffersAsync(app, lines, subcontractor, 1100m, 90m);
-        var revisionId = subcontractor.OfferRevision[0].Id;
 
-        await app.Mediator.Send(new AcceptSubcontractorProposal(subcontractor.Id, revisionId, 10m, false, true, false));
+        var revisionId = await AcceptTypedOffersAsync(app, lines, subcontractor);
 
         // The price (and so the markup) the calculator stores follows the unrounded one once a post with no rounding takes
         // its unrounded price (issue 50).
@@ -191,9 +194,7 @@ public class TenderTests
     {
         var (app, lines, subcontractor) = await TenderOfPostsAsync();
         using var _ = app;
-        await TypeOffersAsync(app, lines, subcontractor, 1100m, 90m);
-        var revisionId = subcontractor.OfferRevision[0].Id;
-        await app.Mediator.Send(new AcceptSubcontractorProposal(subcontractor.Id, revisionId, 10m, false, true, false));
+        var revisionId = await AcceptTypedOffersAsync(app, lines, subcontractor);
 
         await app.Mediator.Send(new AcceptSubcontractorProposal(subcontractor.Id, revisionId, 20m, false, false, false));
         Assert.Equal([(5500m, 6600m), (900m, 1080m)], await TenderCalculationsAsync(app, lines[0].TenderId));
