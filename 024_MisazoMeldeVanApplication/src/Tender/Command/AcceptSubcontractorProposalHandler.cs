@@ -6,6 +6,7 @@ using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain;
 using Misazo.MeldeVan.Domain.Services;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Shared.Extensions;
 
 namespace Misazo.MeldeVan.Application.Tender.Command;
@@ -29,9 +30,10 @@ public partial class AcceptSubcontractorProposalHandler(IApplicationDbContext db
         var calculator = new BudgetCalculator(project);
         await _db.ExecuteInTransactionAsync(async () =>
         {
-            // The tender's earlier calculations are taken out first, as cancelling the proposal does, unless
+            // A tender of posts first takes out its earlier calculations, as cancelling the proposal does, unless
             // the user keeps them. This runs before anything changes, since its save accepts every tracked row.
-            if (!request.KeepCalculation)
+            var postTender = tender.TenderType == TenderType.Post;
+            if (postTender && !request.KeepCalculation)
             {
                 await _cancelHandler.Handle(new CancelSubcontractorProposal(tender.Id), cancel).ConfigureAwait(false);
             }
@@ -42,8 +44,8 @@ public partial class AcceptSubcontractorProposalHandler(IApplicationDbContext db
             revision.AcceptedBy = subcontractor.CustomerContactPerson?.FullName;
             // The acceptance keeps its time of day, while the order date keeps only the date.
             revision.AcceptedDate = DateTime.Now;
-            // The subcontractor's order number is kept when it has one and no new one is asked for.
-            revision.OrderNr = request.GenerateOrderNr || string.IsNullOrEmpty(subcontractor.OrderNr) ? await GetNewSubcontractorOrderNrAsync() : subcontractor.OrderNr;
+            // A tender of posts keeps the subcontractor's order number when it has one and no new one is asked for.
+            revision.OrderNr = postTender && !request.GenerateOrderNr && !string.IsNullOrEmpty(subcontractor.OrderNr) ? subcontractor.OrderNr : await GetNewSubcontractorOrderNrAsync();
             revision.ProjectOrderDate = DateTime.Today;
             revision.ProjectOrderExpiryDate = revision.CustomerTenderExpiryDate;
 
