@@ -26,18 +26,21 @@ namespace Misazo.MeldeVan.Application.Reports.Query
         private readonly IRequestHandler<GetBudgetComparer, Domain.Comparers.BudgetComparer> _budgetComparerHandler;
         private readonly IRequestHandler<GetCompany, Company> _companyHandler;
         private readonly ICustomerList _customerList;
+        private readonly INotesConverter _notesConverter;
 
         public GetAccompanyLetterHandler(
             IApplicationDbContext db,
             IRequestHandler<GetBudgetComparer, Domain.Comparers.BudgetComparer> budgetComparerHandler,
             IRequestHandler<GetCompany, Company> companyHandler,
-            ICustomerList customerList
+            ICustomerList customerList,
+            INotesConverter notesConverter
             )
         {
             _db = db;
             _budgetComparerHandler = budgetComparerHandler;
             _companyHandler = companyHandler;
             _customerList = customerList;
+            _notesConverter = notesConverter;
         }
 
         public async Task<AccompanyLetter> Handle(GetAccompanyLetter request, CancellationToken cancel)
@@ -72,6 +75,8 @@ namespace Misazo.MeldeVan.Application.Reports.Query
                     VatAmount = p.VatAmount,
                     HasExternalNotes = p.HasExternalNotes,
                     ExternalNoteRtf = p.ExternalNoteText.Rtf,
+                    DescriptionPlain = p.DescriptionText.Plain,
+                    Notes = p.Notes,
                     ChapterPath = p.ChapterPath,
                     AdditionId = p.AdditionId,
                     SequenceNr1 = p.SequenceNr1,
@@ -88,6 +93,8 @@ namespace Misazo.MeldeVan.Application.Reports.Query
 
             // exclude budget entries without external notes
             ret.Budgets = ret.Budgets.FindAll(p => p.HasExternalNotes);
+            // The internal notes print as plain text, as in the budget reports.
+            ret.Budgets.ForEach(p => p.Notes = _notesConverter.ToPlain(p.Notes, true));
 
             // Sorts with the comparer built for this project, so it is fetched before the list is
             // ordered.

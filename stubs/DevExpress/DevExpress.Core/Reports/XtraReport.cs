@@ -109,9 +109,12 @@ namespace DevExpress.XtraReports.UI
         public int CurrentRowIndex { get; protected set; } = -1;
         public int RowCount => DataRows().Count;
 
-        /// <summary>The rows of the data source (a list, an enumerable or a single object).</summary>
+        /// <summary>The rows of the data source (a list, an enumerable or a single object); a detail report band without a data
+        /// source of its own lists what its data member (a path from the report's data) names in the parent's current row.</summary>
         protected internal IList DataRows()
         {
+            if (DataSource == null && Parent is XtraReportBase parent)
+                return ToList(parent.GetCurrentColumnValue(DataMember.StartsWith(parent.DataMember + ".") ? DataMember[(parent.DataMember.Length + 1)..] : DataMember));
             var rows = ToList(DataSource);
             // A data member names a list property of the (single) data source object.
             if (!string.IsNullOrEmpty(DataMember) && rows.Count == 1 && rows[0] != null)
@@ -171,7 +174,7 @@ namespace DevExpress.XtraReports.UI
                 }
             }
             var count = DataRows().Count;
-            if (count == 0 && DataSource == null) count = ReportPrintOptions.DetailCountOnEmptyDataSource;
+            if (count == 0 && DataSource == null && Parent is not XtraReportBase) count = ReportPrintOptions.DetailCountOnEmptyDataSource;
             CurrentRowIndex = 0;
             Write(BandKind.TopMargin, BandKind.ReportHeader, BandKind.PageHeader, BandKind.GroupHeader);
             for (; CurrentRowIndex < count; CurrentRowIndex++)
