@@ -37,6 +37,8 @@ public class RememberLastOpenedProjectHandler : IRequestHandler<RememberLastOpen
         // or updates.
         _db.Track(recent);
         await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
+        // The project keeps the date it was last opened by anyone, which the project list, filter and report read.
+        await _db.Project.Where(p => p.Id == request.ProjectId).ExecuteUpdateAsync(s => s.SetProperty(p => p.LastOpenedDate, recent.Date), cancel).ConfigureAwait(false);
 
         return recent;
     }
