@@ -3,6 +3,7 @@ using Misazo.MeldeVan.Application.MasterProject.Query;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Project.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
+using Misazo.MeldeVan.Application.Statistics.Query;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Xunit;
@@ -75,5 +76,30 @@ public class ProjectTests
         await app.Mediator.Send(new AssembleMasterProject(ids[0], [.. current, ids[3]]));
 
         Assert.Equal(ids[1..].Order(), (await app.Mediator.Send(new GetMasterProjectById(ids[0]))).SubProjects.Select(p => p.Id).Order());
+    }
+
+    /// <summary>
+    /// Three projects made in the program, two of them opened: the project list report's first request (last
+    /// opened this year, in its starting statuses) lists those two with the date they were opened.
+    /// </summary>
+    [Fact]
+    public async Task OpenedProjectsAreListedByTheProjectReportWithTheirLastOpenedDate()
+    {
+        using var app = new AppHost(sqlite: true);
+        var ids = new List<Guid>();
+        foreach (var status in new[] { ProjectStatus.Started, ProjectStatus.Finished, ProjectStatus.Offered })
+        {
+            var project = await app.Mediator.Send(new CreateProject(app.User.Id));
+            (project.Name, project.ProjectStatus) = (status.ToString(), status);
+            await app.Mediator.Send(new Save(project, true));
+            ids.Add(project.Id);
+        }
+        var opened = new[] { await app.Mediator.Send(new RememberLastOpenedProject(ids[0], app.User.Id)), await app.Mediator.Send(new RememberLastOpenedProject(ids[2], app.User.Id)) };
+
+        var year = DateTime.Now.Year;
+        var result = await app.Mediator.Send(new GetProjectStatistics(null, [ProjectStatus.AwaitingOrder, ProjectStatus.Started, ProjectStatus.Finished, ProjectStatus.Closed],
+            new DateTime(year, 1, 1), new DateTime(year, 12, 31, 23, 59, 59), ProjectFilterDateType.LastOpenedDate));
+
+        Assert.Equal(opened.Select(o => (o.ProjectId, (DateTime?)o.Date)).Order(), result.Items.Select(p => (p.Id, p.LastOpenedDate)).Order());
     }
 }

@@ -1,4 +1,5 @@
 using Misazo.MeldeVan.Application.User.Command;
+using Misazo.MeldeVan.Application.User.Query;
 using Misazo.MeldeVan.Domain.Entities;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
@@ -59,5 +60,28 @@ public class UserTests
         Assert.False(result.IsActive);
         await using var check = app.Db();
         Assert.Equal(app.User.Username, (await check.User.SingleAsync()).Username);
+    }
+
+    /// <summary>
+    /// The users screen unticks every role of the first user (an administrator): the removed roles are
+    /// soft-deleted, and the handlers' context (the shell's) no longer reaches them through the role.
+    /// </summary>
+    [Fact]
+    public async Task RemovedRoleGrantsNothing()
+    {
+        using var app = new AppHost(sqlite: true);
+        await using (var db = app.Db())
+        {
+            db.Track(new Domain.Entities.Tenant { Id = app.User.TenantId, Name = "Tenant" });
+            await db.SaveChangesAsync();
+        }
+        await app.Mediator.Send(new RegisterUser(app.User));
+        Assert.True((await app.Mediator.Send(new GetUserPermission(app.User.Id))).IsAdmin);
+
+        var user = Assert.Single(await app.Mediator.Send(new GetUsers(c => c.Id == app.User.Id)));
+        user.RoleIds = [];
+        await app.Mediator.Send(new SaveUserWithRoles(user));
+
+        Assert.False((await app.Mediator.Send(new GetUserPermission(app.User.Id))).HasAnyRight());
     }
 }
