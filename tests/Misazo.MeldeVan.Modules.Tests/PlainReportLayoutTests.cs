@@ -106,7 +106,8 @@ public class PlainReportLayoutTests
         if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
         {
             var list = (IList)Activator.CreateInstance(type)!;
-            list.Add(Fill(type.GetGenericArguments()[0], depth + 1));
+            // The lists print their rows: a row too deep to fill is left out, not added as null.
+            if (Fill(type.GetGenericArguments()[0], depth + 1) is { } row) list.Add(row);
             return list;
         }
 
