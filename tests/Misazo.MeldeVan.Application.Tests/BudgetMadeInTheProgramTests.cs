@@ -84,11 +84,12 @@ public class BudgetMadeInTheProgramTests
             convertPostId: false, combineFiles: false, followRevision: false, withDescription: true, Path.Combine(path, Guid.NewGuid().ToString()))).FileName;
 
     /// <summary>
-    /// The file read into a new project as the import dialog does (descriptions, prices and new posts ticked).
+    /// The file read into a new project, or into the project given, as the import dialog does (descriptions, prices
+    /// and new posts ticked).
     /// </summary>
-    private static async Task<Project> ImportAsync(AppHost app, IImportNs3459 import, string file, Guid? customerId = null)
+    private static async Task<Project> ImportAsync(AppHost app, IImportNs3459 import, string file, Guid? customerId = null, Project target = null)
     {
-        var target = await CreateProjectAsync(app, customerId);
+        target ??= await CreateProjectAsync(app, customerId);
         await import.LoadAsync(file);
         await (await import.ImportAsync(target, true, true, true, null, true)).AcceptChangesAsync();
         return target;
@@ -158,23 +159,15 @@ public class BudgetMadeInTheProgramTests
         var customer = new Customer { Id = Guid.NewGuid(), Name = "Kommunen" };
         using var app = await NewAppAsync(customer);
         var (export, import) = Editions(app)[edition];
-        string Code(string type, string code, string children = "") => $"<PostnrdelKode><Type>{type}</Type><Kode>{code}</Kode><PostnrdelKoder>{children}</PostnrdelKoder></PostnrdelKode>";
-        string Post(int id, string price, params string[] codes) => $"<Post><ID>{id}</ID><Postnr>{id}</Postnr><Postnrdeler>{string.Concat(codes.Select((c, i) =>
-            $"<Postnrdel><Type>{(i == 0 ? top : sub)}</Type><Kode>{c}</Kode></Postnrdel>"))}</Postnrdeler><Prisinfo><Enhet>m2</Enhet><Mengde>1</Mengde><Enhetspris>{price}</Enhetspris><Sum>{price}</Sum></Prisinfo></Post>";
         var path = Directory.CreateTempSubdirectory().FullName;
-        var file = Path.Combine(path, "in.xml");
-        await File.WriteAllTextAsync(file, $"<NS3459 Versjon=\"{edition}\" xmlns=\"http://www.standard.no/ns3459\"><{projects}><ProsjektNS><ID>P1</ID><Navn>Skole</Navn><Postnrplan><PostnrdelKoder>" +
-            $"{Code(top, "01", Code(sub, "01"))}{Code(top, "02", Code(sub, "01"))}</PostnrdelKoder></Postnrplan><{posts}>{Post(1, "200", "01")}{Post(2, "30", "01", "01")}{Post(3, "1000", "02", "01")}" +
-            $"</{posts}></ProsjektNS></{projects}></NS3459>");
+        var file = await WriteFileAsync(path, edition, projects, posts, top, sub);
 
         PostnrChapterTree tree = null!;
         foreach (var _ in new[] { 1, 2 })
         {
             var target = await ImportAsync(app, import, file, customer.Id);
             tree = await app.Mediator.Send(new GetChapterTree(target.Id));
-            await using var check = app.Db();
-            var stored = await check.Budget.Where(c => c.ProjectId == target.Id).ToListAsync();
-            Assert.Equal(["01 200", "01.01 30", "02.01 1000"], stored.Select(c => $"{tree.GetCodePath(c.PostnrChapterId)} {c.PostPrice:0}").Order());
+            Assert.Equal(["01 200", "01.01 30", "02.01 1000"], await PostsByChapterAsync(app, target.Id));
             file = await ExportAsync(app, export, target.Id, path);
         }
 
@@ -183,6 +176,86 @@ public class BudgetMadeInTheProgramTests
         Assert.True((await app.Mediator.Send(new AddNewChapter(imported.ProjectId, null, imported, NodeType.Child, "01", "Fjell", tree))).Success);
         tree = await app.Mediator.Send(new GetChapterTree(imported.ProjectId));
         Assert.Equal(["01", "01.01", "01.01.01", "01.02", "02", "02.01"], tree.GetAllChapters().Select(c => tree.GetCodePath(c.Id)).Order());
+        Directory.Delete(path, true);
+    }
+
+    /// <summary>
+    /// A file of the edition with chapters 01 and 02 and a sub-chapter 01 under each, posts in 01 (200), 01.01 (30)
+    /// and 02.01 (1000); the file's name.
+    /// </summary>
+    private static async Task<string> WriteFileAsync(string path, string edition, string projects, string posts, string top, string sub)
+    {
+        string Code(string type, string code, string children = "") => $"<PostnrdelKode><Type>{type}</Type><Kode>{code}</Kode><PostnrdelKoder>{children}</PostnrdelKoder></PostnrdelKode>";
+        string Post(int id, string price, params string[] codes) => $"<Post><ID>{id}</ID><Postnr>{id}</Postnr><Postnrdeler>{string.Concat(codes.Select((c, i) =>
+            $"<Postnrdel><Type>{(i == 0 ? top : sub)}</Type><Kode>{c}</Kode></Postnrdel>"))}</Postnrdeler><Prisinfo><Enhet>m2</Enhet><Mengde>1</Mengde><Enhetspris>{price}</Enhetspris><Sum>{price}</Sum></Prisinfo></Post>";
+        var file = Path.Combine(path, "in.xml");
+        await File.WriteAllTextAsync(file, $"<NS3459 Versjon=\"{edition}\" xmlns=\"http://www.standard.no/ns3459\"><{projects}><ProsjektNS><ID>P1</ID><Navn>Skole</Navn><Postnrplan><PostnrdelKoder>" +
+            $"{Code(top, "01", Code(sub, "01"))}{Code(top, "02", Code(sub, "01"))}</PostnrdelKoder></Postnrplan><{posts}>{Post(1, "200", "01")}{Post(2, "30", "01", "01")}{Post(3, "1000", "02", "01")}" +
+            $"</{posts}></ProsjektNS></{projects}></NS3459>");
+        return file;
+    }
+
+    /// <summary>
+    /// The project's current posts (those the budget screen shows with no revision chosen) as their chapter's code
+    /// path and price, in order.
+    /// </summary>
+    private static async Task<IEnumerable<string>> PostsByChapterAsync(AppHost app, Guid projectId)
+    {
+        var tree = await app.Mediator.Send(new GetChapterTree(projectId));
+        await using var check = app.Db();
+        return (await check.Budget.Where(c => c.ProjectId == projectId && !c.ExpiredRevNr.HasValue).ToListAsync()).Select(c => $"{tree.GetCodePath(c.PostnrChapterId)} {c.PostPrice:0}").Order();
+    }
+
+    /// <summary>
+    /// A 2012 file imported and a post added in the program to its chapter 01: the 2012 export writes all posts into
+    /// one file, whose plan holds the chapters of the imported posts and of the post made in the program alike, so
+    /// every post comes back in its chapter and the total is kept.
+    /// </summary>
+    [Fact]
+    public async Task Ns34592012_ImportedBudgetWithAPostAddedInTheProgram_ExportsEveryPostInItsChapter()
+    {
+        using var app = await NewAppAsync();
+        var (export, import) = Editions(app)["2012"];
+        var path = Directory.CreateTempSubdirectory().FullName;
+        var imported = await ImportAsync(app, import, await WriteFileAsync(path, "2012", "Prosjektdata", "Poster", "123", "1234"));
+        var tree = await app.Mediator.Send(new GetChapterTree(imported.Id));
+        var post = (await app.Mediator.Send(new AddNewPost(null, tree.GetAllChapters().Single(c => tree.GetCodePath(c.Id) == "01"), ChapterPostType.Normal, imported, null))).Budget;
+        (post.UnitName, post.Quantity, post.UnitPrice, post.PostPrice) = ("m2", 1m, 5m, 5m);
+        await app.Mediator.Send(new SaveBudget(post));
+
+        var target = await ImportAsync(app, import, await ExportAsync(app, export, imported.Id, path));
+        Assert.Equal(["01 200", "01 5", "01.01 30", "02.01 1000"], await PostsByChapterAsync(app, target.Id));
+        Directory.Delete(path, true);
+    }
+
+    /// <summary>
+    /// A 2023 file imported into a project (revision 0), then again with a post's price changed (revision 1). The
+    /// revision panel cancels the newest revision, which no post holds: the first import's posts are current again
+    /// and the panel lists revision 0 only. Posts pasted onto the chapter editor's "Show all posts" node, made as
+    /// PostnrEditorPresenter makes it, are refused.
+    /// </summary>
+    [Fact]
+    public async Task CancellingTheNewestRevision_GivesBackThePostsItExpired_AndTheBuiltInChapterNodeTakesNoPosts()
+    {
+        using var app = await NewAppAsync();
+        var import = Editions(app)["2023"].Import;
+        var path = Directory.CreateTempSubdirectory().FullName;
+        var file = await WriteFileAsync(path, "2023", "Prosjektdata", "Poster", "0", "14");
+        var project = await ImportAsync(app, import, file);
+        await File.WriteAllTextAsync(file, (await File.ReadAllTextAsync(file)).Replace(">30<", ">40<"));
+        await ImportAsync(app, import, file, target: project);
+        Assert.Equal(["01 200", "01.01 40", "02.01 1000"], await PostsByChapterAsync(app, project.Id));
+
+        var revision = (await app.Mediator.Send(new GetRevisions(project.Id, null))).MaxBy(c => c.RevisionNr)!;
+        Assert.Empty(await app.Mediator.Send(new GetRevisionInvolvedPosts(revision)));
+        await app.Mediator.Send(new CancelRevision(revision));
+
+        Assert.Equal(["01 200", "01.01 30", "02.01 1000"], await PostsByChapterAsync(app, project.Id));
+        Assert.Equal(0, Assert.Single(await app.Mediator.Send(new GetRevisions(project.Id, null))).RevisionNr);
+
+        var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/", IsPredefined = true };
+        var posts = await app.Db().Budget.Where(c => c.ProjectId == project.Id).ToListAsync();
+        Assert.False(await app.Mediator.Send(new PastePostsToChapter(allPosts, posts, await app.Mediator.Send(new GetChapterTree(project.Id)))));
         Directory.Delete(path, true);
     }
 

@@ -286,7 +286,8 @@ namespace Misazo.MeldeVan.Module.Views.PostnrEditor
                 Id = PostnrChapter.WithoutChapterId,
                 AdditionId = this._additionId,
                 ProjectId = this._projectId,
-                Path = "/-1/"
+                Path = "/-1/",
+                IsPredefined = true
             };
 
             // The synthetic nodes are marked unchanged, so they do not count as edits.
@@ -302,7 +303,8 @@ namespace Misazo.MeldeVan.Module.Views.PostnrEditor
                 AdditionId = this._additionId,
                 ProjectId = this._projectId,
                 Path = "/",
-                Children = children
+                Children = children,
+                IsPredefined = true
             };
 
             showAllPosts.MarkAsUnchanged();

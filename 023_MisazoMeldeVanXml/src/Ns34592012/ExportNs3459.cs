@@ -117,20 +117,19 @@ public partial class ExportNs3459 : Export, IExportNs3459
         var groupByPost = targetBudgets
             .GroupBy(c => c.XmlProjectId);
 
-        foreach (var grouping in groupByPost)
+        if (groupByPost.Any())
         {
-            var matches = grouping.Where(p => p.PostnrChapterId.HasValue)
+            var matches = targetBudgets.Where(p => p.PostnrChapterId.HasValue)
                 .Select(p => p.PostnrChapterId.Value)
                 .ToArray();
-            // The AsyncLazy wrappers load the schema and the chapter tree at most once, on the
-            // first group, and only when at least one group exists.
+            // The AsyncLazy wrappers load the schema and the chapter tree at most once, and only
+            // when at least one group exists.
             var postNrSchema = await projectPostNrSchemaTask.Value.ConfigureAwait(false);
             var chapterTree = await chapterTreeTask.Value.ConfigureAwait(false);
-            // Each group overwrites Postnrplan, so after the loop only the plan for the last
-            // XmlProjectId group is kept.
+            // The one file writes every group's posts, so its plan holds the chapters of every group.
             projectData.Postnrplan = new nstPostnrplan
             {
-                PostnrdelKoder = ConvertChapterTree(null, chapterTree, postNrSchema, grouping.Key, matches)
+                PostnrdelKoder = ConvertChapterTree(null, chapterTree, postNrSchema, groupByPost.Select(g => g.Key).ToArray(), matches)
             };
         }
 
@@ -268,20 +267,20 @@ public partial class ExportNs3459 : Export, IExportNs3459
 
     /// <summary>
     /// Recurses depth-first from parentId, where null means the root level, and builds the nested
-    /// chapter codes for one XmlProjectId. usedChapterIds lists the chapters referenced by that
-    /// group's budget lines.
+    /// chapter codes for the given XmlProjectIds. usedChapterIds lists the chapters referenced by
+    /// the budget lines.
     /// </summary>
-    private static List<nstPostnrdelKode> ConvertChapterTree(Guid? parentId, PostnrChapterTree tree, PostNrSchema schema, string xmlProjectId, Guid[] usedChapterIds)
+    private static List<nstPostnrdelKode> ConvertChapterTree(Guid? parentId, PostnrChapterTree tree, PostNrSchema schema, string[] xmlProjectIds, Guid[] usedChapterIds)
     {
         var result = new List<nstPostnrdelKode>();
         // Children are emitted in SequenceNr order, so the order of PostnrdelKoder in the output
         // follows the chapter sequence and not the tree's storage order.
         foreach (var chapter in tree.GetChildren(parentId).OrderBy(p => p.SequenceNr))
         {
-            // A chapter is skipped only when all three hold: it belongs to another XmlProjectId,
-            // it is not used by any line in the group, and none of its descendants is used. So a
+            // A chapter is skipped only when all three hold: it belongs to none of the XmlProjectIds,
+            // it is not used by any line, and none of its descendants is used. So a
             // chapter from another project part is still kept when a used chapter sits below it.
-            if (chapter.XmlProjectId != xmlProjectId && !usedChapterIds.Contains(chapter.Id) && !tree.GetAllChildren(chapter.Id, false).Any(p => usedChapterIds.Contains(p.Id)))
+            if (!xmlProjectIds.Contains(chapter.XmlProjectId) && !usedChapterIds.Contains(chapter.Id) && !tree.GetAllChildren(chapter.Id, false).Any(p => usedChapterIds.Contains(p.Id)))
             {
                 continue;
             }
@@ -298,7 +297,7 @@ public partial class ExportNs3459 : Export, IExportNs3459
                 type = ToNs3459V2012(schema.GetChapterLevel(chapter.Level).PostnrType);
             }
 
-            var children = ConvertChapterTree(chapter.Id, tree, schema, xmlProjectId, usedChapterIds);
+            var children = ConvertChapterTree(chapter.Id, tree, schema, xmlProjectIds, usedChapterIds);
             // An empty child list is written as null, so leaf chapters carry no empty
             // PostnrdelKoder element.
             result.Add(new nstPostnrdelKode() { Kode = chapter.Code, Navn = chapter.Name, Type = type, PostnrdelKoder = children.Count > 0 ? children : null });

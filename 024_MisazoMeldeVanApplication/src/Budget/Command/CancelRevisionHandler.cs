@@ -65,6 +65,10 @@ public class CancelRevisionHandler : IRequestHandler<CancelRevision, int>
             // Delete all budgets
             await ekz.Handle(new DeleteBudgetRange(allBudgetIds), cancel).ConfigureAwait(false);
 
+            // Posts the revision expired are current again
+            await ekw.Budget.Where(c => c.ExpiredRevNr == request.Revision.RevisionNr && c.XmlProjectId == request.Revision.XmlProjectId && c.AdditionId == request.Revision.AdditionId && c.ProjectId == request.Revision.ProjectId)
+            .ExecuteUpdateAsync(q => q.SetProperty(p => p.ExpiredRevNr, p => null), cancel).ConfigureAwait(false);
+
             // Update tender budgets that shows adjust state
             await ekw.TenderBudget.Where(p => p.CancelRevNr == request.Revision.RevisionNr && p.CancelRevision.AdditionId == request.Revision.AdditionId && p.CancelRevision.XmlProjectId == request.Revision.XmlProjectId && p.CancelRevision.ProjectId == request.Revision.ProjectId)
             .ExecuteUpdateAsync(q => q.SetProperty(p => p.CancelRevNr, p => null).SetProperty(p => p.CancelRevNrBy, p => null), cancel).ConfigureAwait(false);
@@ -102,6 +106,9 @@ public class CancelRevisionHandler : IRequestHandler<CancelRevision, int>
             // Update AdjustRevNr to remove lock from budget changes
             await ekw.TenderBudget.Where(p => p.CancelRevNr == request.Revision.RevisionNr && p.CancelRevision.AdditionId == request.Revision.AdditionId && p.CancelRevision.XmlProjectId == request.Revision.XmlProjectId && p.CancelRevision.ProjectId == request.Revision.ProjectId)
             .ExecuteUpdateAsync(q => q.SetProperty(p => p.AdjustRevNr, p => null), cancel).ConfigureAwait(false);
+
+            // Delete the revision, after the tender budgets above are found through it
+            await ekw.SoftDeleteAsync<Revision>(request.Revision.Id, cancel).ConfigureAwait(false);
 
             // Sync postnr to rebuild postnr schema and update SystemType for Udef postnrs
             var updated = await eky.Handle(new SyncPostNrSchema(request.Revision.ProjectId, null), cancel).ConfigureAwait(false);
