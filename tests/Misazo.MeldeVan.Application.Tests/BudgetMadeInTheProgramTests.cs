@@ -4,11 +4,13 @@ using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Project.Command;
+using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Data;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Infrastructure.Connected;
 using Misazo.MeldeVan.Json;
 using Misazo.MeldeVan.Text;
 using Misazo.MeldeVan.Xml;
@@ -43,14 +45,17 @@ public class BudgetMadeInTheProgramTests
     }
 
     /// <summary>
-    /// The program joined with what the NS 3459 export reads: the company, the user and a quantity cost type.
+    /// The program joined with what the NS 3459 export reads: the company, the user and a quantity cost type; and
+    /// the shell's project resolver, which deleting posts takes.
     /// </summary>
     private static async Task<AppHost> NewAppAsync(params object[] rows)
     {
-        var app = new AppHost(sqlite: true, register: b =>
+        AppHost app = null!;
+        app = new AppHost(sqlite: true, register: b =>
         {
             b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
             b.RegisterType<TextConverter>().As<ITextConverter>();
+            b.Register(_ => new GeminiProjectResolver(new ApplicationDbContextFactory(app.Db))).As<IGeminiProjectResolver>();
         });
         await using var db = app.Db();
         db.AddRange([new Company { Id = Guid.NewGuid(), Name = "Bygg AS" }, new User { Id = app.User.Id, FullName = app.User.FullName },
@@ -214,10 +219,11 @@ public class BudgetMadeInTheProgramTests
     [Fact]
     public async Task Ns34592012_ImportedBudgetWithAPostAddedInTheProgram_ExportsEveryPostInItsChapter()
     {
-        using var app = await NewAppAsync();
+        var customer = new Customer { Id = Guid.NewGuid(), Name = "Kommunen" };
+        using var app = await NewAppAsync(customer);
         var (export, import) = Editions(app)["2012"];
         var path = Directory.CreateTempSubdirectory().FullName;
-        var imported = await ImportAsync(app, import, await WriteFileAsync(path, "2012", "Prosjektdata", "Poster", "123", "1234"));
+        var imported = await ImportAsync(app, import, await WriteFileAsync(path, "2012", "Prosjektdata", "Poster", "123", "1234"), customer.Id);
         var tree = await app.Mediator.Send(new GetChapterTree(imported.Id));
         var post = (await app.Mediator.Send(new AddNewPost(null, tree.GetAllChapters().Single(c => tree.GetCodePath(c.Id) == "01"), ChapterPostType.Normal, imported, null))).Budget;
         (post.UnitName, post.Quantity, post.UnitPrice, post.PostPrice) = ("m2", 1m, 5m, 5m);
