@@ -113,7 +113,7 @@ public class BudgetMadeInTheProgramTests
         using var app = await NewAppAsync(customer);
         var project = await CreateProjectAsync(app, customer.Id);
         var tree = await app.Mediator.Send(new GetChapterTree(project.Id));
-        var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/" };
+        var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/", IsPredefined = true };
         var first = (await app.Mediator.Send(new AddNewChapter(project.Id, null, allPosts, NodeType.Child, "01", "Grunnarbeid", tree))).NewChapter;
         var second = (await app.Mediator.Send(new AddNewChapter(project.Id, null, first, NodeType.Sibling, "02", "Betong", tree))).NewChapter;
         var sub = (await app.Mediator.Send(new AddNewChapter(project.Id, null, first, NodeType.Child, "01", "Graving", tree))).NewChapter;
