@@ -48,6 +48,7 @@ public class CostGroupStatisticsTests
             db.Track(new Machine { Id = machine, Name = "Digger", Code = "M1" });
             db.Track(new Timework { Id = Id(), ProjectId = project.Id, WorkerId = worker, Quantity = 8m, TotalCost = 400m, CostGroupId = ground });
             db.Track(new Timework { Id = Id(), ProjectId = project.Id, MachineId = machine, Quantity = 2m, TotalCost = 300m, CostGroupId = walls });
+            db.Track(new Timework { Id = Id(), ProjectId = project.Id, MachineId = machine, Quantity = 1m, TotalCost = 150m, CostGroupId = ground });
             db.Track(new Customer { Id = customer, Name = "Sub AS" });
             db.Track(new IncomingInvoice { Id = ownInvoice, CustomerId = customer, InvoiceNr = "I1" });
             db.Track(new IncomingInvoice { Id = subInvoice, CustomerId = customer, InvoiceNr = "I2" });
@@ -62,7 +63,7 @@ public class CostGroupStatisticsTests
         var all = result.FindAll(p => p.Type == StatisticShowMode.All);
         Assert.Equal((stats.PostCost, stats.PostPrice, stats.CorrectedPostCost, stats.CorrectedPostPrice, stats.AdditionsCost, stats.AdditionsPrice, stats.WorkerCost + stats.MachineCost, stats.ProducedPostCost, stats.InvoiceCost),
             (all.Sum(p => p.OriginalCost), all.Sum(p => p.OriginalPrice), all.Sum(p => p.CorrectedCost), all.Sum(p => p.CorrectedPrice), all.Sum(p => p.AdditionsCost), all.Sum(p => p.AdditionsPrice), all.Sum(p => p.HoursCost), all.Sum(p => p.ProducedCost), all.Sum(p => p.InvoicesCost)));
-        Assert.Equal((350m, 60m, 700m, 160m), (stats.PostCost, stats.AdditionsCost, stats.WorkerCost + stats.MachineCost, stats.InvoiceCost));
+        Assert.Equal((350m, 60m, 850m, 160m), (stats.PostCost, stats.AdditionsCost, stats.WorkerCost + stats.MachineCost, stats.InvoiceCost));
 
         foreach (var row in all)
         {
@@ -74,24 +75,27 @@ public class CostGroupStatisticsTests
         }
 
         // Tendered posts and invoices with a tender are the subcontractors'; hours are only the company's own.
-        Assert.Equal([("10 Ground", StatisticShowMode.Own, 100m, 180m, 0m, 400m, 70m), ("10 Ground", StatisticShowMode.Sub, 200m, 260m, 0m, 0m, 0m),
+        Assert.Equal([("10 Ground", StatisticShowMode.Own, 100m, 180m, 0m, 550m, 70m), ("10 Ground", StatisticShowMode.Sub, 200m, 260m, 0m, 0m, 0m),
                       ("20 Walls", StatisticShowMode.Own, 50m, 70m, 0m, 300m, 0m), ("20 Walls", StatisticShowMode.Sub, 0m, 0m, 60m, 0m, 90m)],
             result.Where(p => p.Type != StatisticShowMode.All).OrderBy(p => p.Description).ThenBy(p => p.Type)
                 .Select(p => (p.Description, p.Type, p.OriginalCost, p.CorrectedPrice, p.AdditionsCost, p.HoursCost, p.InvoicesCost)));
         var subWalls = result.Single(p => p.CostGroupId == walls && p.Type == StatisticShowMode.Sub);
         Assert.Equal(("A1", 40m, 60m), (Assert.Single(subWalls.BudgetList).Postnr, subWalls.BudgetList[0].PostCost, subWalls.BudgetList[0].CorrectedCost));
         Assert.All(result.FindAll(p => p.Type == StatisticShowMode.Sub), p => Assert.Empty(p.HourList));
+        // The real-hours tab has one row per year and week: the worker's (Crew) and the machine's (no group) hours in Ground are one row.
+        var week = Assert.Single(result.Single(p => p.CostGroupId == ground && p.Type == StatisticShowMode.Own).HourList);
+        Assert.Equal((0, 0, 8m, 400m, 1m, 150m), (week.Year, week.Week, week.WorkerHours, week.WorkerCost, week.MachineHours, week.MachineCost));
         Assert.All(result, p => Assert.NotNull(p.CalcList));
 
         // With the hours button down a post shows its worker and machine calculation lines, corrected by its prognosed quantity,
         // and each cost group has one resource-group row with the calculated cost (Own: of its own posts' lines) and the cost of
-        // the hours booked in the group as produced cost (the machine has no resource, so Walls has none).
+        // Crew's hours booked in the group as produced cost (the machine has no resource, so Walls has none).
         var ownGroundPost = Assert.Single(result.Single(p => p.CostGroupId == ground && p.Type == StatisticShowMode.Own).BudgetList);
         ownGroundPost.OnlyHours = true;
         Assert.Equal((40m, 60m, 48m, 72m), (ownGroundPost.PostCost, ownGroundPost.PostPrice, ownGroundPost.CorrectedCost, ownGroundPost.CorrectedPrice));
         var hoursRows = result.FindAll(p => p.Type != StatisticShowMode.Sub).OrderBy(p => p.Description).ThenBy(p => p.Type).ToList();
         hoursRows.ForEach(p => p.OnlyHours = true);
-        Assert.Equal([(ground, "Crew", 70m, 78m, 400m, 78m), (ground, "Crew", 40m, 48m, 400m, 48m), (walls, "Crew", 20m, 20m, 0m, 320m), (walls, "Crew", 20m, 20m, 0m, 320m)],
+        Assert.Equal([(ground, "Crew", 70m, 78m, 400m, 228m), (ground, "Crew", 40m, 48m, 400m, 198m), (walls, "Crew", 20m, 20m, 0m, 320m), (walls, "Crew", 20m, 20m, 0m, 320m)],
             hoursRows.Select(p => (Assert.Single(p.CalcList), p)).Select(r => ((Guid?)r.Item1.CostGroupId, r.Item1.ResourceGroupName, r.Item1.CalcHoursCost, r.Item1.CalcCorrectedCost, r.p.ProducedCost, r.p.PrognosedCost)));
     }
 }

@@ -45,7 +45,7 @@ public partial class GeneralSettingsView : UserControlEx, IGeneralSettingsView
 
         groupSettings.Text = Resources.GeneralSettings;
         groupProjectSettings.Text = Infrastructure.Properties.Resources.DefaultProjectSettings;
-        cmbDpiMode.Properties.Items.AddRange(Enum.GetValues<MeldeVanSettings.HighDpiMode>());
+        cmbDpiMode.Properties.Items.AddRange(Enum.GetValues<MeldeVanSettings.HighDpiMode>().Distinct().ToArray()); // the alias DpiUnaware lists Unaware once
         cmbMeasurementStatus.ShowListItems(MeasurementStatus.None.ToListItem(true));
         cmbAdditionType.ShowListItems(AdditionType.None.ToListItem(true));
     }

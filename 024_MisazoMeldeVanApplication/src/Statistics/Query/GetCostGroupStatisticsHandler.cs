@@ -81,7 +81,10 @@ public class GetCostGroupStatisticsHandler(IApplicationDbContext db) : Statistic
             {
                 var own = mode != StatisticShowMode.Sub;
                 var modePosts = posts.FindAll(p => p.CostGroupId == key && (mode == StatisticShowMode.All || p.IsSub == !own));
-                var hourList = own ? hours.FindAll(p => p.CostGroupId == key) : [];
+                // The hours tab lists one row per year and week, the resource groups' hours summed.
+                var hourList = own ? hours.FindAll(p => p.CostGroupId == key).GroupBy(p => (p.Year, p.Week))
+                    .Select(g => new StatTimework() { Year = g.Key.Year, Week = g.Key.Week, CostGroupId = key, WorkerHours = g.Sum(c => c.WorkerHours), WorkerCost = g.Sum(c => c.WorkerCost),
+                        MachineHours = g.Sum(c => c.MachineHours), MachineCost = g.Sum(c => c.MachineCost) }).ToList() : [];
                 var invoiceList = invoices.FindAll(p => p.CostGroupId == key && (mode == StatisticShowMode.All || p.Type == mode));
 
                 return new StatCostGroup
