@@ -1,10 +1,12 @@
 using Autofac;
+using DevExpress.Spreadsheet;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Shared.Command;
+using Misazo.MeldeVan.Controls.Excel;
 using Misazo.MeldeVan.Data;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
@@ -184,6 +186,48 @@ public class BudgetMadeInTheProgramTests
         tree = await app.Mediator.Send(new GetChapterTree(imported.ProjectId));
         Assert.Equal(["01", "01.01", "01.01.01", "01.02", "02", "02.01"], tree.GetAllChapters().Select(c => tree.GetCodePath(c.Id)).Order());
         Directory.Delete(path, true);
+    }
+
+    /// <summary>
+    /// A sheet with a heading row and two posts, its columns mapped as the import-mapping screen maps them
+    /// (ImportMappingPresenter, post number the identity). ImportView.ReadBudgetsAsync, which reads the rows, is a
+    /// WinForms control's method and cannot be loaded here, so the rows it reads, those below the headings, are read
+    /// with the same mappings; then evaluated, imported and given chapters in ImportPresenter's order.
+    /// </summary>
+    [Fact]
+    public async Task BudgetImportedFromASpreadsheet_GivesItsPostsWithPricesAndNoHeadingPost()
+    {
+        using var app = await NewAppAsync();
+        var project = await CreateProjectAsync(app);
+        var sheet = new Workbook().Worksheets.ActiveWorksheet;
+        object[][] rows = [["Postnr", "Beskrivelse", "Enhet", "Mengde", "Enhetspris"], ["01.01.1", "Graving", "m3", 10, 250], ["02.1", "Betong", "m3", 2, 2000]];
+        for (var r = 0; r < rows.Length; r++)
+            for (var c = 0; c < rows[r].Length; c++)
+                sheet[r, c].Value = CellValue.FromObject(rows[r][c]);
+        SpreadsheetMapping[] mappings = [SpreadsheetMapping.Create<BudgetImportItem>(c => c.PostNr).WithIdentity().WithHeading("A"), SpreadsheetMapping.Create<BudgetImportItem>(c => c.Description).WithHeading("B"),
+            SpreadsheetMapping.Create<BudgetImportItem>(c => c.UnitName).WithHeading("C"), SpreadsheetMapping.Create<BudgetImportItem>(c => c.Quantity).WithHeading("D"), SpreadsheetMapping.Create<BudgetImportItem>(c => c.UnitPrice).WithHeading("E")];
+        async Task<List<BudgetImportItem>> ReadAsync()
+        {
+            var items = Enumerable.Range(1, sheet.GetDataRange().BottomRowIndex).Select(i =>
+            {
+                var item = new BudgetImportItem();
+                Array.ForEach(mappings, m => m.SetValue(sheet.Rows[i], item));
+                return item;
+            }).ToList();
+            await app.Mediator.Send(new EvaluateImportItems(project.Id, null, items, ["PostNr"]));
+            return items;
+        }
+
+        await app.Mediator.Send(new ImportBudget(project.Id, null, await ReadAsync()));
+        await app.Mediator.Send(new RegenerateChapters(PostnrChapter.WithoutChapterId, project.Id, null));
+
+        var tree = await app.Mediator.Send(new GetChapterTree(project.Id));
+        await using var check = app.Db();
+        var posts = await check.Budget.Where(b => b.ProjectId == project.Id).Include(b => b.DescriptionText).Include(b => b.Calculation).ToListAsync();
+        Assert.Equal(["01.01.1 Graving m3 10 2500 1", "02.1 Betong m3 2 4000 1"],
+            posts.Select(b => $"{b.PostNr} {b.DescriptionText.Plain} {b.UnitName} {b.Quantity:0} {b.PostPrice:0} {b.Calculation.Count}").Order());
+        Assert.Equal(["01"], tree.GetAllChapters().Select(c => tree.GetCodePath(c.Id)));
+        Assert.All(await ReadAsync(), i => Assert.True(i.Existing));
     }
 
     [Fact]

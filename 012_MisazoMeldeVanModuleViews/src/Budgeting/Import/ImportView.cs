@@ -153,7 +153,7 @@ public partial class ImportView : UserControlWithProgressBar, IImportView
     }
 
     /// <summary>
-    /// One item per row of the sheet's data range, read with the mapped columns, then evaluated:
+    /// One item per row of the sheet's data range below the headings, read with the mapped columns, then evaluated:
     /// rows already in the budget are marked existing, rows lacking a required value invalid.
     /// </summary>
     private async Task<List<BudgetImportItem>> ReadBudgetsAsync(Worksheet worksheet, IEnumerable<SpreadsheetMapping> budgetMappings)
@@ -168,7 +168,8 @@ public partial class ImportView : UserControlWithProgressBar, IImportView
 
         var schema = await _command.GetBudgetSchemaAsync();
         var range = worksheet.GetDataRange();
-        for (var i = range.TopRowIndex; i <= range.BottomRowIndex; i++)
+        // The first row holds the headings.
+        for (var i = range.TopRowIndex + 1; i <= range.BottomRowIndex; i++)
         {
             // The schema defaults go in first, so the mapped user-defined values replace them.
             var item = new BudgetImportItem();
