@@ -45,11 +45,13 @@ namespace Misazo.MeldeVan.Domain.Custom
                 var p1 = List.FirstOrDefault(p => p.Id == rel.ResourceId);
                 var p2 = List.FirstOrDefault(p => p.Id == rel.RelatedResourceId);
                 // A relation is skipped when either end is missing from List, so a dangling id
-                // leaves no broken link.
+                // leaves no broken link; one the loading context already put into Children stays
+                // there once.
                 if (p1 != null && p2 != null)
                 {
                     rel.RelatedResource = p2;
-                    p1.Children.Add(rel);
+                    if (!p1.Children.Contains(rel))
+                        p1.Children.Add(rel);
                 }
             }
         }

@@ -75,8 +75,15 @@ namespace Misazo.MeldeVan.Application.Resource.Command
                     updateCalculations = true;
                 }
 
+                // A unit cost change is carried into the calculated parents in the tree, which are
+                // saved with the resource.
+                if (unitCostModified)
+                    request.ResourceTree.RecalculateParents(request.Resource.Id);
+                var parents = request.ResourceTree.List.FindAll(p => p.Id != request.Resource.Id && p.IsModified(c => c.UnitCost));
+
                 // The resource itself is saved whatever changed.
                 dbi.Track(request.Resource);
+                dbi.Track(parents);
                 await dbi.SaveChangesAsync(cancel).ConfigureAwait(false);
 
                 if (updateCalculations)
@@ -84,6 +91,8 @@ namespace Misazo.MeldeVan.Application.Resource.Command
                     // Recalculation inside the transaction, so a failure here also rolls back the
                     // save.
                     await dbk.Handle(new UpdateResourceCalculations(request.Resource, unitCostModified, markupPercentModified), cancel).ConfigureAwait(false);
+                    foreach (var parent in parents)
+                        await dbk.Handle(new UpdateResourceCalculations(parent, true, false), cancel).ConfigureAwait(false);
                     reloadBudget = true;
                     updateCalculations = false;
                 }
