@@ -26,8 +26,9 @@ public class ProjectsSelectorPresenter : Presenter<IProjectsSelectorView>
     }
 
     /// <summary>
-    /// The projects offered: read through the given database, master projects only when asked.
+    /// The projects offered: read through the given database with the navigation data the columns
+    /// show, master projects only when asked.
     /// </summary>
     private static GetProjects GetProjectRequest(IApplicationDbContextFactory dbcf, bool withMasterProjects) =>
-        new GetProjects { DbContextFactory = dbcf }.WithMasterProjects(withMasterProjects);
+        new GetProjects { DbContextFactory = dbcf }.WithNavigationData().WithMasterProjects(withMasterProjects);
 }

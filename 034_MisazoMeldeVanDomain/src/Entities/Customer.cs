@@ -17,7 +17,7 @@ public class Customer : ChangeTrackingEntity, IEntity, IJsonProperties
     private DateTime _modified;
     private bool _isDeleted;
     private byte[] _rowVersion;
-    private bool _isActive;
+    private bool _isActive = true;
     private string _notes;
     private Guid? _customerSpecialityId;
     private string _name;

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
 
@@ -69,13 +70,21 @@ public class CustomerContactPerson : ChangeTrackingEntity, IEntity
     public string Firstname
     {
         get => _firstname;
-        set => SetField(ref _firstname, value);
+        set
+        {
+            _fullName = FullNameOf(value, _lastname);
+            SetField(ref _firstname, value);
+        }
     }
 
     public string Lastname
     {
         get => _lastname;
-        set => SetField(ref _lastname, value);
+        set
+        {
+            _fullName = FullNameOf(_firstname, value);
+            SetField(ref _lastname, value);
+        }
     }
 
     public string Email
@@ -96,11 +105,18 @@ public class CustomerContactPerson : ChangeTrackingEntity, IEntity
         set => SetField(ref _notes, value);
     }
 
+    /// <summary>
+    /// Filled from the first and last name whenever either is set, ahead of that name's change
+    /// notice so the save it starts writes both; made as the report model's Worker.FullName makes
+    /// it, so a missing name drops out.
+    /// </summary>
     public string FullName
     {
         get => _fullName;
         set => SetField(ref _fullName, value);
     }
+
+    private static string FullNameOf(string firstname, string lastname) => Regex.Replace($"{firstname} {lastname}", @"\s+", " ").Trim();
 
     public string Position
     {
