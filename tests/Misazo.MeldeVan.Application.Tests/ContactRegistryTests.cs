@@ -36,10 +36,12 @@ public class ContactRegistryTests
     {
         using var app = new AppHost(sqlite: true);
         var (customers, person) = await AddCustomerWithPersonAsync(app);
+        // An edit in the persons grid is saved by the list as the name changes.
+        person.Lastname = "Hansen";
 
         await customers.LoadAsync();
         Assert.True(Assert.Single(customers.BindingList).IsActive);
-        Assert.Equal("Kari Nordmann", Assert.Single(customers.PersonBindingList, c => c.Id == person.Id).FullName);
+        Assert.Equal("Kari Hansen", Assert.Single(customers.PersonBindingList, c => c.Id == person.Id).FullName);
     }
 
     [Fact]
