@@ -94,6 +94,16 @@ public sealed class AppHost : IDisposable
     public IMediator Mediator { get; }
 
     /// <summary>
+    /// The shell's registrations (CompositionRootExtensions.AddInfrastructure) of the text converter that a
+    /// post's description is written with.
+    /// </summary>
+    public static void AddTextConverter(ContainerBuilder builder)
+    {
+        builder.RegisterType<Misazo.MeldeVan.Text.RichTextControllerFactory>().As<Misazo.MeldeVan.Text.IRichTextControllerFactory>().SingleInstance();
+        builder.RegisterType<Misazo.MeldeVan.Xml.TextConverter>().As<Misazo.MeldeVan.Abstractions.Xml.ITextConverter>();
+    }
+
+    /// <summary>
     /// A context of its own, to set up rows and to look at what a request stored.
     /// </summary>
     public DataContext Db() => _connection is null ? new(_options) : new SqliteDataContext(_options);

@@ -1,7 +1,6 @@
 using Autofac;
 using DevExpress.Spreadsheet;
 using Microsoft.EntityFrameworkCore;
-using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Project.Command;
@@ -55,8 +54,7 @@ public class BudgetMadeInTheProgramTests
         AppHost app = null!;
         app = new AppHost(sqlite: true, register: b =>
         {
-            b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
-            b.RegisterType<TextConverter>().As<ITextConverter>();
+            AppHost.AddTextConverter(b);
             b.Register(_ => new GeminiProjectResolver(new ApplicationDbContextFactory(app.Db))).As<IGeminiProjectResolver>();
         });
         await using var db = app.Db();

@@ -3,12 +3,9 @@ using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Resource.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
-using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Services;
-using Misazo.MeldeVan.Text;
-using Autofac;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
 
@@ -53,11 +50,7 @@ public class BudgetTests
     /// <summary>
     /// The shell's registrations of the text converter a heading's description is written with.
     /// </summary>
-    private static AppHost NewApp(bool sqlite = false) => new(sqlite: sqlite, register: b =>
-    {
-        b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
-        b.RegisterType<Misazo.MeldeVan.Xml.TextConverter>().As<ITextConverter>();
-    });
+    private static AppHost NewApp(bool sqlite = false) => new(sqlite: sqlite, register: AppHost.AddTextConverter);
 
     /// <summary>
     /// A post as a new user prices it: a project and chapter, a post of 10 m2 added and saved as the budget screen

@@ -1,5 +1,3 @@
-using Autofac;
-using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Application.Addition.Command;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Measurement.Command;
@@ -9,7 +7,6 @@ using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
-using Misazo.MeldeVan.Text;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
 
@@ -39,11 +36,7 @@ public class OutgoingInvoiceTests
     /// </summary>
     internal static async Task<(AppHost App, Project Project, BudgetPost[] Posts)> PricedProjectAsync()
     {
-        var app = new AppHost(sqlite: true, register: b =>
-        {
-            b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
-            b.RegisterType<Misazo.MeldeVan.Xml.TextConverter>().As<ITextConverter>();
-        });
+        var app = new AppHost(sqlite: true, register: AppHost.AddTextConverter);
         var project = await app.Mediator.Send(new CreateProject(app.User.Id));
         (project.Name, project.DefaultVatRate, project.DepositPercent, project.MaxDepositPercent) = ("P", 25m, 10m, 5m);
         await app.Mediator.Send(new Save(project, true));

@@ -1,5 +1,3 @@
-using Autofac;
-using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Measurement.Command;
@@ -8,8 +6,6 @@ using Misazo.MeldeVan.Application.ProductionPlan.Query;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
-using Misazo.MeldeVan.Text;
-using Misazo.MeldeVan.Xml;
 using Xunit;
 
 namespace Misazo.MeldeVan.Application.Tests;
@@ -22,11 +18,7 @@ using Plan = Misazo.MeldeVan.Domain.Entities.ProductionPlan;
 /// </summary>
 public class ProductionPlanTests
 {
-    private static AppHost NewApp() => new(sqlite: true, register: b =>
-    {
-        b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
-        b.RegisterType<TextConverter>().As<ITextConverter>();
-    });
+    private static AppHost NewApp() => new(sqlite: true, register: AppHost.AddTextConverter);
 
     private static async Task<(Guid ProjectId, Domain.Entities.Budget[] Posts, Plan[] Tasks)> NewPlanAsync(AppHost app)
     {

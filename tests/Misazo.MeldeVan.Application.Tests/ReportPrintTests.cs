@@ -1,5 +1,4 @@
 using Autofac;
-using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Application.AccompanyLetter.Command;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
@@ -14,8 +13,6 @@ using Misazo.MeldeVan.Infrastructure.Services;
 using Misazo.MeldeVan.Json;
 using Misazo.MeldeVan.Reports.XtraReports.AccompanyLetterReports;
 using Misazo.MeldeVan.Shell;
-using Misazo.MeldeVan.Text;
-using Misazo.MeldeVan.Xml;
 using Xunit;
 
 namespace Misazo.MeldeVan.Application.Tests;
@@ -37,8 +34,7 @@ public class ReportPrintTests
         var json = JsonSerializerDefaultsFactory.CreateDefaultOptions();
         using var app = new AppHost(sqlite: true, register: b =>
         {
-            b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
-            b.RegisterType<TextConverter>().As<ITextConverter>();
+            AppHost.AddTextConverter(b);
             b.RegisterType<NotesConverter>().As<INotesConverter>().SingleInstance();
             b.AddJsonSerializer(json);
         });

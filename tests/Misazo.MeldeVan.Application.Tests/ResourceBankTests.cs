@@ -1,6 +1,4 @@
-using Autofac;
 using Microsoft.EntityFrameworkCore;
-using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Resource.Command;
@@ -8,8 +6,6 @@ using Misazo.MeldeVan.Application.Resource.Query;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
-using Misazo.MeldeVan.Text;
-using Misazo.MeldeVan.Xml;
 using Xunit;
 
 namespace Misazo.MeldeVan.Application.Tests;
@@ -78,11 +74,7 @@ public class ResourceBankTests
     public async Task PartsCostChangedInTheMainGridRepricesTheCompositeAndThePostPricedFromIt()
     {
         // The shell's registrations of the text converter a new post's description is written with.
-        using var app = new AppHost(sqlite: true, register: b =>
-        {
-            b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
-            b.RegisterType<TextConverter>().As<ITextConverter>();
-        });
+        using var app = new AppHost(sqlite: true, register: AppHost.AddTextConverter);
         var project = await app.Mediator.Send(new CreateProject(app.User.Id));
         await app.Mediator.Send(new SaveProject(project));
         var kitId = (await MakeKitAsync(app)).Id;

@@ -1,5 +1,3 @@
-using Autofac;
-using Misazo.MeldeVan.Abstractions.Xml;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Project.Command;
@@ -11,7 +9,6 @@ using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Text;
-using Misazo.MeldeVan.Xml;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
 
@@ -101,11 +98,7 @@ public class TenderTests
     /// </summary>
     private static async Task<(AppHost App, List<TenderBudget> Lines, Subcontractor Subcontractor)> TenderOfPostsAsync()
     {
-        var app = new AppHost(sqlite: true, register: b =>
-        {
-            b.RegisterType<RichTextControllerFactory>().As<IRichTextControllerFactory>().SingleInstance();
-            b.RegisterType<TextConverter>().As<ITextConverter>();
-        });
+        var app = new AppHost(sqlite: true, register: AppHost.AddTextConverter);
         var project = await app.Mediator.Send(new CreateProject(app.User.Id));
         project.Name = "Skole";
         await app.Mediator.Send(new SaveProject(project));
