@@ -91,7 +91,7 @@ namespace Misazo.MeldeVan.Controls.Properties
 		public static string DownloadTemplate => ResourceManager.GetString("DownloadTemplate", resourceCulture);
 
 		/// <summary>
-		///  Looks up a localized string similar to Template file: {0} correctly downloaded. Do you want open it?.
+		///  Looks up a localized string similar to Do you want to open the file?.
 		/// </summary>
 		public static string DoYouWantOpenFile => ResourceManager.GetString("DoYouWantOpenFile", resourceCulture);
 
@@ -146,12 +146,12 @@ namespace Misazo.MeldeVan.Controls.Properties
 		public static string SeeMore => ResourceManager.GetString("SeeMore", resourceCulture);
 
 		/// <summary>
-		///  Looks up a localized string similar to String is in wrong format.
+		///  Looks up a localized string similar to '{0}' is in wrong format.
 		/// </summary>
 		public static string StringWrongFormat => ResourceManager.GetString("StringWrongFormat", resourceCulture);
 
 		/// <summary>
-		///  Looks up a localized string similar to Unit: {0} differs from units defined on server. Dimension: {1}. Incorrect values most likely will be inserted into side {2}. Correct units can be set by typing them into field.
+		///  Looks up a localized string similar to The unit differs from the units defined on the server. Do you want to keep it?.
 		/// </summary>
 		public static string UnitDiffersFromUnits => ResourceManager.GetString("UnitDiffersFromUnits", resourceCulture);
 

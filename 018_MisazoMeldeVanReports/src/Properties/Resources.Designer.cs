@@ -445,7 +445,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Slett rapportoppsett.
+        ///   Looks up a localized string similar to Slette rapportoppsett {0}?.
         /// </summary>
         internal static string DeleteReportLayout {
             get {
@@ -463,7 +463,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Utført.
+        ///   Looks up a localized string similar to Utført {0:d}.
         /// </summary>
         internal static string DoneX {
             get {
@@ -652,7 +652,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Fakturasum.
+        ///   Looks up a localized string similar to Fakturasum {1:n2} av {0:n2} ({2:0.#} %).
         /// </summary>
         internal static string InvoiceSummaryText {
             get {
@@ -796,7 +796,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Måned.
+        ///   Looks up a localized string similar to Måned {0}.
         /// </summary>
         internal static string MonthX {
             get {
@@ -859,7 +859,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Nr/y.
+        ///   Looks up a localized string similar to {0} Nr {1}.
         /// </summary>
         internal static string NrXY {
             get {
@@ -886,7 +886,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to TilbNr.
+        ///   Looks up a localized string similar to TilbNr {0}.
         /// </summary>
         internal static string OfferNumber {
             get {
@@ -1030,7 +1030,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Forskudd gjeldende for faktura.
+        ///   Looks up a localized string similar to Forskudd {0:n2}, gjeldende for faktura {1:n2}, gjenstår {2:n2}.
         /// </summary>
         internal static string OutgoingInvoicePrepaymentText {
             get {
@@ -1174,7 +1174,7 @@
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Utskriftsdato.
+        ///   Looks up a localized string similar to Utskriftsdato {0}.
         /// </summary>
         internal static string PrintDateX {
             get {
@@ -1201,7 +1201,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to @&lt;b&gt;Produkt:&lt;/b&gt; {0}.
+        ///   Looks up a localized string similar to Produkt.
         /// </summary>
         internal static string ProductName {
             get {
@@ -1228,7 +1228,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Arb.ordre.
+        ///   Looks up a localized string similar to Arb.ordre {0}.
         /// </summary>
         internal static string ProjectNumber {
             get {
@@ -1237,7 +1237,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Prosjekt/År.
+        ///   Looks up a localized string similar to Prosjekt {0}.
         /// </summary>
         internal static string ProjectX {
             get {
@@ -1516,7 +1516,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Start/År.
+        ///   Looks up a localized string similar to Start {0:d}.
         /// </summary>
         internal static string StartX {
             get {
@@ -1552,7 +1552,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Månedssum/År.
+        ///   Looks up a localized string similar to Månedssum {0}.
         /// </summary>
         internal static string SumMonthX {
             get {
@@ -1570,7 +1570,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Lønnsartsum/År.
+        ///   Looks up a localized string similar to Lønnsartsum {0}: {1:0.##}.
         /// </summary>
         internal static string SumPayCodeX {
             get {
@@ -1579,7 +1579,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Uke/År.
+        ///   Looks up a localized string similar to Ukesum {0}.
         /// </summary>
         internal static string SumWeekX {
             get {

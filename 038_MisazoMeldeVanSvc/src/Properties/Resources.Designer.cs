@@ -466,7 +466,7 @@ namespace Misazo.MeldeVan.Svc.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Not a PA database.
+        ///   Looks up a localized string similar to {0} is not a MeldeVan database.
         /// </summary>
         public static string ErrorNotMeldeVanDb {
             get {

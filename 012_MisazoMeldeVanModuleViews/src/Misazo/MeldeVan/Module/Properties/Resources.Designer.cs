@@ -388,7 +388,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Server Backup.
+        ///   Looks up a localized string similar to Server Backup {0}.
         /// </summary>
         internal static string BackUpCaption {
             get {
@@ -686,7 +686,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Combine multiple files.
+        ///   Looks up a localized string similar to Combine {0} files.
         /// </summary>
         internal static string CombineMultipleFiles {
             get {
@@ -785,7 +785,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Contract closure.
+        ///   Looks up a localized string similar to Contract closed in GeminiConnected.
         /// </summary>
         internal static string ContractClosed {
             get {
@@ -803,7 +803,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Contract posts are connected successfully in GeminiConnected..
+        ///   Looks up a localized string similar to {0} contract posts are connected successfully in GeminiConnected..
         /// </summary>
         internal static string ContractPostsAreConnectedSuccessfully {
             get {
@@ -812,7 +812,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to After choosing the organisation, all contract posts have to be connected to price posts in PowerBuilder and saved in GeminiConnected..
+        ///   Looks up a localized string similar to {0} contract posts are connected, {1} are not. After choosing the organisation, all contract posts have to be connected to price posts in PowerBuilder and saved in GeminiConnected..
         /// </summary>
         internal static string ContractPostsAreNotConnected {
             get {
@@ -1370,7 +1370,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to You cannot choose a Workcode below level {0}.
+        ///   Looks up a localized string similar to You cannot add a work code to this post.
         /// </summary>
         internal static string DoNotAllowToAddWK {
             get {
@@ -1415,7 +1415,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Do you want to connect projects?.
+        ///   Looks up a localized string similar to Do you want to connect the project with {0}?.
         /// </summary>
         internal static string DoYouWantToConnectProjects {
             get {
@@ -1532,7 +1532,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Error measurement date cannot be before last measurement date!.
+        ///   Looks up a localized string similar to Error measurement date cannot be before last measurement date {0:d}!.
         /// </summary>
         internal static string ErrorClosingMeasurementDate {
             get {
@@ -1631,7 +1631,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Posts with invalid quantity {0} will not be uploaded..
+        ///   Looks up a localized string similar to Posts with invalid quantity will not be uploaded..
         /// </summary>
         internal static string ExportPostsWithInvalidQuantity {
             get {
@@ -1676,7 +1676,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cannot delete feecode {0} since it is used for {1}.
+        ///   Looks up a localized string similar to Fee codes in use cannot be deleted.
         /// </summary>
         internal static string FeecodesInUseError {
             get {
@@ -2189,7 +2189,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to License {0} will expire {1}. Thank you for using MeldeVan.
+        ///   Looks up a localized string similar to License info.
         /// </summary>
         internal static string LicenseInfo {
             get {
@@ -2198,7 +2198,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Licenses.
+        ///   Looks up a localized string similar to Licenses: {0} of {1} in use.
         /// </summary>
         internal static string Licenses3 {
             get {
@@ -2216,7 +2216,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to License validation failed. Please contact {0}&lt;{1}&gt;..
+        ///   Looks up a localized string similar to License validation failed..
         /// </summary>
         internal static string LicenseValidationFailed {
             get {
@@ -2351,7 +2351,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Only budgets are uploaded to the master project in GeminiConnected..
+        ///   Looks up a localized string similar to Only budgets are uploaded to the master project {0} ({1}) in GeminiConnected..
         /// </summary>
         internal static string MasterProjectUploadWarning {
             get {
@@ -2460,7 +2460,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Settings are required for data quality checks of the non-cost calculations. Do you wish to add these?.
+        ///   Looks up a localized string similar to Settings are required for data quality checks of the standard {0}..
         /// </summary>
         internal static string MissingStandardCheckSettings2 {
             get {
@@ -3256,7 +3256,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to There are already posts with the same postnr. The data that you will input will be added to them automatically..
+        ///   Looks up a localized string similar to There are already {0} posts with the same postnr {1}. The data that you will input will be added to them automatically..
         /// </summary>
         internal static string PostsWithSamePostnrWarning {
             get {
@@ -3392,7 +3392,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Project closed on {0} by {1}.
+        ///   Looks up a localized string similar to Project closed in GeminiConnected.
         /// </summary>
         internal static string ProjectClosed {
             get {
@@ -3546,7 +3546,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Project number already exists!.
+        ///   Looks up a localized string similar to Project number {0} already exists!.
         /// </summary>
         internal static string ProjectNumberAlreadyExists {
             get {
@@ -4339,7 +4339,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tenders (concepts) affected.
+        ///   Looks up a localized string similar to Tenders (concepts) affected: {0}.
         /// </summary>
         internal static string TendersAffected {
             get {
@@ -4681,7 +4681,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Another operation already in progress.&lt;BR /&gt;&lt;BR /&gt;To improve performance, only one operation is run at the same time.&lt;BR /&gt;Please try again once the current operation is finished.&lt;BR /&gt;&lt;BR /&gt;Current Operation: {0}.
+        ///   Looks up a localized string similar to Another operation already in progress.&lt;BR /&gt;&lt;BR /&gt;To improve performance, only one operation is run at the same time.&lt;BR /&gt;Please try again once the current operation is finished..
         /// </summary>
         internal static string UpdateAlreadyInProgress {
             get {
@@ -4961,7 +4961,7 @@ namespace Misazo.MeldeVan.Module.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to XML Schema Validation Errors {0}&lt;strong&gt;Number:&lt;i&gt;&lt;/strong&gt; {1} {0}&lt;strong&gt;Line:&lt;i&gt;&lt;/strong&gt; {2} {0}&lt;strong&gt;File:&lt;i&gt;&lt;/strong&gt; {3}.
+        ///   Looks up a localized string similar to The XML file has schema validation errors:.
         /// </summary>
         internal static string XmlSchemaValidationErrorsText {
             get {

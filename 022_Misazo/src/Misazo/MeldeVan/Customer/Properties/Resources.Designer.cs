@@ -91,7 +91,7 @@ namespace Misazo.MeldeVan.Customer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Contact person with this name exists already.
+        ///   Looks up a localized string similar to The contact person is in use and cannot be deleted..
         /// </summary>
         internal static string ContactPersonInUse {
             get {
@@ -100,7 +100,7 @@ namespace Misazo.MeldeVan.Customer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Speciality with this name exists already.
+        ///   Looks up a localized string similar to The customer is in use and cannot be deleted..
         /// </summary>
         internal static string CustomerInUse {
             get {
@@ -118,7 +118,7 @@ namespace Misazo.MeldeVan.Customer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Delete {0}.
+        ///   Looks up a localized string similar to Do you want to delete the selected rows?.
         /// </summary>
         internal static string DeleteA {
             get {
@@ -145,7 +145,7 @@ namespace Misazo.MeldeVan.Customer.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to is deleted and cannot be changed..
+        ///   Looks up a localized string similar to The item is in use and cannot be deleted..
         /// </summary>
         internal static string ItemCantBeDeleted {
             get {
