@@ -631,6 +631,24 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     [NotMapped] public DateTime? ClosingMeasurementDate { get; set; }
     [NotMapped] public decimal InvoicedPrice { get; set; }
 
+    /// <summary>
+    /// The budget grid's figures, worked out from what the query that loads the line fills: measured and
+    /// prognosed quantity at the unit price, and their and the invoiced price's share of the post price.
+    /// </summary>
+    [NotMapped] public decimal ProducedPrice => ProducedQuantity * UnitPrice;
+
+    [NotMapped] public decimal ProducedPricePercent => PostPrice == 0M ? 0M : ProducedPrice / PostPrice * 100M;
+
+    [NotMapped] public decimal InvoicedPercent => PostPrice == 0M ? 0M : InvoicedPrice / PostPrice * 100M;
+
+    [NotMapped] public decimal PrognosedPrice => PrognosedQuantity * UnitPrice;
+
+    [NotMapped] public decimal PrognosedChange => PrognosedPrice - PostPrice;
+
+    [NotMapped] public bool HasInternalNotes => !string.IsNullOrEmpty(Notes);
+
+    [NotMapped] public decimal TotalCoverPercent => Cost == 0M ? 0M : ContributionMargin / Cost * 100M;
+
     private Guid? _costForQuantityTypeId;
 
     public Guid? CostForQuantityTypeId

@@ -296,6 +296,11 @@ public class Calculation : ChangeTrackingEntity, IEntity, IReadonlyCalculation, 
     [NotMapped] public decimal PostUnitCost => Cost / (BudgetQuantity == 0M ? 1M : BudgetQuantity);
 
     /// <summary>
+    /// The line's price per budget unit; with budget quantity 0 its unrounded price, as the post's unit price.
+    /// </summary>
+    [NotMapped] public decimal PostUnitPrice => BudgetQuantity == 0M ? PostPriceUnrounded : PostPrice / BudgetQuantity;
+
+    /// <summary>
     /// Evaluates Formula into FormulaValue; an empty or invalid formula gives zero.
     /// </summary>
     public void RecalculateFormula() => FormulaValue = Custom.Formula.Evaluate(Formula) ?? 0M;

@@ -453,13 +453,13 @@ public class BudgetCalculator
 
             case RoundingAppliedTo.PostPrice:
                 // With quantity 0 the total price is zero while the unit price keeps the unrounded
-                // total.
+                // total; likewise without rounding.
                 b.PostPrice = b.Quantity == 0M ? 0M : RoundPrice(b.PostPriceUnrounded, b.RoundingPrecision);
                 b.UnitPrice = b.Quantity == 0M ? b.PostPriceUnrounded : b.PostPrice / b.Quantity;
                 break;
 
             case RoundingAppliedTo.None:
-                b.PostPrice = b.PostPriceUnrounded;
+                b.PostPrice = b.Quantity == 0M ? 0M : b.PostPriceUnrounded;
                 b.UnitPrice = b.Quantity == 0M ? b.PostPriceUnrounded : b.PostPrice / b.Quantity;
                 break;
         }
@@ -470,7 +470,9 @@ public class BudgetCalculator
             // scales each line by 99.99 / 99.994.
             var priceRate = b.PostPrice == 0M && b.PostPriceUnrounded == 0M ? 1 : 1 + (b.PostPrice - b.PostPriceUnrounded) / b.PostPriceUnrounded;
             c.PostPrice = b.Quantity == 0M ? 0M : c.PostPriceUnrounded * priceRate;
-            CalculateCalculationMarkup(c);
+            // A line priced 0 for a zero quantity keeps its markup for when a quantity is given.
+            if (b.Quantity != 0M)
+                CalculateCalculationMarkup(c);
         }
 
         CalculateBudgetMarkup(b);

@@ -132,8 +132,8 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
         private async Task LoadCalculationGroupsAsync()
         {
             var groups = (await _mediator.Send(new GetCalculationGroups()))
-                .Prepend(new CalculationGroup { Name = Properties.Resources.ShowCalcsWOGroup, Id = WoGroupId })
-                .Prepend(new CalculationGroup { Name = Properties.Resources.ShowAllCalculations, Id = AllCalculationsId })
+                .Prepend(new CalculationGroup { Name = Properties.Resources.ShowCalcsWOGroup, Id = WoGroupId, IsPredefined = true })
+                .Prepend(new CalculationGroup { Name = Properties.Resources.ShowAllCalculations, Id = AllCalculationsId, IsPredefined = true })
                 .ToList();
 
             foreach (var group in groups.Where(group => group.Id != AllCalculationsId))
