@@ -49,7 +49,7 @@ public class OutgoingInvoiceTests
         return (app, project, posts.ToArray());
     }
 
-    private static async Task<BudgetPost> AddPricedPostAsync(AppHost app, Project project, Guid? additionId, string unit, decimal quantity, decimal price)
+    internal static async Task<BudgetPost> AddPricedPostAsync(AppHost app, Project project, Guid? additionId, string unit, decimal quantity, decimal price)
     {
         var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/" };
         var post = (await app.Mediator.Send(new AddNewPost(null, allPosts, ChapterPostType.Normal, project, additionId))).Budget;
@@ -73,7 +73,7 @@ public class OutgoingInvoiceTests
     /// <summary>
     /// The invoices as the outgoing-invoice screen lists them, each with its lines loaded.
     /// </summary>
-    private static async Task<List<Domain.Entities.OutgoingInvoice>> ListInvoicesAsync(AppHost app, Guid projectId)
+    internal static async Task<List<Domain.Entities.OutgoingInvoice>> ListInvoicesAsync(AppHost app, Guid projectId)
     {
         var invoices = await app.Mediator.Send(new GetOutgoingInvoicesWithAdditions(projectId));
         foreach (var invoice in invoices) await app.Mediator.Send(new LoadInvoiceItems(invoice));

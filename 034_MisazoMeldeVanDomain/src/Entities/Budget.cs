@@ -518,10 +518,13 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     public static Expression<Func<Budget, bool>> IsNotOptAltExpAddExpr { get; } = c => !c.IsOptional && !c.IsAlternative && !c.ExpiredRevNr.HasValue && !c.AdditionId.HasValue;
 
     /// <summary>
-    /// Keeps PrognosedPercent and PrognosedQuantity in step: the percent of the budget quantity.
+    /// Keeps PrognosedPercent and PrognosedQuantity in step: the percent of the budget quantity. A line whose
+    /// measurement is completed is prognosed at its measured total.
     /// </summary>
     public void CalculatePrognosis()
     {
+        if (IsMeasurementCompleted)
+            PrognosedQuantity = Produced;
         PrognosedPercent = Quantity == 0M ? 0M : PrognosedQuantity / Quantity * 100M;
     }
 

@@ -1,5 +1,6 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
+using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
@@ -50,7 +51,11 @@ public class OutgoingInvoice : ChangeTrackingEntity, IEntity, IReadonlyOutgoingI
     [NotMapped] public string[] Additions { get; set; }
     [NotMapped] public bool IsAddition => OutgoingInvoiceType == OutgoingInvoiceType.AdditionTax;
     [NotMapped] public decimal MaxDeposit => BudgetPostPrice * MaxDepositPercent / 100;
-    [NotMapped] public List<Addition> AdditionList { get; set; } = [];
+    [NotMapped] public decimal AfterDepositAmount => PeriodAmount - DepositPeriodAmount;
+    [NotMapped] public decimal VatAmount => AfterDepositAmount * VatRate / 100;
+    [NotMapped] public decimal AmountTaxIncluded => AfterDepositAmount + VatAmount;
+    [NotMapped] public decimal PrepaymentRemainedAmount => PrepaymentAmount - PrepaymentTotalAmount;
+    [NotMapped] public List<InvoiceAddition> AdditionList { get; set; } = [];
     [NotMapped] public AdditionInfo[] AdditionArray { get; set; }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
 
@@ -113,6 +114,11 @@ public class OutgoingInvoiceSubItem : ChangeTrackingEntity, IEntity
         get => _originalVatRate;
         set => SetField(ref _originalVatRate, value);
     }
+
+    /// <summary>
+    /// VAT of the period's price at the line's VAT rate.
+    /// </summary>
+    [NotMapped] public decimal VatAmount => PeriodPostPrice * OriginalVatRate / 100;
 
     public OutgoingInvoiceItem OutgoingInvoiceItem { get; set; }
 

@@ -35,10 +35,8 @@ public class CompleteMeasurementHandler(IApplicationDbContext db, IRequestHandle
                     if (request.Complete && (item == null || item.OutgoingInvoiceId != null || request.Date != null))
                     {
                         MeasurementItem newItem = new() { Date = request.Date ?? DateTime.Now, IsClosing = true };
+                        // The save puts the closing item into the tracked budget's MeasurementItem list.
                         await saveMeasurementItemHandler.Handle(new SaveMeasurementItem(newItem, request.Budget.Id), cancel).ConfigureAwait(false);
-                        // Added to the in-memory collection so later calls on the same Budget
-                        // instance see the closing item.
-                        request.Budget.MeasurementItem.Add(newItem);
                     }
                     else
                     {

@@ -40,6 +40,7 @@ public class DeleteMeasurementItemHandler(IApplicationDbContext db, IRequestHand
                     // The item itself goes last, after its documents and pictures, all inside one
                     // transaction.
                     await db.SoftDeleteAsync<MeasurementItem>(c => c.Id == request.MeasurementItem.Id, cancel).ConfigureAwait(false);
+                    request.Budget.MeasurementItem.RemoveAll(c => c.Id == request.MeasurementItem.Id);
 
                     // Reapplies the budget's current completion state so the closing item follows
                     // the remaining items.

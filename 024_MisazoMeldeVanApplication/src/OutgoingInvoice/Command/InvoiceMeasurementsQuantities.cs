@@ -52,6 +52,9 @@ public class InvoiceMeasurementsQuantitiesHandler : IRequestHandler<InvoiceMeasu
                 where ibkeys.Contains(i.BudgetId) && b.MeasurementsUntil < until
                 select i.BudgetId
             ).ToArrayAsync().ConfigureAwait(false);
+            // Measurements of this invoice that a narrowed cut-off leaves out are released for the next invoice.
+            await _db.MeasurementItem.Where(m => m.OutgoingInvoiceId == request.Invoice.Id && m.Date > until)
+                .ExecuteUpdateAsync(q => q.SetProperty(m => m.OutgoingInvoiceId, (Guid?)null), cancel).ConfigureAwait(false);
             // The released and internal measurements of the invoice's posts up to the cut-off that
             // no other invoice holds become this invoice's; each line invoices their quantity, and the
             // calculator derives the line's prices and the invoice's totals from it.

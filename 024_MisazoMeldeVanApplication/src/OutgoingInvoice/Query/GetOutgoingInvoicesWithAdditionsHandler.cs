@@ -1,6 +1,7 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 
 namespace Misazo.MeldeVan.Application.OutgoingInvoice.Query;
@@ -27,9 +28,9 @@ public class GetOutgoingInvoicesWithAdditionsHandler : IRequestHandler<GetOutgoi
         // and 50 under "A" and 30 under "B" give 150 and 30.
         var additions = await db.OutgoingInvoiceItem
             .Where(p => invoiceIds.Contains(p.OutgoingInvoiceId) && p.Budget.AdditionId.HasValue)
-            .Select(p => new { p.OutgoingInvoiceId, AdditionId = p.Budget.AdditionId.Value, p.AdditionInfo, p.Budget.PostPrice })
+            .Select(p => new { p.OutgoingInvoiceId, AdditionId = p.Budget.AdditionId.Value, p.AdditionInfo, p.Budget.PostPrice, p.PeriodPostPrice, p.PreviousPostPrice })
             .GroupBy(p => new { p.OutgoingInvoiceId, p.AdditionId, p.AdditionInfo })
-            .Select(p => new { p.Key.OutgoingInvoiceId, p.Key.AdditionId, p.Key.AdditionInfo, Sum = p.Sum(w => w.PostPrice) })
+            .Select(p => new { p.Key.OutgoingInvoiceId, p.Key.AdditionId, p.Key.AdditionInfo, Sum = p.Sum(w => w.PostPrice), Period = p.Sum(w => w.PeriodPostPrice), Previous = p.Sum(w => w.PreviousPostPrice) })
             .ToListAsync(cancel).ConfigureAwait(false);
 
         foreach (var invoice in invoices)
@@ -41,6 +42,9 @@ public class GetOutgoingInvoicesWithAdditionsHandler : IRequestHandler<GetOutgoi
                 .Select(w => new Domain.Entities.OutgoingInvoice.AdditionInfo(w.AdditionId, w.AdditionInfo, w.Sum)).ToArray();
             invoice.AdditionIds = invoice.AdditionArray.Select(p => p.AdditionId).Distinct().ToArray();
             invoice.Additions = invoice.AdditionArray.Select(p => p.Info).ToArray();
+            // The addition detail grid's rows: one per addition, named as its lines, with their amounts.
+            invoice.AdditionList = additions.Where(p => p.OutgoingInvoiceId == invoice.Id).GroupBy(p => p.AdditionId)
+                .Select(g => new InvoiceAddition { AdditionId = g.Key, Name = g.First().AdditionInfo, PeriodAmount = g.Sum(w => w.Period), PreviousAmount = g.Sum(w => w.Previous), AdditionPrice = g.Sum(w => w.Sum) }).ToList();
         }
 
         return invoices;
