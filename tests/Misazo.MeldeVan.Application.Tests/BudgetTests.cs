@@ -3,6 +3,7 @@ using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Resource.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
+using Misazo.MeldeVan.Application.Statistics.Query;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Services;
@@ -189,5 +190,19 @@ public class BudgetTests
         await using var check = app.Db();
         Assert.True(await check.Budget.AnyAsync(c => c.Id == post.Budget.Id && c.CanBePriced));
         Assert.True(await check.Budget.AnyAsync(c => c.Id == heading.Budget.Id && !c.CanBePriced));
+    }
+
+    /// <summary>
+    /// A post added and given its quantity in the budget grid, then priced: its prognosed quantity followed the quantity,
+    /// so its corrected price is its price.
+    /// </summary>
+    [Fact]
+    public async Task PostGivenItsQuantityInTheGridHasACorrectedPrice()
+    {
+        using var app = NewApp(sqlite: true);
+        await PricedPostAsync(app);
+
+        var item = Assert.Single((await app.Mediator.Send(new GetProjectStatistics(null, null, null, null, ProjectFilterDateType.Created))).Items);
+        Assert.Equal((2970m, 2970m), (item.PostPrice, item.CorrectedPostPrice));
     }
 }

@@ -1,11 +1,16 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Measurement.Command;
 using Misazo.MeldeVan.Application.ProductionPlan.Command;
 using Misazo.MeldeVan.Application.ProductionPlan.Query;
 using Misazo.MeldeVan.Application.Project.Command;
+using Misazo.MeldeVan.Application.Reports.Query;
+using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.ProductionPlan.Views.ProductionPlan;
 using Xunit;
 
 namespace Misazo.MeldeVan.Application.Tests;
@@ -87,5 +92,53 @@ public class ProductionPlanTests
         await app.Mediator.Send(new SaveProductionPlan(cp));
 
         Assert.Equal([("Betong", 1), ("Graving", 2)], (await app.Mediator.Send(new GetProductionPlans(projectId))).Select(p => (p.TaskDescription, p.SequenceNr)));
+    }
+
+    /// <summary>
+    /// Posts added to Graving on the screen (SetBudgets, then ProductionPlanPresenter.ReloadPlanItemsAsync on the
+    /// view's task), then the first deleted (SoftDelete, the item taken out and the same reload, as the view does):
+    /// the task's figures follow its items. The presenter's constructor needs its WinForms view, so it is made
+    /// without it and given the mediator and project it keeps.
+    /// </summary>
+    [Fact]
+    public async Task TaskFiguresFollowItsItemsWhenPostsAreAddedAndDeletedOnTheScreen()
+    {
+        using var app = NewApp();
+        var (projectId, posts, tasks) = await NewPlanAsync(app);
+        await app.Mediator.Send(new SaveMeasurementItem(new MeasurementItem { Quantity = 6m }, posts[0].Id));
+        var presenter = (ProductionPlanPresenter)RuntimeHelpers.GetUninitializedObject(typeof(ProductionPlanPresenter));
+        typeof(ProductionPlanPresenter).GetField("_mediator", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(presenter, app.Mediator);
+        typeof(ProductionPlanPresenter).GetField("_projectId", BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(presenter, projectId);
+        var reload = typeof(ProductionPlanPresenter).GetMethod("ReloadPlanItemsAsync", BindingFlags.NonPublic | BindingFlags.Instance)!
+            .CreateDelegate<Func<Plan, Task>>(presenter);
+        var task = tasks[0];
+
+        await app.Mediator.Send(new SetBudgets(task.Id, [new(posts[0].Id, 100m), new(posts[1].Id, 50m)]));
+        await reload(task);
+        Assert.Equal((230m, 300m, 230m, 300m, 90m, 140m), (task.PostCost, task.PostPrice, task.CorrectedPostCost, task.CorrectedPostPrice, task.CompletedCost, task.RemainedCost));
+        Assert.Equal(90m / 230m * 100, task.CompletedPercent);
+
+        var first = task.ProductionPlanItem.Single(p => p.BudgetId == posts[0].Id);
+        Assert.Equal(1, await app.Mediator.Send(new SoftDelete(first)));
+        task.ProductionPlanItem.Remove(first);
+        await reload(task);
+        Assert.Equal((80m, 100m, 80m, 100m, 0m, 0m), (task.PostCost, task.PostPrice, task.CorrectedPostCost, task.CorrectedPostPrice, task.CompletedCost, task.CompletedPercent));
+    }
+
+    /// <summary>
+    /// The post-links print of Graving taking half of a post of 4, 2 of it measured: corrected 2, done 1, remaining 1.
+    /// </summary>
+    [Fact]
+    public async Task PostLinksPrintGivesTheTasksShareOfThePost()
+    {
+        using var app = NewApp();
+        var (projectId, posts, tasks) = await NewPlanAsync(app);
+        await app.Mediator.Send(new SetBudgets(tasks[0].Id, [new(posts[1].Id, 50m)]));
+        await app.Mediator.Send(new SaveMeasurementItem(new MeasurementItem { Quantity = 2m }, posts[1].Id));
+
+        var report = await app.Mediator.Send(new GetProductionPlanReport(await app.Mediator.Send(new GetProductionPlans(projectId)), false));
+
+        var item = Assert.Single(report.Items);
+        Assert.Equal((2m, 1m, 1m), (item.CorrectedTaskQuantity, item.CompletedTaskQuantity, item.RemainedTaskQuantity));
     }
 }

@@ -157,7 +157,7 @@ public class StatisticsTests : IAsyncLifetime
         Assert.Equal((1, 14m, 2m), (result.TotalCount, result.TotalCost, result.UnspecifiedHours));
         Assert.Equal(100m, result.InvoicedChartData[_project][new DateTime(2026, 1, 1)]);
         Assert.Equal([(ResourceType.Worker, SummaryTimeStatType.Budget, 9m), (ResourceType.Worker, SummaryTimeStatType.Addition, 3m), (ResourceType.Vehicle, SummaryTimeStatType.Budget, 2m)],
-            result.HoursData[_project].OrderBy(p => p.ResourceType).ThenBy(p => p.Type).Select(p => (p.ResourceType, p.Type, p.ResourceQuantity)));
+            result.HoursData[_project].OrderBy(p => p.ResourceType).ThenBy(p => p.Type).Select(p => (p.ResourceType, p.Type, p.TimeworkQuantity)));
     }
 
     [Fact]

@@ -7,19 +7,19 @@ namespace Misazo.MeldeVan.Domain.Services;
 
 public class TimeworkCalculator
 {
-    public void Calculate(Timework timework, Guid[] feeCodeKeys)
+    public void Calculate(Timework timework, FeeCode[] feeCodes)
     {
         if (timework.IsAdded())
-            TimeworkAdded(timework, feeCodeKeys);
+            TimeworkAdded(timework, feeCodes);
         else
-            TimeworkModified(timework, feeCodeKeys);
+            TimeworkModified(timework, feeCodes);
     }
 
     /// <summary>
     /// Order matters: the end time must be moved to the start date before the quantity is derived,
     /// and cost before totals.
     /// </summary>
-    private void TimeworkAdded(Timework timework, Guid[] feeCodeKeys)
+    private void TimeworkAdded(Timework timework, FeeCode[] feeCodes)
     {
         CalculateWorktimeTo(timework);
         // A quantity already entered is kept; only zero or negative quantities are derived from
@@ -32,10 +32,10 @@ public class TimeworkCalculator
 
         CalculateCost(timework);
         CalculateTotals(timework);
-        CreateChildren(timework, feeCodeKeys);
+        CreateChildren(timework, feeCodes);
     }
 
-    private void TimeworkModified(Timework timework, Guid[] feeCodeKeys)
+    private void TimeworkModified(Timework timework, FeeCode[] feeCodes)
     {
         if (timework.IsModified(c => c.WorktimeFrom))
         {
@@ -57,9 +57,9 @@ public class TimeworkCalculator
         {
             CalculateCost(timework);
             // A change of worker, machine or fee code discards all fee children and rebuilds them
-            // from the fee code keys.
+            // from the fee codes.
             timework.InverseParent.ForEach(p => { p.IsDeleted = true; });
-            CreateChildren(timework, feeCodeKeys);
+            CreateChildren(timework, feeCodes);
         }
         else
         {
@@ -149,16 +149,17 @@ public class TimeworkCalculator
             if (timework.IsModified(c => c.ProjectId)) child.ProjectId = timework.ProjectId;
             if (timework.IsModified(c => c.CostGroupId)) child.CostGroupId = timework.CostGroupId;
             if (timework.IsModified(c => c.AdditionId)) child.AdditionId = timework.AdditionId;
-            // Null keys mean children never create further children.
+            // Null fee codes mean children never create further children.
             TimeworkModified(child, null);
         }
     }
 
-    private void CreateChildren(Timework timework, Guid[] feeCodeKeys)
+    private void CreateChildren(Timework timework, FeeCode[] feeCodes)
     {
-        // Only top-level entries whose fee code adds fees get children, one per fee code key.
-        if (timework.ParentId is null && timework.FeeCode.AddFees && feeCodeKeys is not null)
-            foreach (var id in feeCodeKeys)
+        // Only top-level entries whose fee code adds fees get children, one per fee code, priced
+        // with the parent's worker.
+        if (timework.ParentId is null && timework.FeeCode.AddFees && feeCodes is not null)
+            foreach (var feeCode in feeCodes)
             {
                 var child = new Timework
                 {
@@ -176,7 +177,9 @@ public class TimeworkCalculator
                     QuantityPrinted = timework.QuantityPrinted,
 
                     WorkerId = timework.WorkerId,
-                    FeeCodeId = id
+                    Worker = timework.Worker,
+                    FeeCodeId = feeCode.Id,
+                    FeeCode = feeCode
                 };
 
                 timework.InverseParent.Add(child);

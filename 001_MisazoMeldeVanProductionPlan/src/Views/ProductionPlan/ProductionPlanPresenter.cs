@@ -189,8 +189,8 @@ public class ProductionPlanPresenter : Presenter<IProductionPlanView>
     }
 
     /// <summary>
-    /// Only the items are replaced on the given plan instance so the view keeps its reference; if
-    /// the plan is no longer found, items become an empty list.
+    /// Only the items are replaced on the given plan instance so the view keeps its reference, and the
+    /// task's figures summed from them; if the plan is no longer found, items become an empty list.
     /// </summary>
     private async Task ReloadPlanItemsAsync(Domain.Entities.ProductionPlan plan)
     {
@@ -204,6 +204,7 @@ public class ProductionPlanPresenter : Presenter<IProductionPlanView>
         {
             ppi.ProductionPlan = plan;
         }
+        GetProductionPlansHandler.SumItems(plan);
     }
 
     private Task ProductionPlanModifiedAsync(ProductionPlanModifiedArgs args)

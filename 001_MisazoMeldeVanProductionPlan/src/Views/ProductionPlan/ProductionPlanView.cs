@@ -727,6 +727,7 @@ namespace Misazo.MeldeVan.ProductionPlan.Views.ProductionPlan
                     if (await _command.DeleteProductionPlanItemAsync(item))
                         CurrentProductionPlan.ProductionPlanItem.Remove(item);
                 }
+                await _command.ReloadPlanItemsAsync(CurrentProductionPlan);
                 ProductionPlanItems = CurrentProductionPlan.ProductionPlanItem;
                 RiseListChangeEvents(true);
                 grdvProductionPlanItem.ClearSelection();

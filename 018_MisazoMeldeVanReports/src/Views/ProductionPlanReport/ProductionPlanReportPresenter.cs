@@ -70,6 +70,7 @@ namespace Misazo.MeldeVan.Reports.Views.ProductionPlanReport
 			{
 				var report = await _mediator.Send(new GetProductionPlanResourceReport(planIds.AsReadonly()));
 				report.PrintDate = View.PrintDate;
+				report.ProjectName = _project.Name;
 				new XrProductionPlanResources(report)
 				{
 					DisplayName = Service.GetReportName(Resources.PlannedResourcesPerActivity, _project)

@@ -41,8 +41,9 @@ public class SaveBudgetHandler : IRequestHandler<SaveBudget, SaveBudgetResult> {
 				request.Budget.PrognosedQuantity = request.Budget.Quantity;
 			}
 			else {
-				// A zero quantity or zero forecast falls back to 100 percent; otherwise e.g.
-				// forecast 30 of quantity 120 gives 25.
+				// A zero quantity or zero forecast falls back to 100 percent, a zero forecast (a new
+				// post's) following the quantity; otherwise e.g. forecast 30 of quantity 120 gives 25.
+				if (request.Budget.PrognosedQuantity == 0) request.Budget.PrognosedQuantity = request.Budget.Quantity;
 				request.Budget.PrognosedPercent = (request.Budget.Quantity == 0 || request.Budget.PrognosedQuantity == 0) ? 100 : request.Budget.PrognosedQuantity / request.Budget.Quantity * 100;
 			}
 		}

@@ -46,9 +46,7 @@ public partial class GetProductionPlansHandler(IApplicationDbContext db)
             .ToDictionaryAsync(p => p.Id, cancel)
             .ConfigureAwait(false);
 
-        // Each item holds its task percent of its post; a task sums its items. Corrected figures
-        // scale by the prognosed quantity (factor 1 for a post without quantity), and the
-        // completed cost is the measured share of the post cost.
+        // Each item holds its task percent of its post; a task sums its items.
         foreach (var plan in plans)
         {
             foreach (var item in plan.ProductionPlanItem)
@@ -60,16 +58,26 @@ public partial class GetProductionPlansHandler(IApplicationDbContext db)
                 item.MachineHours = post.MachineHours * item.TaskPercent / 100;
             }
 
-            decimal Sum(Func<Domain.Entities.Budget, decimal> value) =>
-                plan.ProductionPlanItem.Sum(p => value(p.Budget) * p.TaskPercent / 100);
-            plan.PostCost = Sum(b => b.PostCost);
-            plan.PostPrice = Sum(b => b.PostPrice);
-            plan.CorrectedPostCost = Sum(b => b.Quantity > 0 ? b.PostCost * b.PrognosedQuantity / b.Quantity : b.PostCost);
-            plan.CorrectedPostPrice = Sum(b => b.Quantity > 0 ? b.PostPrice * b.PrognosedQuantity / b.Quantity : b.PostPrice);
-            plan.CompletedCost = Sum(b => b.Quantity > 0 ? b.PostCost * posts[b.Id].ProducedQuantity / b.Quantity : 0);
-            plan.CompletedPercent = plan.CorrectedPostCost > 0 ? plan.CompletedCost / plan.CorrectedPostCost * 100 : 0;
+            SumItems(plan);
         }
 
         return plans;
+    }
+
+    /// <summary>
+    /// Sums a task's figures from its items, here and on the production plan screen after its items
+    /// change. Corrected figures scale by the prognosed quantity (factor 1 for a post without
+    /// quantity), and the completed cost is the measured share of the post cost.
+    /// </summary>
+    public static void SumItems(Domain.Entities.ProductionPlan plan)
+    {
+        decimal Sum(Func<Domain.Entities.Budget, decimal> value) =>
+            plan.ProductionPlanItem.Sum(p => value(p.Budget) * p.TaskPercent / 100);
+        plan.PostCost = Sum(b => b.PostCost);
+        plan.PostPrice = Sum(b => b.PostPrice);
+        plan.CorrectedPostCost = Sum(b => b.Quantity > 0 ? b.PostCost * b.PrognosedQuantity / b.Quantity : b.PostCost);
+        plan.CorrectedPostPrice = Sum(b => b.Quantity > 0 ? b.PostPrice * b.PrognosedQuantity / b.Quantity : b.PostPrice);
+        plan.CompletedCost = plan.ProductionPlanItem.Sum(p => p.Budget.Quantity > 0 ? p.Budget.PostCost * p.CompletedTaskQuantity / p.Budget.Quantity : 0);
+        plan.CompletedPercent = plan.CorrectedPostCost > 0 ? plan.CompletedCost / plan.CorrectedPostCost * 100 : 0;
     }
 }

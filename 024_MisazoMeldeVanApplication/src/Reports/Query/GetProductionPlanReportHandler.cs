@@ -36,7 +36,7 @@ public class GetProductionPlanReportHandler :
             Items = request.Plans.SelectMany(p => p.ProductionPlanItem).Select(p =>
                 new ProductionPlanItem {
                     CompletedTaskQuantity = p.CompletedTaskQuantity,
-                    CorrectedTaskQuantity = p.Budget.PrognosedQuantity,
+                    CorrectedTaskQuantity = p.TaskQuantity,
                     Budget = new BudgetModel {
                         DescriptionId = p.Budget.DescriptionTextId,
                         PostNr = p.Budget.PostNr,

@@ -210,6 +210,25 @@ public partial class GetProjectStatisticsHandler(IApplicationDbContext db)
             project.ProducedPostCost = project.WorkerCost + project.MachineCost;
         }
 
+        var invoicedAmounts =
+            await db.IncomingInvoiceItem.GroupBy(w => w.ProjectId)
+                    .Select(p => new
+                    {
+                        Key    = p.Key,
+                        Amount = p.Sum(w => w.Amount)
+                    })
+                    .ToArrayAsync(cancel)
+                    .ConfigureAwait(false);
+
+        // Runs before the master roll-up loop, so a master's InvoiceCost is the sum of its
+        // subprojects' totals.
+        foreach (var ps in projects)
+        {
+            // The query above groups every sales delivery in the database, not only the requested
+            // projects. A project without deliveries sums an empty sequence and gets 0.
+            ps.InvoiceCost = invoicedAmounts.Where(p => p.Key == ps.Id).Sum(w => w.Amount);
+        }
+
         // Master totals are overwritten with the sum of subprojects found in this same list. A
         // subproject outside the current result set is not counted, and a master with none in the
         // list ends up with zeros. The master's own figures are discarded.
@@ -251,26 +270,6 @@ public partial class GetProjectStatisticsHandler(IApplicationDbContext db)
             mp.MachineCost            = subprojects.Sum(p => p.MachineCost);
             mp.ProducedPostCost       = subprojects.Sum(p => p.ProducedPostCost);
             mp.InvoiceCost            = subprojects.Sum(p => p.InvoiceCost);
-        }
-
-        var invoicedAmounts =
-            await db.IncomingInvoiceItem.GroupBy(w => w.ProjectId)
-                    .Select(p => new
-                    {
-                        Key    = p.Key,
-                        Amount = p.Sum(w => w.Amount)
-                    })
-                    .ToArrayAsync(cancel)
-                    .ConfigureAwait(false);
-
-        // Runs after the master roll-up loop, so a master's InvoiceCost is the sum its subprojects
-        // held before this point, which is zero for every project here. This loop then overwrites
-        // each project with its own total, including masters.
-        foreach (var ps in projects)
-        {
-            // The query above groups every sales delivery in the database, not only the requested
-            // projects. A project without deliveries sums an empty sequence and gets 0.
-            ps.InvoiceCost = invoicedAmounts.Where(p => p.Key == ps.Id).Sum(w => w.Amount);
         }
 
         // Ordering on the bool puts non-master projects first (false before true), then by name.
@@ -432,7 +431,7 @@ public partial class GetProjectStatisticsHandler(IApplicationDbContext db)
             InvoicingPlanChartData = plansByProject,
             HoursData        = allVars.GroupBy(p => p.ProjectId).ToDictionary(p => p.Key, p => p
                 .GroupBy(w => (ResourceType: w.IsMachine ? ResourceType.Vehicle : ResourceType.Worker, Type: w.IsAddition ? SummaryTimeStatType.Addition : SummaryTimeStatType.Budget))
-                .Select(w => new SummaryTimeStat { ResourceType = w.Key.ResourceType, Type = w.Key.Type, ResourceQuantity = w.Sum(q => q.Quantity) }).ToArray()),
+                .Select(w => new SummaryTimeStat { ResourceType = w.Key.ResourceType, Type = w.Key.Type, TimeworkQuantity = w.Sum(q => q.Quantity) }).ToArray()),
             TotalCost        = exp + expium + wA + mA,
             UnspecifiedHours = resExpReal
         };

@@ -40,7 +40,7 @@ public class SaveTimeEntryWithRecalculationHandler : IRequestHandler<SaveTimeEnt
         }
 
         TimeworkCalculator calculator = new TimeworkCalculator();
-        Guid[]? feeCodeKeys = null;
+        FeeCode[]? feeCodes = null;
         request.Timework.FeeCode = await getFeeCodeByIdHandler
             .Handle(new GetFeeCodeById(request.Timework.FeeCodeId), cancel)
             .ConfigureAwait(false);
@@ -56,9 +56,9 @@ public class SaveTimeEntryWithRecalculationHandler : IRequestHandler<SaveTimeEnt
                 .Handle(new GetWorkerById(request.Timework.WorkerId.Value), cancel)
                 .ConfigureAwait(false);
             request.Timework.Worker.AcceptChanges();
-            // Only a worker-based entry passes extra fee code ids; for machine entries the
+            // Only a worker-based entry passes extra fee codes; for machine entries the
             // calculator receives null.
-            feeCodeKeys = await dbContext.WorkerAdditionalFeeCode.Where(c => c.WorkerId == request.Timework.WorkerId).Select(p => p.FeeCodeId).ToArrayAsync(cancel).ConfigureAwait(false);
+            feeCodes = await dbContext.WorkerAdditionalFeeCode.Where(c => c.WorkerId == request.Timework.WorkerId).Select(p => p.FeeCode).ToArrayAsync(cancel).ConfigureAwait(false);
         }
         else if (request.Timework.MachineId.HasValue)
         {
@@ -66,7 +66,7 @@ public class SaveTimeEntryWithRecalculationHandler : IRequestHandler<SaveTimeEnt
             request.Timework.Machine = await dbContext.Machine.Where(p => p.Id == request.Timework.MachineId.Value).SingleAsync(cancel).ConfigureAwait(false);
         }
 
-        calculator.Calculate(request.Timework, feeCodeKeys);
+        calculator.Calculate(request.Timework, feeCodes);
 
         dbContext.Track(request.Timework);
         // Children are tracked too, since the calculation may change or flag them.
