@@ -11,8 +11,10 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using Misazo.MeldeVan.CompositeUI.Presentation;
 using Misazo.MeldeVan.Controls;
+using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Extensions;
 using Misazo.MeldeVan.Localization;
 
 namespace Misazo.MeldeVan.Module.Views.ProjectFilter;
@@ -26,6 +28,13 @@ public class ProjectFilterView : UserControlWithProgressBar, IProjectFilterView
     {
         _command = command;
         InitializeComponent();
+
+        // The statuses start checked but for the hidden ones, and the date type starts at the enum's default.
+        ProjectStatus.None.ToProjectStatusList(skipEmpty: true).ForEach(p => ccbStatus.Properties.Items.Add(p.Value, p.Text,
+            _hiddenProjectStatuses.Contains((ProjectStatus)p.Value) ? CheckState.Unchecked : CheckState.Checked, true));
+        ddDateType.Properties.DataSource = new[] { ProjectFilterDateType.ProjectStartDate, ProjectFilterDateType.ProjectEndDate,
+            ProjectFilterDateType.ProjectCreatedDate, ProjectFilterDateType.OfferActualDate, ProjectFilterDateType.LastOpenedDate }.Select(p => new ListItem(p.GetName(), p)).ToList();
+        ddDateType.EditValue = ProjectFilterDateType.ProjectStartDate;
     }
     public void WithCommand(IProjectFilterViewCommand command)
     {
@@ -44,9 +53,6 @@ public class ProjectFilterView : UserControlWithProgressBar, IProjectFilterView
     public List<Project> Projects { get; set; }
     public List<Customer> Customers { get; set; }
 
-    /// <summary>
-    /// This cast throws if no date type is selected, because EditValue is then null.
-    /// </summary>
     private ProjectFilterDateType DateType => (ProjectFilterDateType)ddDateType.EditValue;
     private DateTime? DateFrom => (DateTime?)dateFrom.EditValue;
     private DateTime? DateTo => (DateTime?)dateTo.EditValue;

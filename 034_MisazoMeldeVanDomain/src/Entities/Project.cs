@@ -504,4 +504,10 @@ public class Project : ChangeTrackingEntity, IEntity, IReadonlyProject, IJsonPro
     /// The risk share of the accepted subcontractor offers, in percent of their budget-bound cost; null when none.
     /// </summary>
     public decimal? SubcontractorRisk { get => _subcontractorRisk; set => SetField(ref _subcontractorRisk, value); }
+
+    private bool _splitOnPostLevel;
+    private bool _splitOn1StChapterLevel;
+
+    public bool SplitOnPostLevel { get => _splitOnPostLevel; set => SetField(ref _splitOnPostLevel, value); }
+    public bool SplitOn1StChapterLevel { get => _splitOn1StChapterLevel; set => SetField(ref _splitOn1StChapterLevel, value); }
 }

@@ -25,6 +25,7 @@ public class ReportLayout : ChangeTrackingEntity, IEntity
     private bool _colQuantity;
     private bool _colUnitPrice;
     private bool _colPostPrice;
+    private bool _colPostPriceMva;
     private bool _subquantities;
     private bool _totals;
     private bool _smallProject;
@@ -131,6 +132,12 @@ public class ReportLayout : ChangeTrackingEntity, IEntity
     {
         get => _colPostPrice;
         set => SetField(ref _colPostPrice, value);
+    }
+
+    public bool ColPostPriceMva
+    {
+        get => _colPostPriceMva;
+        set => SetField(ref _colPostPriceMva, value);
     }
 
     public bool Subquantities
