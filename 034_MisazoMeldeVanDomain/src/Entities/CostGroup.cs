@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
 
@@ -71,6 +72,11 @@ public class CostGroup : ChangeTrackingEntity, IEntity
         get => _isActive;
         set => SetField(ref _isActive, value);
     }
+
+    /// <summary>
+    /// Code and description with a space between, as the incoming-invoice report joins them.
+    /// </summary>
+    [NotMapped] public string CodeAndDescription => (Code + " " + Description).Trim();
 
     public List<Budget> Budget { get; set; } = [];
     public List<Timework> Timework { get; set; } = [];

@@ -233,6 +233,11 @@ public class Customer : ChangeTrackingEntity, IEntity, IJsonProperties
     [NotMapped]
     public string ZipAndPlace => $"{Zip} {Place}".Trim();
 
+    /// <summary>
+    /// The full names of the customer's contact persons, comma-separated, as the customer list fills them.
+    /// </summary>
+    [NotMapped] public string Persons { get; set; }
+
     public List<Project> ProjectCustomer { get; set; } = [];
     public List<Project> ProjectInvoiceCheckCustomer { get; set; } = [];
     public List<IncomingInvoice> IncomingInvoice { get; set; } = [];

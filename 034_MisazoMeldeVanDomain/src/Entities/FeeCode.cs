@@ -24,6 +24,7 @@ public class FeeCode : ChangeTrackingEntity, IEntity
     private bool _addSocialCost;
     private decimal _fixedCost;
     private bool _addFees;
+    private bool _addReviewer;
 
     [NotMapped] public bool Selected { get; set; }
 
@@ -103,6 +104,12 @@ public class FeeCode : ChangeTrackingEntity, IEntity
     {
         get => _addFees;
         set => SetField(ref _addFees, value);
+    }
+
+    public bool AddReviewer
+    {
+        get => _addReviewer;
+        set => SetField(ref _addReviewer, value);
     }
 
 

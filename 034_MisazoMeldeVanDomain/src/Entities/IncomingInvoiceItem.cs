@@ -137,4 +137,11 @@ public class IncomingInvoiceItem : ChangeTrackingEntity, IEntity, IJsonPropertie
     /// The resource group the line is booked on.
     /// </summary>
     public Guid? ResourceGroupId { get => _resourceGroupId; set => SetField(ref _resourceGroupId, value); }
+
+    private string _importedCostGroup;
+
+    /// <summary>
+    /// The cost group code the imported line named, kept whether or not it matched a cost group.
+    /// </summary>
+    public string ImportedCostGroup { get => _importedCostGroup; set => SetField(ref _importedCostGroup, value); }
 }

@@ -107,6 +107,11 @@ namespace Misazo.MeldeVan.Domain.Entities
         [NotMapped]
         public bool IsMachine => MachineId.HasValue;
         /// <summary>
+        /// The id the entry was imported under, which the stored ImportId column became: the SmartDok work hour, else the Ditio id.
+        /// </summary>
+        [NotMapped]
+        public string ImportId => SmartDokWorkHourId?.ToString() ?? DitioId;
+        /// <summary>
         /// The worker wins over the machine. Both values rely on the navigations being loaded;
         /// unloaded navigations give an empty string, not null.
         /// </summary>

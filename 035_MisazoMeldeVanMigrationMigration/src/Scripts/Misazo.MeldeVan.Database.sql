@@ -296,6 +296,7 @@ CREATE TABLE [FeeCode] (
     [AddSocialCost] bit NOT NULL DEFAULT 0,
     [FixedCost] decimal(18,2) NOT NULL DEFAULT 0,
     [AddFees] bit NOT NULL DEFAULT 0,
+    [AddReviewer] bit NOT NULL DEFAULT 0,
     CONSTRAINT [PK_FeeCode] PRIMARY KEY NONCLUSTERED ([Id])
 );
 GO
@@ -1656,6 +1657,7 @@ CREATE TABLE [Resource] (
     [IsActive] bit NOT NULL DEFAULT 0,
     [ArticleNr] nvarchar(max) NULL,
     [NobbNr] nvarchar(max) NULL,
+    [ProductId] nvarchar(max) NULL,
     [JsonProperties] nvarchar(max) NULL,
     [UnitName] nvarchar(max) NULL,
     [UnitCostChangedDate] datetime2 NULL,
@@ -2051,6 +2053,7 @@ CREATE TABLE [IncomingInvoiceItem] (
     [VismaCreated] datetime2 NULL,
     [JsonProperties] nvarchar(max) NULL,
     [ResourceGroupId] uniqueidentifier NULL,
+    [ImportedCostGroup] nvarchar(max) NULL,
     CONSTRAINT [PK_IncomingInvoiceItem] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_IncomingInvoiceItem_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id]),
     CONSTRAINT [FK_IncomingInvoiceItem_CostGroup_CostGroupId] FOREIGN KEY ([CostGroupId]) REFERENCES [CostGroup] ([Id]),

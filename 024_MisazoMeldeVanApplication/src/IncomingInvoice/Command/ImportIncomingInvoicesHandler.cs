@@ -74,7 +74,8 @@ public class ImportIncomingInvoicesHandler(IApplicationDbContext db, IJsonSerial
                             Amount = i.Amount.GetValueOrDefault(),
                             ProjectId = i.ProjectId,
                             AdditionId = i.AdditionId,
-                            CostGroupId = i.CostGroupId
+                            CostGroupId = i.CostGroupId,
+                            ImportedCostGroup = i.CostGroupCode
                         };
                         invoiceItem.AddJsonProperties(i.DynamicProperties);
                         

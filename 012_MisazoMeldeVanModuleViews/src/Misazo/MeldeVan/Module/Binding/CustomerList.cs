@@ -62,6 +62,7 @@ public class CustomerList : ICustomerList, System.IDisposable
             // The user schema is read before the list is filled, so every customer gets the same
             // JSON properties and AddingNew can use it for new rows later.
             var customers = await db.Customer.OrderBy(e => e.Name).ToListAsync();
+            var persons = await db.CustomerContactPerson.OrderBy(e => e.Firstname).ToListAsync();
             _userSchema = await GetUserSchemaAsync(db);
             // Events are off while filling, so the change handlers do not save each loaded item;
             // ResetBindings then tells bound controls to refresh once.
@@ -70,12 +71,12 @@ public class CustomerList : ICustomerList, System.IDisposable
             foreach (var json in customers)
             {
                 json.AddJsonProperties(_userSchema);
+                json.Persons = string.Join(", ", persons.Where(p => p.CustomerId == json.Id).Select(p => p.FullName));
                 BindingList.Add(json);
             }
             BindingList.RaiseListChangedEvents = true;
             BindingList.ResetBindings();
             // load persons
-            var persons = await db.CustomerContactPerson.OrderBy(e => e.Firstname).ToListAsync();
             PersonBindingList.RaiseListChangedEvents = false;
             PersonBindingList.Clear();
             foreach (var person in persons)
