@@ -296,6 +296,7 @@ CREATE TABLE [FeeCode] (
     [AddSocialCost] bit NOT NULL DEFAULT 0,
     [FixedCost] decimal(18,2) NOT NULL DEFAULT 0,
     [AddFees] bit NOT NULL DEFAULT 0,
+    [AddReviewer] bit NOT NULL DEFAULT 0,
     CONSTRAINT [PK_FeeCode] PRIMARY KEY NONCLUSTERED ([Id])
 );
 GO
@@ -400,6 +401,7 @@ CREATE TABLE [ReportLayout] (
     [ColQuantity] bit NOT NULL DEFAULT 0,
     [ColUnitPrice] bit NOT NULL DEFAULT 0,
     [ColPostPrice] bit NOT NULL DEFAULT 0,
+    [ColPostPriceMva] bit NOT NULL DEFAULT 0,
     [Subquantities] bit NOT NULL DEFAULT 0,
     [Totals] bit NOT NULL DEFAULT 0,
     [SmallProject] bit NOT NULL DEFAULT 0,
@@ -968,6 +970,8 @@ CREATE TABLE [Project] (
     [OurReference] nvarchar(max) NULL,
     [PriceLevelIndex] int NULL,
     [SubcontractorRisk] decimal(18,2) NULL,
+    [SplitOnPostLevel] bit NOT NULL DEFAULT 0,
+    [SplitOn1StChapterLevel] bit NOT NULL DEFAULT 0,
     CONSTRAINT [PK_Project] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_Project_CustomerContactPerson_CustomerContactPersonId] FOREIGN KEY ([CustomerContactPersonId]) REFERENCES [CustomerContactPerson] ([Id]),
     CONSTRAINT [FK_Project_CustomerContactPerson_InvoiceCheckCustomerContactPersonId] FOREIGN KEY ([InvoiceCheckCustomerContactPersonId]) REFERENCES [CustomerContactPerson] ([Id]),
@@ -1653,6 +1657,7 @@ CREATE TABLE [Resource] (
     [IsActive] bit NOT NULL DEFAULT 0,
     [ArticleNr] nvarchar(max) NULL,
     [NobbNr] nvarchar(max) NULL,
+    [ProductId] nvarchar(max) NULL,
     [JsonProperties] nvarchar(max) NULL,
     [UnitName] nvarchar(max) NULL,
     [UnitCostChangedDate] datetime2 NULL,
@@ -2048,6 +2053,7 @@ CREATE TABLE [IncomingInvoiceItem] (
     [VismaCreated] datetime2 NULL,
     [JsonProperties] nvarchar(max) NULL,
     [ResourceGroupId] uniqueidentifier NULL,
+    [ImportedCostGroup] nvarchar(max) NULL,
     CONSTRAINT [PK_IncomingInvoiceItem] PRIMARY KEY NONCLUSTERED ([Id]),
     CONSTRAINT [FK_IncomingInvoiceItem_Addition_AdditionId] FOREIGN KEY ([AdditionId]) REFERENCES [Addition] ([Id]),
     CONSTRAINT [FK_IncomingInvoiceItem_CostGroup_CostGroupId] FOREIGN KEY ([CostGroupId]) REFERENCES [CostGroup] ([Id]),
