@@ -141,4 +141,22 @@ public class ProductionPlanTests
         var item = Assert.Single(report.Items);
         Assert.Equal((2m, 1m, 1m), (item.CorrectedTaskQuantity, item.CompletedTaskQuantity, item.RemainedTaskQuantity));
     }
+
+    /// <summary>
+    /// The post selector of Betong, half of the second post planned in Graving and half in Betong: the post's
+    /// existing share is 100, Graving's 50 of it.
+    /// </summary>
+    [Fact]
+    public async Task PostSelectorShowsThePostsShareInAllTasks()
+    {
+        using var app = NewApp();
+        var (projectId, posts, tasks) = await NewPlanAsync(app);
+        await app.Mediator.Send(new SetBudgets(tasks[0].Id, [new(posts[1].Id, 50m)]));
+        await app.Mediator.Send(new SetBudgets(tasks[1].Id, [new(posts[1].Id, 50m)]));
+
+        var rows = await app.Mediator.Send(new ProductionPlan.Query.GetBudgets(projectId, tasks[1].Id));
+
+        var row = Assert.Single(rows, p => p.Id == posts[1].Id);
+        Assert.Equal((100m, 50m), (row.TotalTaskPercent, row.OtherTaskPercent));
+    }
 }

@@ -90,6 +90,7 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     [NotMapped] public bool CopyWithChapter { get; set; }
     [NotMapped] public bool Selected { get; set; }
     [NotMapped] public decimal OtherTaskPercent { get; set; }
+    [NotMapped] public decimal TotalTaskPercent { get; set; }
     [NotMapped] public Guid? PrevId { get; set; }
     [NotMapped] public bool HasInvoiceRows { get; set; }
 

@@ -45,6 +45,8 @@ public class GetBudgetsHandler(Abstractions.Data.IApplicationDbContext db)
             p.p.OtherTaskPercent = tasksWhere.FirstOrDefault(
                 w => !w.IsCurrent
             )?.TaskPercent ?? 0M;
+            // The post's share in all plans, this one included.
+            p.p.TotalTaskPercent = tasksWhere.Sum(w => w.TaskPercent);
 
             if (current != null) {
                 p.p.Selected = true;
