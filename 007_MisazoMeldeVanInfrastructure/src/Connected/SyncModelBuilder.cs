@@ -193,6 +193,7 @@ public class SyncModelBuilder : ISyncModelBuilder
                     GeminiConnectedContractStatus.NotConnected_Restricted => ContractStatus.NotConnected,
                     GeminiConnectedContractStatus.CollaborationActive => ContractStatus.ActiveCollaboration,
                     GeminiConnectedContractStatus.CollaborationBlocked => ContractStatus.NotConnected,
+                    GeminiConnectedContractStatus.Deleted => ContractStatus.NotConnected,
                     _ => throw new ArgumentOutOfRangeException()
                 };
             }
@@ -223,6 +224,7 @@ public class SyncModelBuilder : ISyncModelBuilder
                     GeminiConnectedContractStatus.NotConnected_Restricted => ContractStatus.NotConnected,
                     GeminiConnectedContractStatus.CollaborationActive => ContractStatus.ActiveCollaboration,
                     GeminiConnectedContractStatus.CollaborationBlocked => ContractStatus.NotConnected,
+                    GeminiConnectedContractStatus.Deleted => ContractStatus.NotConnected,
                     _ => throw new ArgumentOutOfRangeException()
                 };
             }

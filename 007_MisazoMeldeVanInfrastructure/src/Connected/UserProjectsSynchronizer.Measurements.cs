@@ -26,6 +26,8 @@ public partial class UserProjectsSynchronizer
         {
             var items = await GetMeasurementItemsAsync(scope.OrganizationId, model.GeminiConnectedProjectId, post.ContractId, post.PostId, ct)
                 .ConfigureAwait(false);
+            // A read that failed leaves the anchor, so the post is read again on the next tick.
+            if (items is null) continue;
             foreach (var item in items)
             {
                 if (!Guid.TryParse(item.Id, out var itemId)) continue;

@@ -554,7 +554,7 @@ public partial class UserProjectsSynchronizer : IUserProjectsSynchronizer
         }
     }
 
-    private async Task<ICollection<ConnectedModels.MeasurementItem>> GetMeasurementItemsAsync(
+    private async Task<ICollection<ConnectedModels.MeasurementItem>?> GetMeasurementItemsAsync(
         Guid organizationId,
         Guid connectedProjectId,
         Guid contractId,
@@ -567,7 +567,7 @@ public partial class UserProjectsSynchronizer : IUserProjectsSynchronizer
             .ConfigureAwait(false);
         return result.Match(
             post => post.MeasurementItems,
-            _ => new List<ConnectedModels.MeasurementItem>());
+            _ => null);
     }
 
     private async Task<int> SaveMeasurementObjectAsync(MeasurementObject measurementObject, CancellationToken ct = default)

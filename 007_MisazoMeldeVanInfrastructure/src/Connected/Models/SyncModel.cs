@@ -61,9 +61,15 @@ public class SyncModel<T, Te> : ObjDiff where T : class, new() where Te : class,
     public async Task SyncFailedAsync(IHttpError error)
     {
         // Keeps status, URL, method and response text as JSON in Conflict until the next
-        // successful sync.
-        SyncInfo.Conflict = _jsonSerializer.Serialize(
-            (error.StatusCode, error.Url, error.Method, await error.GetResponseStringAsync().ConfigureAwait(false)));
+        // successful sync, under the names HttpConflict reads; the status as its number, as
+        // HttpConflict reads it without an enum converter.
+        SyncInfo.Conflict = _jsonSerializer.Serialize(new
+        {
+            StatusCode = (int)error.StatusCode,
+            ErrorMessage = await error.GetResponseStringAsync().ConfigureAwait(false),
+            error.Url,
+            error.Method
+        });
     }
 
     /// <summary>
