@@ -69,10 +69,10 @@ public class ConnectedProjectSyncTests
         var sync = await ConnectAsync();
         using var _ = sync.App;
         await sync.RenameAsync();
-        using (Serve(http =>
+        using (Serve(h =>
                {
-                   http.ForCallsTo($"*/projects/{sync.Project.Id}").WithVerb(HttpMethod.Put).RespondWith("{\"title\":\"not found\"}", 404);
-                   http.ForCallsTo("*/projects/meta*").RespondWith("", 500);
+                   h.ForCallsTo($"*/projects/{sync.Project.Id}").WithVerb(HttpMethod.Put).RespondWith("{\"title\":\"not found\"}", 404);
+                   h.ForCallsTo("*/projects/meta*").RespondWith("", 500);
                    return Guid.Empty;
                }))
         {
