@@ -8,7 +8,7 @@ namespace Misazo.MeldeVan.Reports.XtraReports.BudgetReports;
 
 /// <summary>
 /// The budget's posts, each printed by XrPost: the post number, the description (the column given,
-/// or the plain or rich description as the model asks for, Description 1 or 2), the unit, quantity,
+/// or the rich description when the model asks for it, Description 2, and otherwise the plain one), the unit, quantity,
 /// unit price and post price as the layout ticks them, then the columns given. XrPost sums the post
 /// prices it prints per page.
 /// </summary>
@@ -18,7 +18,7 @@ internal static class BudgetPosts
 
     public static (XrPost Post, DetailReportBand Rows) AddPosts(this XtraReport report, BudgetReport model, string? description, params string[] columns)
     {
-        description ??= model.Description == 1 ? ReportConstantsAndMethods.Post.DescriptionPlain : "DescriptionRtf";
+        description ??= model.Description == 2 ? "DescriptionRtf" : ReportConstantsAndMethods.Post.DescriptionPlain;
         var rows = report.AddPlainList(nameof(BudgetReport.Budgets));
         var detail = (DetailBand)rows.Bands[BandKind.Detail];
         var subreport = detail.AddSubreport(null!);

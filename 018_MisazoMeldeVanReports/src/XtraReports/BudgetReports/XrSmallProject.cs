@@ -17,7 +17,14 @@ public class XrSmallProject : XtraReport
         DataSource = new List<BudgetReport> { model };
         _richTextFactory = richTextFactory;
         this.AddPlainLayout(model.Layout.Title, "Project.Name", "SmallProject.ReportDate", "SmallProject.HeaderText:Rtf");
-        this.AddPosts(model, null);
+        // The totals and VAT that the layout ticks, printed after the posts as XrBudget prints them.
+        var totals = new ReportFooterBand { Name = "Totals", HeightF = 0F };
+        this.AddPosts(model, null).Rows.Bands.Add(totals);
+        if (model.Layout.Type is 2 or 4 or 5 || model.Layout.Mva || model.Layout.Totals || model.Layout.OptionalTotals)
+        {
+            totals.AddSubreport(new XrBudgetFooter(model));
+        }
+
         this.AddPlainReportFooter("SmallProject.FooterText:Rtf");
     }
 }

@@ -137,9 +137,9 @@ namespace DevExpress.XtraReports.UI
         };
 
         public object GetCurrentRow() { var rows = DataRows(); return CurrentRowIndex >= 0 && CurrentRowIndex < rows.Count ? rows[CurrentRowIndex] : null; }
-        public object GetCurrentColumnValue(string columnName)
+        public object GetCurrentColumnValue(string columnName) => ColumnValue(GetCurrentRow(), columnName);
+        static object ColumnValue(object row, string columnName)
         {
-            var row = GetCurrentRow();
             if (row == null || string.IsNullOrEmpty(columnName)) return null;
             object value = row;
             foreach (var part in columnName.Split('.'))
@@ -154,14 +154,20 @@ namespace DevExpress.XtraReports.UI
         public object GetPreviousColumnValue(string columnName) => null;
         public object GetNextColumnValue(string columnName) => null;
 
-        /// <summary>Adds a row of text for each band in band order, the detail band and detail reports once for each data row
-        /// (no grouping). A table row is one row of its cells' texts; any other label is a row of its own.</summary>
+        // The rows (indexes into DataRows) of the report as printed, and of the group whose band is being written.
+        List<int> _all = new List<int>(), _scope = new List<int>();
+
+        /// <summary>Adds a row of text for each band in band order: the detail band and detail reports once for each data row,
+        /// a group header and footer around each group of rows that its group fields make (rows sorted by them), and a
+        /// subreport's report where it stands. A table row is one row of its cells' texts; any other label is a row of its own.</summary>
         internal void WriteRows(List<Brick> rows)
         {
             var bands = Bands.OfType<Band>().ToList();
-            void Write(params BandKind[] kinds)
+            void Write(params BandKind[] kinds) => WriteBands(_all, bands.Where(b => kinds.Contains(b.BandKind)).OrderBy(b => Array.IndexOf(kinds, b.BandKind)));
+            void WriteBands(List<int> scope, IEnumerable<Band> list)
             {
-                foreach (var band in bands.Where(b => kinds.Contains(b.BandKind)).OrderBy(b => Array.IndexOf(kinds, b.BandKind)))
+                _scope = scope;
+                foreach (var band in list)
                 {
                     if (!band.Visible || !band.OnBeforePrint(new CancelEventArgs())) continue;
                     foreach (var control in band.Controls.SelectMany(c => new[] { c }.Concat(c.AllControls<XRControl>())))
@@ -170,20 +176,48 @@ namespace DevExpress.XtraReports.UI
                             rows.Add(Row(row.Controls.Where(c => c.Visible && c.OnBeforePrint(new CancelEventArgs())).Select(TextOf)));
                         else if (control is XRLabel and not XRTableCell && control.Visible && control.OnBeforePrint(new CancelEventArgs()))
                             rows.Add(Row([TextOf(control)]));
+                        else if (control is XRSubreport { ReportSource: { } source } && control.Visible && control.OnBeforePrint(new CancelEventArgs())
+                            && source.OnBeforePrint(new CancelEventArgs()))
+                            source.WriteRows(rows);
                     }
                 }
             }
-            var count = DataRows().Count;
+            var data = DataRows();
+            var count = data.Count;
             if (count == 0 && DataSource == null && Parent is not XtraReportBase) count = ReportPrintOptions.DetailCountOnEmptyDataSource;
-            CurrentRowIndex = 0;
-            Write(BandKind.TopMargin, BandKind.ReportHeader, BandKind.PageHeader, BandKind.GroupHeader);
-            for (; CurrentRowIndex < count; CurrentRowIndex++)
+            // Group levels, outermost (highest Level) first; a level whose header has no group fields is one group of all rows.
+            var levels = bands.OfType<GroupBand>().Select(b => b.Level).Distinct().OrderByDescending(l => l).ToList();
+            var fields = levels.Select(l => bands.OfType<GroupHeaderBand>().Where(b => b.Level == l).SelectMany(b => b.GroupFields).ToList()).ToList();
+            object Value(int row, string field) => row < data.Count ? ColumnValue(data[row], field) : null;
+            string Key(int row, int depth) => string.Join("\u001f", fields.Take(depth + 1).SelectMany(f => f).Select(f => Convert.ToString(Value(row, f.FieldName))));
+            IEnumerable<int> order = Enumerable.Range(0, count);
+            foreach (var field in fields.SelectMany(f => f).Where(f => f.SortOrder != XRColumnSortOrder.None))
+                order = order is IOrderedEnumerable<int> sorted
+                    ? field.SortOrder == XRColumnSortOrder.Ascending ? sorted.ThenBy(r => Value(r, field.FieldName)) : sorted.ThenByDescending(r => Value(r, field.FieldName))
+                    : field.SortOrder == XRColumnSortOrder.Ascending ? order.OrderBy(r => Value(r, field.FieldName)) : order.OrderByDescending(r => Value(r, field.FieldName));
+            _all = order.ToList();
+            List<int> Group(int row, int depth) => _all.Where(r => Key(r, depth) == Key(row, depth)).ToList();
+            void WriteGroups(BandKind kind, int row, IEnumerable<int> depths)
             {
+                foreach (var depth in depths)
+                    WriteBands(Group(row, depth), bands.OfType<GroupBand>().Where(b => b.BandKind == kind && b.Level == levels[depth]));
+            }
+            CurrentRowIndex = _all.FirstOrDefault();
+            Write(BandKind.TopMargin, BandKind.ReportHeader, BandKind.PageHeader);
+            if (_all.Count == 0) Write(BandKind.GroupHeader);
+            for (var i = 0; i < _all.Count; i++)
+            {
+                CurrentRowIndex = _all[i];
+                var first = i == 0 ? 0 : Enumerable.Range(0, levels.Count).FirstOrDefault(d => Key(_all[i], d) != Key(_all[i - 1], d), levels.Count);
+                WriteGroups(BandKind.GroupHeader, _all[i], Enumerable.Range(first, levels.Count - first));
                 Write(BandKind.Detail);
                 foreach (var detail in bands.OfType<DetailReportBand>().Where(d => d.Visible)) detail.WriteRows(rows);
+                var last = i == _all.Count - 1 ? 0 : Enumerable.Range(0, levels.Count).FirstOrDefault(d => Key(_all[i], d) != Key(_all[i + 1], d), levels.Count);
+                WriteGroups(BandKind.GroupFooter, _all[i], Enumerable.Range(last, levels.Count - last).Reverse());
             }
+            if (_all.Count == 0) Write(BandKind.GroupFooter);
             CurrentRowIndex = count - 1;
-            Write(BandKind.GroupFooter, BandKind.ReportFooter, BandKind.PageFooter, BandKind.BottomMargin);
+            Write(BandKind.ReportFooter, BandKind.PageFooter, BandKind.BottomMargin);
         }
 
         static Brick Row(IEnumerable<string> cells)
@@ -200,14 +234,50 @@ namespace DevExpress.XtraReports.UI
             var expression = binding?.Expression?.Trim() ?? string.Empty;
             var path = control.DataBindings["Text"]?.DataMember;
             if (path == null && System.Text.RegularExpressions.Regex.IsMatch(expression, @"^\[[^\]]+\](\.\[[^\]]+\])*$"))
-                path = string.Join(".", expression.Split("].[").Select(p => p.Trim('[', ']')));
+                path = Path(expression);
+            // A summary function (sumSum([Field]), with at most one field added or taken from it) or an XRSummary of the bound
+            // field sums over the rows of its group, or of the report when it runs over the report.
+            const string Field = @"\[[^\]]+\](?:\.\[[^\]]+\])*";
+            var sum = System.Text.RegularExpressions.Regex.Match(expression, $@"^sum(\w+)\(({Field})\)(?:\s*([+-])\s*({Field}))?$");
+            var summary = (control as XRLabel)?.Summary;
             object value;
-            if (path != null) value = (control.Report ?? this).GetCurrentColumnValue(path);
+            if (sum.Success)
+            {
+                value = Summarize(sum.Groups[1].Value, Path(sum.Groups[2].Value), summary?.Running ?? SummaryRunning.None);
+                if (sum.Groups[3].Success && value is decimal total)
+                    value = total + (sum.Groups[3].Value == "-" ? -1 : 1) * (Number((control.Report ?? this).GetCurrentColumnValue(Path(sum.Groups[4].Value))) ?? 0m);
+            }
+            else if (path != null && summary is { Running: not SummaryRunning.None }) value = Summarize(summary.Func.ToString(), path, summary.Running);
+            else if (path != null) value = (control.Report ?? this).GetCurrentColumnValue(path);
             else if (expression.StartsWith('?')) value = (RootReport as XtraReport)?.Parameters[expression[1..]]?.Value;
             else return control.Text;
             if (binding?.PropertyName == "Rtf") { using var server = new DevExpress.XtraRichEdit.RichEditDocumentServer { RtfText = value as string }; return server.Text; }
-            var format = string.IsNullOrEmpty(control.TextFormatString) ? control.DataBindings["Text"]?.FormatString : control.TextFormatString;
+            var format = !string.IsNullOrEmpty(control.TextFormatString) ? control.TextFormatString
+                : !string.IsNullOrEmpty(summary?.FormatString) && (sum.Success || summary.Running != SummaryRunning.None) ? summary.FormatString
+                : control.DataBindings["Text"]?.FormatString;
             return value == null ? control.NullValueText : string.IsNullOrEmpty(format) ? Convert.ToString(value) : string.Format(format, value);
+        }
+
+        static string Path(string expression) => string.Join(".", expression.Split("].[").Select(p => p.Trim('[', ']')));
+
+        static decimal? Number(object value) =>
+            value is IConvertible && decimal.TryParse(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture),
+                System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : null;
+
+        /// <summary>Sum, Count, Avg, Min or Max of a field over the rows of the group being written, or of the report.</summary>
+        object Summarize(string func, string path, SummaryRunning running)
+        {
+            var data = DataRows();
+            var scope = running is SummaryRunning.Report or SummaryRunning.Page ? _all : _scope;
+            var values = scope.Select(r => r < data.Count ? Number(ColumnValue(data[r], path)) : null).OfType<decimal>().ToList();
+            return func switch
+            {
+                "Count" => scope.Count,
+                "Avg" => values.Count == 0 ? null : values.Average(),
+                "Min" => values.Count == 0 ? null : values.Min(),
+                "Max" => values.Count == 0 ? null : values.Max(),
+                _ => values.Sum(),
+            };
         }
     }
 
