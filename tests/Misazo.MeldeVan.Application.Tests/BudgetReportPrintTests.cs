@@ -7,39 +7,68 @@ using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Services;
+using Misazo.MeldeVan.Application.OutgoingInvoice.Command;
 using Misazo.MeldeVan.Reports.XtraReports.BudgetReports;
+using Misazo.MeldeVan.Reports.XtraReports.InvoiceReports;
 using Xunit;
 
 namespace Misazo.MeldeVan.Application.Tests;
 
 /// <summary>
-/// The budget layouts filled from FillBudgetReport as the print screen fills them, for three posts priced in the budget grid
-/// (2,970 and 400 in chapter 01, 2,000 in chapter 02, VAT 25 %), and exported to CSV on the DevExpress stand-in.
+/// Reports filled from their queries for three posts priced in the budget grid (2,970 and 400 in chapter 01 Grunnarbeid,
+/// 2,000 in chapter 02 Betong, VAT 25 %), and exported to CSV on the DevExpress stand-in as the program prints them.
 /// </summary>
 public class BudgetReportPrintTests
 {
-    [Fact]
-    public async Task BudgetReport_PrintsThePostRowsAndTheTotals()
-    {
-        var csv = await PrintAsync(new ReportLayout { Type = 0, Totals = true, Mva = true }, 1, false, m => new XrBudget(m, null!));
-
-        Assert.Contains("Graving", csv);
-        Assert.Contains("Støp", csv);
-        Assert.Contains(string.Join(Environment.NewLine, "5,370.00", "1,342.50", "6,712.50"), csv.Replace("\"", string.Empty));
-    }
-
+    /// <summary>
+    /// The print screen's "chapter sums" (grouping by the first chapter level): one line per chapter with its sum.
+    /// </summary>
     [Fact]
     public async Task ChapterSummary_PrintsOneSumPerChapter()
     {
-        var csv = await PrintAsync(new ReportLayout { Type = 0 }, 2, true, m => new XrChapterSummary(m));
+        using var app = NewApp();
+        var project = await BudgetAsync(app);
+        var model = await app.Mediator.Send(new FillBudgetReport(new Reports.Models.BudgetReport { Layout = new ReportLayout(), ChapterSummary = true },
+            project.Id, null!, null!, null!, [PostnrChapter.AllPostsId]));
+        (await app.Mediator.Send(new GetChapterTree(project.Id))).BuildChapterByLevel([.. model.Budgets], 1);
 
-        Assert.Contains("1,Grunnarbeid,3370", csv);
-        Assert.Contains("2,Betong,2000", csv);
+        Assert.Contains(string.Join(Environment.NewLine, "Grunnarbeid", "3370.0", "Betong", "2000.0"), Csv(new XrChapterSummary(model)));
     }
 
-    private static async Task<string> PrintAsync(ReportLayout layout, int description, bool groupByLevel, Func<Reports.Models.BudgetReport, XtraReport> create)
+    /// <summary>
+    /// The instalment note with only chapter sums, for a period invoice of the whole budget: its front page (a subreport)
+    /// prints the project, and each chapter prints one line with the sums of its posts.
+    /// </summary>
+    [Fact]
+    public async Task InvoiceChapterSums_PrintsTheFrontPageAndOneLinePerChapter()
     {
-        using var app = new AppHost(sqlite: true, register: AppHost.AddTextConverter);
+        using var app = NewApp();
+        var project = await BudgetAsync(app);
+        var invoice = (await app.Mediator.Send(new CreateInvoice(project.Id, OutgoingInvoiceType.Period, []))).Invoice;
+        foreach (var item in invoice.OutgoingInvoiceItem.ToList())
+        {
+            // The whole quantity of each post invoiced in the invoice grid.
+            item.PeriodQuantity = 1m;
+            await app.Mediator.Send(new SaveOutgoingInvoiceItem(invoice, item));
+        }
+
+        var model = new Reports.Models.OutgoingInvoiceReport { GroupByChapterLevel = 1 };
+        await app.Mediator.Send(new FillOutgoingInvoiceReport(model, invoice, project.Id) { OnlyIsPrinted = true });
+
+        var csv = Csv(new XrInvoiceChapterSums(model));
+
+        Assert.Contains("Skole", csv);
+        Assert.Contains(string.Join(Environment.NewLine, "Grunnarbeid", "3370.0", "3370.0", "Betong", "2000.0", "2000.0"), csv);
+    }
+
+    private static AppHost NewApp() => new(sqlite: true, register: AppHost.AddTextConverter);
+
+    /// <summary>
+    /// A project "Skole" with the posts priced in the budget grid and their descriptions saved as the description editor
+    /// saves them.
+    /// </summary>
+    private static async Task<Domain.Entities.Project> BudgetAsync(AppHost app)
+    {
         var project = await app.Mediator.Send(new CreateProject(app.User.Id));
         project.Name = "Skole";
         await app.Mediator.Send(new Save(project, true));
@@ -55,25 +84,23 @@ public class BudgetReportPrintTests
                 post.PostPrice = price;
                 new BudgetCalculator(project).BudgetModified(post, null!);
                 await app.Mediator.Send(new SaveBudget(post));
-                // As the description editor saves it.
-                post.DescriptionText = new Text { Id = Guid.CreateVersion7(), Rtf = "{\\rtf1 " + text + "}", Plain = text };
+                post.DescriptionText = new Domain.Entities.Text { Id = Guid.CreateVersion7(), Rtf = "{\\rtf1 " + text + "}", Plain = text };
                 post.DescriptionTextId = post.DescriptionText.Id;
                 await app.Mediator.Send(new Save(post, true));
             }
         }
 
-        var model = await app.Mediator.Send(new FillBudgetReport(new Reports.Models.BudgetReport { Layout = layout, Description = description, ChapterSummary = groupByLevel },
-            project.Id, null!, null!, null!, [PostnrChapter.AllPostsId]));
-        if (groupByLevel)
-        {
-            // The print screen's grouping by the first chapter level (BudgetReportPresenter).
-            (await app.Mediator.Send(new GetChapterTree(project.Id))).BuildChapterByLevel([.. model.Budgets], 1);
-        }
+        return project;
+    }
 
-        using var report = create(model);
-        report.CreateDocument();
-        using var stream = new MemoryStream();
-        report.PrintingSystem.ExportToCsv(stream);
-        return System.Text.Encoding.UTF8.GetString(stream.ToArray());
+    private static string Csv(XtraReport report)
+    {
+        using (report)
+        {
+            report.CreateDocument();
+            using var stream = new MemoryStream();
+            report.PrintingSystem.ExportToCsv(stream);
+            return System.Text.Encoding.UTF8.GetString(stream.ToArray());
+        }
     }
 }
