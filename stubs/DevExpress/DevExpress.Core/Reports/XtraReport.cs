@@ -190,11 +190,9 @@ namespace DevExpress.XtraReports.UI
             var fields = levels.Select(l => bands.OfType<GroupHeaderBand>().Where(b => b.Level == l).SelectMany(b => b.GroupFields).ToList()).ToList();
             object Value(int row, string field) => row < data.Count ? ColumnValue(data[row], field) : null;
             string Key(int row, int depth) => string.Join("\u001f", fields.Take(depth + 1).SelectMany(f => f).Select(f => Convert.ToString(Value(row, f.FieldName))));
-            IEnumerable<int> order = Enumerable.Range(0, count);
+            var order = Enumerable.Range(0, count).OrderBy(r => 0);
             foreach (var field in fields.SelectMany(f => f).Where(f => f.SortOrder != XRColumnSortOrder.None))
-                order = order is IOrderedEnumerable<int> sorted
-                    ? field.SortOrder == XRColumnSortOrder.Ascending ? sorted.ThenBy(r => Value(r, field.FieldName)) : sorted.ThenByDescending(r => Value(r, field.FieldName))
-                    : field.SortOrder == XRColumnSortOrder.Ascending ? order.OrderBy(r => Value(r, field.FieldName)) : order.OrderByDescending(r => Value(r, field.FieldName));
+                order = field.SortOrder == XRColumnSortOrder.Ascending ? order.ThenBy(r => Value(r, field.FieldName)) : order.ThenByDescending(r => Value(r, field.FieldName));
             _all = order.ToList();
             List<int> Group(int row, int depth) => _all.Where(r => Key(r, depth) == Key(row, depth)).ToList();
             void WriteGroups(BandKind kind, int row, IEnumerable<int> depths)
@@ -216,7 +214,7 @@ namespace DevExpress.XtraReports.UI
                 WriteGroups(BandKind.GroupFooter, _all[i], Enumerable.Range(last, levels.Count - last).Reverse());
             }
             if (_all.Count == 0) Write(BandKind.GroupFooter);
-            CurrentRowIndex = count - 1;
+            CurrentRowIndex = _all.LastOrDefault(count - 1);
             Write(BandKind.ReportFooter, BandKind.PageFooter, BandKind.BottomMargin);
         }
 
@@ -243,11 +241,11 @@ namespace DevExpress.XtraReports.UI
             object value;
             if (sum.Success)
             {
-                value = Summarize(sum.Groups[1].Value, Path(sum.Groups[2].Value), summary?.Running ?? SummaryRunning.None);
+                value = Summarize(control as XRLabel, sum.Groups[1].Value, Path(sum.Groups[2].Value), summary?.Running ?? SummaryRunning.None);
                 if (sum.Groups[3].Success && value is decimal total)
                     value = total + (sum.Groups[3].Value == "-" ? -1 : 1) * (Number((control.Report ?? this).GetCurrentColumnValue(Path(sum.Groups[4].Value))) ?? 0m);
             }
-            else if (path != null && summary is { Running: not SummaryRunning.None }) value = Summarize(summary.Func.ToString(), path, summary.Running);
+            else if (path != null && summary is { Running: not SummaryRunning.None }) value = Summarize((XRLabel)control, summary.Func.ToString(), path, summary.Running);
             else if (path != null) value = (control.Report ?? this).GetCurrentColumnValue(path);
             else if (expression.StartsWith('?')) value = (RootReport as XtraReport)?.Parameters[expression[1..]]?.Value;
             else return control.Text;
@@ -264,12 +262,16 @@ namespace DevExpress.XtraReports.UI
             value is IConvertible && decimal.TryParse(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture),
                 System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : null;
 
-        /// <summary>Sum, Count, Avg, Min or Max of a field over the rows of the group being written, or of the report.</summary>
-        object Summarize(string func, string path, SummaryRunning running)
+        /// <summary>Sum, Count, Avg, Min or Max of a field over the rows of the group being written, or of the report, unless
+        /// the label's SummaryGetResult handler gives the result.</summary>
+        object Summarize(XRLabel label, string func, string path, SummaryRunning running)
         {
             var data = DataRows();
             var scope = running is SummaryRunning.Report or SummaryRunning.Page ? _all : _scope;
             var values = scope.Select(r => r < data.Count ? Number(ColumnValue(data[r], path)) : null).OfType<decimal>().ToList();
+            var result = new SummaryGetResultEventArgs(values);
+            label?.RaiseSummaryGetResult(result);
+            if (result.Handled) return result.Result;
             return func switch
             {
                 "Count" => scope.Count,
