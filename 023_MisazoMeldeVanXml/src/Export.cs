@@ -109,10 +109,10 @@ namespace Misazo.MeldeVan.Xml
                 await using var ctx = await _dbContextFactory.CreateDbContextAsync().ConfigureAwait(false);
                 foreach (var post in await ctx.TenderBudget.Where(c => c.Tender.Subcontractor.Any(s => s.Id == subcontractorId)).ToListAsync().ConfigureAwait(false))
                 {
-                    // Tender budgets whose BudgetId is not among the budgets loaded for this
-                    // addition and project are skipped, so the subcontractor result is a subset of
-                    // postsWithAddition.
-                    var foundBudget = postsWithAddition.FirstOrDefault(c => c.Id == post.BudgetId.Value);
+                    // Tender budgets with no BudgetId (risk and resource lines) or one that is not
+                    // among the budgets loaded for this addition and project are skipped, so the
+                    // subcontractor result is a subset of postsWithAddition.
+                    var foundBudget = postsWithAddition.FirstOrDefault(c => c.Id == post.BudgetId);
                     if (foundBudget != null)
                         affectedBudgets.Add(foundBudget);
                 }

@@ -98,12 +98,15 @@ namespace Misazo.MeldeVan.Xml
                         post.Error = "No changes in budgets";
                     }
 
-                    // A description text must exist before SetHtmlAsync can write into it. A new
-                    // one takes the calculation culture and a placeholder body, which the post
-                    // text replaces.
-                    tenderBudget.DescriptionText ??= new() { Culture = tenderBudget.CalculationCulture, Html = "..." };
+                    // The line keeps its description unless the file gives one. A description text
+                    // must exist before SetHtmlAsync can write into it. A new one takes the
+                    // calculation culture and a placeholder body, which the post text replaces.
+                    if (!string.IsNullOrEmpty(post.Text))
+                    {
+                        tenderBudget.DescriptionText ??= new() { Culture = tenderBudget.CalculationCulture, Html = "..." };
 
-                    await richTextController.Value.SetHtmlAsync(tenderBudget.DescriptionText, post.Text, tenderBudget.CalculationCulture).ConfigureAwait(false);
+                        await richTextController.Value.SetHtmlAsync(tenderBudget.DescriptionText, post.Text, tenderBudget.CalculationCulture).ConfigureAwait(false);
+                    }
 
                     tenderBudget.Offer ??= [];
                     tenderBudget.Offer.Add(new()

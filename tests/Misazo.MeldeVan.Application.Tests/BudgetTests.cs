@@ -54,10 +54,10 @@ public class BudgetTests
 
     /// <summary>
     /// A post as a new user prices it: a project and chapter, a post of 10 m2 added and saved as the budget screen
-    /// does, a worker at 500/h and goods at 120/m2 (markup 10 %) saved in the resource bank, picked into the post and
+    /// does, a worker at 500/h and goods at 120/m2 (markup 10 %) saved in a group of the resource bank, picked into the post and
     /// given the formulas 0.3 and 1 in the calculations panel.
     /// </summary>
-    private static async Task<(Project Project, BudgetPost Post)> PricedPostAsync(AppHost app)
+    internal static async Task<(Project Project, BudgetPost Post)> PricedPostAsync(AppHost app)
     {
         var project = await app.Mediator.Send(new CreateProject(app.User.Id));
         await app.Mediator.Send(new SaveProject(project));
@@ -66,8 +66,10 @@ public class BudgetTests
         var post = (await app.Mediator.Send(new AddNewPost(null, chapter, ChapterPostType.Normal, project, null))).Budget;
         (post.UnitName, post.Quantity) = ("m2", 10m);
         await app.Mediator.Send(new SaveBudget(post));
-        Resource[] bank = [new() { IsActive = true, Name = "Worker", UnitName = "h", UnitCost = 500m, MarkupPercent = 10m },
-            new() { IsActive = true, Name = "Parquet", UnitName = "m2", UnitCost = 120m, MarkupPercent = 10m }];
+        var group = new Domain.Entities.ResourceGroup { Id = Guid.CreateVersion7(), Name = "Gulv", IsActive = true };
+        await app.Mediator.Send(new SaveResourceGroup(group));
+        Resource[] bank = [new() { IsActive = true, Name = "Worker", UnitName = "h", UnitCost = 500m, MarkupPercent = 10m, ResourceGroupId = group.Id },
+            new() { IsActive = true, Name = "Parquet", UnitName = "m2", UnitCost = 120m, MarkupPercent = 10m, ResourceGroupId = group.Id }];
         foreach (var resource in bank)
         {
             await app.Mediator.Send(new SaveResource(resource, await app.Mediator.Send(new GetResourceTree(null)), null, null));

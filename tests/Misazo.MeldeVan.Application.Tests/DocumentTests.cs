@@ -3,6 +3,8 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Application.Docs.Command;
 using Misazo.MeldeVan.Application.Docs.Query;
+using Misazo.MeldeVan.Application.Tender.Command;
+using Misazo.MeldeVan.Application.Tender.Query;
 using Misazo.MeldeVan.Domain.Entities;
 using Xunit;
 
@@ -187,5 +189,27 @@ public class DocumentTests
         var document = await check.Document.SingleAsync(d => d.Id == offer.Id);
         Assert.Equal([app.User.Username, app.User.Username], new[] { link.DeletedBy, document.DeletedBy });
         Assert.NotNull(document.DeletedAt);
+    }
+
+    /// <summary>
+    /// The tender's documents panel: two files added and one deleted; the price-request dialog offers the one left.
+    /// </summary>
+    [Fact]
+    public async Task ADeletedTenderDocumentIsNotAmongThePriceRequestsDocuments()
+    {
+        var upload = new RecordingUpload();
+        using var app = new AppHost(sqlite: true, register: b => b.RegisterInstance(upload).As<IRequestHandler<UploadDocumentStream>>());
+        var project = await AddProjectAsync(app);
+        var tender = new Domain.Entities.Tender { Id = Guid.CreateVersion7(), Name = "Gulv" };
+        await app.Mediator.Send(new SaveTender(tender, project.Id));
+        var kept = NewDocument("Tegning", [1]);
+        var deleted = NewDocument("Gammel", [2]);
+        await app.Mediator.Send(new SaveTenderDocument(tender.Id, kept, false));
+        await app.Mediator.Send(new SaveTenderDocument(tender.Id, deleted, false));
+
+        await app.Mediator.Send(new DeleteTenderDocument(deleted.Id));
+
+        Assert.Equal(kept.Id, Assert.Single(await app.Mediator.Send(new GetTenderDocuments(tender.Id, false))).Id);
+        Assert.Equal([(kept.Id, "Tegning: Tegning.pdf")], (await app.Mediator.Send(new GetTenderDocumentDictionary(tender.Id, false))).Select(c => (c.Key, c.Value)));
     }
 }

@@ -1,14 +1,21 @@
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Project.Command;
+using Misazo.MeldeVan.Application.Resource.Command;
+using Misazo.MeldeVan.Application.Resource.Query;
+using Misazo.MeldeVan.Application.Shared.Command;
+using Misazo.MeldeVan.Application.Standard.Query;
 using Misazo.MeldeVan.Application.Tender.Command;
 using Misazo.MeldeVan.Application.Tender.Query;
+using Misazo.MeldeVan.Application.User.Command;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Data;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Json;
 using Misazo.MeldeVan.Text;
+using Misazo.MeldeVan.Xml.Models;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
 
@@ -104,11 +111,15 @@ public class TenderTests
         await app.Mediator.Send(new SaveProject(project));
         var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/" };
         var chapter = (await app.Mediator.Send(new AddNewChapter(project.Id, null, allPosts, NodeType.Child, "01", "Betong", await app.Mediator.Send(new GetChapterTree(project.Id))))).NewChapter;
-        foreach (var (unit, quantity) in new[] { ("m3", 10m), ("m2", 5m) })
+        foreach (var (unit, quantity, description) in new[] { ("m3", 10m, "Betongdekke"), ("m2", 5m, "Forskaling") })
         {
             var post = (await app.Mediator.Send(new AddNewPost(null, chapter, ChapterPostType.Normal, project, null))).Budget;
             (post.UnitName, post.Quantity) = (unit, quantity);
             await app.Mediator.Send(new SaveBudget(post));
+            // The description typed into the descriptions panel, saved as it saves it.
+            post.DescriptionText = new Domain.Entities.Text { Id = Guid.CreateVersion7(), Plain = description };
+            post.DescriptionTextId = post.DescriptionText.Id;
+            await app.Mediator.Send(new Save(post, true));
         }
 
         var tender = new Tender { Id = Guid.CreateVersion7(), Name = "Betongarbeid" };
@@ -122,15 +133,15 @@ public class TenderTests
     }
 
     /// <summary>
-    /// Unit costs of 1,100 and 90 typed into the offers grid, on the placeholder offers it makes for the lines, and the
-    /// offers sent to the budget at 10 % markup with a new order number; the revision's id.
+    /// Unit costs of 1,100 and 90 (or those given) typed into the offers grid, on the placeholder offers it makes for the
+    /// lines, and the offers sent to the budget at 10 % markup with a new order number; the revision's id.
     /// </summary>
-    private static async Task<Guid> AcceptTypedOffersAsync(AppHost app, List<TenderBudget> lines, Subcontractor subcontractor)
+    private static async Task<Guid> AcceptTypedOffersAsync(AppHost app, List<TenderBudget> lines, Subcontractor subcontractor, params decimal[] unitCosts)
     {
         var revisionId = subcontractor.OfferRevision[0].Id;
-        foreach (var (line, unitCost) in lines.Zip([1100m, 90m]))
+        foreach (var (line, unitCost) in lines.Zip(unitCosts.Length == 0 ? [1100m, 90m] : unitCosts))
         {
-            var offer = new Offer { OfferedQuantity = line.RequestedQuantity, OfferedUnitName = line.RequestedUnitName, VatRate = line.Budget.VatRate, SubcontractorId = subcontractor.Id,
+            var offer = new Offer { OfferedQuantity = line.RequestedQuantity, OfferedUnitName = line.RequestedUnitName, VatRate = line.Budget?.VatRate ?? 0m, SubcontractorId = subcontractor.Id,
                 TenderBudgetId = line.Id, OfferRevisionId = revisionId, TenderBudget = line };
             offer.MarkAsUnchanged();
             offer.UnitCost = unitCost;
@@ -199,23 +210,101 @@ public class TenderTests
     }
 
     /// <summary>
-    /// A subcontractor's offers imported from an NS 3459 2012 price offer written by hand are stored as typed ones:
-    /// with the post cost of the requested quantity.
+    /// The subcontractor's offers of 1,000 and 95 imported from an NS 3459 2012 price offer written by hand (no post texts).
     /// </summary>
-    [Fact]
-    public async Task OfferImportedFromAFileHasThePostCostOfTheRequestedQuantity()
+    private static async Task ImportOfferFileAsync(AppHost app, List<TenderBudget> lines, Subcontractor subcontractor)
     {
-        var (app, lines, subcontractor) = await TenderOfPostsAsync();
-        using var _ = app;
         var file = Path.GetTempFileName();
         await File.WriteAllTextAsync(file, "<NS3459 Versjon=\"2012\" xmlns=\"http://www.standard.no/ns3459\"><Pristilbud><ProsjektNS><ID>P1</ID><Navn>Skole</Navn><Poster>" +
             string.Concat(lines.Zip([1000m, 95m], (c, price) => $"<Post><ID>{c.PostId}</ID><Postnr>{c.PostNr}</Postnr><Prisinfo><Enhet>{c.RequestedUnitName}</Enhet><Mengde>{c.RequestedQuantity}</Mengde><Enhetspris>{price}</Enhetspris></Prisinfo></Post>")) +
             "</Poster></ProsjektNS></Pristilbud></NS3459>");
 
         await new Misazo.MeldeVan.Xml.Ns34592012.ImportOffers(new ApplicationDbContextFactory(app.Db), new RichTextControllerFactory()).ImportAsync(file, subcontractor.Id, subcontractor.OfferRevision[0].Id);
-
         File.Delete(file);
+    }
+
+    /// <summary>
+    /// A subcontractor's offers imported from a file are stored as typed ones: with the post cost of the requested quantity.
+    /// </summary>
+    [Fact]
+    public async Task OfferImportedFromAFileHasThePostCostOfTheRequestedQuantity()
+    {
+        var (app, lines, subcontractor) = await TenderOfPostsAsync();
+        using var _ = app;
+
+        await ImportOfferFileAsync(app, lines, subcontractor);
+
         await using var check = app.Db();
         Assert.Equal([(1000m, 5000m, 1000m), (95m, 950m, 95m)], (await check.Offer.ToListAsync()).OrderByDescending(c => c.UnitCost).Select(c => (c.UnitCost, c.PostCost, c.OriginalUnitCost)));
+    }
+
+    [Fact]
+    public async Task OffersImportedFromAFileWithoutTextsKeepTheLinesDescriptions()
+    {
+        var (app, lines, subcontractor) = await TenderOfPostsAsync();
+        using var _ = app;
+
+        await ImportOfferFileAsync(app, lines, subcontractor);
+
+        await using var check = app.Db();
+        var stored = await check.TenderBudget.Where(c => c.TenderId == lines[0].TenderId).Select(c => new { c.RequestedQuantity, c.DescriptionTextId, c.DescriptionText.Plain }).ToListAsync();
+        Assert.Equal([(lines[0].DescriptionTextId, "Forskaling"), (lines[1].DescriptionTextId, "Betongdekke")], stored.OrderBy(c => c.RequestedQuantity).Select(c => (c.DescriptionTextId, c.Plain)));
+    }
+
+    /// <summary>
+    /// A risk made in the settings' risk grid and ticked into the tender in the post selector; the price request is
+    /// written as the mail composer writes it (2009 edition, with descriptions) after the company and the user are saved
+    /// as the settings and the sign-in save them.
+    /// </summary>
+    [Fact]
+    public async Task APriceRequestWithARiskLineExportsItsPosts()
+    {
+        var (app, lines, subcontractor) = await TenderOfPostsAsync();
+        using var _ = app;
+        await app.Mediator.Send(new Save(new Risk { Id = Guid.CreateVersion7(), Name = "Uforutsett", PostNr = "99", UnitName = "RS", IsActive = true }));
+        var selected = await app.Mediator.Send(new GetTenderBudgets(lines[0].TenderId));
+        selected.ForEach(c => c.Selected = true);
+        await app.Mediator.Send(new SaveSelectedPosts(lines[0].TenderId, selected));
+        await app.Mediator.Send(new Save(new Company { Id = Guid.CreateVersion7(), Name = "Bygg AS" }));
+        await app.Mediator.Send(new RegisterUser(app.User));
+        var projectId = lines[0].Budget.ProjectId;
+        var factory = new ApplicationDbContextFactory(app.Db);
+        var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+
+        var file = Assert.Single(await new Misazo.MeldeVan.Xml.Ns34592009.ExportNs3459(factory, new RichTextControllerFactory(), new SystemTextJsonSerializer())
+            .ExportNs3459Async(projectId, app.User.Id, null, subcontractor.Id, null, await app.Mediator.Send(new GetProjectType(projectId, null)), XmlDataFormat.PriceRequest,
+                false, true, false, true, Path.Combine(path, "request.xml")));
+
+        Assert.Equal(2, (await new Misazo.MeldeVan.Xml.Ns34592009.ImportNs3459(factory, new RichTextControllerFactory(), new SystemTextJsonSerializer()).LoadAsync(file.FileName)).TotalPosts);
+        Directory.Delete(path, true);
+    }
+
+    /// <summary>
+    /// A tender of resources for the priced post of 10 m2 (parquet at 120 and 3 h of work at 500, 2,700 / 2,970): the
+    /// bank's parquet and a new tile chosen in the resource selector, offered at 100 and 50 and accepted.
+    /// </summary>
+    [Fact]
+    public async Task AcceptingATenderOfResourcesRepricesThePostsUsingTheirResources()
+    {
+        using var app = new AppHost(sqlite: true, register: AppHost.AddTextConverter);
+        var (project, post) = await BudgetTests.PricedPostAsync(app);
+        var bank = await app.Mediator.Send(new GetResourceTree(null));
+        var parquet = bank.List.Single(c => c.Name == "Parquet");
+        var tile = new Resource { IsActive = true, Name = "Flis", UnitName = "m2", UnitCost = 60m, ResourceGroupId = parquet.ResourceGroupId };
+        await app.Mediator.Send(new SaveResource(tile, bank, null, null));
+        var tender = new Tender { Id = Guid.CreateVersion7(), Name = "Gulv" };
+        await app.Mediator.Send(new SaveTender(tender, project.Id));
+        await app.Mediator.Send(new AddTenderBudgets([parquet, tile], tender));
+        var subcontractor = new Subcontractor { Id = Guid.CreateVersion7(), TenderId = tender.Id };
+        await app.Mediator.Send(new SaveSubcontractor(subcontractor));
+        List<TenderBudget> lines;
+        await using (var db = app.Db())
+            lines = await db.TenderBudget.Where(c => c.TenderId == tender.Id).OrderBy(c => c.DescriptionText.Plain).ToListAsync();
+
+        await AcceptTypedOffersAsync(app, lines, subcontractor, 50m, 100m);
+
+        await using var check = app.Db();
+        var stored = await check.Budget.SingleAsync(c => c.Id == post.Id);
+        Assert.Equal((2500m, 2750m), (stored.PostCost, stored.PostPrice));
     }
 }

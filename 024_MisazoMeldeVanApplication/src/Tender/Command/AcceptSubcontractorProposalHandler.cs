@@ -145,6 +145,15 @@ public partial class AcceptSubcontractorProposalHandler(IApplicationDbContext db
             // line in the same budget.
             foreach (var calc in resourceWithCalculations)
             {
+                // A calculation using an accepted line's project resource takes its offered cost and is
+                // repriced, as a project resource cost change reprices it.
+                var accepted = resources.FirstOrDefault(p => p.TenderBudget.ResourceId == calc.ResourceId)?.TenderBudget.Resource;
+                if (accepted != null && calc.ResourceSelfCost != accepted.UnitCost)
+                {
+                    calc.ResourceSelfCost = accepted.UnitCost;
+                    calculator.CalculationModified(calc, calc.Budget);
+                }
+
                 foreach (var tenderBudget in tender.TenderBudget.Where(p => p.BudgetId == calc.BudgetId && p.Resource?.ResourceType != ResourceConstants.TypeMaterial))
                 {
                     calculator.CalculationModified(calc, calc.Budget);

@@ -20,12 +20,14 @@ public class GetTenderDocumentDictionaryHandler : IRequestHandler<GetTenderDocum
     public Task<Dictionary<Guid, string>> Handle(GetTenderDocumentDictionary request, CancellationToken cancel)
     {
         // The sort by name only orders the rows as they are read; the Dictionary itself does not
-        // promise to keep that order.
+        // promise to keep that order. Documents that DeleteTenderDocument stamped deleted are left
+        // out, as the tender's documents list leaves them out.
         IOrderedQueryable<Domain.Entities.TenderDocument> Query =
             db.TenderDocument
                 .Where(c =>
                     c.TenderId == request.TenderId &&
-                    c.IsOrder == request.IsOrder
+                    c.IsOrder == request.IsOrder &&
+                    c.Document.DeletedAt == null
                 )
                 .OrderBy(p => p.Document!.Name);
 
