@@ -526,7 +526,7 @@
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Feil ved lagring av PDF-fil..
+        ///   Looks up a localized string similar to Feil ved lagring av PDF-fil: {0}.
         /// </summary>
         internal static string ErrorSavingPdf {
             get {

@@ -95,7 +95,7 @@ public partial class MeasurementPresenter
         }
         catch (IOException ex)
         {
-            View.ShowError($"{Properties.Resources.ErrorSavingPdf}\n{ex.Message}");
+            View.ShowError(string.Format(Properties.Resources.ErrorSavingPdf, ex.Message));
             return;
         }
         finally
