@@ -70,9 +70,8 @@ namespace Misazo.MeldeVan.Reports.XtraReports.BudgetReports
                 Container = xrFooter
             };
 
-            // Layout types 2, 4 and 5 and any totals flag need the footer. Otherwise the band is
-            // removed so no empty footer space is printed.
-            if (model.Layout.Type == 2 || model.Layout.Type == 4 || model.Layout.Type == 5 || model.Layout.Mva || model.Layout.Totals || model.Layout.OptionalTotals)
+            // Without the footer the band is removed so no empty footer space is printed.
+            if (XrBudgetFooter.IsPrinted(model))
             {
                 this.xrBudgetFooter.ReportSource = new XrBudgetFooter(model);
             }

@@ -45,6 +45,12 @@ public sealed class XrBudgetFooter : XtraReport
     private XRTableCell xrTableCell3;
     private XRTableCell cellOptionalTotal;
 
+    /// <summary>
+    /// Layout types 2, 4 and 5 and any totals flag print the footer.
+    /// </summary>
+    internal static bool IsPrinted(BudgetReport model) =>
+        model.Layout.Type is 2 or 4 or 5 || model.Layout.Mva || model.Layout.Totals || model.Layout.OptionalTotals;
+
     public XrBudgetFooter(BudgetReport model)
     {
         InitializeComponent();

@@ -20,7 +20,7 @@ public class XrSmallProject : XtraReport
         // The totals and VAT that the layout ticks, printed after the posts as XrBudget prints them.
         var totals = new ReportFooterBand { Name = "Totals", HeightF = 0F };
         this.AddPosts(model, null).Rows.Bands.Add(totals);
-        if (model.Layout.Type is 2 or 4 or 5 || model.Layout.Mva || model.Layout.Totals || model.Layout.OptionalTotals)
+        if (XrBudgetFooter.IsPrinted(model))
         {
             totals.AddSubreport(new XrBudgetFooter(model));
         }
