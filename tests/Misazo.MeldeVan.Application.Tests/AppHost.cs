@@ -15,6 +15,7 @@ using Misazo.MeldeVan.Application.Common.Interfaces;
 using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Data;
+using Misazo.MeldeVan.Data.Tests;
 using Misazo.MeldeVan.Shell;
 
 namespace Misazo.MeldeVan.Application.Tests;
@@ -114,36 +115,6 @@ public sealed class AppHost : IDisposable
     {
         _container.Dispose();
         _connection?.Dispose();
-    }
-
-    /// <summary>
-    /// SQLite has no rowversion type: the column gets a default so inserts that leave it to the
-    /// server succeed. The handlers' context also filters soft-deleted rows, as the shell's does.
-    /// </summary>
-    private sealed class SqliteDataContext(DbContextOptions options) : DataContext(options)
-    {
-        protected override void OnModelCreating(ModelBuilder modelBuilder)
-        {
-            base.OnModelCreating(modelBuilder);
-            SetRowVersionDefault(modelBuilder);
-        }
-    }
-
-    private sealed class SqliteDataContextWithSoftDeleteFilter(DbContextOptions options) : DataContextWithSoftDeleteFilter(options)
-    {
-        protected override void OnModelCreating(ModelBuilder modelBuilder)
-        {
-            base.OnModelCreating(modelBuilder);
-            SetRowVersionDefault(modelBuilder);
-        }
-    }
-
-    private static void SetRowVersionDefault(ModelBuilder modelBuilder)
-    {
-        foreach (var property in modelBuilder.Model.GetEntityTypes().Select(t => t.FindProperty("RowVersion")).OfType<Microsoft.EntityFrameworkCore.Metadata.IMutableProperty>())
-        {
-            property.SetDefaultValueSql("randomblob(8)");
-        }
     }
 }
 

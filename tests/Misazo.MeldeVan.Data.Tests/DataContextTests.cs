@@ -22,36 +22,6 @@ public sealed class DataContextTests : IDisposable
 
     private DataContext NewContext() => new SqliteDataContext(new DbContextOptionsBuilder<DataContext>().UseSqlite(_connection).Options);
 
-    /// <summary>
-    /// SQLite has no rowversion type: the column gets a default so inserts that leave it to the
-    /// server succeed.
-    /// </summary>
-    private sealed class SqliteDataContext(DbContextOptions options) : DataContext(options)
-    {
-        protected override void OnModelCreating(ModelBuilder modelBuilder)
-        {
-            base.OnModelCreating(modelBuilder);
-            DefaultRowVersions(modelBuilder);
-        }
-    }
-
-    private sealed class SqliteSoftDeleteFilterContext(DbContextOptions options) : DataContextWithSoftDeleteFilter(options)
-    {
-        protected override void OnModelCreating(ModelBuilder modelBuilder)
-        {
-            base.OnModelCreating(modelBuilder);
-            DefaultRowVersions(modelBuilder);
-        }
-    }
-
-    private static void DefaultRowVersions(ModelBuilder modelBuilder)
-    {
-        foreach (var property in modelBuilder.Model.GetEntityTypes().Select(t => t.FindProperty("RowVersion")).OfType<Microsoft.EntityFrameworkCore.Metadata.IMutableProperty>())
-        {
-            property.SetDefaultValueSql("randomblob(8)");
-        }
-    }
-
     private async Task<Guid> AddCustomerAsync(string name, string email)
     {
         await using var db = NewContext();
@@ -152,7 +122,7 @@ public sealed class DataContextTests : IDisposable
             Assert.Equal(2, all.CustomerContactPerson.Count);
         }
 
-        await using (var db = new SqliteSoftDeleteFilterContext(new DbContextOptionsBuilder<DataContextWithSoftDeleteFilter>().UseSqlite(_connection).Options))
+        await using (var db = new SqliteDataContextWithSoftDeleteFilter(new DbContextOptionsBuilder<DataContextWithSoftDeleteFilter>().UseSqlite(_connection).Options))
         {
             var customer = await db.Customer.Include(c => c.CustomerContactPerson).SingleAsync();
             Assert.Equal(["Kept"], customer.CustomerContactPerson.Select(p => p.FullName));

@@ -12,6 +12,7 @@ using Misazo.MeldeVan.Application.Measurement.Command;
 using Misazo.MeldeVan.Application.Measurement.Query;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Data;
+using Misazo.MeldeVan.Data.Tests;
 using Misazo.MeldeVan.Domain.Entities;
 using Xunit;
 
@@ -110,17 +111,4 @@ public sealed class ModuleDb : IDisposable
     }
 
     public void Dispose() => _connection.Dispose();
-
-    // SQLite has no rowversion type: the column gets a default so inserts succeed.
-    private sealed class SqliteDataContext(DbContextOptions options) : DataContext(options)
-    {
-        protected override void OnModelCreating(ModelBuilder modelBuilder)
-        {
-            base.OnModelCreating(modelBuilder);
-            foreach (var property in modelBuilder.Model.GetEntityTypes().Select(t => t.FindProperty("RowVersion")).OfType<Microsoft.EntityFrameworkCore.Metadata.IMutableProperty>())
-            {
-                property.SetDefaultValueSql("randomblob(8)");
-            }
-        }
-    }
 }

@@ -1,6 +1,7 @@
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Data;
+using Misazo.MeldeVan.Data.Tests;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Json;
@@ -135,21 +136,6 @@ public sealed class Ns3459VersionsTests : IDisposable
             var offers = (await db.Offer.ToListAsync()).OrderBy(c => c.UnitCost).ToList();
             Assert.Equal([(3m, 10.5m), (4m, 250m)], offers.Select(c => (c.OfferedQuantity, c.UnitCost)));
             Assert.All(offers, c => Assert.Equal((subcontractor.Id, revision.Id), (c.SubcontractorId, c.OfferRevisionId)));
-        }
-    }
-
-    /// <summary>
-    /// SQLite has no rowversion type: the column gets a default so inserts succeed.
-    /// </summary>
-    private sealed class SqliteDataContext(DbContextOptions options) : DataContext(options)
-    {
-        protected override void OnModelCreating(ModelBuilder modelBuilder)
-        {
-            base.OnModelCreating(modelBuilder);
-            foreach (var property in modelBuilder.Model.GetEntityTypes().Select(t => t.FindProperty("RowVersion")).OfType<Microsoft.EntityFrameworkCore.Metadata.IMutableProperty>())
-            {
-                property.SetDefaultValueSql("randomblob(8)");
-            }
         }
     }
 }
