@@ -133,6 +133,7 @@ namespace Misazo.MeldeVan.Xml
                         b.Quantity = await ctx.OutgoingInvoiceItem.Where(c => c.BudgetId == b.Id).SumAsync(c => c.Quantity).ConfigureAwait(false);
                     if (withDescription)
                     {
+                        b.Description = await ctx.Text.Where(c => c.Id == b.DescriptionTextId).Select(c => c.Rtf).FirstOrDefaultAsync().ConfigureAwait(false);
                         // A rich text controller is created and disposed for each budget.
                         using (var richTextController = _richTextControllerFactory.Create())
                         {

@@ -38,6 +38,7 @@ public class AddTenderBudgetsHandler(IApplicationDbContext db) : IRequestHandler
                     TenderId = request.Tender.Id,
                     ResourceId = resource.Id,
                     RequestedUnitName = resource.UnitName,
+                    RequestedQuantity = resource.CalculatedQuantity,
                     DescriptionText = new Text { Id = Guid.CreateVersion7(), Plain = resource.Name }
                 };
                 line.DescriptionTextId = line.DescriptionText.Id;
