@@ -54,7 +54,7 @@ public class ContactRegistryTests
         await app.Mediator.Send(new Save(project, true));
 
         // The selector's request as its presenter makes it for the shell's database (no other database given).
-        var request = (GetProjects)typeof(ProjectsSelectorPresenter).GetMethod("GetProjectRequest", BindingFlags.NonPublic | BindingFlags.Static)!.Invoke(null, [null, false])!;
+        var request = (GetProjects)typeof(ProjectsSelectorPresenter).GetMethod("GetProjectRequest", BindingFlags.NonPublic | BindingFlags.Static)!.Invoke(null, [null, false, true, null])!;
 
         Assert.Equal("Kari Nordmann", Assert.Single(await app.Mediator.Send(request), c => c.Id == project.Id).CustomerContactPerson?.FullName);
     }

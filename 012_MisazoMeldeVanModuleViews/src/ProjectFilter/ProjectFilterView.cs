@@ -306,6 +306,7 @@ public class ProjectFilterView : UserControlWithProgressBar, IProjectFilterView
         ccbStatus.Properties.DisplayMember = "Text";
         ccbStatus.Properties.ValueMember = "Value";
         ccbStatus.StyleController = layoutControl1;
+        ccbStatus.EditValueChanged += OnFilter;
         //
         // ddCustomer
         //
@@ -319,12 +320,14 @@ public class ProjectFilterView : UserControlWithProgressBar, IProjectFilterView
         ddCustomer.Properties.ShowHeader = false;
         ddCustomer.Properties.ValueMember = "Id";
         ddCustomer.StyleController = layoutControl1;
+        ddCustomer.EditValueChanged += OnFilter;
         //
         // textName
         //
         resources.ApplyResources(textName, "textName");
         textName.Name = "textName";
         textName.StyleController = layoutControl1;
+        textName.EditValueChanged += OnFilter;
         //
         // ddOfferNumber
         //
@@ -335,6 +338,7 @@ public class ProjectFilterView : UserControlWithProgressBar, IProjectFilterView
         ddOfferNumber.Properties.ShowFooter = false;
         ddOfferNumber.Properties.ShowHeader = false;
         ddOfferNumber.StyleController = layoutControl1;
+        ddOfferNumber.EditValueChanged += OnFilter;
         //
         // ddNumber
         //
@@ -345,6 +349,7 @@ public class ProjectFilterView : UserControlWithProgressBar, IProjectFilterView
         ddNumber.Properties.ShowFooter = false;
         ddNumber.Properties.ShowHeader = false;
         ddNumber.StyleController = layoutControl1;
+        ddNumber.EditValueChanged += OnFilter;
         //
         // dateTo
         //
@@ -353,6 +358,7 @@ public class ProjectFilterView : UserControlWithProgressBar, IProjectFilterView
         dateTo.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton((ButtonPredefines)resources.GetObject("dateTo.Properties.Buttons")) });
         dateTo.Properties.CalendarTimeProperties.Buttons.AddRange(new EditorButton[] { new EditorButton((ButtonPredefines)resources.GetObject("dateTo.Properties.CalendarTimeProperties.Buttons")) });
         dateTo.StyleController = layoutControl1;
+        dateTo.EditValueChanged += OnFilter;
         //
         // dateFrom
         //
@@ -361,6 +367,7 @@ public class ProjectFilterView : UserControlWithProgressBar, IProjectFilterView
         dateFrom.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton((ButtonPredefines)resources.GetObject("dateFrom.Properties.Buttons")) });
         dateFrom.Properties.CalendarTimeProperties.Buttons.AddRange(new EditorButton[] { new EditorButton((ButtonPredefines)resources.GetObject("dateFrom.Properties.CalendarTimeProperties.Buttons")) });
         dateFrom.StyleController = layoutControl1;
+        dateFrom.EditValueChanged += OnFilter;
         //
         // ddDateType
         //
@@ -373,6 +380,7 @@ public class ProjectFilterView : UserControlWithProgressBar, IProjectFilterView
         ddDateType.Properties.ShowHeader = false;
         ddDateType.Properties.ValueMember = "Value";
         ddDateType.StyleController = layoutControl1;
+        ddDateType.EditValueChanged += OnFilter;
         //
         // layoutControlGroup1
         //

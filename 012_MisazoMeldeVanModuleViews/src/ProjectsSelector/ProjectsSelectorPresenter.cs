@@ -21,14 +21,16 @@ public class ProjectsSelectorPresenter : Presenter<IProjectsSelectorView>
         : base(view)
     {
         // The lambda defers creating the filter and its project request until the view asks for
-        // it; dbcf and withMasterProjects are captured for that later call.
-        View.WithCommand(new ProjectsSelectorViewCommand(() => projectFilterFactory(GetProjectRequest(dbcf, withMasterProjects), dbcf).View));
+        // it; dbcf and withMasterProjects are captured for that later call, and the view's
+        // subproject settings are read then, after its opener has set them.
+        View.WithCommand(new ProjectsSelectorViewCommand(() => projectFilterFactory(GetProjectRequest(dbcf, withMasterProjects, View.ShowSubprojects, View.SubprojectsWithMasterProjectId), dbcf).View));
     }
 
     /// <summary>
     /// The projects offered: read through the given database with the navigation data the columns
-    /// show, master projects only when asked.
+    /// show, master projects only when asked, subprojects only when shown (those of the given
+    /// master only, when one is given).
     /// </summary>
-    private static GetProjects GetProjectRequest(IApplicationDbContextFactory dbcf, bool withMasterProjects) =>
-        new GetProjects { DbContextFactory = dbcf }.WithNavigationData().WithMasterProjects(withMasterProjects);
+    private static GetProjects GetProjectRequest(IApplicationDbContextFactory dbcf, bool withMasterProjects, bool showSubprojects, Guid? subprojectsMasterProjectId) =>
+        new GetProjects { DbContextFactory = dbcf }.WithNavigationData().WithMasterProjects(withMasterProjects).WithSubprojects(showSubprojects, subprojectsMasterProjectId);
 }

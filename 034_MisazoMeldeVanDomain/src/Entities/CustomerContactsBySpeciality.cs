@@ -1,4 +1,5 @@
 using Misazo.MeldeVan.Common;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
 
 namespace Misazo.MeldeVan.Domain.Entities;
@@ -15,6 +16,9 @@ public class CustomerContactsBySpeciality : ChangeTrackingEntity, IEntity
     private byte[] _rowVersion;
     private Guid _customerId;
     private Guid? _customerSpecialityId;
+    private AddressCategory _addressCategory;
+    private string _addressSpecifier;
+    private string _addressData;
 
     public Guid Id
     {
@@ -56,6 +60,24 @@ public class CustomerContactsBySpeciality : ChangeTrackingEntity, IEntity
     {
         get => _customerSpecialityId;
         set => SetField(ref _customerSpecialityId, value);
+    }
+
+    public AddressCategory AddressCategory
+    {
+        get => _addressCategory;
+        set => SetField(ref _addressCategory, value);
+    }
+
+    public string AddressSpecifier
+    {
+        get => _addressSpecifier;
+        set => SetField(ref _addressSpecifier, value);
+    }
+
+    public string AddressData
+    {
+        get => _addressData;
+        set => SetField(ref _addressData, value);
     }
 
 }

@@ -19,6 +19,7 @@ public class FeeCode : ChangeTrackingEntity, IEntity
     private bool _isMachineFeeCode;
     private string _description;
     private string _code;
+    private string _unit;
     private decimal _percent;
     private bool _showInTimeStat;
     private bool _addSocialCost;
@@ -74,6 +75,12 @@ public class FeeCode : ChangeTrackingEntity, IEntity
     {
         get => _code;
         set => SetField(ref _code, value);
+    }
+
+    public string Unit
+    {
+        get => _unit;
+        set => SetField(ref _unit, value);
     }
 
     public decimal Percent

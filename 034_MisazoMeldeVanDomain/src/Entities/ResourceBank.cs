@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using Misazo.MeldeVan.Common;
 using Misazo.MeldeVan.Domain.Interfaces;
 
@@ -71,4 +72,21 @@ public class ResourceBank : ChangeTrackingEntity, IEntity
     public static readonly Guid ProjectId = new("00000000-0000-0000-0000-0000000000f2");
     public static readonly Guid UnspecifiedId = new("00000000-0000-0000-0000-0000000000f3");
     public static readonly Guid AllId = new("00000000-0000-0000-0000-0000000000f4");
+
+    /// <summary>
+    /// The global bank shows its localized name; any other falls back to Name. Setting writes
+    /// Name.
+    /// </summary>
+    [NotMapped]
+    public string NativeName
+    {
+        get
+        {
+            if (Id == GlobalResourceBankId)
+                return Properties.Resources.ResourceBank_Global;
+
+            return Name;
+        }
+        set => Name = value;
+    }
 }

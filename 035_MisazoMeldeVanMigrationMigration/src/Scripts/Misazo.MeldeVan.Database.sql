@@ -200,6 +200,9 @@ CREATE TABLE [CustomerContactsBySpeciality] (
     [RowVersion] rowversion NULL,
     [CustomerId] uniqueidentifier NOT NULL,
     [CustomerSpecialityId] uniqueidentifier NULL,
+    [AddressCategory] tinyint NOT NULL DEFAULT 0,
+    [AddressSpecifier] nvarchar(max) NULL,
+    [AddressData] nvarchar(max) NULL,
     CONSTRAINT [PK_CustomerContactsBySpeciality] PRIMARY KEY NONCLUSTERED ([Id])
 );
 GO
@@ -291,6 +294,7 @@ CREATE TABLE [FeeCode] (
     [IsMachineFeeCode] bit NOT NULL DEFAULT 0,
     [Description] nvarchar(max) NULL,
     [Code] nvarchar(max) NULL,
+    [Unit] nvarchar(max) NULL,
     [Percent] decimal(18,2) NOT NULL DEFAULT 0,
     [ShowInTimeStat] bit NOT NULL DEFAULT 0,
     [AddSocialCost] bit NOT NULL DEFAULT 0,
@@ -472,6 +476,7 @@ CREATE TABLE [ResourceGroup] (
     [DefaultMarkupPercent] decimal(18,2) NOT NULL DEFAULT 0,
     [ResourceType] tinyint NOT NULL DEFAULT 0,
     [IsFromPriceRequest] bit NOT NULL DEFAULT 0,
+    [ProductionCode] nvarchar(max) NULL,
     CONSTRAINT [PK_ResourceGroup] PRIMARY KEY NONCLUSTERED ([Id])
 );
 GO
