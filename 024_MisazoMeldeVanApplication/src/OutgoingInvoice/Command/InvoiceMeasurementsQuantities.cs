@@ -52,8 +52,8 @@ public class InvoiceMeasurementsQuantitiesHandler : IRequestHandler<InvoiceMeasu
                 where ibkeys.Contains(i.BudgetId) && b.MeasurementsUntil < until
                 select i.BudgetId
             ).ToArrayAsync().ConfigureAwait(false);
-            // Measurements of this invoice that a narrowed cut-off leaves out are released for the next invoice.
-            await _db.MeasurementItem.Where(m => m.OutgoingInvoiceId == request.Invoice.Id && m.Date > until)
+            // Measurements of this invoice that a narrowed cut-off or their status leaves out are released for the next invoice.
+            await _db.MeasurementItem.Where(m => m.OutgoingInvoiceId == request.Invoice.Id && (m.Date > until || !statuses.Contains(m.MeasurementStatus)))
                 .ExecuteUpdateAsync(q => q.SetProperty(m => m.OutgoingInvoiceId, (Guid?)null), cancel).ConfigureAwait(false);
             // The released and internal measurements of the invoice's posts up to the cut-off that
             // no other invoice holds become this invoice's; each line invoices their quantity, and the

@@ -21,12 +21,14 @@ public class SaveOutgoingInvoiceItemHandler : IRequestHandler<SaveOutgoingInvoic
     private readonly IUser _user;
     private readonly IRequestHandler<UpdateBudgetInvoiced, bool> _updateBudgetInvoiced;
     private readonly IRequestHandler<Query.IsLastInvoice, bool> _isLastInvoice;
+    private readonly IRequestHandler<Query.GetOutgoingInvoicesWithAdditions, System.Collections.Generic.List<Misazo.MeldeVan.Domain.Entities.OutgoingInvoice>> _getInvoices;
     
-    public SaveOutgoingInvoiceItemHandler(IApplicationDbContext db, IUser user, IRequestHandler<UpdateBudgetInvoiced, bool> updateBudgetInvoiced, IRequestHandler<Query.IsLastInvoice, bool> isLastInvoice) {
+    public SaveOutgoingInvoiceItemHandler(IApplicationDbContext db, IUser user, IRequestHandler<UpdateBudgetInvoiced, bool> updateBudgetInvoiced, IRequestHandler<Query.IsLastInvoice, bool> isLastInvoice, IRequestHandler<Query.GetOutgoingInvoicesWithAdditions, System.Collections.Generic.List<Misazo.MeldeVan.Domain.Entities.OutgoingInvoice>> getInvoices) {
         _db = db;
         _user = user;
         _updateBudgetInvoiced = updateBudgetInvoiced;
         _isLastInvoice = isLastInvoice;
+        _getInvoices = getInvoices;
     }
     
     public async Task<SaveOutgoingInvoiceItemResult> Handle(SaveOutgoingInvoiceItem request, CancellationToken cancel) {
@@ -87,6 +89,11 @@ public class SaveOutgoingInvoiceItemHandler : IRequestHandler<SaveOutgoingInvoic
 
             await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
         }).ConfigureAwait(false);
+
+        // The saved line changes its addition's amounts, so an addition invoice's detail rows are filled again as the invoice list fills them.
+        if (request.Invoice.IsAddition) {
+            request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId), cancel).ConfigureAwait(false)).Single(c => c.Id == request.Invoice.Id).AdditionList;
+        }
 
         return new SaveOutgoingInvoiceItemResult(InvoiceStoreResult.Success, budgetChanged);
     }
