@@ -147,7 +147,7 @@ public sealed class XrBudgetFooter : XtraReport
     }
 
     private void cellPages_PrintOnPage(object sender, PrintOnPageEventArgs e) 
-        => cellPages.Text = e.PageIndex.ToString();
+        => cellPages.Text = e.PageCount.ToString();
 
     protected override void Dispose(bool disposing)
     {

@@ -163,6 +163,14 @@ namespace DevExpress.XtraReports.UI
         internal void WriteRows(List<Brick> rows)
         {
             var bands = Bands.OfType<Band>().ToList();
+            // A control prints unless its BeforePrint, or its PrintOnPage on the one page written (index 0 of 1), cancels.
+            static bool Prints(XRControl control)
+            {
+                if (!control.Visible || !control.OnBeforePrint(new CancelEventArgs())) return false;
+                var page = new PrintOnPageEventArgs(0, 1);
+                control.OnPrintOnPage(page);
+                return !page.Cancel;
+            }
             void Write(params BandKind[] kinds) => WriteBands(_all, bands.Where(b => kinds.Contains(b.BandKind)).OrderBy(b => Array.IndexOf(kinds, b.BandKind)));
             void WriteBands(List<int> scope, IEnumerable<Band> list)
             {
@@ -173,8 +181,8 @@ namespace DevExpress.XtraReports.UI
                     foreach (var control in band.Controls.SelectMany(c => new[] { c }.Concat(c.AllControls<XRControl>())))
                     {
                         if (control is XRTableRow row && row.Visible)
-                            rows.Add(Row(row.Controls.Where(c => c.Visible && c.OnBeforePrint(new CancelEventArgs())).Select(TextOf)));
-                        else if (control is XRLabel and not XRTableCell && control.Visible && control.OnBeforePrint(new CancelEventArgs()))
+                            rows.Add(Row(row.Controls.Where(Prints).Select(TextOf)));
+                        else if (control is XRLabel and not XRTableCell && Prints(control))
                             rows.Add(Row([TextOf(control)]));
                         else if (control is XRSubreport { ReportSource: { } source } && control.Visible && control.OnBeforePrint(new CancelEventArgs())
                             && source.OnBeforePrint(new CancelEventArgs()))
@@ -346,7 +354,8 @@ namespace DevExpress.XtraReports.UI
         public event EventHandler<ParametersRequestEventArgs> ParametersRequestSubmit;
         public event EventHandler<ParametersRequestValueChangedEventArgs> ParametersRequestValueChanged;
 
-        /// <summary>Runs the report's events in order (data source, BeforePrint of the report, then of each band and label as it is written)
+        /// <summary>Runs the report's events in order (data source, BeforePrint of the report, then of each band and label as it is written,
+        /// and PrintOnPage of each label after its BeforePrint)
         /// and makes one page of the bands' text rows; nothing is laid out.</summary>
         public void CreateDocument() => CreateDocument(false);
         public void CreateDocument(bool buildPagesInBackground)
