@@ -569,11 +569,13 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     public string GetAmaCode() => string.IsNullOrEmpty(WorkCode) ? PostNr : WorkCode;
 
     /// <summary>
-    /// The cost the price is built on: the calculation lines' costs when they are loaded, else PostCost.
+    /// The cost the price is built on: the calculation lines' costs when they are loaded, else PostCost. At quantity 0
+    /// the unit values stand in for the totals, as in the reports' Budget model: the post's margin, markup and cover
+    /// are then those its lines carry.
     /// </summary>
-    [NotMapped] public decimal Cost => Calculation.Count == 0 ? PostCost : Calculation.Sum(p => p.Cost);
+    [NotMapped] public decimal Cost => Calculation.Count == 0 ? (Quantity == 0M ? UnitCost : PostCost) : Calculation.Sum(p => p.Cost);
 
-    [NotMapped] public decimal ContributionMargin => PostPrice - Cost;
+    [NotMapped] public decimal ContributionMargin => (Quantity == 0M ? UnitPrice : PostPrice) - Cost;
 
     [NotMapped] public decimal Risk1Amount => Cost * Risk1Percent / 100M;
 
@@ -652,6 +654,11 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     [NotMapped] public bool HasInternalNotes => !string.IsNullOrEmpty(Notes);
 
     [NotMapped] public decimal TotalCoverPercent => Cost == 0M ? 0M : ContributionMargin / Cost * 100M;
+
+    /// <summary>
+    /// The grid's DB % column: margin over price, as the footer totals it; 0 for a post priced 0.
+    /// </summary>
+    [NotMapped] public decimal ContributionMarginPercent => PostPrice == 0M ? 0M : ContributionMargin / PostPrice * 100M;
 
     private Guid? _costForQuantityTypeId;
 

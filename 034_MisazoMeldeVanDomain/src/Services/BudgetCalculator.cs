@@ -412,8 +412,10 @@ public class BudgetCalculator
     private static void CalculateCalculationMarkup(Calculation c)
     {
         // Markup is derived from the price back: margin minus both risk amounts over cost, in
-        // percent.
-        c.MarkupPercent = c.Cost == 0M ? 0M : (c.ContributionMargin - c.Risk1Amount - c.Risk2Amount) / c.Cost * 100;
+        // percent. A line priced 0 for a zero budget quantity carries its markup in its unrounded
+        // price, which a quantity given later prices on.
+        var margin = c.BudgetQuantity == 0M ? c.PostPriceUnrounded - c.Cost : c.ContributionMargin;
+        c.MarkupPercent = c.Cost == 0M ? 0M : (margin - c.Risk1Amount - c.Risk2Amount) / c.Cost * 100;
     }
 
     private static void CalculateBudgetMarkup(Budget b)
@@ -470,9 +472,7 @@ public class BudgetCalculator
             // scales each line by 99.99 / 99.994.
             var priceRate = b.PostPrice == 0M && b.PostPriceUnrounded == 0M ? 1 : 1 + (b.PostPrice - b.PostPriceUnrounded) / b.PostPriceUnrounded;
             c.PostPrice = b.Quantity == 0M ? 0M : c.PostPriceUnrounded * priceRate;
-            // A line priced 0 for a zero quantity keeps its markup for when a quantity is given.
-            if (b.Quantity != 0M)
-                CalculateCalculationMarkup(c);
+            CalculateCalculationMarkup(c);
         }
 
         CalculateBudgetMarkup(b);

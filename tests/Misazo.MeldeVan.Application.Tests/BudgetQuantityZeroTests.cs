@@ -1,0 +1,104 @@
+using Misazo.MeldeVan.Application.Budget.Command;
+using Misazo.MeldeVan.Application.Budget.Query;
+using Misazo.MeldeVan.Application.Project.Command;
+using Misazo.MeldeVan.Application.Resource.Command;
+using Misazo.MeldeVan.Application.Resource.Query;
+using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Services;
+using Microsoft.EntityFrameworkCore;
+using Xunit;
+
+namespace Misazo.MeldeVan.Application.Tests;
+
+using BudgetPost = Misazo.MeldeVan.Domain.Entities.Budget;
+using Project = Misazo.MeldeVan.Domain.Entities.Project;
+using Resource = Misazo.MeldeVan.Domain.Entities.Resource;
+
+/// <summary>
+/// A post made with AddNewPost (quantity 0) and priced in the calculations panel from the resource bank: a mason at
+/// 400/h (markup 25 %) with formula 0.5 and tiles at 100/m2 (markup 10 %) with formula 1, so 300 a unit at markup
+/// 20 %; then edited in the budget grid as BudgetPresenter.SaveBudgetAsync saves it (BudgetModified, SaveBudget).
+/// </summary>
+public class BudgetQuantityZeroTests
+{
+    private static async Task<(AppHost App, Project Project, BudgetPost Post)> TiledPostAsync()
+    {
+        var app = new AppHost(sqlite: true, register: AppHost.AddTextConverter);
+        await using (var db = app.Db())
+        {
+            db.Add(new Resource { Id = Resource.DirectCostId, Name = "Direct cost", UnitName = "kr", UnitCost = 1m, IsActive = true });
+            await db.SaveChangesAsync();
+        }
+
+        var project = await app.Mediator.Send(new CreateProject(app.User.Id));
+        await app.Mediator.Send(new SaveProject(project));
+        var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/", IsPredefined = true };
+        var post = (await app.Mediator.Send(new AddNewPost(null, allPosts, ChapterPostType.Normal, project, null))).Budget;
+        Resource[] bank = [new() { IsActive = true, Name = "Mason", UnitName = "h", UnitCost = 400m, MarkupPercent = 25m },
+            new() { IsActive = true, Name = "Tiles", UnitName = "m2", UnitCost = 100m, MarkupPercent = 10m }];
+        foreach (var resource in bank)
+            await app.Mediator.Send(new SaveResource(resource, await app.Mediator.Send(new GetResourceTree(null)), null, null));
+
+        var allCalculations = new CalculationGroup { Name = "Show all calculations", Id = CalculationGroup.AllCalculationsId, IsPredefined = true };
+        await app.Mediator.Send(new CreateCalculations(await app.Mediator.Send(new GetResourceTree(project.Id)), [.. bank.Select(c => c.Id)], null, false, post, project, allCalculations));
+        foreach (var (line, formula) in post.Calculation.OrderBy(c => c.ResourceSelfCost).Zip(["1", "0.5"]))
+        {
+            (line.UpdateMarkupPercent, line.Formula) = (true, formula);
+            await app.Mediator.Send(new SaveCalculation(line, post, project));
+        }
+        return (app, project, post);
+    }
+
+    private static async Task<BudgetPost> TypedAsync(AppHost app, Project project, BudgetPost post, Action<BudgetPost> type)
+    {
+        type(post);
+        new BudgetCalculator(project).BudgetModified(post, await app.Mediator.Send(new GetDirectCostResource()));
+        await app.Mediator.Send(new SaveBudget(post));
+        await using var check = app.Db();
+        return await check.Budget.SingleAsync(c => c.Id == post.Id);
+    }
+
+    /// <summary>
+    /// At quantity 0 the post shows its lines' markup and cover (20 %); markup 30 typed there reads 30 and prices
+    /// quantity 5 at 1,500 × 1.3 = 1,950, as typing the quantity first does.
+    /// </summary>
+    [Fact]
+    public async Task MarkupTypedAtQuantityZeroPricesThePostWhenTheQuantityIsGiven()
+    {
+        var (app, project, post) = await TiledPostAsync();
+        using var _ = app;
+        Assert.Equal((20m, 20m), (post.MarkupPercent, post.TotalCoverPercent));
+
+        var typed = await TypedAsync(app, project, post, c => c.MarkupPercent = 30m);
+        Assert.Equal((30m, 30m), (typed.MarkupPercent, post.TotalCoverPercent));
+
+        var priced = await TypedAsync(app, project, post, c => c.Quantity = 5m);
+        Assert.Equal((1500m, 1950m, 30m), (priced.PostCost, priced.PostPrice, priced.MarkupPercent));
+    }
+
+    [Fact]
+    public async Task UnitPriceTypedAtQuantityZeroPricesThePostWhenTheQuantityIsGiven()
+    {
+        var (app, project, post) = await TiledPostAsync();
+        using var _ = app;
+
+        await TypedAsync(app, project, post, c => c.UnitPrice = 400m);
+        var priced = await TypedAsync(app, project, post, c => c.Quantity = 5m);
+        Assert.Equal((2000m, 400m), (Math.Round(priced.PostPrice, 2), Math.Round(priced.UnitPrice, 2)));
+    }
+
+    /// <summary>
+    /// The grid's DB % column: margin over price, 3,000 of 18,000 at quantity 50.
+    /// </summary>
+    [Fact]
+    public async Task BudgetGridShowsThePostsMarginOverItsPrice()
+    {
+        var (app, project, post) = await TiledPostAsync();
+        using var _ = app;
+        await TypedAsync(app, project, post, c => c.Quantity = 50m);
+
+        var row = Assert.Single(await app.Mediator.Send(new GetBudgets(project.Id, null)), c => c.Id == post.Id);
+        Assert.Equal(16.67m, Math.Round(row.ContributionMarginPercent, 2));
+    }
+}
