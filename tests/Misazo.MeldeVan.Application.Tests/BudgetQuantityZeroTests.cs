@@ -60,15 +60,16 @@ public class BudgetQuantityZeroTests
     }
 
     /// <summary>
-    /// At quantity 0 the post shows its lines' markup and cover (20 %); markup 30 typed there reads 30 and prices
-    /// quantity 5 at 1,500 × 1.3 = 1,950, as typing the quantity first does.
+    /// At quantity 0 the post shows its lines' markup and cover (20 %), focused (lines loaded) or not; markup 30 typed
+    /// there reads 30 and prices quantity 5 at 1,500 × 1.3 = 1,950, as typing the quantity first does.
     /// </summary>
     [Fact]
     public async Task MarkupTypedAtQuantityZeroPricesThePostWhenTheQuantityIsGiven()
     {
         var (app, project, post) = await TiledPostAsync();
         using var _ = app;
-        Assert.Equal((20m, 20m), (post.MarkupPercent, post.TotalCoverPercent));
+        var row = Assert.Single(await app.Mediator.Send(new GetBudgets(project.Id, null)), c => c.Id == post.Id);
+        Assert.Equal((20m, 20m, 20m), (post.MarkupPercent, post.TotalCoverPercent, row.TotalCoverPercent));
 
         var typed = await TypedAsync(app, project, post, c => c.MarkupPercent = 30m);
         Assert.Equal((30m, 30m), (typed.MarkupPercent, post.TotalCoverPercent));
