@@ -24,7 +24,7 @@ using Resource = Misazo.MeldeVan.Domain.Entities.Resource;
 /// </summary>
 public class BudgetPricingTests
 {
-    private static async Task<(AppHost App, Project Project, BudgetPost Post)> PricedPostAsync(decimal quantity)
+    internal static async Task<(AppHost App, Project Project, BudgetPost Post)> PricedPostAsync(decimal quantity, Resource[]? bank = null, string[]? formulas = null)
     {
         var app = new AppHost(sqlite: true, register: AppHost.AddTextConverter);
         await using (var db = app.Db())
@@ -40,7 +40,7 @@ public class BudgetPricingTests
         var post = (await app.Mediator.Send(new AddNewPost(null, allPosts, ChapterPostType.Normal, project, null))).Budget;
         (post.UnitName, post.Quantity) = ("m2", quantity);
         await app.Mediator.Send(new SaveBudget(post));
-        Resource[] bank = [new() { IsActive = true, Name = "Worker", UnitName = "h", UnitCost = 500m, MarkupPercent = 10m },
+        bank ??= [new() { IsActive = true, Name = "Worker", UnitName = "h", UnitCost = 500m, MarkupPercent = 10m },
             new() { IsActive = true, Name = "Goods", UnitName = "pcs", UnitCost = 300m, MarkupPercent = 20m }];
         foreach (var resource in bank)
         {
@@ -50,7 +50,7 @@ public class BudgetPricingTests
         // The group CalculationsPresenter puts at the top of the group tree, which the panel focuses.
         var allCalculations = new CalculationGroup { Name = "Show all calculations", Id = CalculationGroup.AllCalculationsId, IsPredefined = true };
         await app.Mediator.Send(new CreateCalculations(await app.Mediator.Send(new GetResourceTree(project.Id)), [.. bank.Select(c => c.Id)], null, false, post, project, allCalculations));
-        foreach (var (line, formula) in post.Calculation.OrderBy(c => c.ResourceSelfCost).Zip(["0.5", "2.5"]))
+        foreach (var (line, formula) in post.Calculation.OrderBy(c => c.ResourceSelfCost).Zip(formulas ?? ["0.5", "2.5"]))
         {
             (line.UpdateMarkupPercent, line.Formula) = (true, formula);
             await app.Mediator.Send(new SaveCalculation(line, post, project));

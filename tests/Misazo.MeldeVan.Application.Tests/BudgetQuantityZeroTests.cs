@@ -1,10 +1,6 @@
 using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
-using Misazo.MeldeVan.Application.Project.Command;
-using Misazo.MeldeVan.Application.Resource.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
-using Misazo.MeldeVan.Domain.Entities;
-using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Services;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
@@ -22,33 +18,9 @@ using Resource = Misazo.MeldeVan.Domain.Entities.Resource;
 /// </summary>
 public class BudgetQuantityZeroTests
 {
-    private static async Task<(AppHost App, Project Project, BudgetPost Post)> TiledPostAsync()
-    {
-        var app = new AppHost(sqlite: true, register: AppHost.AddTextConverter);
-        await using (var db = app.Db())
-        {
-            db.Add(new Resource { Id = Resource.DirectCostId, Name = "Direct cost", UnitName = "kr", UnitCost = 1m, IsActive = true });
-            await db.SaveChangesAsync();
-        }
-
-        var project = await app.Mediator.Send(new CreateProject(app.User.Id));
-        await app.Mediator.Send(new SaveProject(project));
-        var allPosts = new PostnrChapter { Id = PostnrChapter.AllPostsId, ProjectId = project.Id, Path = "/", IsPredefined = true };
-        var post = (await app.Mediator.Send(new AddNewPost(null, allPosts, ChapterPostType.Normal, project, null))).Budget;
-        Resource[] bank = [new() { IsActive = true, Name = "Mason", UnitName = "h", UnitCost = 400m, MarkupPercent = 25m },
-            new() { IsActive = true, Name = "Tiles", UnitName = "m2", UnitCost = 100m, MarkupPercent = 10m }];
-        foreach (var resource in bank)
-            await app.Mediator.Send(new SaveResource(resource, await app.Mediator.Send(new GetResourceTree(null)), null, null));
-
-        var allCalculations = new CalculationGroup { Name = "Show all calculations", Id = CalculationGroup.AllCalculationsId, IsPredefined = true };
-        await app.Mediator.Send(new CreateCalculations(await app.Mediator.Send(new GetResourceTree(project.Id)), [.. bank.Select(c => c.Id)], null, false, post, project, allCalculations));
-        foreach (var (line, formula) in post.Calculation.OrderBy(c => c.ResourceSelfCost).Zip(["1", "0.5"]))
-        {
-            (line.UpdateMarkupPercent, line.Formula) = (true, formula);
-            await app.Mediator.Send(new SaveCalculation(line, post, project));
-        }
-        return (app, project, post);
-    }
+    private static Task<(AppHost App, Project Project, BudgetPost Post)> TiledPostAsync() => BudgetPricingTests.PricedPostAsync(0m,
+        [new() { IsActive = true, Name = "Mason", UnitName = "h", UnitCost = 400m, MarkupPercent = 25m },
+            new() { IsActive = true, Name = "Tiles", UnitName = "m2", UnitCost = 100m, MarkupPercent = 10m }], ["1", "0.5"]);
 
     private static async Task<BudgetPost> TypedAsync(AppHost app, Project project, BudgetPost post, Action<BudgetPost> type)
     {
