@@ -61,6 +61,21 @@ public class BudgetReportPrintTests
         Assert.Contains(string.Join(Environment.NewLine, "Grunnarbeid", "3370.0", "3370.0", "Betong", "2000.0", "2000.0"), csv);
     }
 
+    /// <summary>
+    /// The budget footer with the layout's totals ticked, as the budget report binds it (its own report in the report
+    /// footer; the budget report around it prints its posts with XrPost, which needs GDI+): it prints the page count.
+    /// </summary>
+    [Fact]
+    public async Task BudgetFooter_PrintsItsPageCount()
+    {
+        using var app = NewApp();
+        var project = await BudgetAsync(app);
+        var model = await app.Mediator.Send(new FillBudgetReport(new Reports.Models.BudgetReport { Layout = new ReportLayout { Totals = true } },
+            project.Id, null!, null!, null!, [PostnrChapter.AllPostsId]));
+
+        Assert.Contains("Antall sider:,1" + Environment.NewLine, Csv(new XrBudgetFooter(model)));
+    }
+
     private static AppHost NewApp() => new(sqlite: true, register: AppHost.AddTextConverter);
 
     /// <summary>
