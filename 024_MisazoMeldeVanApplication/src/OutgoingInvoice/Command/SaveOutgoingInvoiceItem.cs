@@ -92,7 +92,7 @@ public class SaveOutgoingInvoiceItemHandler : IRequestHandler<SaveOutgoingInvoic
 
         // The saved line changes its addition's amounts, so an addition invoice's detail rows are filled again as the invoice list fills them.
         if (request.Invoice.IsAddition) {
-            request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId), cancel).ConfigureAwait(false)).Single(c => c.Id == request.Invoice.Id).AdditionList;
+            request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId, request.Invoice.Id), cancel).ConfigureAwait(false)).Single().AdditionList;
         }
 
         return new SaveOutgoingInvoiceItemResult(InvoiceStoreResult.Success, budgetChanged);

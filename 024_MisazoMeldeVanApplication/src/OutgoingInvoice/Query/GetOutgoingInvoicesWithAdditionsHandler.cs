@@ -17,9 +17,9 @@ public class GetOutgoingInvoicesWithAdditionsHandler : IRequestHandler<GetOutgoi
 
     public async Task<List<Domain.Entities.OutgoingInvoice>> Handle(GetOutgoingInvoicesWithAdditions request, CancellationToken cancel)
     {
-        // Loads every invoice of the project; only those flagged IsAddition get addition lines,
+        // Loads every invoice of the project (or the one asked for); only those flagged IsAddition get addition lines,
         // the rest end up with an empty AdditionArray.
-        var invoices = await db.OutgoingInvoice.Where(c => c.ProjectId == request.ProjectId).ToListAsync(cancel).ConfigureAwait(false);
+        var invoices = await db.OutgoingInvoice.Where(c => c.ProjectId == request.ProjectId && (request.InvoiceId == null || c.Id == request.InvoiceId)).ToListAsync(cancel).ConfigureAwait(false);
 
         var invoiceIds = invoices.Where(p => p.IsAddition).Select(p => p.Id).ToArray();
 
