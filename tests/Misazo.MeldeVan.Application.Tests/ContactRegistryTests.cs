@@ -17,13 +17,22 @@ using CustomerContactPerson = Misazo.MeldeVan.Domain.Entities.CustomerContactPer
 /// </summary>
 public class ContactRegistryTests
 {
-    private static async Task<(CustomerList Customers, CustomerContactPerson Person)> AddCustomerWithPersonAsync(AppHost app)
+    /// <summary>
+    /// The customer "Kommunen" added as a new row of the customer grid.
+    /// </summary>
+    internal static async Task<(CustomerList Customers, Domain.Entities.Customer Customer)> AddCustomerAsync(AppHost app)
     {
         var customers = new CustomerList(new ApplicationDbContextFactory(app.Db));
         await customers.LoadAsync();
         var customer = customers.BindingList.AddNew();
         customer.Name = "Kommunen";
         await customers.AddAsync(customer);
+        return (customers, customer);
+    }
+
+    private static async Task<(CustomerList Customers, CustomerContactPerson Person)> AddCustomerWithPersonAsync(AppHost app)
+    {
+        var (customers, customer) = await AddCustomerAsync(app);
         var person = new CustomerContactPerson { Id = Guid.CreateVersion7(), CustomerId = customer.Id };
         person.Firstname = "Kari";
         person.Lastname = "Nordmann";

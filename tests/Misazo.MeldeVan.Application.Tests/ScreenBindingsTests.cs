@@ -1,8 +1,6 @@
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Project.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
-using Misazo.MeldeVan.Data;
-using Misazo.MeldeVan.Module.Binding;
 using Xunit;
 
 namespace Misazo.MeldeVan.Application.Tests;
@@ -18,11 +16,7 @@ public class ScreenBindingsTests
     public async Task CustomerListsPersonsColumnNamesItsContactPersons()
     {
         using var app = new AppHost(sqlite: true);
-        var customers = new CustomerList(new ApplicationDbContextFactory(app.Db));
-        await customers.LoadAsync();
-        var customer = customers.BindingList.AddNew();
-        customer.Name = "Kommunen";
-        await customers.AddAsync(customer);
+        var (customers, customer) = await ContactRegistryTests.AddCustomerAsync(app);
         foreach (var (first, last) in new[] { ("Ola", "Hansen"), ("Kari", "Nordmann") })
         {
             await customers.AddPersonAsync(new CustomerContactPerson { Id = Guid.CreateVersion7(), CustomerId = customer.Id, Firstname = first, Lastname = last });

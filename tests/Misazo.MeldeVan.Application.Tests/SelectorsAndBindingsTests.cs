@@ -6,10 +6,8 @@ using Misazo.MeldeVan.Application.Resource.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Application.TimeTracking.Query;
-using Misazo.MeldeVan.Data;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
-using Misazo.MeldeVan.Module.Binding;
 using Misazo.MeldeVan.Module.Views.ProjectsSelector;
 using Xunit;
 
@@ -80,11 +78,7 @@ public class SelectorsAndBindingsTests
     public async Task CustomersContactBySpecialityKeepsItsAddress()
     {
         using var app = new AppHost(sqlite: true);
-        var customers = new CustomerList(new ApplicationDbContextFactory(app.Db));
-        await customers.LoadAsync();
-        var customer = customers.BindingList.AddNew();
-        customer.Name = "Kommunen";
-        await customers.AddAsync(customer);
+        var (customers, customer) = await ContactRegistryTests.AddCustomerAsync(app);
         await customers.AddSpecialityAsync("Elektro", customer);
 
         // As the customer screen's contacts grid adds a row once its speciality is chosen.
