@@ -74,4 +74,23 @@ public class BudgetQuantityZeroTests
         var row = Assert.Single(await app.Mediator.Send(new GetBudgets(project.Id, null)), c => c.Id == post.Id);
         Assert.Equal(16.67m, Math.Round(row.ContributionMarginPercent, 2));
     }
+
+    /// <summary>
+    /// A mason at 500/h, 3 h a unit, and tiles at 200/m2, 1.1 m2 a unit, with markup 30 typed at quantity 0: the
+    /// calculations panel's mason line reads DB 1,950 - 1,500 = 450, and the post's DB % 516 / 2,236 = 23.08 as the line's.
+    /// </summary>
+    [Fact]
+    public async Task AtQuantityZeroTheLinesAndThePostsMarginAreTakenOnTheirUnitPrices()
+    {
+        var (app, project, post) = await BudgetPricingTests.PricedPostAsync(0m,
+            [new() { IsActive = true, Name = "Mason", UnitName = "h", UnitCost = 500m },
+                new() { IsActive = true, Name = "Tiles", UnitName = "m2", UnitCost = 200m }], ["1.1", "3"]);
+        using var _ = app;
+        await TypedAsync(app, project, post, c => c.MarkupPercent = 30m);
+
+        var row = Assert.Single(await app.Mediator.Send(new GetBudgets(project.Id, null)), c => c.Id == post.Id);
+        await app.Mediator.Send(new LoadCalculations(row));
+        var mason = Assert.Single(row.Calculation, c => c.ResourceSelfCost == 500m);
+        Assert.Equal((450m, 23.08m, 23.08m), (Math.Round(mason.ContributionMargin, 2), Math.Round(mason.ContributionMarginPercent, 2), Math.Round(row.ContributionMarginPercent, 2)));
+    }
 }

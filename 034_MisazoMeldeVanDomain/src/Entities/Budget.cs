@@ -656,9 +656,9 @@ public class Budget : ChangeTrackingEntity, IEntity, IReadonlyBudget, IBudgetCom
     [NotMapped] public decimal TotalCoverPercent => Cost == 0M ? 0M : ContributionMargin / Cost * 100M;
 
     /// <summary>
-    /// The grid's DB % column: margin over price, as the footer totals it; 0 for a post priced 0.
+    /// The grid's DB % column: margin over price (at quantity 0 its unit price), as the footer totals it; 0 for a post priced 0.
     /// </summary>
-    [NotMapped] public decimal ContributionMarginPercent => PostPrice == 0M ? 0M : ContributionMargin / PostPrice * 100M;
+    [NotMapped] public decimal ContributionMarginPercent => (Quantity == 0M ? UnitPrice : PostPrice) is var price && price != 0M ? ContributionMargin / price * 100M : 0M;
 
     private Guid? _costForQuantityTypeId;
 

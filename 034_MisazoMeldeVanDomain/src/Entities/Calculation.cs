@@ -315,9 +315,9 @@ public class Calculation : ChangeTrackingEntity, IEntity, IReadonlyCalculation, 
     /// </summary>
     [NotMapped] public decimal Cost => ResourceQuantity * ResourceSelfCost;
 
-    [NotMapped] public decimal ContributionMargin => PostPrice - Cost;
+    [NotMapped] public decimal ContributionMargin => (BudgetQuantity == 0M ? PostUnitPrice : PostPrice) - Cost;
 
-    [NotMapped] public decimal ContributionMarginPercent => PostPrice == 0M ? 0M : ContributionMargin / PostPrice * 100M;
+    [NotMapped] public decimal ContributionMarginPercent => (BudgetQuantity == 0M ? PostUnitPrice : PostPrice) is var price && price != 0M ? ContributionMargin / price * 100M : 0M;
 
     [NotMapped] public decimal Risk1Amount => Cost * Risk1Percent / 100M;
 
