@@ -19,6 +19,7 @@ public static class ProjectStatusExtensions
 			new() { Value = ProjectStatus.Production, Text = ProjectStatus.Production.GetName() },
 			new() { Value = ProjectStatus.Completed, Text = ProjectStatus.Completed.GetName() },
 			new() { Value = ProjectStatus.BudgetLost, Text = ProjectStatus.BudgetLost.GetName() },
+			new() { Value = ProjectStatus.Master, Text = ProjectStatus.Master.GetName() },
 			new() { Value = ProjectStatus.Deleted, Text = ProjectStatus.Deleted.GetName() },
 		};
 
