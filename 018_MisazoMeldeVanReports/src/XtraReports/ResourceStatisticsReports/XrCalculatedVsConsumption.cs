@@ -14,6 +14,8 @@ public class XrCalculatedVsConsumption : XtraReport
     {
         DataSource = new List<ResourceStatsReport> { model };
         this.AddPlainLayout(Resources.ResourceConsumption, "SubTitle");
-        this.AddPlainList(nameof(model.StatResources), "Name", "CorrectedCost", "RealCost", "CompletedCost", "RemainedCost");
+        var cells = this.AddPlainList(nameof(model.StatResources), "Name", "CorrectedCost", "RealCost", "CompletedCost", "RemainedCost").Bands[0].Controls;
+        for (int i = 1; i < cells.Count; i++)
+            cells[i].TextFormatString = "{0:n2}";
     }
 }

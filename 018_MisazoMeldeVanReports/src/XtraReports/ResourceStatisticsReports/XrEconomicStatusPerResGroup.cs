@@ -14,6 +14,8 @@ public class XrEconomicStatusPerResGroup : XtraReport
     {
         DataSource = new List<ResourceStatsReport> { model };
         this.AddPlainLayout(Resources.EconomicStatusPerResGroup, "SubTitle");
-        this.AddPlainList(nameof(model.StatResources), "Name", "Income", "CorrectedCost", "RealCost", "Prognosis", "ContributionMarginPrognosis");
+        var cells = this.AddPlainList(nameof(model.StatResources), "Name", "Income", "CorrectedCost", "RealCost", "Prognosis", "ContributionMarginPrognosis").Bands[0].Controls;
+        for (int i = 1; i < cells.Count; i++)
+            cells[i].TextFormatString = "{0:n2}";
     }
 }
