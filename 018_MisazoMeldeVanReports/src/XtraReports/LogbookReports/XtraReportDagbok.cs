@@ -14,8 +14,6 @@ public class XtraReportDagbok : XtraReport
     {
         DataSource = new List<LogbookReport> { model };
         this.AddPlainLayout(Resources.Logbook, "Project.Name");
-        var logs = this.AddPlainList(nameof(model.Logs), "LogDate", "WeatherDescription", "Temperature1", "RainFall", "Activities").Bands[0].Controls;
-        logs[0].TextFormatString = "{0:d}";
-        logs[2].TextFormatString = "{0:n2}";
+        this.AddPlainList(nameof(model.Logs), "LogDate", "WeatherDescription", "Temperature1", "RainFall", "Activities");
     }
 }

@@ -14,6 +14,6 @@ public class XtraReportMachineList : XtraReport
     {
         DataSource = new List<MachineReport> { model };
         this.AddPlainLayout(Resources.MachineList, "Company.Name");
-        this.AddPlainList(nameof(model.Machines), "Code", "Name", "ResourceName", "UnitCost").Bands[0].Controls[3].TextFormatString = "{0:n2}";
+        this.AddPlainList(nameof(model.Machines), "Code", "Name", "ResourceName", "UnitCost");
     }
 }

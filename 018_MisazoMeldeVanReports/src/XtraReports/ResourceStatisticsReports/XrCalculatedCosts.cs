@@ -14,8 +14,6 @@ public class XrCalculatedCosts : XtraReport
     {
         DataSource = new List<ResourceStatsReport> { model };
         this.AddPlainLayout(Resources.CalculatedCosts, "SubTitle");
-        var cells = this.AddPlainList(nameof(model.StatResources), "Name", "Tender", "OfferedCost", "OriginalCost", "CorrectedCost").Bands[0].Controls;
-        for (int i = 2; i < cells.Count; i++)
-            cells[i].TextFormatString = "{0:n2}";
+        this.AddPlainList(nameof(model.StatResources), "Name", "Tender", "OfferedCost", "OriginalCost", "CorrectedCost");
     }
 }

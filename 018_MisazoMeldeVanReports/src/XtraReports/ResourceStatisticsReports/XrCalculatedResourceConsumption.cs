@@ -14,8 +14,6 @@ public class XrCalculatedResourceConsumption : XtraReport
     {
         DataSource = new List<ResourceStatsReport> { model };
         this.AddPlainLayout(Resources.CalculatedResources, "SubTitle");
-        var cells = this.AddPlainList(nameof(model.Resources), "Budget.PostNr", "ResourceGroupName", "ResourceName", "UnitName", "Quantity", "Cost").Bands[0].Controls;
-        for (int i = 4; i < cells.Count; i++)
-            cells[i].TextFormatString = "{0:n2}";
+        this.AddPlainList(nameof(model.Resources), "Budget.PostNr", "ResourceGroupName", "ResourceName", "UnitName", "Quantity", "Cost");
     }
 }

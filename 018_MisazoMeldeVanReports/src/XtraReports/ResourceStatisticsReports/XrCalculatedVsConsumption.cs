@@ -14,8 +14,6 @@ public class XrCalculatedVsConsumption : XtraReport
     {
         DataSource = new List<ResourceStatsReport> { model };
         this.AddPlainLayout(Resources.ResourceConsumption, "SubTitle");
-        var cells = this.AddPlainList(nameof(model.StatResources), "Name", "CorrectedCost", "RealCost", "CompletedCost", "RemainedCost").Bands[0].Controls;
-        for (int i = 1; i < cells.Count; i++)
-            cells[i].TextFormatString = "{0:n2}";
+        this.AddPlainList(nameof(model.StatResources), "Name", "CorrectedCost", "RealCost", "CompletedCost", "RemainedCost");
     }
 }

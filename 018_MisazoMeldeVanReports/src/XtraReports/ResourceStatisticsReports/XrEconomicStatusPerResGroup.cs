@@ -14,8 +14,6 @@ public class XrEconomicStatusPerResGroup : XtraReport
     {
         DataSource = new List<ResourceStatsReport> { model };
         this.AddPlainLayout(Resources.EconomicStatusPerResGroup, "SubTitle");
-        var cells = this.AddPlainList(nameof(model.StatResources), "Name", "Income", "CorrectedCost", "RealCost", "Prognosis", "ContributionMarginPrognosis").Bands[0].Controls;
-        for (int i = 1; i < cells.Count; i++)
-            cells[i].TextFormatString = "{0:n2}";
+        this.AddPlainList(nameof(model.StatResources), "Name", "Income", "CorrectedCost", "RealCost", "Prognosis", "ContributionMarginPrognosis");
     }
 }

@@ -14,8 +14,6 @@ public class XrOverviewOfSubresources : XtraReport
     {
         DataSource = new List<ResourceStatsReport> { model };
         this.AddPlainLayout(Resources.OverviewOfSubresources);
-        var cells = this.AddPlainList(nameof(model.Resources), "ResourceGroupName", "ResourceName", "UnitName", "Quantity", "UnitCost", "Cost").Bands[0].Controls;
-        for (int i = 3; i < cells.Count; i++)
-            cells[i].TextFormatString = "{0:n2}";
+        this.AddPlainList(nameof(model.Resources), "ResourceGroupName", "ResourceName", "UnitName", "Quantity", "UnitCost", "Cost");
     }
 }

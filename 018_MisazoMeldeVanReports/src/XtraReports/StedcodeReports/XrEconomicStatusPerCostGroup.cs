@@ -14,8 +14,6 @@ public class XrEconomicStatusPerCostGroup : XtraReport
     {
         DataSource = new List<CostGroupStatsReport> { model };
         this.AddPlainLayout(Resources.CostgroupReportName, "Project.Name");
-        var cells = this.AddPlainList(nameof(model.Stats), "Description", "OriginalCost", "CorrectedCost", "RealCost", "PrognosedCost", "ContributionMargin").Bands[0].Controls;
-        for (int i = 1; i < cells.Count; i++)
-            cells[i].TextFormatString = "{0:n2}";
+        this.AddPlainList(nameof(model.Stats), "Description", "OriginalCost", "CorrectedCost", "RealCost", "PrognosedCost", "ContributionMargin");
     }
 }

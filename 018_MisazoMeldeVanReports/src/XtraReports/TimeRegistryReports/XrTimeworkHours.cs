@@ -13,10 +13,7 @@ public class XrTimeworkHours : XtraReport
     public XrTimeworkHours(TimeworkReport model)
     {
         DataSource = new List<TimeworkReport> { model };
-        var period = this.AddPlainLayout(Resources.HoursRegisterReport, "Project.Name", "From", "To").Controls;
-        period[1].TextFormatString = period[2].TextFormatString = "{0:d}";
-        var hours = this.AddPlainList(nameof(model.TimeWorks), "From", "OwnerCodeName", "FeeCodeCodeName", "AdditionNumber", "Quantity", "Notes").Bands[0].Controls;
-        hours[0].TextFormatString = "{0:d}";
-        hours[4].TextFormatString = "{0:n2}";
+        this.AddPlainLayout(Resources.HoursRegisterReport, "Project.Name", "From", "To");
+        this.AddPlainList(nameof(model.TimeWorks), "From", "OwnerCodeName", "FeeCodeCodeName", "AdditionNumber", "Quantity", "Notes");
     }
 }

@@ -14,8 +14,6 @@ public class XrUnspecifiedHours : XtraReport
     public XrUnspecifiedHours(List<WorkUnit> model)
     {
         DataSource = model;
-        var cells = this.AddPlainLayout(Resources.UnspecifiedHours, "Name", "Code", "ActualDate", "Hours").Controls;
-        cells[2].TextFormatString = "{0:d}";
-        cells[3].TextFormatString = "{0:n2}";
+        this.AddPlainLayout(Resources.UnspecifiedHours, "Name", "Code", "ActualDate", "Hours");
     }
 }
