@@ -244,6 +244,8 @@ public partial class CostGroupStatisticsView
         colPrognosedCost.FieldName = "PrognosedCost";
         colContributionMargin.FieldName = "ContributionMargin";
         colContributionMarginPercent.FieldName = "ContributionMarginPercent";
+        colContributionMarginPercent.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Custom;
+        bandedGridView1.OptionsView.ShowFooter = true;
         colProducedCost2.FieldName = "ProducedCost";
         bandedGridView1.FocusedRowChanged += bandedGridView1_FocusedRowChanged;
         bandedGridView1.CustomSummaryCalculate += bandedGridView1_CustomSummaryCalculate;
