@@ -1,7 +1,11 @@
 using Misazo.MeldeVan.Application.Addition.Command;
+using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Measurement.Command;
 using Misazo.MeldeVan.Application.Measurement.Query;
 using Misazo.MeldeVan.Application.OutgoingInvoice.Command;
+using Misazo.MeldeVan.Application.OutgoingInvoice.Query;
+using Misazo.MeldeVan.Application.Resource.Command;
+using Misazo.MeldeVan.Application.Resource.Query;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
 using Microsoft.EntityFrameworkCore;
@@ -10,7 +14,7 @@ using Xunit;
 namespace Misazo.MeldeVan.Application.Tests;
 
 /// <summary>
-/// The outgoing-invoice screen's addition rows after a line save, and a measurement whose status the measurement screen
+/// The outgoing-invoice screen's addition rows after a line save, a sub-line save and an auto-fill, and a measurement whose status the measurement screen
 /// changes after it was invoiced, on the project of OutgoingInvoiceTests.PricedProjectAsync.
 /// </summary>
 public class InvoiceAdditionsAndStatusTests
@@ -41,6 +45,50 @@ public class InvoiceAdditionsAndStatusTests
 
         Assert.Equal([(additions[0].Id, 1500m, 1500m, 100m), (additions[1].Id, 300m, 600m, 50m)],
             invoice.AdditionList.OrderByDescending(c => c.AdditionPrice).Select(c => (c.AdditionId, c.PeriodAmount, c.AdditionPrice, c.InvoicedPercent)));
+    }
+
+    /// <summary>
+    /// An invoice of two additions, the first's post priced with a worker (8 h x 500, markup 10 %) in the calculations
+    /// panel, the second's at 900: the worker sub line set to 50 %, then the auto-fill at 40 %; after each save the invoice
+    /// the screen holds reads in its addition rows what the invoice list loaded again reads.
+    /// </summary>
+    [Fact]
+    public async Task AdditionRowsFollowASubLineSaveAndAnAutoFill()
+    {
+        var (app, project, _) = await OutgoingInvoiceTests.PricedProjectAsync();
+        using var __ = app;
+        var additions = new List<Domain.Entities.Addition>();
+        var posts = new List<Domain.Entities.Budget>();
+        foreach (var (number, price) in new[] { ("1", 4400m), ("2", 900m) })
+        {
+            additions.Add((await app.Mediator.Send(new CreateAddition(project, AdditionSpec.Regular, "Extra " + number, number, AdditionType.Deviation))).Addition);
+            posts.Add(await OutgoingInvoiceTests.AddPricedPostAsync(app, project, additions[^1].Id, "stk", 1m, price));
+        }
+
+        var worker = new Domain.Entities.Resource { IsActive = true, Name = "Worker", UnitName = "h", UnitCost = 500m, MarkupPercent = 10m };
+        await app.Mediator.Send(new SaveResource(worker, await app.Mediator.Send(new GetResourceTree(null)), null, null));
+        await app.Mediator.Send(new CreateCalculations(await app.Mediator.Send(new GetResourceTree(project.Id)), [worker.Id], null, false, posts[0], project, null));
+        var line = Assert.Single(posts[0].Calculation);
+        (line.UpdateMarkupPercent, line.Formula) = (true, "8");
+        await app.Mediator.Send(new SaveCalculation(line, posts[0], project));
+
+        await app.Mediator.Send(new CreateInvoice(project.Id, OutgoingInvoiceType.Mosrad, additions.Select(c => c.Id).ToArray()));
+        var invoice = Assert.Single(await OutgoingInvoiceTests.ListInvoicesAsync(app, project.Id));
+        var item = invoice.OutgoingInvoiceItem.Single(c => c.BudgetId == posts[0].Id);
+        item.OutgoingInvoiceSubItem = await app.Mediator.Send(new GetOrCreateSubItems(item, project.Id));
+        var sub = Assert.Single(item.OutgoingInvoiceSubItem);
+        sub.PeriodPercent = 50m;
+        await app.Mediator.Send(new SaveOutgoingInvoiceSubItem(invoice, item, sub));
+        Assert.Equal(sub.OriginalPostPrice / 2, invoice.AdditionList.Single(c => c.AdditionId == additions[0].Id).PeriodAmount);
+        await AssertReadAsReloadedAsync();
+
+        await app.Mediator.Send(new UpdateTotalPercentages(invoice, invoice.OutgoingInvoiceItem, 40m));
+        Assert.Equal(360m, invoice.AdditionList.Single(c => c.AdditionId == additions[1].Id).PeriodAmount);
+        await AssertReadAsReloadedAsync();
+
+        async Task AssertReadAsReloadedAsync() => Assert.Equal(
+            Assert.Single(await app.Mediator.Send(new GetOutgoingInvoicesWithAdditions(project.Id))).AdditionList.OrderBy(c => c.Name).Select(c => (c.AdditionId, c.PeriodAmount, c.AdditionPrice, c.InvoicedPercent)),
+            invoice.AdditionList.OrderBy(c => c.Name).Select(c => (c.AdditionId, c.PeriodAmount, c.AdditionPrice, c.InvoicedPercent)));
     }
 
     /// <summary>

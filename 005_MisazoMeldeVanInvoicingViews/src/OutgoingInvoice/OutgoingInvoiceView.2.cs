@@ -239,6 +239,9 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
                 }
                 // Turned back on even when the save did not return OK.
                 DisableBindingEvents(false);
+                // As after an item save, an expanded detail row is rebound to the invoice's current addition list.
+                if (OutgoingInvoiceGridView.GetMasterRowExpanded(OutgoingInvoiceGridView.FocusedRowHandle))
+                    bindSrcInvoiceAddition.DataSource = GetFocusedOutgoingInvoice()?.AdditionList;
                 break;
         }
     }

@@ -40,6 +40,7 @@ namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command
         IUser _user;
         IRequestHandler<UpdateBudgetInvoiced, bool> _updateBudgetInvoiced;
         IRequestHandler<IsLastInvoice, bool> _isLastInvoice;
+        IRequestHandler<GetOutgoingInvoicesWithAdditions, System.Collections.Generic.List<Domain.Entities.OutgoingInvoice>> _getInvoices;
 
         /// <summary>
         /// Constructor to initiate <see cref="SaveOutgoingInvoiceSubItemHandler"/>
@@ -48,12 +49,14 @@ namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command
         /// <param name="user">App user.</param>
         /// <param name="updateBudgetInvoiced">MediatR.IRequestHandler of <see cref="UpdateBudgetInvoiced"/>.</param>
         /// <param name="isLastInvoice">MediatR.IRequestHandler of <see cref="IsLastInvoice"/>.</param>
-        public SaveOutgoingInvoiceSubItemHandler(IApplicationDbContext db, IUser user, IRequestHandler<UpdateBudgetInvoiced, bool> updateBudgetInvoiced, IRequestHandler<IsLastInvoice, bool> isLastInvoice)
+        /// <param name="getInvoices">MediatR.IRequestHandler of <see cref="GetOutgoingInvoicesWithAdditions"/>.</param>
+        public SaveOutgoingInvoiceSubItemHandler(IApplicationDbContext db, IUser user, IRequestHandler<UpdateBudgetInvoiced, bool> updateBudgetInvoiced, IRequestHandler<IsLastInvoice, bool> isLastInvoice, IRequestHandler<GetOutgoingInvoicesWithAdditions, System.Collections.Generic.List<Domain.Entities.OutgoingInvoice>> getInvoices)
         {
             _db = db;
             _user = user;
             _updateBudgetInvoiced = updateBudgetInvoiced;
             _isLastInvoice = isLastInvoice;
+            _getInvoices = getInvoices;
         }
 
         /// <summary>
@@ -132,6 +135,10 @@ namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command
                 // budget flag together, or none of them.
                 await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
             }).ConfigureAwait(false);
+
+            // The saved sub line changes its addition's amounts, so an addition invoice's detail rows are filled again as the invoice list fills them.
+            if (request.Invoice.IsAddition)
+                request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId, request.Invoice.Id), cancel).ConfigureAwait(false)).Single().AdditionList;
 
             return new(InvoiceStoreResult.Success, budgetChanged);
         }

@@ -17,16 +17,19 @@ public class UpdateTotalPercentagesHandler : IRequestHandler<UpdateTotalPercenta
     private readonly IRequestHandler<GetOutgoingInvoiceCalculator, OutgoingInvoiceCalculator> _getOutgoingInvoiceCalculator;
     private readonly IRequestHandler<UpdateBudgetInvoiced, bool> _updateBudgetInvoiced;
     private readonly IRequestHandler<IsLastInvoice, bool> _isLastInvoice;
+    private readonly IRequestHandler<GetOutgoingInvoicesWithAdditions, List<Domain.Entities.OutgoingInvoice>> _getInvoices;
 
     public UpdateTotalPercentagesHandler(IApplicationDbContext db,
         IRequestHandler<GetOutgoingInvoiceCalculator, OutgoingInvoiceCalculator> getOutgoingInvoiceCalculator,
         IRequestHandler<UpdateBudgetInvoiced, bool> updateBudgetInvoiced,
-        IRequestHandler<IsLastInvoice, bool> isLastInvoice)
+        IRequestHandler<IsLastInvoice, bool> isLastInvoice,
+        IRequestHandler<GetOutgoingInvoicesWithAdditions, List<Domain.Entities.OutgoingInvoice>> getInvoices)
     {
         _db = db;
         _getOutgoingInvoiceCalculator = getOutgoingInvoiceCalculator;
         _updateBudgetInvoiced = updateBudgetInvoiced;
         _isLastInvoice = isLastInvoice;
+        _getInvoices = getInvoices;
     }
 
     /// <summary>
@@ -90,6 +93,12 @@ public class UpdateTotalPercentagesHandler : IRequestHandler<UpdateTotalPercenta
             _db.Track<OutgoingInvoiceItem>(request.InvoiceItems);
             await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
         }).ConfigureAwait(false);
+
+        // The filled lines change their additions' amounts, so an addition invoice's detail rows are filled again as the invoice list fills them.
+        if (request.Invoice.IsAddition)
+        {
+            request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId, request.Invoice.Id), cancel).ConfigureAwait(false)).Single().AdditionList;
+        }
 
         return new UpdateTotalPercentagesResult(InvoiceStoreResult.Success, budgetChanged);
     }
