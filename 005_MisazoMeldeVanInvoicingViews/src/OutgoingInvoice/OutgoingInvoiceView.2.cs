@@ -208,11 +208,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
                 // Reached whether or not the save returned OK, so binding events are always turned
                 // back on.
                 DisableBindingEvents(false);
-                // Saving an item can change the addition totals, so an expanded detail row is
-                // rebound to the invoice's current addition list; a collapsed row gets its list
-                // again in MasterRowGetChildList when it is next expanded.
-                if (OutgoingInvoiceGridView.GetMasterRowExpanded(OutgoingInvoiceGridView.FocusedRowHandle))
-                    bindSrcInvoiceAddition.DataSource = GetFocusedOutgoingInvoice()?.AdditionList;
+                RebindExpandedAdditions();
                 break;
         }
     }
@@ -239,11 +235,20 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
                 }
                 // Turned back on even when the save did not return OK.
                 DisableBindingEvents(false);
-                // As after an item save, an expanded detail row is rebound to the invoice's current addition list.
-                if (OutgoingInvoiceGridView.GetMasterRowExpanded(OutgoingInvoiceGridView.FocusedRowHandle))
-                    bindSrcInvoiceAddition.DataSource = GetFocusedOutgoingInvoice()?.AdditionList;
+                RebindExpandedAdditions();
                 break;
         }
+    }
+
+    /// <summary>
+    /// Saving an item, a sub item or an auto-fill can change the addition totals, so an expanded
+    /// detail row is rebound to the invoice's current addition list; a collapsed row gets its list
+    /// again in MasterRowGetChildList when it is next expanded.
+    /// </summary>
+    private void RebindExpandedAdditions()
+    {
+        if (OutgoingInvoiceGridView.GetMasterRowExpanded(OutgoingInvoiceGridView.FocusedRowHandle))
+            bindSrcInvoiceAddition.DataSource = GetFocusedOutgoingInvoice()?.AdditionList;
     }
 
     #endregion Template

@@ -382,11 +382,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 					RefreshInvoiceTable();
 					RefreshInvoiceItemTable();
 					await LoadPrognosisAsync();
-					// As after an item save, an expanded detail row is rebound to the invoice's current addition list.
-					if (OutgoingInvoiceGridView.GetMasterRowExpanded(OutgoingInvoiceGridView.FocusedRowHandle))
-					{
-						bindSrcInvoiceAddition.DataSource = focusedOutgoingInvoice.AdditionList;
-					}
+					RebindExpandedAdditions();
 				}
 			}
 		}
