@@ -412,10 +412,8 @@ public class BudgetCalculator
     private static void CalculateCalculationMarkup(Calculation c)
     {
         // Markup is derived from the price back: margin minus both risk amounts over cost, in
-        // percent. A line priced 0 for a zero budget quantity carries its markup in its unrounded
-        // price, which a quantity given later prices on.
-        var margin = c.BudgetQuantity == 0M ? c.PostPriceUnrounded - c.Cost : c.ContributionMargin;
-        c.MarkupPercent = c.Cost == 0M ? 0M : (margin - c.Risk1Amount - c.Risk2Amount) / c.Cost * 100;
+        // percent.
+        c.MarkupPercent = c.Cost == 0M ? 0M : (c.ContributionMargin - c.Risk1Amount - c.Risk2Amount) / c.Cost * 100;
     }
 
     private static void CalculateBudgetMarkup(Budget b)
