@@ -14,7 +14,8 @@ using Xunit;
 namespace Misazo.MeldeVan.Application.Tests;
 
 /// <summary>
-/// The outgoing-invoice screen's addition rows after a line save, a sub-line save and an auto-fill, and a measurement whose status the measurement screen
+/// The outgoing-invoice screen's addition rows after a line save, a sub-line save, an auto-fill, invoicing the measurements
+/// and taking the percent from the metadata, and a measurement whose status the measurement screen
 /// changes after it was invoiced, on the project of OutgoingInvoiceTests.PricedProjectAsync.
 /// </summary>
 public class InvoiceAdditionsAndStatusTests
@@ -80,16 +81,46 @@ public class InvoiceAdditionsAndStatusTests
         sub.PeriodPercent = 50m;
         await app.Mediator.Send(new SaveOutgoingInvoiceSubItem(invoice, item, sub));
         Assert.Equal(sub.OriginalPostPrice / 2, invoice.AdditionList.Single(c => c.AdditionId == additions[0].Id).PeriodAmount);
-        await AssertReadAsReloadedAsync();
+        await AssertReadAsReloadedAsync(app, invoice);
 
         await app.Mediator.Send(new UpdateTotalPercentages(invoice, invoice.OutgoingInvoiceItem, 40m));
         Assert.Equal(360m, invoice.AdditionList.Single(c => c.AdditionId == additions[1].Id).PeriodAmount);
-        await AssertReadAsReloadedAsync();
-
-        async Task AssertReadAsReloadedAsync() => Assert.Equal(
-            Assert.Single(await app.Mediator.Send(new GetOutgoingInvoicesWithAdditions(project.Id))).AdditionList.OrderBy(c => c.Name).Select(c => (c.AdditionId, c.PeriodAmount, c.AdditionPrice, c.InvoicedPercent)),
-            invoice.AdditionList.OrderBy(c => c.Name).Select(c => (c.AdditionId, c.PeriodAmount, c.AdditionPrice, c.InvoicedPercent)));
+        await AssertReadAsReloadedAsync(app, invoice);
     }
+
+    /// <summary>
+    /// An invoice of an addition whose post is 10 m x 100, 3 m measured: after the measurements are invoiced the invoice
+    /// the screen holds reads 300 of 1,000 = 30 % in its addition row; the post priced at 150 on the budget screen and the
+    /// percent taken from the metadata, it reads 300 of 1,500. Each time as the invoice list loaded again reads.
+    /// </summary>
+    [Fact]
+    public async Task AdditionRowsFollowInvoicingTheMeasurementsAndTakingThePercentFromTheMetadata()
+    {
+        var (app, project, _) = await OutgoingInvoiceTests.PricedProjectAsync();
+        using var __ = app;
+        var addition = (await app.Mediator.Send(new CreateAddition(project, AdditionSpec.Regular, "Extra", "1", AdditionType.Deviation))).Addition;
+        var post = await OutgoingInvoiceTests.AddPricedPostAsync(app, project, addition.Id, "m", 10m, 100m);
+        await OutgoingInvoiceTests.MeasureAsync(app, post, 3m);
+        await app.Mediator.Send(new CreateInvoice(project.Id, OutgoingInvoiceType.Mosrad, [addition.Id]));
+        var invoice = Assert.Single(await OutgoingInvoiceTests.ListInvoicesAsync(app, project.Id));
+
+        await app.Mediator.Send(new InvoiceMeasurementsQuantities(invoice.OutgoingInvoiceItem, invoice, project.Id));
+        Assert.Equal((300m, 1000m, 30m), invoice.AdditionList.Select(c => (c.PeriodAmount, c.AdditionPrice, c.InvoicedPercent)).Single());
+        await AssertReadAsReloadedAsync(app, invoice);
+
+        (post.UnitPrice, post.PostPrice) = (150m, 1500m);
+        await app.Mediator.Send(new SaveBudget(post));
+        Assert.Equal(InvoiceStoreResult.Success, (await app.Mediator.Send(new UpdatePercentFromMetadata(invoice))).StoreResult);
+        Assert.Equal(1500m, Assert.Single(invoice.AdditionList).AdditionPrice);
+        await AssertReadAsReloadedAsync(app, invoice);
+    }
+
+    /// <summary>
+    /// The invoice the screen holds reads in its addition rows what the invoice list loaded again reads.
+    /// </summary>
+    private static async Task AssertReadAsReloadedAsync(AppHost app, Domain.Entities.OutgoingInvoice invoice) => Assert.Equal(
+        Assert.Single(await app.Mediator.Send(new GetOutgoingInvoicesWithAdditions(invoice.ProjectId))).AdditionList.OrderBy(c => c.Name).Select(c => (c.AdditionId, c.PeriodAmount, c.AdditionPrice, c.InvoicedPercent)),
+        invoice.AdditionList.OrderBy(c => c.Name).Select(c => (c.AdditionId, c.PeriodAmount, c.AdditionPrice, c.InvoicedPercent)));
 
     /// <summary>
     /// Measurements 6 and 4 of a post at 200 invoiced (2,000); the 4 set to Disputed on the measurement screen and the

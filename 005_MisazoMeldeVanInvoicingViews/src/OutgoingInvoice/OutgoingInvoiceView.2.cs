@@ -241,9 +241,10 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
     }
 
     /// <summary>
-    /// Saving an item, a sub item or an auto-fill can change the addition totals, so an expanded
-    /// detail row is rebound to the invoice's current addition list; a collapsed row gets its list
-    /// again in MasterRowGetChildList when it is next expanded.
+    /// Saving an item, a sub item, an auto-fill, invoicing the measurements or taking the percent
+    /// from the metadata can change the addition totals, so an expanded detail row is rebound to
+    /// the invoice's current addition list; a collapsed row gets its list again in
+    /// MasterRowGetChildList when it is next expanded.
     /// </summary>
     private void RebindExpandedAdditions()
     {

@@ -359,6 +359,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 				RefreshInvoiceItemTable();
 				await LoadPrognosisAsync();
 				OutgoingInvoiceGridView.RefreshData();
+				RebindExpandedAdditions();
 			}
 		}
 	}
@@ -403,6 +404,7 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 				SetTotalTexts();
 				// Totals are recomputed here, which the percent auto-fill path does not do.
 				bindSrcTotals.ResetBindings(metadataChanged: false);
+				RebindExpandedAdditions();
 			}
 		}
 	}

@@ -23,11 +23,14 @@ public class InvoiceMeasurementsQuantitiesHandler : IRequestHandler<InvoiceMeasu
 {
     private IApplicationDbContext _db;
     private IRequestHandler<GetOutgoingInvoiceCalculator, OutgoingInvoiceCalculator> _getOutgoingInvoiceCalculator;
+    private IRequestHandler<GetOutgoingInvoicesWithAdditions, List<Misazo.MeldeVan.Domain.Entities.OutgoingInvoice>> _getInvoices;
 
-    public InvoiceMeasurementsQuantitiesHandler(IApplicationDbContext db, IRequestHandler<GetOutgoingInvoiceCalculator, OutgoingInvoiceCalculator> getOutgoingInvoiceCalculator)
+    public InvoiceMeasurementsQuantitiesHandler(IApplicationDbContext db, IRequestHandler<GetOutgoingInvoiceCalculator, OutgoingInvoiceCalculator> getOutgoingInvoiceCalculator,
+        IRequestHandler<GetOutgoingInvoicesWithAdditions, List<Misazo.MeldeVan.Domain.Entities.OutgoingInvoice>> getInvoices)
     {
         _db = db;
         _getOutgoingInvoiceCalculator = getOutgoingInvoiceCalculator;
+        _getInvoices = getInvoices;
     }
 
     public async Task Handle(InvoiceMeasurementsQuantities request, CancellationToken cancel)
@@ -73,5 +76,11 @@ public class InvoiceMeasurementsQuantitiesHandler : IRequestHandler<InvoiceMeasu
             _db.Track(request.Invoice);
             await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
         }).ConfigureAwait(false);
+
+        // The invoiced quantities change their additions' amounts, so an addition invoice's detail rows are filled again as the invoice list fills them.
+        if (request.Invoice.IsAddition)
+        {
+            request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId, request.Invoice.Id), cancel).ConfigureAwait(false)).Single().AdditionList;
+        }
     }
 }

@@ -14,12 +14,15 @@ public class UpdatePercentFromMetadataHandler : IRequestHandler<UpdatePercentFro
     private readonly IApplicationDbContext _db;
     private readonly IRequestHandler<Query.IsLastInvoice, bool> _isLastInvoice;
     private readonly IRequestHandler<SaveOutgoingInvoice, SaveOutgoingInvoiceResult> _saveOutgoingInvoice;
+    private readonly IRequestHandler<Query.GetOutgoingInvoicesWithAdditions, List<Domain.Entities.OutgoingInvoice>> _getInvoices;
 
-    public UpdatePercentFromMetadataHandler(IApplicationDbContext db, IRequestHandler<Query.IsLastInvoice, bool> isLastInvoice, IRequestHandler<SaveOutgoingInvoice, SaveOutgoingInvoiceResult> saveOutgoingInvoice)
+    public UpdatePercentFromMetadataHandler(IApplicationDbContext db, IRequestHandler<Query.IsLastInvoice, bool> isLastInvoice, IRequestHandler<SaveOutgoingInvoice, SaveOutgoingInvoiceResult> saveOutgoingInvoice,
+        IRequestHandler<Query.GetOutgoingInvoicesWithAdditions, List<Domain.Entities.OutgoingInvoice>> getInvoices)
     {
         _db = db;
         _isLastInvoice = isLastInvoice;
         _saveOutgoingInvoice = saveOutgoingInvoice;
+        _getInvoices = getInvoices;
     }
 
     public async Task<UpdatePercentFromMetadataResult> Handle(UpdatePercentFromMetadata request, CancellationToken cancel)
@@ -46,6 +49,12 @@ public class UpdatePercentFromMetadataHandler : IRequestHandler<UpdatePercentFro
         new OutgoingInvoiceCalculator(project.DefaultVatRate).CalculateInvoiceDeposit(request.Invoice);
 
         var result = await _saveOutgoingInvoice.Handle(new (request.Invoice), cancel).ConfigureAwait(false);
+
+        // The addition rows read the budget's post prices as the sum above does, so an addition invoice's detail rows are filled again as the invoice list fills them.
+        if (result.StoreResult == InvoiceStoreResult.Success && request.Invoice.IsAddition)
+        {
+            request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId, request.Invoice.Id), cancel).ConfigureAwait(false)).Single().AdditionList;
+        }
         
         return new UpdatePercentFromMetadataResult(result.StoreResult);
     }
