@@ -32,7 +32,7 @@ public class BudgetReportPrintTests
             project.Id, null!, null!, null!, [PostnrChapter.AllPostsId]));
         (await app.Mediator.Send(new GetChapterTree(project.Id))).BuildChapterByLevel([.. model.Budgets], 1);
 
-        Assert.Contains(string.Join(Environment.NewLine, "Grunnarbeid", "3370.0", "Betong", "2000.0"), Csv(new XrChapterSummary(model)));
+        Assert.Contains(string.Join(Environment.NewLine, "Grunnarbeid", $"\"{3370m:n2}\"", "Betong", $"\"{2000m:n2}\""), Csv(new XrChapterSummary(model)));
     }
 
     /// <summary>
@@ -58,7 +58,7 @@ public class BudgetReportPrintTests
         var csv = Csv(new XrInvoiceChapterSums(model));
 
         Assert.Contains("Skole", csv);
-        Assert.Contains(string.Join(Environment.NewLine, "Grunnarbeid", "3370.0", "3370.0", "Betong", "2000.0", "2000.0"), csv);
+        Assert.Contains(string.Join(Environment.NewLine, "Grunnarbeid", $"\"{3370m:n2}\"", $"\"{3370m:n2}\"", "Betong", $"\"{2000m:n2}\"", $"\"{2000m:n2}\""), csv);
     }
 
     /// <summary>

@@ -67,6 +67,6 @@ public class ReportPrintTests
         report.PrintingSystem.ExportToCsv(csv);
 
         var nl = Environment.NewLine;
-        Assert.Contains(string.Join(nl, post.PostNr, "Graving", "200.0", "\"01.02.2026 10:00 Ola" + nl + "intern\""), System.Text.Encoding.UTF8.GetString(csv.ToArray()));
+        Assert.Contains(string.Join(nl, post.PostNr, "Graving", $"{200m:n2}", "\"01.02.2026 10:00 Ola" + nl + "intern\""), System.Text.Encoding.UTF8.GetString(csv.ToArray()));
     }
 }

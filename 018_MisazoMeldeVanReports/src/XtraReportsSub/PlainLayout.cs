@@ -13,6 +13,9 @@ namespace Misazo.MeldeVan.Reports.XtraReportsSub;
 /// A member is a path such as "Project.Name", bound as "[Project].[Name]". It prints as rich text
 /// when it ends in Rtf or is given as "Letter1:Rtf", and as a picture when given as
 /// "Logo:ImageSource"; otherwise as a label's text.
+/// A cell's format follows its member's type on the report's data (the report's DataSource, set before the layout is
+/// added, and the list's data member): a decimal, double or float, and a sum of one, prints with two decimals
+/// ("{0:n2}"), a date without its time ("{0:d}"); any other member, counts and numbers such as ids included, as it is.
 /// </summary>
 public static class PlainLayout
 {
@@ -133,11 +136,45 @@ public static class PlainLayout
             cell.LocationF = new PointF(i % PerLine * width, band.HeightF + i / PerLine * RowHeight);
             cell.SizeF = new SizeF(width, RowHeight);
             cell.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", property, Expression(members[i])));
+            cell.TextFormatString = Format(band.Report, System.Text.RegularExpressions.Regex.Replace(parts[0], @"^\w+\(|\)$|[\[\]]", string.Empty));
             band.Controls.Add(cell);
         }
 
         band.HeightF += (members.Length + PerLine - 1) / PerLine * RowHeight;
     }
+
+    /// <summary>
+    /// The format of a member path (a sum's field is its member) read from the rows the data band prints: those of the
+    /// report's DataSource, or of the list its data member (a path from the report's data) names.
+    /// </summary>
+    private static string Format(XtraReportBase? data, string member)
+    {
+        var report = data;
+        while (report?.Parent is XtraReportBase parent)
+        {
+            report = parent;
+        }
+
+        Type? type = ElementType(report?.DataSource?.GetType());
+        foreach (string part in (data?.DataMember + "." + member).Split('.', StringSplitOptions.RemoveEmptyEntries))
+        {
+            type = type == null ? null : ElementType(System.ComponentModel.TypeDescriptor.GetProperties(type)[part]?.PropertyType);
+        }
+
+        return Type.GetTypeCode(type == null ? null : Nullable.GetUnderlyingType(type) ?? type) switch
+        {
+            TypeCode.Decimal or TypeCode.Double or TypeCode.Single => "{0:n2}",
+            TypeCode.DateTime => "{0:d}",
+            _ => string.Empty
+        };
+    }
+
+    /// <summary>
+    /// The type of a list's rows (a string is no list), or the type itself.
+    /// </summary>
+    private static Type? ElementType(Type? type) =>
+        type == null || type == typeof(string) ? type
+        : type.GetInterfaces().Prepend(type).FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0] ?? type;
 
     /// <summary>
     /// The printable width of the report that holds the control.

@@ -14,6 +14,8 @@ public class XrTimeworkHours : XtraReport
     {
         DataSource = new List<TimeworkReport> { model };
         this.AddPlainLayout(Resources.HoursRegisterReport, "Project.Name", "From", "To");
-        this.AddPlainList(nameof(model.TimeWorks), "From", "OwnerCodeName", "FeeCodeCodeName", "AdditionNumber", "Quantity", "Notes");
+        var rows = this.AddPlainList(nameof(model.TimeWorks), "From", "OwnerCodeName", "FeeCodeCodeName", "AdditionNumber", "Quantity", "Notes");
+        // A row's start records the time of day: it prints with its time, without seconds.
+        rows.Bands[BandKind.Detail].Controls[0].TextFormatString = "{0:g}";
     }
 }
