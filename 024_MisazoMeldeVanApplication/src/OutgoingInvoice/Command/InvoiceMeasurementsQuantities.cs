@@ -77,10 +77,7 @@ public class InvoiceMeasurementsQuantitiesHandler : IRequestHandler<InvoiceMeasu
             await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
         }).ConfigureAwait(false);
 
-        // The invoiced quantities change their additions' amounts, so an addition invoice's detail rows are filled again as the invoice list fills them.
-        if (request.Invoice.IsAddition)
-        {
-            request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId, request.Invoice.Id), cancel).ConfigureAwait(false)).Single().AdditionList;
-        }
+        // The invoiced quantities change their additions' amounts, so an addition invoice's detail rows are filled again.
+        await _getInvoices.RefillAdditionListAsync(request.Invoice, cancel).ConfigureAwait(false);
     }
 }

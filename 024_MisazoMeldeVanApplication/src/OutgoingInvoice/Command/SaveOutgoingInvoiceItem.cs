@@ -6,6 +6,7 @@ using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
 using Misazo.MeldeVan.Application.Common.Interfaces;
+using Misazo.MeldeVan.Application.OutgoingInvoice.Query;
 using Misazo.MeldeVan.Common.Extensions;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Services;
@@ -90,10 +91,8 @@ public class SaveOutgoingInvoiceItemHandler : IRequestHandler<SaveOutgoingInvoic
             await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
         }).ConfigureAwait(false);
 
-        // The saved line changes its addition's amounts, so an addition invoice's detail rows are filled again as the invoice list fills them.
-        if (request.Invoice.IsAddition) {
-            request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId, request.Invoice.Id), cancel).ConfigureAwait(false)).Single().AdditionList;
-        }
+        // The saved line changes its addition's amounts, so an addition invoice's detail rows are filled again.
+        await _getInvoices.RefillAdditionListAsync(request.Invoice, cancel).ConfigureAwait(false);
 
         return new SaveOutgoingInvoiceItemResult(InvoiceStoreResult.Success, budgetChanged);
     }

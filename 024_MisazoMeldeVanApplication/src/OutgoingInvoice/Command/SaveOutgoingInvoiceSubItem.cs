@@ -136,9 +136,8 @@ namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command
                 await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
             }).ConfigureAwait(false);
 
-            // The saved sub line changes its addition's amounts, so an addition invoice's detail rows are filled again as the invoice list fills them.
-            if (request.Invoice.IsAddition)
-                request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId, request.Invoice.Id), cancel).ConfigureAwait(false)).Single().AdditionList;
+            // The saved sub line changes its addition's amounts, so an addition invoice's detail rows are filled again.
+            await _getInvoices.RefillAdditionListAsync(request.Invoice, cancel).ConfigureAwait(false);
 
             return new(InvoiceStoreResult.Success, budgetChanged);
         }

@@ -1,6 +1,7 @@
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
+using Misazo.MeldeVan.Application.OutgoingInvoice.Query;
 using Misazo.MeldeVan.Domain.Services;
 
 namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command;
@@ -50,10 +51,10 @@ public class UpdatePercentFromMetadataHandler : IRequestHandler<UpdatePercentFro
 
         var result = await _saveOutgoingInvoice.Handle(new (request.Invoice), cancel).ConfigureAwait(false);
 
-        // The addition rows read the budget's post prices as the sum above does, so an addition invoice's detail rows are filled again as the invoice list fills them.
-        if (result.StoreResult == InvoiceStoreResult.Success && request.Invoice.IsAddition)
+        // The addition rows read the budget's post prices as the sum above does, so an addition invoice's detail rows are filled again.
+        if (result.StoreResult == InvoiceStoreResult.Success)
         {
-            request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId, request.Invoice.Id), cancel).ConfigureAwait(false)).Single().AdditionList;
+            await _getInvoices.RefillAdditionListAsync(request.Invoice, cancel).ConfigureAwait(false);
         }
         
         return new UpdatePercentFromMetadataResult(result.StoreResult);

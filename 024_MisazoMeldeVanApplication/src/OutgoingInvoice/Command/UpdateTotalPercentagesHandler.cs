@@ -94,11 +94,8 @@ public class UpdateTotalPercentagesHandler : IRequestHandler<UpdateTotalPercenta
             await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
         }).ConfigureAwait(false);
 
-        // The filled lines change their additions' amounts, so an addition invoice's detail rows are filled again as the invoice list fills them.
-        if (request.Invoice.IsAddition)
-        {
-            request.Invoice.AdditionList = (await _getInvoices.Handle(new(request.Invoice.ProjectId, request.Invoice.Id), cancel).ConfigureAwait(false)).Single().AdditionList;
-        }
+        // The filled lines change their additions' amounts, so an addition invoice's detail rows are filled again.
+        await _getInvoices.RefillAdditionListAsync(request.Invoice, cancel).ConfigureAwait(false);
 
         return new UpdateTotalPercentagesResult(InvoiceStoreResult.Success, budgetChanged);
     }

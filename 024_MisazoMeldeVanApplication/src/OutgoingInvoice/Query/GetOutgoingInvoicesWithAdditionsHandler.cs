@@ -50,3 +50,17 @@ public class GetOutgoingInvoicesWithAdditionsHandler : IRequestHandler<GetOutgoi
         return invoices;
     }
 }
+
+public static class GetOutgoingInvoicesWithAdditionsExtensions
+{
+    /// <summary>
+    /// After a change to an addition invoice's amounts, fills its detail rows again as the invoice list fills them.
+    /// </summary>
+    public static async Task RefillAdditionListAsync(this IRequestHandler<GetOutgoingInvoicesWithAdditions, List<Domain.Entities.OutgoingInvoice>> getInvoices, Domain.Entities.OutgoingInvoice invoice, CancellationToken cancel)
+    {
+        if (invoice.IsAddition)
+        {
+            invoice.AdditionList = (await getInvoices.Handle(new(invoice.ProjectId, invoice.Id), cancel).ConfigureAwait(false)).Single().AdditionList;
+        }
+    }
+}
