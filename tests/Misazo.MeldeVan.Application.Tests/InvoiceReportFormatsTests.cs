@@ -4,7 +4,6 @@ using Misazo.MeldeVan.Application.OutgoingInvoice.Query;
 using Misazo.MeldeVan.Application.Reports.Query;
 using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Interfaces;
-using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Reports.XtraReports.InvoiceReports;
 using Xunit;
 
@@ -32,15 +31,13 @@ public class InvoiceReportFormatsTests
         var plans = await app.Mediator.Send(new GenerateInvoicingPlan([], project.Id, new DateTime(2026, 1, 1), 3));
         var model = await app.Mediator.Send(new GetInvoicingPlanReport { Plans = [.. plans.Select(p => p.AsReadOnly())], BudgetSum = 8500m, Project = project });
 
-        var resources = new LocalizedComponentResourceManager(typeof(InvoicingPlan));
         Band Row(Band band, params (string Name, string? Expression)[] cells)
         {
             var row = new XRTableRow();
             foreach (var (name, expression) in cells)
             {
-                var cell = new XRTableCell();
+                var cell = ReportResourcesTests.Cell(typeof(InvoicingPlan), name);
                 if (expression != null) cell.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text", expression));
-                resources.ApplyResources(cell, name);
                 row.Cells.Add(cell);
             }
             var table = new XRTable();
