@@ -247,27 +247,33 @@ namespace Misazo.MeldeVan.ProductionPlan.Views.ProductionPlan
                 // List-changed events are switched off while dates are back-filled and the plan
                 // saved, so the writes below don't re-enter this handler; they are switched back
                 // on before the bindings are reset.
-                RiseListChangeEvents(false);
                 // Captured before the date back-fill below, so it reflects only the user's edit.
                 // The resource prognosis is reloaded only when a start or deadline date actually
                 // changed.
                 var modifiedDates = CurrentProductionPlan.IsModified(p => p.StartDate, p => p.DeadlineDate);
-                // A task with only one date gets the other one copied from it, so the Gantt always
-                // has both a start and an end. For example, a start of 3 March with no deadline
-                // also gets a deadline of 3 March.
-                if (CurrentProductionPlan.StartDate != null)
+                RiseListChangeEvents(false);
+                try
                 {
-                    if (CurrentProductionPlan.DeadlineDate == null)
-                        CurrentProductionPlan.DeadlineDate = CurrentProductionPlan.StartDate;
+                    // A task with only one date gets the other one copied from it, so the Gantt always
+                    // has both a start and an end. For example, a start of 3 March with no deadline
+                    // also gets a deadline of 3 March.
+                    if (CurrentProductionPlan.StartDate != null)
+                    {
+                        if (CurrentProductionPlan.DeadlineDate == null)
+                            CurrentProductionPlan.DeadlineDate = CurrentProductionPlan.StartDate;
+                    }
+                    if (CurrentProductionPlan.DeadlineDate != null)
+                    {
+                        if (CurrentProductionPlan.StartDate == null)
+                            CurrentProductionPlan.StartDate = CurrentProductionPlan.DeadlineDate;
+                    }
+                    await _command.SaveProductionPlanAsync(CurrentProductionPlan);
+                    RefreshGant();
                 }
-                if (CurrentProductionPlan.DeadlineDate != null)
+                finally
                 {
-                    if (CurrentProductionPlan.StartDate == null)
-                        CurrentProductionPlan.StartDate = CurrentProductionPlan.DeadlineDate;
+                    RiseListChangeEvents(true);
                 }
-                await _command.SaveProductionPlanAsync(CurrentProductionPlan);
-                RefreshGant();
-                RiseListChangeEvents(true);
                 bindSrcProductionPlanItem.ResetBindings(false);
                 editStartDate2.EditValue = ProductionPlans.Where(c => c.StartDate.HasValue).Min(c => c.StartDate);
                 CalculateGanttScaleAndPrognosis();
