@@ -195,7 +195,7 @@ namespace Misazo.MeldeVan.ProductionPlan.Views.Prognosis
                 }
             }
 
-            var prognoses = (radioMonths.Checked ? daily.GroupBy(p => p.Key.ToString("yyyy-MM")) : daily.GroupBy(p => $"{p.Key.Year}-{CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(p.Key, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday)}")).Select(p => new ProductionPlanPrognosis
+            var prognoses = (radioMonths.Checked ? daily.GroupBy(p => p.Key.ToString("yyyy-MM")) : daily.GroupBy(p => $"{ISOWeek.GetYear(p.Key)}-{ISOWeek.GetWeekOfYear(p.Key)}")).Select(p => new ProductionPlanPrognosis
             {
                 Period = p.Key,
                 ContractPrice = p.Sum(q => q.Value.C),
