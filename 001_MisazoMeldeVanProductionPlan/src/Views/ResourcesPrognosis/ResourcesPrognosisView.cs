@@ -256,14 +256,14 @@ public class ResourcesPrognosisView : UserControlWithProgressBar, IResourcesProg
         pivotGridControl1.BestFit();
     }
 
-    private Task btnPrint_ItemClickAsync(object sender, ItemClickEventArgs e)
+    private async Task btnPrint_ItemClickAsync(object sender, ItemClickEventArgs e)
     {
         using var printingSystem = new PrintingSystem();
         using var printableComponentLink = new PrintableComponentLink(printingSystem)
         {
             Component = pivotGridControl1
         };
-        return _command.PrintAsync(printableComponentLink, chkA3.Checked ? DXPaperKind.A3 : DXPaperKind.A4);
+        await _command.PrintAsync(printableComponentLink, chkA3.Checked ? DXPaperKind.A3 : DXPaperKind.A4);
     }
 
     private void btnExportXlsx_ItemClick(object sender, ItemClickEventArgs e)
