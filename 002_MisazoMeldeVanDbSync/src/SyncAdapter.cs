@@ -91,9 +91,10 @@ public class SyncAdapter<TEntity> : SyncAdapterShared, ISyncAdapter where TEntit
         var sourceChanges = _target.EvaluateChanges(acquireSourceChangesTask.Result);
         var targetChanges = _source.EvaluateChanges(acquireTargetChangesTask.Result);
 
-        // Each direction runs only when it has changes and its flag is set; both directions may
-        // run at once because each writes to a different connection.
+        // Each direction runs only when it has changes and its flag is set; the directions run
+        // one after the other because both use the same two connections.
         var sourceTargetTask = (sourceChanges.Length > 0 && _direction.HasFlag(SyncDirection.SourceTarget)) ? ApplyChangesAsync(sourceChanges, sourceConnection, targetConnection) : Task.FromResult(Enumerable.Empty<TEntity>());
+        await sourceTargetTask.ConfigureAwait(false);
         var targetSourceTask = (targetChanges.Length > 0 && _direction.HasFlag(SyncDirection.TargetSource)) ? ApplyChangesAsync(targetChanges, targetConnection, sourceConnection) : Task.FromResult(Enumerable.Empty<TEntity>());
 
         await Task.WhenAll([sourceTargetTask, targetSourceTask]).ConfigureAwait(false);
@@ -203,10 +204,10 @@ public class SyncAdapter<TEntity> : SyncAdapterShared, ISyncAdapter where TEntit
     }
 
     /// <summary>
-    /// Uses the first 8 hex characters of a version 7 GUID, for example "#Tbl0190a3f2". The leading
+    /// Uses all 32 hex characters of a version 7 GUID, so names made close together still differ. The leading
     /// "#" makes it a session-local temp table.
     /// </summary>
-    private static string GenerateTableName(string prefix) => prefix + "Tbl" + Guid.CreateVersion7().ToString()[..8];
+    private static string GenerateTableName(string prefix) => prefix + "Tbl" + Guid.CreateVersion7().ToString("N");
 
     public void Dispose()
     {
