@@ -251,6 +251,7 @@ namespace Misazo.MeldeVan.Shell
                         break;
                 }
                 StopApplication();
+                return;
             }
 
             var active = InvokeSync(() => mediator.Send(new RegisterUser(_user)));
@@ -328,7 +329,7 @@ namespace Misazo.MeldeVan.Shell
             _settings.License = license;
 
             var options = _commandLineArgs.Value;
-            _authContext = GetAuthContext(_settings.LastSignedInUsername, options.TenantId ?? _settings.LastSignedInTenantId, _logger);
+            _authContext = GetAuthContext(_settings.LastSignedInUsername, options?.TenantId ?? _settings.LastSignedInTenantId, _logger);
             _app = GetMeldeVanApp(_authContext);
             _user = InvokeSync(() => _app.SignInAsync());
             if (_user is null)
@@ -340,7 +341,7 @@ namespace Misazo.MeldeVan.Shell
             _settings.LastSignedInTenantId = _user.TenantId;
             _app.SetSqlAuthenticationProvider();
 
-            _server = GetServer(options.ServerId);
+            _server = GetServer(options?.ServerId);
             if (_server is null)
             {
                 StopApplication();
@@ -421,7 +422,7 @@ namespace Misazo.MeldeVan.Shell
             // The cast assumes the internal settings also implement IActiveDirectorySettings.
             var path = _specialFolder.ApplicationData((_internalSettings as IActiveDirectorySettings).MsalV3CacheFileName);
             // With the reset option the stored token cache is deleted, forcing a fresh sign-in.
-            if (_commandLineArgs.Value.Reset && File.Exists(path))
+            if (_commandLineArgs.Value?.Reset == true && File.Exists(path))
                 File.Delete(path);
             var provider = new InFileTokenCacheProvider(path);
             return provider;
@@ -476,14 +477,18 @@ namespace Misazo.MeldeVan.Shell
             // Cross-thread control access throws, so a missed UI-thread marshal shows up at once.
             Control.CheckForIllegalCrossThreadCalls = true;
 
-            // Each saved mode calls a DPI setup method; any other value leaves the default.
+            // Each DPI-aware mode and the GDI-scaled mode call a DPI setup method; Unaware leaves
+            // the default, which is DPI unaware.
             switch (_settings.DpiMode)
             {
-                case MeldeVanSettings.HighDpiMode.DpiUnaware:
+                case MeldeVanSettings.HighDpiMode.System:
                     WindowsFormsSettings.SetDPIAware();
                     break;
-                case MeldeVanSettings.HighDpiMode.DpiUnawareGdiScaled:
+                case MeldeVanSettings.HighDpiMode.PerMonitorV2:
                     WindowsFormsSettings.SetPerMonitorDpiAware();
+                    break;
+                case MeldeVanSettings.HighDpiMode.DpiUnawareGdiScaled:
+                    System.Windows.Forms.Application.SetHighDpiMode(System.Windows.Forms.HighDpiMode.DpiUnawareGdiScaled);
                     break;
                 default:
                     break;
