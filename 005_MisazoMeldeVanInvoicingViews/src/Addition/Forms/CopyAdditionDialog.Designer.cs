@@ -92,11 +92,11 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.Forms
         }
         private void newNameTxt_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            CheckOkButton();
+            if (IsHandleCreated) BeginInvoke(new Action(CheckOkButton)); else CheckOkButton();
         }
         private void txtNumber_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            CheckOkButton();
+            if (IsHandleCreated) BeginInvoke(new Action(CheckOkButton)); else CheckOkButton();
         }
         private async Task lookUpEdit1_EditValueChangedAsync(object sender, EventArgs e)
         {
