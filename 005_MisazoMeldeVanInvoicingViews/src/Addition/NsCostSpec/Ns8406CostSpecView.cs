@@ -105,13 +105,15 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsCostSpec {
 
             if (e.ListChangedType == ListChangedType.ItemChanged) {
                 RaiseListChangedEvents(false);
-                ProgressConsequenceText.Plain = richProgrConsText.Text;
-                await WithProgressBarAsync(() => _command.SaveTextAsync(ProgressConsequenceText));
-                RaiseListChangedEvents(true);
+                try {
+                    ProgressConsequenceText.Plain = richProgrConsText.Text;
+                    await WithProgressBarAsync(() => _command.SaveTextAsync(ProgressConsequenceText));
+                } finally {
+                    RaiseListChangedEvents(true);
+                }
 
                 // The text Id is only written to the addition when it is still null, so an Id that
-                // is already linked is never replaced. If the save throws, events stay off and
-                // this line is not reached.
+                // is already linked is never replaced. If the save throws, this line is not reached.
                 AdditionNs8406.ProgressConsequenceTextId ??= ProgressConsequenceText.Id;
             }
         }
@@ -126,9 +128,12 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsCostSpec {
 
             if (e.ListChangedType == ListChangedType.ItemChanged) {
                 RaiseListChangedEvents(false);
-                CompensationConsequenceText.Plain = richCompensConsText.Text;
-                await WithProgressBarAsync(() => _command.SaveTextAsync(CompensationConsequenceText));
-                RaiseListChangedEvents(true);
+                try {
+                    CompensationConsequenceText.Plain = richCompensConsText.Text;
+                    await WithProgressBarAsync(() => _command.SaveTextAsync(CompensationConsequenceText));
+                } finally {
+                    RaiseListChangedEvents(true);
+                }
 
                 // The text Id is only written to the addition when it is still null, so an Id that
                 // is already linked is never replaced.
