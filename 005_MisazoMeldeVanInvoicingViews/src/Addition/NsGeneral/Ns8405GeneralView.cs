@@ -182,8 +182,14 @@ public class Ns8405GeneralView : UserControlWithProgressBar, INsGeneralView, IAd
             // save do not start another save. They are switched on again only after the save
             // finishes.
             RaiseListChangedEvents(false);
-            await this.WithProgressBarAsync(() => _command.SaveAdditionNsAsync());
-            RaiseListChangedEvents(true);
+            try
+            {
+                await this.WithProgressBarAsync(() => _command.SaveAdditionNsAsync());
+            }
+            finally
+            {
+                RaiseListChangedEvents(true);
+            }
         }
     }
         
@@ -200,11 +206,16 @@ public class Ns8405GeneralView : UserControlWithProgressBar, INsGeneralView, IAd
 
             // The plain-text copy is refreshed from the editor right before saving, so the stored
             // plain text and RTF always match.
-            DescriptionText!.Plain = richDescriptionText.Text;
+            try
+            {
+                DescriptionText!.Plain = richDescriptionText.Text;
 
-            await this.WithProgressBarAsync(() => _command.SaveTextAsync(DescriptionText));
-
-            RaiseListChangedEvents(true);
+                await this.WithProgressBarAsync(() => _command.SaveTextAsync(DescriptionText));
+            }
+            finally
+            {
+                RaiseListChangedEvents(true);
+            }
 
             // A new text gets its id from SetAdditionAsync. It is linked to the addition only
             // after its first save, and an existing link is never replaced.
