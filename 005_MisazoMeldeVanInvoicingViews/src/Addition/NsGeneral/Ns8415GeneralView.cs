@@ -113,8 +113,14 @@ public partial class Ns8415GeneralView : UserControlWithProgressBar, INsGeneralV
             // Change events on all three binding sources are muted while saving, so edits made
             // during the save do not start another save. They are switched back on afterwards.
             RaiseListChangedEvents(false);
-            await WithProgressBarAsync(_command.SaveAdditionNsAsync);
-            RaiseListChangedEvents(true);
+            try
+            {
+                await WithProgressBarAsync(_command.SaveAdditionNsAsync);
+            }
+            finally
+            {
+                RaiseListChangedEvents(true);
+            }
         }
     }
 
