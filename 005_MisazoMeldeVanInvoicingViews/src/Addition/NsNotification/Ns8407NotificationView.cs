@@ -100,12 +100,17 @@ public class Ns8407NotificationView
             // ItemChanged again and would start a second save.
             RaiseListChangedEvents(false);
 
-            // Rtf arrives through the binding; the plain copy is taken from the editor.
-            ReasonText.Plain = richEditReason.Text;
+            try
+            {
+                // Rtf arrives through the binding; the plain copy is taken from the editor.
+                ReasonText.Plain = richEditReason.Text;
 
-            await WithProgressBarAsync(() => _command.SaveTextAsync(ReasonText), false);
-
-            RaiseListChangedEvents(true);
+                await WithProgressBarAsync(() => _command.SaveTextAsync(ReasonText), false);
+            }
+            finally
+            {
+                RaiseListChangedEvents(true);
+            }
 
             // Links the text to the order only when no text is linked yet; an existing
             // ReasonTextId is kept.
