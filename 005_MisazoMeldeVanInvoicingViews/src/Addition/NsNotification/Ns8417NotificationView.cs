@@ -105,13 +105,22 @@ public class Ns8417NotificationView : UserControlWithProgressBar, INsNotificatio
             // Events stay off while Plain is written and saved, so that write cannot raise
             // ItemChanged and re-enter this handler.
             RaiseListChangedEvents(false);
-            ReasonText.Plain = richEditReason.Text;
-            await WithProgressBarAsync(() => _command.SaveTextAsync(ReasonText));
-            RaiseListChangedEvents(true);
-            // Requires an Addition with a loaded AdditionNs.
-            var nonNullAdditionNs = Addition.AdditionNs;
+            try
+            {
+                ReasonText.Plain = richEditReason.Text;
+                await WithProgressBarAsync(() => _command.SaveTextAsync(ReasonText));
+            }
+            finally
+            {
+                RaiseListChangedEvents(true);
+            }
+            // Links only when an Addition with a loaded AdditionNs is set.
+            var nonNullAdditionNs = Addition?.AdditionNs;
             // Links only when no reason text is linked yet; an existing id is kept.
-            nonNullAdditionNs.ReasonTextId ??= ReasonText.Id;
+            if (nonNullAdditionNs != null)
+            {
+                nonNullAdditionNs.ReasonTextId ??= ReasonText.Id;
+            }
         }
     }
 
