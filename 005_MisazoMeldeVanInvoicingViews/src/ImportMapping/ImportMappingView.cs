@@ -88,15 +88,20 @@ public partial class ImportMappingView : UserControlWithProgressBar, IImportMapp
                 // Save and reload below change both binding sources; list-change events stay off
                 // until it finishes so they don't re-enter this handler and save again.
                 RaiseListChangedEvents(false);
-
-                // Templates with no name are never saved, but MappingChanged is still raised
-                // below.
-                if (!string.IsNullOrEmpty(CurrentTemplate?.TemplateName))
+                try
                 {
-                    CurrentTemplate.Map = GetMap();
-                    await _command.SaveTemplateAsync(CurrentTemplate);
+                    // Templates with no name are never saved, but MappingChanged is still raised
+                    // below.
+                    if (!string.IsNullOrEmpty(CurrentTemplate?.TemplateName))
+                    {
+                        CurrentTemplate.Map = GetMap();
+                        await _command.SaveTemplateAsync(CurrentTemplate);
+                    }
                 }
-                RaiseListChangedEvents(true);
+                finally
+                {
+                    RaiseListChangedEvents(true);
+                }
 
                 // The field list depends on the import mode, so it is reloaded from the new mode
                 // only after the template has been saved.
@@ -131,8 +136,14 @@ public partial class ImportMappingView : UserControlWithProgressBar, IImportMapp
             // Events stay off during the delete so removing the template does not trigger a save
             // of it.
             RaiseListChangedEvents(false);
-            await WithProgressBarAsync(async () => await _command.DeleteTemplateAsync(mapping), false);
-            RaiseListChangedEvents(true);
+            try
+            {
+                await WithProgressBarAsync(async () => await _command.DeleteTemplateAsync(mapping), false);
+            }
+            finally
+            {
+                RaiseListChangedEvents(true);
+            }
 
             view.DeleteSelectedRows();
             e.Handled = true;
