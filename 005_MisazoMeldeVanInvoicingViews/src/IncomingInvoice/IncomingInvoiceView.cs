@@ -835,7 +835,10 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
             // Removes the rows from the bound list only after the delete call has returned. The
             // selection is read again from the grid.
             foreach (var invoice in SelectedIncomingInvoices)
+            {
                 IncomingInvoices.Remove(invoice);
+                (bindSrcIncomingInvoice.DataSource as List<Domain.Entities.IncomingInvoice>)?.Remove(invoice);
+            }
 
             bindSrcIncomingInvoice.RaiseListChangedEvents = true;
             // Change events were suppressed during the removals, so one reset redraws the grid.
