@@ -42,11 +42,17 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
         // Binding events stay off while the invoice is modified and stored, so the changes are not
         // handled again as edits.
         DisableBindingEvents(true);
-        modify?.Invoke(invoice);
+        Application.OutgoingInvoice.Command.InvoiceStoreResult storeResult;
+        try
+        {
+            modify?.Invoke(invoice);
 
-        var storeResult = await _command!.SaveOutgoingInvoiceAsync(invoice);
-
-        DisableBindingEvents(false);
+            storeResult = await _command!.SaveOutgoingInvoiceAsync(invoice);
+        }
+        finally
+        {
+            DisableBindingEvents(false);
+        }
         // Reloads only when the store reports a changed field; the table is refreshed in either
         // case.
         if (storeResult != Application.OutgoingInvoice.Command.InvoiceStoreResult.NoFieldValueChanged)
