@@ -1169,7 +1169,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
             this.btnAll.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             resources.ApplyResources(this.btnAll, "btnAll");
             this.btnAll.Down = true;
-            this.btnAll.GroupIndex = 1;
+            this.btnAll.GroupIndex = 2;
             this.btnAll.Id = 40;
             this.btnAll.Name = "btnAll";
             // 
@@ -1177,7 +1177,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
             // 
             this.btnExported.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             resources.ApplyResources(this.btnExported, "btnExported");
-            this.btnExported.GroupIndex = 1;
+            this.btnExported.GroupIndex = 2;
             this.btnExported.Id = 41;
             this.btnExported.Name = "btnExported";
             // 
@@ -1185,7 +1185,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
             // 
             this.btnNotExported.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             resources.ApplyResources(this.btnNotExported, "btnNotExported");
-            this.btnNotExported.GroupIndex = 1;
+            this.btnNotExported.GroupIndex = 2;
             this.btnNotExported.Id = 42;
             this.btnNotExported.Name = "btnNotExported";
             // 
