@@ -80,7 +80,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
         /// </summary>
         private List<Timework> Timeworks => _timeWorkView == null ? new List<Timework>() : _timeWorkView.Timeworks;
         private DateTime? TimeworkDateFrom => _timeWorkView?.DateFrom;
-        private DateTime? TimeworkDateTo => _timeWorkView?.DateFrom;
+        private DateTime? TimeworkDateTo => _timeWorkView?.DateTo;
 
         private List<Entities.OutgoingInvoice> Invoices
         {
