@@ -37,6 +37,8 @@ public class PrognosisView : UserControlWithProgressBar, IPrognosisView, IViewWi
 
     private Guid[] _selectedAdditionKeys;
 
+    private SelectedChapterArgs _selectedChapter;
+
     public void WithCommand(IPrognosisViewCommand command)
     {
         _command = command;
@@ -67,11 +69,11 @@ public class PrognosisView : UserControlWithProgressBar, IPrognosisView, IViewWi
         bindSrcPrognose.OnAsyncListChanged(BindSrcPrognose_ListChangedAsync);
         btnPrint.OnAsyncItemClick(BtnPrint_ItemClickAsync);
 
-        radioSelected.ItemClick += (_, _) =>{FilterPrognosis(); };
-        radioAll.ItemClick += (_, _) => { FilterPrognosis(); };
-        radioBudget.ItemClick += (_, _) => { FilterPrognosis(); };
-        radioAdditions.ItemClick += (_, _) => { FilterPrognosis(); };
-        editAddStatus.EditValueChanged += (_, _) => { FilterPrognosis(); };
+        radioSelected.ItemClick += (_, _) =>{FilterPrognosis(_selectedChapter); };
+        radioAll.ItemClick += (_, _) => { FilterPrognosis(_selectedChapter); };
+        radioBudget.ItemClick += (_, _) => { FilterPrognosis(_selectedChapter); };
+        radioAdditions.ItemClick += (_, _) => { FilterPrognosis(_selectedChapter); };
+        editAddStatus.EditValueChanged += (_, _) => { FilterPrognosis(_selectedChapter); };
     }
 
     protected override async Task ViewReadyAsync()
@@ -95,9 +97,14 @@ public class PrognosisView : UserControlWithProgressBar, IPrognosisView, IViewWi
             // Current is the row being edited, since the edit that raised ItemChanged happens on
             // the focused row.
             var prognosis = source.Current as Domain.Custom.Prognosis;
-            await _command.SavePrognosisAsync(prognosis);
-
-            bindSrcPrognose.RaiseListChangedEvents = true;
+            try
+            {
+                await _command.SavePrognosisAsync(prognosis);
+            }
+            finally
+            {
+                bindSrcPrognose.RaiseListChangedEvents = true;
+            }
         }
     }
 
@@ -237,7 +244,7 @@ public class PrognosisView : UserControlWithProgressBar, IPrognosisView, IViewWi
     public void SetAdditionKeys(Guid[] keys)
     {
         _selectedAdditionKeys = keys;
-        FilterPrognosis();
+        FilterPrognosis(_selectedChapter);
     }
 
     public async Task LoadPrognosisAsync(SelectedChapterArgs chapter)
@@ -253,6 +260,8 @@ public class PrognosisView : UserControlWithProgressBar, IPrognosisView, IViewWi
     /// </summary>
     public void FilterPrognosis(SelectedChapterArgs chapter = null)
     {
+        _selectedChapter = chapter;
+
         // Filter changes that happen before the first load do nothing.
         if (_allPrognosis == null)
         {
@@ -263,23 +272,23 @@ public class PrognosisView : UserControlWithProgressBar, IPrognosisView, IViewWi
         var statuses = (System.Collections.IList)editAddStatus.EditValue;
         // Contract rows have no AdditionId and always pass the status filter. Only addition rows
         // are matched against the checked statuses.
-        filtered = filtered.Where(p => !p.Budget.AdditionId.HasValue || statuses.Contains(p.AdditionStatus));
+        filtered = filtered.Where(p => p.Budget?.AdditionId == null || statuses.Contains(p.AdditionStatus));
 
         if (radioSelected.Checked)
         {
             // When "selected" is checked but no additions are selected, only the contract rows are
             // shown.
             filtered = _selectedAdditionKeys is { Length: > 0 }
-                ? filtered.Where(p => p.Budget.AdditionId.HasValue && _selectedAdditionKeys.Contains(p.Budget.AdditionId.Value))
-                : filtered.Where(p => !p.Budget.AdditionId.HasValue);
+                ? filtered.Where(p => p.Budget?.AdditionId is Guid additionId && _selectedAdditionKeys.Contains(additionId))
+                : filtered.Where(p => p.Budget?.AdditionId == null);
         }
         else if (radioBudget.Checked)
         {
-            filtered = filtered.Where(p => !p.Budget.AdditionId.HasValue);
+            filtered = filtered.Where(p => p.Budget?.AdditionId == null);
         }
         else if (radioAdditions.Checked)
         {
-            filtered = filtered.Where(p => p.Budget.AdditionId.HasValue);
+            filtered = filtered.Where(p => p.Budget?.AdditionId != null);
         }
 
         if (chapter != null)
