@@ -412,17 +412,17 @@ namespace Misazo.MeldeVan.Invoicing.Views.TimeRegistration
                 // while the await is pending, which would move focus away from the row being
                 // validated. They are switched back on even when nothing is written.
                 bindSrcTimework.RaiseListChangedEvents = false;
-                // The save uses CurrentTimework from the focused view, not the local timework. The
-                // two are the same row only while focus stays in the view that raised validation.
-                await _command.SaveTimeworkAsync(CurrentTimework);
+                // The save uses the row of the view that raised validation, even when focus has
+                // moved to another view.
+                await _command.SaveTimeworkAsync(timework);
                 bindSrcTimework.RaiseListChangedEvents = true;
 
                 // A parent row that already has an open detail level gets its child binding source
                 // refilled from InverseParent, so sub-entries the save created or changed appear
                 // without collapsing the detail.
-                if (_bindingSources.TryGetValue(CurrentTimework.Id, out var bindSrc))
+                if (_bindingSources.TryGetValue(timework.Id, out var bindSrc))
                 {
-                    bindSrc.DataSource = CurrentTimework.InverseParent.ToList();
+                    bindSrc.DataSource = timework.InverseParent.ToList();
                 }
 
                 grdvTimework.RefreshData();
@@ -675,7 +675,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.TimeRegistration
             // The lookup's value is matched against both WorkerId and MachineId, so one Guid
             // selects either a worker or a machine unit. Selecting a unit sets both fields, which
             // clears whichever one does not apply.
-            var selectWorkUnit = WorkUnits.FirstOrDefault(c => c.WorkerId.Equals(workerOrMachineID) || c.MachineId.Equals(workerOrMachineID));
+            var selectWorkUnit = WorkUnits.FirstOrDefault(c => workerOrMachineID.HasValue && (c.WorkerId.Equals(workerOrMachineID) || c.MachineId.Equals(workerOrMachineID)));
 
             if (selectWorkUnit is not null && currentTimework is not null)
             {
