@@ -47,7 +47,7 @@ public class Account : IAccount
         {
             principalName = principalName.Split('#')[0]; // First, remove guests suffix from guest user
             int lastIndex = principalName.LastIndexOf('_'); // Handle underscore in users alias, that is seen when viewing users in ADMIN tenant
-            if (lastIndex >= 0)
+            if (lastIndex >= 0 && !principalName.Contains('@'))
             {
                 principalName = principalName.Remove(lastIndex, 1).Insert(lastIndex, "@");
             }
