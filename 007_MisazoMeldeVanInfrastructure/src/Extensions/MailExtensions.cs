@@ -15,7 +15,7 @@ public static class MailExtensions
         file = Path.ChangeExtension(file, ".eml");
 
         var directory = Path.GetDirectoryName(file);
-        if (!Directory.Exists(directory))
+        if (directory != string.Empty && !Directory.Exists(directory))
         {
             // GetDirectoryName returns null for a root path, so this throws in that case.
             Directory.CreateDirectory(directory ?? throw new InvalidOperationException());
