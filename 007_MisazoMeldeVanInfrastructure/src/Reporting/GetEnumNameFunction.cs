@@ -36,14 +36,14 @@ namespace Misazo.MeldeVan.Infrastructure.Reporting
             {
                 case "AdditionType":
                     {
-                        // Operand 0 is boxed as byte, short or int, so this unboxing cast succeeds
-                        // only if its boxed type matches the enum's underlying type.
-                        res = ((AdditionType)operands[0]).GetName();
+                        // Operand 0 is boxed as byte, short or int, so it is converted to the enum
+                        // type rather than unboxed directly; a null value yields an empty string.
+                        res = operands[0] == null ? string.Empty : ((AdditionType)Enum.ToObject(typeof(AdditionType), operands[0])).GetName();
                     }
                     break;
                 case "AdditionStatus":
                     {
-                        res = ((AdditionStatus)operands[0]).GetName();
+                        res = operands[0] == null ? string.Empty : ((AdditionStatus)Enum.ToObject(typeof(AdditionStatus), operands[0])).GetName();
                     }
                     break;
                 default:
