@@ -95,9 +95,8 @@ public class Clipboard : IClipboard, IDisposable
     public void Dispose()
     {
         Clear();
-        // Nulls the static instance, so SetData on any Clipboard fails after one instance is
-        // disposed.
-        _dataObject = null;
+        // Replaces the static instance with an empty one, so formats set earlier are dropped.
+        _dataObject = new DataObject();
     }
 
     private readonly IJsonSerializer _jsonSerializer;
