@@ -96,10 +96,14 @@ public class ComponentStore : IDisposable
         // Entries are grouped by the component's type name, so all instances of one form share
         // stored values.
         var root = component.GetType().FullName;
-        if (!_store.TryGetValue(root, out var storedMap))
+        Dictionary<string, string> storedMap;
+        lock (FileLock)
         {
-            storedMap = [];
-            _store.Add(root, storedMap);
+            if (!_store.TryGetValue(root, out storedMap))
+            {
+                storedMap = [];
+                _store.Add(root, storedMap);
+            }
         }
 
         // The container itself is never included, only its descendants.
@@ -195,7 +199,10 @@ public class ComponentStore : IDisposable
             var value = _jsonSerializer.Serialize(obj);
 
             // root was added in TrackArrangements, so the indexer does not throw here.
-            _store[root][key] = value;
+            lock (FileLock)
+            {
+                _store[root][key] = value;
+            }
         }
     }
 
@@ -205,7 +212,10 @@ public class ComponentStore : IDisposable
     {
         _subscription.Dispose();
         // After Dispose the store is empty, so a pending disposal would save nothing.
-        _store.Clear();
+        lock (FileLock)
+        {
+            _store.Clear();
+        }
         _mappings.Clear();
     }
 
