@@ -51,19 +51,31 @@ public sealed class EfCoreListener : IDisposable
                         return;
                     }
 
-                    if (e.Value is not CommandExecutedEventData commandExecutedEventData)
+                    DbCommand command;
+                    if (e.Value is DataReaderDisposingEventData dataReaderDisposingEventData)
+                    {
+                        // Commands that return a reader are recorded when the reader is disposed,
+                        // after its rows have been read.
+                        command = dataReaderDisposingEventData.Command;
+                    }
+                    else if (e.Value is CommandExecutedEventData commandExecutedEventData
+                        && commandExecutedEventData.Result is not DbDataReader)
+                    {
+                        command = commandExecutedEventData.Command;
+                    }
+                    else
                     {
                         return;
                     }
                     var stats = new SqlCommandStatistics {
-                        CommandText = commandExecutedEventData.Command.CommandText,
-                        CommandType = commandExecutedEventData.Command.CommandType,
-                        CommandTimeout = commandExecutedEventData.Command.CommandTimeout,
-                        Parameters = commandExecutedEventData.Command.Parameters.FormatParameters(true),
+                        CommandText = command.CommandText,
+                        CommandType = command.CommandType,
+                        CommandTimeout = command.CommandTimeout,
+                        Parameters = command.Parameters.FormatParameters(true),
                     };
                     // When the connection is not a SqlConnection, the record is still published,
                     // with only the command text, type, timeout and parameters filled in.
-                    if (commandExecutedEventData.Command.Connection is SqlConnection sqlConnection)
+                    if (command.Connection is SqlConnection sqlConnection)
                     {
                         // RetrieveStatistics returns counters accumulated since the last reset, so
                         // resetting right after reading makes each published record cover only
@@ -82,14 +94,15 @@ public sealed class EfCoreListener : IDisposable
                     Publish(stats);
                 });
                 
-                // The filter limits the callback to connection-opening and command-executed
-                // events; every other EF Core event is dropped before the observer runs.
+                // The filter limits the callback to connection-opening, command-executed and
+                // reader-disposing events; every other EF Core event is dropped before the observer runs.
                 _subscriptions.Add(
                     listener.Subscribe(
                         diagnosticObserver,
                         name =>
                             name == RelationalEventId.ConnectionOpening.Name
-                            || name == RelationalEventId.CommandExecuted.Name));
+                            || name == RelationalEventId.CommandExecuted.Name
+                            || name == RelationalEventId.DataReaderDisposing.Name));
             });
 
         _subscriptions.Add(subscriber2);
