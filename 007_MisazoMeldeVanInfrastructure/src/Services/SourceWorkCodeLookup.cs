@@ -75,7 +75,7 @@ public class SourceWorkCodeLookup : ISourceWorkCodeLookup
                 sb.Clear();
                 yield return line;
             }
-            else
+            else if (symbol != -1)
             {
                 sb.Append((char) symbol);
             }
