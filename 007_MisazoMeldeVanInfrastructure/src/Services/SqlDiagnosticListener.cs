@@ -59,11 +59,10 @@ public class SqlDiagnosticListener : IDisposable
                             if (connectionId != null)
                             {
                                 var sqlCommand = GetPropertyValue<SqlCommand>(value, "Command");
-                                // TryAdd keeps the first entry if one is still pending for that
-                                // connection, so a later command's parameters are dropped until
-                                // the pending one is removed.
-                                _parameters.TryAdd(connectionId.Value,
-                                    sqlCommand.Parameters.FormatParameters(true));
+                                // Any entry still pending for that connection is replaced, so
+                                // each command reports its own parameters.
+                                _parameters[connectionId.Value] =
+                                    sqlCommand.Parameters.FormatParameters(true);
                             }
 
                             break;
@@ -72,7 +71,8 @@ public class SqlDiagnosticListener : IDisposable
                         {
                             // The statistics keys are turned into strings so Mapster can map them
                             // onto the properties of the same name.
-                            var properties = GetPropertyValue<Dictionary<object, object>>(value, "Statistics")
+                            var properties = (GetPropertyValue<Dictionary<object, object>>(value, "Statistics")
+                                    ?? new Dictionary<object, object>())
                                 .ToDictionary(c => c.Key.ToString(), c => c.Value);
 
                             var stats = Mapster.TypeAdapter.Adapt<SqlCommandStatistics>(properties);
