@@ -24,6 +24,8 @@ public class SyncHelper : ISyncHelper, IDisposable
     private IDatabaseFacade _databaseFacade;
     private ILoggerFactory _loggerFactory;
     private ISyncAdapter[]? _globalAdapters;
+    private IDbContextFactory? _adapterSourceContextFactory;
+    private IDbContextFactory? _adapterTargetContextFactory;
     private readonly Dictionary<Guid, ISyncAdapter[]> _projectAdapters;
     private readonly ConcurrentDictionary<ISqlServerInfo, IDbContextFactory> _dbContextFactories;
 
@@ -49,13 +51,25 @@ public class SyncHelper : ISyncHelper, IDisposable
         var sourceContextFactory = GetDbContextFactory(sourceServer);
         var targetContextFactory = GetDbContextFactory(targetServer);
 
-        // Shared master data adapters are built on the first call only and are bound to that
-        // call's source and target factories. Later calls with different servers still reuse them.
+        // Shared master data adapters are bound to the call's source and target factories. When a
+        // later call uses different servers, all built adapters are disposed and rebuilt.
+        if (_globalAdapters != null &&
+            (!ReferenceEquals(sourceContextFactory, _adapterSourceContextFactory) || !ReferenceEquals(targetContextFactory, _adapterTargetContextFactory)))
+        {
+            foreach (var adapter in _globalAdapters.Concat(_projectAdapters.SelectMany(c => c.Value)))
+                adapter.Dispose();
+
+            _globalAdapters = null;
+            _projectAdapters.Clear();
+        }
+
+        _adapterSourceContextFactory = sourceContextFactory;
+        _adapterTargetContextFactory = targetContextFactory;
         _globalAdapters ??= GetGlobalAdapters(sourceContextFactory, targetContextFactory);
 
         foreach (var projectId in projectIds)
         {
-            // Adapters are built once per project id and kept for the lifetime of this instance. A
+            // Adapters are built once per project id and kept while the servers stay the same. A
             // later call with the same id reuses them. Every project collected so far is
             // synchronized on each call, including projects passed in earlier calls.
             if (!_projectAdapters.TryGetValue(projectId, out _))
