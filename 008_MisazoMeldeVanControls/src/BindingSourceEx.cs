@@ -8,6 +8,7 @@ namespace Misazo.MeldeVan.Controls;
 public class BindingSourceEx : BindingSource
 {
     private Action _filter;
+    private Action _unhook;
 
     public BindingSourceEx(IContainer container) : base(container)
     {
@@ -15,13 +16,15 @@ public class BindingSourceEx : BindingSource
 
     public void SetFilteredSource<T>(BindingList<T> blist, Func<T, bool> filter)
     {
-        // ListChanged is hooked only on the first call. Later calls only replace the filter.
+        // ListChanged is hooked on the given list; a list hooked by an earlier call is unhooked.
+        _unhook?.Invoke();
+        blist.ListChanged += Blist_ListChanged;
+        _unhook = () => { blist.ListChanged -= Blist_ListChanged; };
         if (_filter == null)
         {
-            blist.ListChanged += Blist_ListChanged;
             Disposed += (_, _) =>
             {
-                blist.ListChanged -= Blist_ListChanged;
+                _unhook?.Invoke();
             };
         }
 
