@@ -78,6 +78,8 @@ public sealed class DraggableGalleryControl : GalleryControl
             Math.Abs(e.Location.Y - _downPoint.Y) > SystemInformation.DragSize.Height)
         {
             DoDragDrop(_selectedItem, DragDropEffects.Move);
+            _downPoint = InvalidPoint;
+            _selectedItem = null;
         }
     }
 
