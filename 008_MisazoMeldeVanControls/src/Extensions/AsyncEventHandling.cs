@@ -154,14 +154,19 @@ public static class AsyncEventHandling
                     barItem.Enabled = false;
                 }
 
-                // If the handler throws, the step below is skipped and the item stays disabled.
-                await handler(c.Sender, c.EventArgs);
-
-                // Re-enabling runs after the await, so the item comes back only once the handler's
-                // task has completed.
-                if (autoEnable)
+                // The step below runs in finally, so the item is re-enabled even if the handler throws.
+                try
                 {
-                    barItem.Enabled = true;
+                    await handler(c.Sender, c.EventArgs);
+                }
+                finally
+                {
+                    // Re-enabling runs after the await, so the item comes back only once the handler's
+                    // task has completed.
+                    if (autoEnable)
+                    {
+                        barItem.Enabled = true;
+                    }
                 }
             })
             .DisposeWhen(barItem);
