@@ -422,9 +422,9 @@ namespace Misazo.MeldeVan.Controls.Extensions
                 case TypeCode.Int32:
                     // Int32-backed enums are parsed from the cell text by name, ignoring case.
                     // Parse failures are swallowed and the default is kept.
-                    if (type.BaseType == typeof(Enum)) {
+                    if ((Nullable.GetUnderlyingType(type) ?? type).BaseType == typeof(Enum)) {
                         try {
-                            result = Enum.Parse(type, cellValue.TextValue, true);
+                            result = Enum.Parse(Nullable.GetUnderlyingType(type) ?? type, cellValue.TextValue, true);
                         } catch {
                         }
                     } else if (cellValue.IsNumeric && cellValue.NumericValue >= int.MinValue && cellValue.NumericValue <= int.MaxValue) {
