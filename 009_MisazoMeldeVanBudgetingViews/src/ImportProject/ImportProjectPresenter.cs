@@ -33,6 +33,7 @@ namespace Misazo.MeldeVan.Budgeting.Views.ImportProject
         private readonly IIndex<Ns3459Version, IImportNs3459> _importServices;
         private IImportNs3459 _import;
         private bool? _renameProject;
+        private Domain.Entities.Project _importedProject;
         private readonly IMediator _mediator;
 
         public ImportProjectPresenter(
@@ -120,6 +121,7 @@ namespace Misazo.MeldeVan.Budgeting.Views.ImportProject
                 : _project.IsAdded() 
                     ? _project 
                     : await _mediator.Send(new GetProjectById(_project.Id));
+            _importedProject = project;
 
             // The rename decision is made once and kept for later imports from this presenter, so
             // the user is asked at most once.
@@ -146,10 +148,11 @@ namespace Misazo.MeldeVan.Budgeting.Views.ImportProject
             if (result.Status == XmlImportStatus.Success)
             {
                 await result.AcceptChangesAsync.Invoke();
-                _events.Publish(new ProjectChangedArgs() { ProjectId = _project.Id, Sender = this });
-                _events.Publish(new RefreshPostnrLevelArgs(_project.Id));
-                _events.Publish(new OpenRevisionArgs() { ProjectId = _project.Id, AdditionId = _additionId, RevisionId = result.Revision.Id });
-                _events.Publish(new ReloadBudgetArgs() { ProjectId = _project.Id, PreventPeripheryLoading = false });
+                var projectId = (_importedProject ?? _project).Id;
+                _events.Publish(new ProjectChangedArgs() { ProjectId = projectId, Sender = this });
+                _events.Publish(new RefreshPostnrLevelArgs(projectId));
+                _events.Publish(new OpenRevisionArgs() { ProjectId = projectId, AdditionId = _additionId, RevisionId = result.Revision.Id });
+                _events.Publish(new ReloadBudgetArgs() { ProjectId = projectId, PreventPeripheryLoading = false });
             }
         }
     }
