@@ -77,7 +77,7 @@ public class MeasurementPresenter : Presenter<IMeasurementView>
             events.SubscribeConcurrentTask<MeasurementsDownloadedArgs>(MeasurementsDownloadedAsync)
         );
         View.WithCommand(new MeasurementViewCommand(Print, GetBudgetDescriptionAsync, GetPostSelectorView,
-            () => postnrEditorFactory.Invoke(projectId, additionId, null).View, () => documentsFactory.Invoke().View,
+            () => postnrEditorFactory.Invoke(projectId, _additionId, null).View, () => documentsFactory.Invoke().View,
             () => galleryFactory.Invoke().View, () => workCodeFactory.Invoke().View, () => subQuantitiesFactory.Invoke(_project).View, () => listManagerFactory.Invoke(_projectId).View,
             b => mediator.Send(new LoadMeasurementItems(b)), CompleteMeasurementAsync,
             SaveMeasurementItemAsync, SaveMeasurementItemDescriptionAsync, AdditionChangedAsync, DeleteMeasurementItemAsync,
@@ -89,7 +89,7 @@ public class MeasurementPresenter : Presenter<IMeasurementView>
                 c =>
                 {
                     c.ProjectId = projectId;
-                    c.AdditionId = additionId;
+                    c.AdditionId = _additionId;
                 }), () => controlsSettings.OpenStreetMapUriTemplate,
             () => excel,
             budget => _mediator.Send(new Save(budget)),
@@ -168,8 +168,8 @@ public class MeasurementPresenter : Presenter<IMeasurementView>
 
     private Task AdditionChangedAsync(Addition addition)
     {
-        // Only the id is kept; the report filter and the PostnrEditor factory captured the
-        // constructor's additionId, so they keep the value from construction.
+        // Only the id is kept; the report filter and the PostnrEditor factory read it when
+        // invoked, so they follow the current addition.
         _additionId = addition.Id;
         return Task.CompletedTask;
     }
