@@ -155,9 +155,9 @@ public class PostSelectorView : MeldeVanDialog, IPostSelectorView
         if (ci != null && ci.Column == colSelected && view.FocusedRowHandle >= 0)
         {
             var selected = (bool)view.GetRowCellValue(ci.RowHandle, ci.Column);
-            // Every selected row gets the same value, the opposite of the clicked cell's value, so
-            // a mixed selection becomes all ticked or all unticked.
-            view.GetSelectedRows<TenderBudget>().ForEach(p => p.Selected = !selected);
+            // Every selected row whose selection is not disabled gets the same value, the opposite
+            // of the clicked cell's value, so a mixed selection becomes all ticked or all unticked.
+            view.GetSelectedRows<TenderBudget>().ForEach(p => { if (!p.SelectionDisabled) p.Selected = !selected; });
             view.RefreshData();
         }
     }
