@@ -316,11 +316,15 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
                 Additions.FirstOrDefault(p => p.Id == tender.AdditionId) : null;
             Subcontractors = tender.Subcontractor.AsEnumerable();
             grdvSubcontractor.RefreshData();
-            // When DescriptionText is null the previous rich text is left in place. It is cleared
-            // only when no tender is bound.
+            // When DescriptionText is null the rich text is cleared, as it is when no tender is
+            // bound.
             if (tender.DescriptionText != null)
             {
                 richDescription.RtfText = tender.DescriptionText.Rtf;
+            }
+            else
+            {
+                richDescription.RtfText = string.Empty;
             }
         }
         else
