@@ -498,19 +498,20 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
     private async Task richDescription_LostFocusAsync(object sender, EventArgs e)
     {
         var richEditControl = (DevExpress.XtraRichEdit.RichEditControl)sender;
+        var tender = CurrentTender;
 
-        if (CurrentTender != null)
+        if (tender != null)
         {
             // A tender without a description text gets a new text record with a version 7 Guid;
             // the tender is linked to it only after the save has finished.
-            var text = CurrentTender.DescriptionText ?? new Domain.Entities.Text { Id = Guid.CreateVersion7() };
+            var text = tender.DescriptionText ?? new Domain.Entities.Text { Id = Guid.CreateVersion7() };
             text.Plain = richEditControl.Text;
             text.Rtf = richEditControl.RtfText;
             await _command.SaveTextAsync(text);
             // Both the navigation property and the foreign key are set, so the tender points at
             // the saved text either way.
-            CurrentTender.DescriptionText = text;
-            CurrentTender.DescriptionTextId = text.Id;
+            tender.DescriptionText = text;
+            tender.DescriptionTextId = text.Id;
         }
     }
 }
