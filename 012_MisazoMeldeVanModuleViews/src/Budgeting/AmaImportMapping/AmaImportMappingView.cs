@@ -122,14 +122,20 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.AmaImportMapping
                     // write and any property changes during the save do not re-enter this handler
                     // and save again in a loop.
                     RaiseListChangedEvents(false);
-                    // Only a template with a name is saved; with no current template or a blank
-                    // name the edit stays in the grid and is never written.
-                    if (!string.IsNullOrEmpty(CurrentTemplate?.TemplateName))
+                    try
                     {
-                        CurrentTemplate.Map = GetMap();
-                        await _command.SaveTemplateAsync(CurrentTemplate);
+                        // Only a template with a name is saved; with no current template or a blank
+                        // name the edit stays in the grid and is never written.
+                        if (!string.IsNullOrEmpty(CurrentTemplate?.TemplateName))
+                        {
+                            CurrentTemplate.Map = GetMap();
+                            await _command.SaveTemplateAsync(CurrentTemplate);
+                        }
                     }
-                    RaiseListChangedEvents(true);
+                    finally
+                    {
+                        RaiseListChangedEvents(true);
+                    }
                 }
                 MappingChanged?.Invoke(this, EventArgs.Empty);
             })
@@ -171,7 +177,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.AmaImportMapping
             GridView view = (GridView)sender;
             if (e.Info is GridGroupRowInfo info && Equals(info.Column, colIsOptional))
             {
-                var spcm = (SpreadsheetMapping)view.GetRow(e.RowHandle);
+                var spcm = (SpreadsheetMapping)view.GetRow(view.GetDataRowHandleByGroupRowHandle(e.RowHandle));
                 info.GroupText = spcm.IsOptional
                     ? Resources.Optional
                     : Resources.Mandatory;
@@ -188,10 +194,16 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.AmaImportMapping
                     // Events are muted across the delete so removing the row does not fire
                     // ItemChanged and save the template being deleted.
                     RaiseListChangedEvents(false);
-                    await _command.DeleteTemplateAsync(template);
-                    RaiseListChangedEvents(true);
+                    try
+                    {
+                        await _command.DeleteTemplateAsync(template);
+                    }
+                    finally
+                    {
+                        RaiseListChangedEvents(true);
+                    }
                     // The row leaves the grid only after the delete call returns; if it throws,
-                    // the template stays listed and events stay muted.
+                    // the template stays listed.
                     grdvTemplate.DeleteSelectedRows();
                     e.Handled = true;
                     // With no templates left the mapping grid is cleared, because
