@@ -409,9 +409,9 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
                         (confirmed, renumberingRequired) = View.OpenDeleteBudget();
                     }
 
-                    // This second prompt replaces the earlier answer, so it alone decides whether
-                    // posts with calculation corrections are deleted.
-                    if (await _mediator.Send(new HasBudgetNonRemovableData(ids)))
+                    // This second prompt is asked only after the earlier confirmation, and it
+                    // then decides whether posts with calculation corrections are deleted.
+                    if (confirmed && await _mediator.Send(new HasBudgetNonRemovableData(ids)))
                     {
                         confirmed = View.ShowYesNoWarning(Resources.SomePostsHaveCalcCorrDelete);
                     }
