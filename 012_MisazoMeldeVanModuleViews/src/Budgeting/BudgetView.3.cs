@@ -31,10 +31,16 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
     private async Task btnUnmarkActive_ItemClickAsync(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
         RaiseChangeEventsLocal(false);
-        List<Budget> selectedBudgets = GetSelectedBudgets().ToList();
-        selectedBudgets.ForEach(p => p.IsActive = false);
-        await _command.JustSaveBudgetsAsync(selectedBudgets);
-        RaiseChangeEventsLocal(true);
+        try
+        {
+            List<Budget> selectedBudgets = GetSelectedBudgets().ToList();
+            selectedBudgets.ForEach(p => p.IsActive = false);
+            await _command.JustSaveBudgetsAsync(selectedBudgets);
+        }
+        finally
+        {
+            RaiseChangeEventsLocal(true);
+        }
         ToggleIsActiveColumn();
         gridView1.RefreshData();
     }
