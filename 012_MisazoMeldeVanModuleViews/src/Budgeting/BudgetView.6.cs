@@ -168,7 +168,10 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
     {
         if (GetCurrentBudgetRow() is Budget b)
         {
-            await _descriptionsView.SaveDescriptionPlainAsync(b.Id, string.Empty);
+            if (_descriptionsView != null)
+            {
+                await _descriptionsView.SaveDescriptionPlainAsync(b.Id, string.Empty);
+            }
             if (b.DescriptionTextId != null)
             {
                 if (this.DescriptionPlains.ContainsKey(b.DescriptionTextId.Value))
@@ -342,8 +345,8 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
         // Any column not listed above is editable, except the prognosis columns, which open only
         // after measurement is completed.
         return
-            (col != colPrognosedPercent && col != colPrognosedQuantity)
-            || b.IsMeasurementCompleted;
+            (col == colPrognosedPercent || col == colPrognosedQuantity)
+            && !b.IsMeasurementCompleted;
     }
 
     /// <summary>
