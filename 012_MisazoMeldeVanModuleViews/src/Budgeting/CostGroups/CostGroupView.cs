@@ -192,10 +192,16 @@ public partial class CostGroupView : UserControlWithProgressBar, ICostGroupView
         if (e.Row is CostGroup group)
         {
             // Grid list-change notifications are muted while the save awaits, then restored before
-            // Filter() rebinds the sorted list; if SaveGroupAsync throws, they stay off.
+            // Filter() rebinds the sorted list; they are restored even if SaveGroupAsync throws.
             costgroupsBindingSource.RaiseListChangedEvents = false;
-            await _command.SaveGroupAsync(group).ConfigureAwait(true);
-            costgroupsBindingSource.RaiseListChangedEvents = true;
+            try
+            {
+                await _command.SaveGroupAsync(group).ConfigureAwait(true);
+            }
+            finally
+            {
+                costgroupsBindingSource.RaiseListChangedEvents = true;
+            }
             Filter();
         }
     }
