@@ -84,14 +84,20 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.ImportMapping
                     // sources are muted until the save returns; otherwise the template write would
                     // re-enter this handler.
                     RaiseListChangedEvents(false);
-                    // A template without a name, or no current template at all, is never saved,
-                    // but listeners are still told of the change below.
-                    if (!string.IsNullOrEmpty(CurrentTemplate?.TemplateName))
+                    try
                     {
-                        CurrentTemplate.Map = GetMap();
-                        await _command.SaveTemplateAsync(CurrentTemplate);
+                        // A template without a name, or no current template at all, is never saved,
+                        // but listeners are still told of the change below.
+                        if (!string.IsNullOrEmpty(CurrentTemplate?.TemplateName))
+                        {
+                            CurrentTemplate.Map = GetMap();
+                            await _command.SaveTemplateAsync(CurrentTemplate);
+                        }
                     }
-                    RaiseListChangedEvents(true);
+                    finally
+                    {
+                        RaiseListChangedEvents(true);
+                    }
                 }
                 MappingChanged?.Invoke(this, EventArgs.Empty);
             }));
@@ -134,7 +140,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.ImportMapping
             var gridView = (DevExpress.XtraGrid.Views.Grid.GridView)sender;
             if (e.Info is GridGroupRowInfo groupInfo && groupInfo.Column.Equals(colIsOptional))
             {
-                var mapping = (SpreadsheetMapping)gridView.GetRow(e.RowHandle);
+                var mapping = (SpreadsheetMapping)gridView.GetRow(gridView.GetDataRowHandleByGroupRowHandle(e.RowHandle));
                 // Group rows are split by IsOptional, and the designer sorts that column
                 // ascending, so the mandatory group is drawn first.
                 groupInfo.GroupText = mapping.IsOptional ? Resources.Optional : Resources.Mandatory;
@@ -152,8 +158,14 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.ImportMapping
                 // The delete call may touch the template list; muting stops that from saving the
                 // template being removed.
                 RaiseListChangedEvents(false); // Do not autosave
-                await WithProgressBarAsync(() => _command.DeleteTemplateAsync(mapping));
-                RaiseListChangedEvents(true); // Allow autosave
+                try
+                {
+                    await WithProgressBarAsync(() => _command.DeleteTemplateAsync(mapping));
+                }
+                finally
+                {
+                    RaiseListChangedEvents(true); // Allow autosave
+                }
 
                 // The row is removed from the grid only after the delete call returns; if the call
                 // throws, the row stays.
