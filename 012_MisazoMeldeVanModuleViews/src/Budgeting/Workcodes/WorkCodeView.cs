@@ -986,9 +986,14 @@ public partial class WorkCodeView
     {
         RaiseListChangedEvents(false);
 
-        await action.Invoke();
-
-        RaiseListChangedEvents(true);
+        try
+        {
+            await action.Invoke();
+        }
+        finally
+        {
+            RaiseListChangedEvents(true);
+        }
     }
 
     private void EnableControls(DevExpress.XtraTreeList.Nodes.TreeListNode node = null)
