@@ -126,19 +126,24 @@ namespace Misazo.MeldeVan.Module.Views.CopyProject
       // Locks both buttons and shows progress so the copy cannot be started twice or cancelled
       // halfway.
       IsBusy = true;
-      await _command.CopyAsync(options, ProjectName);
-      IsBusy = false;
+      try
+      {
+        await _command.CopyAsync(options, ProjectName);
+      }
+      finally
+      {
+        IsBusy = false;
+      }
       Close();
     }
 
     private void editProjectName_EditValueChanging(object sender, ChangingEventArgs e)
     {
-      var edit = sender as TextEdit;
       if(Buttons != null)
       {
-        // OK stays enabled only while the name has non-whitespace text. The check reads edit.Text,
-        // which during EditValueChanging still holds the text from before the edit.
-        Buttons[DialogResult.OK].Enabled = !string.IsNullOrWhiteSpace(edit?.Text);
+        // OK stays enabled only while the name has non-whitespace text. The check reads e.NewValue,
+        // because during EditValueChanging the editor's Text still holds the text from before the edit.
+        Buttons[DialogResult.OK].Enabled = !string.IsNullOrWhiteSpace(e.NewValue?.ToString());
       }
     }
 
