@@ -411,6 +411,7 @@ public class ExportBudgetToXmlView : MeldeVanDialog, IExportBudgetToXmlView
     private void EnableControls()
     {
         btnPath.Enabled = CanWrite;
+        SetExportEnabled();
     }
 
     private void SetExportEnabled()
