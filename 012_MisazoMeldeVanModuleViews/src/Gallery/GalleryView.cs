@@ -1,6 +1,7 @@
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Ribbon.Gallery;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
+using SixLabors.ImageSharp.Formats.Jpeg;
 using SixLabors.ImageSharp.Formats.Pbm;
 using SixLabors.ImageSharp.Formats.Tga;
 using SixLabors.ImageSharp.Formats.Webp;
@@ -240,22 +241,21 @@ public class GalleryView : UserControlWithProgressBar, IGalleryView, IViewWithCo
                 if (imgFormat is TgaFormat || imgFormat is PbmFormat || imgFormat is WebpFormat)
                 {
                     this.ShowError(Resources.UnsupportedImageType);
-                    // Returns instead of continuing: files already added stay added and Changed is
-                    // not raised.
-                    return;
+                    // Stops instead of continuing: files already added stay added and Changed is
+                    // raised below.
+                    break;
                 }
 
-                pic.MimeType = imgFormat.DefaultMimeType;
+                pic.MimeType = JpegFormat.Instance.DefaultMimeType;
             }
             catch
             {
                 this.ShowError(InfrastructureResources.ThisIsNotPictureFile);
-                return;
+                break;
             }
 
             pic.Name = Path.GetFileNameWithoutExtension(fileName);
-            // Resized to fit 1300 by 870 and re-encoded as JPEG, even though MimeType keeps the
-            // detected source format.
+            // Resized to fit 1300 by 870 and re-encoded as JPEG, which MimeType names.
             await using var resultStream = await stream.AsOptimizedJpgAsync(img => img.FitBounds(1300, 870));
 
             // The cast assumes the optimized result is a MemoryStream.
