@@ -546,9 +546,9 @@ public class TraceView : UserControlEx, ITraceView
         DevExpress.XtraGrid.Views.Grid.ViewInfo.GridGroupRowInfo info = e.Info as DevExpress.XtraGrid.Views.Grid.ViewInfo.GridGroupRowInfo;
         if (info != null && info.Column.Equals(colProjectId))
         {
-            // The group row handle gives the group's first data row, whose project name labels the
+            // The group row handle is mapped to the group's first data row, whose project name labels the
             // group; a null row falls back to the shared "not related" text.
-            GeminiApiLogging item = (GeminiApiLogging)view.GetRow(e.RowHandle);
+            GeminiApiLogging item = (GeminiApiLogging)view.GetRow(view.GetDataRowHandleByGroupRowHandle(e.RowHandle));
             info.GroupText = item?.ProjectName ?? Properties.Resources.NotRelatedToProject;
         }
     }
