@@ -306,7 +306,7 @@ public partial class MetadataView : UserControlWithProgressBar, IMetadataView
     {
         return WithProgressBarAsync(async () =>
         {
-            ContractTypes = await _command.GetContractTypesAsync();
+            SyncConflicts = await _command.GetSyncConflictsAsync();
         }, false);
     }
 
