@@ -418,6 +418,7 @@ public class CustomerList : ICustomerList, System.IDisposable
             }
             finally
             {
+                BindingList.RaiseListChangedEvents = true;
                 db?.Dispose();
             }
         }
@@ -430,21 +431,27 @@ public class CustomerList : ICustomerList, System.IDisposable
             // As with customers, events are switched off during the save so that it does not raise
             // another ItemChanged; ResetBindings then refreshes bound controls.
             PersonBindingList.RaiseListChangedEvents = false;
-            var person = PersonBindingList[e.NewIndex];
-            if (!person.IsAdded())
+            try
             {
-                var db = await _dbContextFactory.CreateDbContextAsync();
-                try
+                var person = PersonBindingList[e.NewIndex];
+                if (!person.IsAdded())
                 {
-                    db.Track(person);
-                    await db.SaveChangesAsync();
-                }
-                finally
-                {
-                    db?.Dispose();
+                    var db = await _dbContextFactory.CreateDbContextAsync();
+                    try
+                    {
+                        db.Track(person);
+                        await db.SaveChangesAsync();
+                    }
+                    finally
+                    {
+                        db?.Dispose();
+                    }
                 }
             }
-            PersonBindingList.RaiseListChangedEvents = true;
+            finally
+            {
+                PersonBindingList.RaiseListChangedEvents = true;
+            }
             PersonBindingList.ResetBindings();
         }
     }
