@@ -54,7 +54,7 @@ public sealed class DescriptionEditor: IDisposable
     {
       // Plain text is used only when there is no RTF. Each CRLF, lone CR or LF becomes one break,
       // so "a\r\nb" gives "a<br />b".
-      template.UnderTextHtml = Regex.Replace(template.UnderText.Plain, @"\r\n?|\n", "<br />");
+      template.UnderTextHtml = Regex.Replace(System.Net.WebUtility.HtmlEncode(template.UnderText.Plain), @"\r\n?|\n", "<br />");
     }
     
     
