@@ -108,7 +108,7 @@ namespace Misazo.MeldeVan.Module.Views.PostnrEditor
         /// <param name="e">The <see cref="DevExpress.XtraEditors.Controls.ChangingEventArgs"/> instance containing the event data.</param>
         private void textEdit1_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            this.EnableOk();
+            this.EnableOk(e.NewValue?.ToString(), this.textEdit2.Text);
         }
 
         /// <summary>
@@ -119,20 +119,22 @@ namespace Misazo.MeldeVan.Module.Views.PostnrEditor
         /// <param name="e">The <see cref="DevExpress.XtraEditors.Controls.ChangingEventArgs"/> instance containing the event data.</param>
         private void textEdit2_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            this.EnableOk();
+            this.EnableOk(this.textEdit1.Text, e.NewValue?.ToString());
         }
 
         /// <summary>
-        /// Enables the OK button.
+        /// Enables the OK button for the given code and name.
         /// </summary>
-        private void EnableOk()
+        /// <param name="code">The chapter code.</param>
+        /// <param name="name">The chapter name.</param>
+        private void EnableOk(string? code, string? name)
         {
             // Buttons is null until CreateButtons runs in the constructor, and EditValueChanging
             // may fire earlier, during InitializeComponent.
             if (this.Buttons is not null)
             {
                 // OK is enabled only when both code and name contain non-whitespace text.
-                this.Buttons[DialogResult.OK].Enabled = !string.IsNullOrWhiteSpace(this.textEdit1.Text) && !string.IsNullOrWhiteSpace(this.textEdit2.Text);
+                this.Buttons[DialogResult.OK].Enabled = !string.IsNullOrWhiteSpace(code) && !string.IsNullOrWhiteSpace(name);
             }
         }
 
