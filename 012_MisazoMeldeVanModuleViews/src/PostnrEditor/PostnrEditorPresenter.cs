@@ -137,7 +137,7 @@ namespace Misazo.MeldeVan.Module.Views.PostnrEditor
         /// <returns>The project changed.</returns>
         private async Task ProjectChangedAsync(Guid id)
         {
-            if (id != this._projectId)
+            if (id == this._projectId)
             {
                 var project = await this._mediator.Send(new GetProjectById(id));
                 this._project = project;
