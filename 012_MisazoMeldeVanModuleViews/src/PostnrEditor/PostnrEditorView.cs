@@ -717,8 +717,13 @@ public partial class PostnrEditorView : UserControlWithProgressBar, IPostnrEdito
     {
         if (parentNode == null)
         {
-            // When no node is given, the walk starts from the first root node.
-            parentNode = this.treeList.Nodes[0];
+            // When no node is given, the walk starts from every root node.
+            foreach (var rootNode in this.treeList.Nodes.ToList())
+            {
+                SetNodeVisibility(rootNode);
+            }
+
+            return;
         }
 
         //if node is seen by first time (allChapter == false) and this node has not Budgets, do not show this node
