@@ -136,7 +136,9 @@ public class InvoiceReportView : UserControlWithProgressBar, IInvoiceReportView
             if (e.IsForGroupRow)
                 if (e.ListSourceRowIndex != int.MinValue)
                     if (gridView1.GetListSourceRow(e.ListSourceRowIndex) is InvoiceStatisticsItem s)
-                        e.DisplayText = string.IsNullOrEmpty(s.LeaderName) ? s.ProjectNrAndName : $"{s.ProjectNrAndName} ({s.LeaderName})";
+                        e.DisplayText = string.IsNullOrEmpty(s.LeaderName)
+                            ? (btnShowProjectNr.Checked ? s.ProjectNrAndName : s.ProjectName)
+                            : $"{(btnShowProjectNr.Checked ? s.ProjectNrAndName : s.ProjectName)} ({s.LeaderName})";
         }
     }
 
