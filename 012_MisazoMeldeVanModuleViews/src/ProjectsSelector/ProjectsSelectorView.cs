@@ -127,10 +127,10 @@ public class ProjectsSelectorView : MeldeVanDialog, IProjectsSelectorView
         var cellInfo = gridView1.GetViewInfo().GetGridCellInfo(hitInfo);
         if (cellInfo != null && cellInfo.Column == colSelected && view.FocusedRowHandle >= 0)
         {
-            // The value read is the state after the click, so the selected rows are set to its
-            // opposite.
+            // The value read is the state after the click, so the selected rows are set to that
+            // same state.
             var selected = (bool)view.GetRowCellValue(cellInfo.RowHandle, cellInfo.Column);
-            view.GetSelectedRows<Project>().ForEach(p => p.Selected = !selected);
+            view.GetSelectedRows<Project>().ForEach(p => p.Selected = selected);
         }
         view.RefreshData();
     }
