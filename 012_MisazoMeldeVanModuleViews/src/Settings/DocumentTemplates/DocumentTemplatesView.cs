@@ -181,8 +181,10 @@ public class DocumentTemplatesView : UserControlWithProgressBar, IDocumentTempla
                 Id = Guid.CreateVersion7(),
                 Name = GetUniqueCopyName(CurrentTemplate.Name),
                 Module = CurrentTemplate.Module,
+                OutputFormat = CurrentTemplate.OutputFormat,
                 Document = CurrentTemplate.Document
             };
+            await _command.SaveAsync(template);
             AddTemplate(template);
         }
     }
