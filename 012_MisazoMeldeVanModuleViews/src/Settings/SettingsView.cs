@@ -236,10 +236,15 @@ namespace Misazo.MeldeVan.Module.Views.Settings
         /// <summary>
         /// The active panel is disposed and the selected link is replayed. TryActivate then cannot
         /// reuse it, and a fresh instance is built through the command. With no link selected, only
-        /// the dispose happens.
+        /// the dispose happens. With Help selected, nothing happens, since Help builds no panel.
         /// </summary>
         private void RefreshView()
         {
+            if (navBarControl1.SelectedLink?.Item.Tag is SettingsMenuType.Help)
+            {
+                return;
+            }
+
             deckWorkspace.ActiveSmartPart?.Dispose();
             navBarControl1_LinkClicked(navBarControl1, null);
         }
