@@ -93,9 +93,15 @@ public partial class AzureAdView : MeldeVanDialog, IAzureAdView
         // Grid refreshes are suspended while the bound users are saved.
         bindSrcAzureUser.RaiseListChangedEvents = false;
 
-        await WithProgressBarAsync(() => _command.SaveAsync(AzureUsers!));
-
-        bindSrcAzureUser.RaiseListChangedEvents = true;
+        try
+        {
+            await WithProgressBarAsync(() => _command.SaveAsync(AzureUsers!));
+        }
+        finally
+        {
+            bindSrcAzureUser.RaiseListChangedEvents = true;
+            Buttons[DialogResult.OK].Enabled = true;
+        }
 
         DialogResult = DialogResult.OK;
         Close();
