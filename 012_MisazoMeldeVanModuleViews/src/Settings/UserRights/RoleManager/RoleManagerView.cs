@@ -145,7 +145,7 @@ public partial class RoleManagerView : MeldeVanDialog, IRoleManagerView
 
     private void gvRoles_CustomRowFilter(object sender, RowFilterEventArgs e)
     {
-        var role = (Role)gvRoles.GetRow(e.ListSourceRow);
+        var role = (Role)bindSrcRole[e.ListSourceRow];
         if (role is { ChangeTracker.State: ObjectState.Deleted })
         {
             // Pozycje które mają `Id == empty` zostają usunięte ze źródła danych i nie będą
