@@ -95,8 +95,19 @@ public partial class WorkCodeView : UserControlWithProgressBar, IWorkCodeView, I
             // Turned off while saving so changes made during the save do not re-enter this
             // handler.
             source.RaiseListChangedEvents = false;
-            await _command.SaveUserAsync((User)bindSrcUser.Current);
-            source.RaiseListChangedEvents = true;
+
+            try
+            {
+                await _command.SaveUserAsync((User)bindSrcUser.Current);
+            }
+            catch (Exception exception)
+            {
+                this.ShowWarning(exception.Message);
+            }
+            finally
+            {
+                source.RaiseListChangedEvents = true;
+            }
         }
     }
 
