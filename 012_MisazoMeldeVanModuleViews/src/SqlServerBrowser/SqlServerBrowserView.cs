@@ -289,9 +289,10 @@ public class SqlServerBrowserView : MeldeVanDialog, ISqlServerBrowserView
         buttons[DialogResult.OK].Text = Infrastructure.Properties.Resources.Connect;
         buttons[DialogResult.OK].Click += (_, _) =>
         {
-            // The OK button's own DialogResult is cleared so that a click does not close the
-            // dialog; only OnServerSelected decides whether it closes.
+            // The OK button's own DialogResult and the form's are cleared so that a click does not
+            // close the dialog; only OnServerSelected decides whether it closes.
             buttons[DialogResult.OK].DialogResult = DialogResult.None;
+            DialogResult = DialogResult.None;
             OnServerSelected();
         };
     }
