@@ -124,7 +124,7 @@ public class SqlServerLogin : ChangeTrackingEntity
         {
             case AuthenticationMethod.WindowsAuthentication:
                 builder.IntegratedSecurity = true;
-                builder.Remove("UserID");
+                builder.Remove("User ID");
                 builder.Remove("Password");
                 builder.Remove("Authentication");
                 break;
@@ -136,7 +136,7 @@ public class SqlServerLogin : ChangeTrackingEntity
                 break;
             case AuthenticationMethod.MicrosoftEntraIdAuthentication:
                 builder.IntegratedSecurity = false;
-                builder.Remove("UserID");
+                builder.Remove("User ID");
                 builder.Remove("Password");
                 builder.Authentication = SqlAuthenticationMethod.ActiveDirectoryDefault;
                 break;
