@@ -33,7 +33,7 @@ public class LocalizedResourceManager : ResourceManager
 	{
 		// The invariant culture is left unwrapped, and an already wrapped set is returned as is to
 		// avoid nesting wrappers.
-		if (!culture.Equals(CultureInfo.InvariantCulture) && !(resourceSet is LocalizedResourceSet))
+		if (resourceSet != null && !culture.Equals(CultureInfo.InvariantCulture) && !(resourceSet is LocalizedResourceSet))
 		{
 			resourceSet = new LocalizedResourceSet(resourceManager.BaseName, resourceSet);
 			var setsByCulture = (Dictionary<string, ResourceSet>)ResourceSetsFieldInfo.GetValue(resourceManager);
