@@ -67,7 +67,7 @@ public class SqlServerInfo : ISqlServerInfo
         var connectionString = ToInsecureString(ConnectionString);
 
         // Already contain Encrypt
-        if (connectionString.Contains("Encrypt="))
+        if (new DbConnectionStringBuilder { ConnectionString = connectionString }.ContainsKey("Encrypt"))
             return connectionString;
 
         return new SqlConnectionStringBuilder(connectionString)
