@@ -137,8 +137,8 @@ namespace Misazo.MeldeVan.Reports.Views.AdditionsReport
 
         private void listBoxControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Assumes a report is selected; with no selection SelectedReport is null and this
-            // throws.
+            // With no selection SelectedReport is null and there is nothing to evaluate.
+            if (SelectedReport == null) return;
             var reportName = (AdditionReport)SelectedReport.Value;
 
             // Date range, statuses and customer source only apply to Behandlingoversikt with
