@@ -115,19 +115,19 @@ public class Deviation : XtraReport
 			// These cells have CanShrink set, so a null text lets the row collapse instead of
 			// leaving an empty gap.
 			cellPriceText.Text = null;
-			cellPriceChange.DataBindings.Clear();
+			cellPriceChange.ExpressionBindings.Clear();
 		}
 
 		if (!model.Addition.IsDeadlineChanged)
 		{
 			cellDeadlineText.Text = null;
-			cellDeadlineText1.DataBindings.Clear();
-			cellDeadlineText2.DataBindings.Clear();
+			cellDeadlineText1.ExpressionBindings.Clear();
+			cellDeadlineText2.ExpressionBindings.Clear();
 		}
 
 		if (string.IsNullOrEmpty(model.Addition.OfferActualPeriod))
 		{
-			cellDeadlineText2.DataBindings.Clear();
+			cellDeadlineText2.ExpressionBindings.Clear();
 		}
 
 		if (!model.Addition.IsUnitPriceChanged)
