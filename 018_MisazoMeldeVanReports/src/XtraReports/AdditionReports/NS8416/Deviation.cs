@@ -126,6 +126,7 @@ namespace Misazo.MeldeVan.Reports.XtraReports.AdditionReports.NS8416
             {
                 this.cellPriceText.Text = (string)null;
                 this.cellPriceChange.DataBindings.Clear();
+                this.cellPriceChange.ExpressionBindings.Clear();
             }
 
             if (!model.Addition.IsCostChanged)
@@ -142,13 +143,16 @@ namespace Misazo.MeldeVan.Reports.XtraReports.AdditionReports.NS8416
             {
                 this.cellDeadlineText.Text = (string)null;
                 this.cellDeadlineText1.DataBindings.Clear();
+                this.cellDeadlineText1.ExpressionBindings.Clear();
                 this.cellDeadlineText2.DataBindings.Clear();
+                this.cellDeadlineText2.ExpressionBindings.Clear();
             }
             // This is checked separately from IsDeadlineChanged, so a null or empty
             // OfferActualPeriod is handled even when the deadline did change.
             if (string.IsNullOrEmpty(model.Addition.OfferActualPeriod))
             {
                 this.cellDeadlineText2.DataBindings.Clear();
+                this.cellDeadlineText2.ExpressionBindings.Clear();
             }
 
             if (!model.Addition.IsUnitPriceChanged)
