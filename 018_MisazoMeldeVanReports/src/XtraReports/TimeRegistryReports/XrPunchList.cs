@@ -152,12 +152,12 @@ public class XrPunchList : XtraReport
         {
             cell.TextFormatString = "{0:n2}";
             // Detail cells show the code's value for the row. Footer cells sum that column, reset
-            // per year/week group in the group footer and per page in the report footer.
+            // per year/week group in the group footer and over the whole report in the report footer.
             cell.ExpressionBindings.Add(new ExpressionBinding("BeforePrint", "Text",
                 source == xrTableCell2 ? $"[{code}]" : $"sumSum([{code}])"));
 
             if (source != xrTableCell2)
-                cell.Summary = new XRSummary(source == xrTableCell3 ? DevExpress.XtraReports.UI.SummaryRunning.Group : DevExpress.XtraReports.UI.SummaryRunning.Page);
+                cell.Summary = new XRSummary(source == xrTableCell3 ? DevExpress.XtraReports.UI.SummaryRunning.Group : DevExpress.XtraReports.UI.SummaryRunning.Report);
         }
 
         return cell;
