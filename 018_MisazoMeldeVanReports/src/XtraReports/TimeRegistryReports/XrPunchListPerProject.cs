@@ -87,7 +87,7 @@ public class XrPunchListPerProject : XtraReport
 
         var dataSource = new DataTable();
         dataSource.Columns.Add("Name");
-        dataSource.Columns.Add("Month");
+        dataSource.Columns.Add("Month", typeof(int));
         dataSource.Columns.Add("Year");
         dataSource.Columns.Add("ProjectId");
         dataSource.Columns.Add("Project");
