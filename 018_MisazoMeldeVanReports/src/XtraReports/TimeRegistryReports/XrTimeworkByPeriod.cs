@@ -514,7 +514,7 @@ public class XrTimeworkByPeriod : XtraReport {
             xrPanel1});
             resources.ApplyResources(GroupFooter1, "GroupFooter1");
             GroupFooter1.Name = "GroupFooter1";
-            GroupFooter1.PageBreak = PageBreak.BeforeBandExceptFirstEntry;
+            GroupFooter1.PageBreak = PageBreak.AfterBandExceptLastEntry;
             // 
             // xrPanel1
             // 
