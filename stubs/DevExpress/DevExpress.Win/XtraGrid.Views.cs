@@ -108,6 +108,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public void ClearColumnErrors() => _columnErrors.Clear();
         public object GetListSourceRow(int listSourceRowIndex) => GetRow(listSourceRowIndex);
+        // Group rows have negative handles, -1 for the first group; a group's data row is its first row.
+        public int GetDataRowHandleByGroupRowHandle(int groupRowHandle)
+        {
+            var groupColumns = Columns.Cast<GridColumn>().Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
+            var firstRows = Enumerable.Range(0, DataRowCount).GroupBy(i => string.Join("\u001f", groupColumns.Select(c => GetRowCellValue(i, c)))).Select(g => g.First()).ToList();
+            var index = -groupRowHandle - 1;
+            return index >= 0 && index < firstRows.Count ? firstRows[index] : GridControl.InvalidRowHandle;
+        }
         public bool IsMasterRowEmpty(int rowHandle) => true;
         public void RefreshEditor(bool updateEditorValue) { }
         public void SetFocusedRowModified() { }

@@ -148,11 +148,17 @@ namespace Misazo.MeldeVan.ResourceBank.Views.ImportMapping
                 // Muted during the delete so the removal does not reach the save subscription with
                 // a half-removed template.
                 RaiseListChangedEvents(false);
-                await WithProgressBarAsync(() => _command.DeleteTemplateAsync(mapping));
-                RaiseListChangedEvents(true);
+                try
+                {
+                    await WithProgressBarAsync(() => _command.DeleteTemplateAsync(mapping));
+                }
+                finally
+                {
+                    RaiseListChangedEvents(true);
+                }
                 
                 // The row leaves the grid only after the delete call returns. If that call throws,
-                // the row stays and events remain muted.
+                // the row stays and events are restored.
                 grdvTemplate.DeleteSelectedRows();
                 e.Handled = true;
                 // With no template left there is nothing to hold the mapping, so every row's
@@ -183,7 +189,7 @@ namespace Misazo.MeldeVan.ResourceBank.Views.ImportMapping
             var v = (GridView)sender;
             if (e.Info is GridGroupRowInfo group && group.Column.Equals(colIsOptional))
             {
-                var mapping = (SpreadsheetMapping)v.GetRow(e.RowHandle);
+                var mapping = (SpreadsheetMapping)v.GetRow(v.GetDataRowHandleByGroupRowHandle(e.RowHandle));
                 // Rows are grouped on IsOptional, so the group caption is taken from the first row
                 // of the group.
                 group.GroupText = mapping.IsOptional ? Resources.Optional : Resources.Mandatory;
