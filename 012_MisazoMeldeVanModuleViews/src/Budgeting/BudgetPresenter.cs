@@ -489,7 +489,7 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
             // in one batch.
             View.AllBudgets.ForEach(p => p.IsCostLocked = locked);
             await _mediator.Send(new Save(View.AllBudgets));
-            _events.Publish(new BudgetModifiedArgs { IsCostLocked = locked });
+            _events.Publish(new BudgetModifiedArgs { IsCostLocked = locked, ProjectId = _project.Id });
         }
 
         private IPostnrEditorView GetPostNrEditor()

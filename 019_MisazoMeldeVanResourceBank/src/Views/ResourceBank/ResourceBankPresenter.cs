@@ -81,11 +81,17 @@ namespace Misazo.MeldeVan.ResourceBank.Views.ResourceBank
             _additionId = additionId;
             _user = user;
             // Subscriptions are tied to the view's lifetime, so closing the screen stops updates.
-            // The budget modified handler sets the cost lock directly, without a project check.
+            // The budget modified handler sets the cost lock only for this screen's project.
             View.DisposeWith(
                 events.SubscribeTask<ProjectChangedArgs>(ProjectChangedAsync),
                 events.SubscribeTask<ReloadResourceBankArgs>(ReloadResourcesAsync),
-                events.Subscribe<BudgetModifiedArgs>(args => View.IsBudgetCostLocked = args.IsCostLocked)
+                events.Subscribe<BudgetModifiedArgs>(args =>
+                {
+                    if (args.ProjectId == _projectId)
+                    {
+                        View.IsBudgetCostLocked = args.IsCostLocked;
+                    }
+                })
             );
             // A project opened screen browses in project mode and starts read only; only the
             // global library is editable.
@@ -297,8 +303,11 @@ namespace Misazo.MeldeVan.ResourceBank.Views.ResourceBank
                 return;
             }
             _resourceTree = await GetResourceTreeAsync();
-            View.Resources = _resourceTree.List;
-            Invoke(View.ReloadBank);
+            Invoke(() =>
+            {
+                View.Resources = _resourceTree.List;
+                View.ReloadBank();
+            });
         }
 
         private async Task<Domain.Custom.ResourceTree> GetResourceTreeAsync()
