@@ -117,6 +117,10 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
                 // -1 rather than 0.
                 bindSrcResourceBank.Position = value?.FindIndex(p => p.IsDefault) ?? 0;
             }
+            else if (resBankItem.EditValue is Guid selectedId)
+            {
+                bindSrcResourceBank.Position = value?.FindIndex(p => p.Id == selectedId) ?? 0;
+            }
         }
     }
 
