@@ -459,8 +459,14 @@ public class ResourceGroupView : UserControlWithProgressBar, IResourceGroupView
         // move focus while the entity is being written. They come back on only after the await
         // completes.
         RaiseListChangedEvents(false);
-        await _command.SaveGroupAsync(group, bank, updateMarkup);
-        RaiseListChangedEvents(true);
+        try
+        {
+            await _command.SaveGroupAsync(group, bank, updateMarkup);
+        }
+        finally
+        {
+            RaiseListChangedEvents(true);
+        }
     }
 
     private void RaiseListChangedEvents(bool raise) => bindSrcResourceGroup.RaiseListChangedEvents = raise;
