@@ -220,13 +220,19 @@ public partial class ResourcePackageView : UserControlWithProgressBar, IResource
 
     /// <summary>
     /// List change events are turned off during the save so the grid does not rebind in the middle
-    /// of validation. If the save throws, they are not turned back on.
+    /// of validation. They are turned back on even if the save throws.
     /// </summary>
     private async Task SavePackageAsync(Misazo.MeldeVan.Domain.Entities.ResourcePackage package)
     {
         RaiseListChangedEvents(false);
-        await _command.SavePackageAsync(package);
-        RaiseListChangedEvents(true);
+        try
+        {
+            await _command.SavePackageAsync(package);
+        }
+        finally
+        {
+            RaiseListChangedEvents(true);
+        }
     }
     
     //-------------------------------------------------------------------------
