@@ -115,9 +115,9 @@ public class ResourceSelectorView : MeldeVanDialog, IResourceSelectorView
         _resourceGroupView.Dock = DockStyle.Fill;
         _resourceGroupView.RunAfterViewReady(() =>
         {
-            // The bank is cleared once the group view is ready. A bank chosen afterwards is passed
-            // on through SetBank or the bank lookup.
-            _resourceGroupView.SetBank(null);
+            // The bank already chosen is passed on once the group view is ready. A bank chosen
+            // afterwards is passed on through SetBank or the bank lookup.
+            _resourceGroupView.SetBank(ResourceBanks?.FirstOrDefault(p => Equals(p.Id, editBank.EditValue)));
             _resourceGroupView.SetPermission(true);
             _resourceGroupView.HideFilter();
             _resourceGroupView.SetMode(true);
