@@ -354,10 +354,9 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
             e.KeyCode != System.Windows.Forms.Keys.Delete ? Task.CompletedTask : TryDeleteSelectedWorkersAsync();
         private void grdvWorkerAddress_ValidateRow(object sender, ValidateRowEventArgs e)
         {
-            // Unlike the other ValidateRow handlers, this one does not check that the id is still
-            // empty, so an address row that is still marked as added gets a new id each time it is
-            // validated.
-            if (CurrentWorkerAddress.IsAdded())
+            // Like the other ValidateRow handlers, the id is assigned only once, when the new
+            // address row is committed.
+            if (CurrentWorkerAddress.IsAdded() && CurrentWorkerAddress.Id == Guid.Empty)
             {
                 CurrentWorkerAddress.Id = Guid.CreateVersion7();
             }
