@@ -110,6 +110,18 @@ public class DelegatingContractGenerator : IIncrementalGenerator
                     .Select(GetMethodDeclaration)
                     .ToList();
 
+                // Overloads and inherited methods sharing a name get a numeric suffix on later
+                // occurrences so field and constructor parameter names stay unique.
+                var usedFieldNames = new HashSet<string>();
+                foreach (var method in methods)
+                {
+                    string baseFieldName = method.FieldName;
+                    for (int i = 2; !usedFieldNames.Add(method.FieldName); i++)
+                    {
+                        method.FieldName = baseFieldName + i;
+                    }
+                }
+
                 foreach (var method in methods)
                 {
                     build.AppendLine($"    private readonly {method.DelegateType} _{method.FieldName};");
