@@ -151,7 +151,7 @@ public partial class DescriptionTemplate : DescriptionTemplateModel, IDescriptio
                 {
                     var kw = line.Trim(' ', ':');
                     if (Keywords.All(w => w.Keyword.Trim(' ', ':') != kw))
-                        Keywords.Insert(n, new WorkCodeText.KeywordOption {Keyword = kw});
+                        Keywords.Insert(Math.Min(n, Keywords.Count), new WorkCodeText.KeywordOption {Keyword = kw});
 
                     n++;
                 }
