@@ -787,7 +787,7 @@ public class ExportNs3459 : Export, IExportNs3459
                 }
             }
 
-            nsePostnrdeltype type;
+            nsePostnrdeltype type = default;
 
             if (chapter.PostnrType != PostnrType.Custom)
             {
@@ -796,10 +796,13 @@ public class ExportNs3459 : Export, IExportNs3459
             else
             {
                 // A Custom chapter takes its type from the schema level at its depth. If that
-                // level is also Custom, ToNs3459V2009 throws, which aborts the whole export.
+                // level is also Custom or missing, the type keeps its default, as on the posts.
                 var level = schema.GetChapterLevel(chapter.Level);
 
-                type = ToNs3459V2009(level.PostnrType);
+                if (level != null && level.PostnrType != PostnrType.Custom)
+                {
+                    type = ToNs3459V2009(level.PostnrType);
+                }
             }
 
             var children = ConvertChapterTree(
