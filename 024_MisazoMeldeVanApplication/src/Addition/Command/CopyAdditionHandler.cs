@@ -219,11 +219,10 @@ namespace Misazo.MeldeVan.Application.Addition.Command
                     b.ParentId = null;
                     b.AddedRevNr = null;
                 }
-                else if (b.ParentId == null)
+                else
                 {
-                    // A top-level line is re-keyed before its children are met here, so children
-                    // are found by the parent's old Id (PrevId) and given the new Id. The same
-                    // pass fails for nested lines whose parent is not top-level.
+                    // Each line, once re-keyed, finds its children by its old Id (PrevId) and
+                    // gives them the new Id, at any depth.
                     foreach (var c in addition.Budget.FindAll(c => c.ParentId == b.PrevId))
                     {
                         c.ParentId = b.Id;
@@ -236,15 +235,12 @@ namespace Misazo.MeldeVan.Application.Addition.Command
                     ext.OriginalId = ext.Id;
                     ext.Id = Guid.CreateVersion7();
                     ext.BudgetId = b.Id;
-                    if (ext.ParentId == null)
+                    // Same scheme for calculations: the old Id is kept in OriginalId so child
+                    // rows can be moved to the new parent Id. For example, a row whose parent
+                    // had Id A gets the new Id that A's row was given.
+                    foreach (var c1 in b.Calculation.FindAll(q => ext.OriginalId == q.ParentId))
                     {
-                        // Same scheme for calculations: the old Id is kept in OriginalId so child
-                        // rows can be moved to the new parent Id. For example, a row whose parent
-                        // had Id A gets the new Id that A's row was given.
-                        foreach (var c1 in b.Calculation.FindAll(q => ext.OriginalId == q.ParentId))
-                        {
-                            c1.ParentId = ext.Id;
-                        }
+                        c1.ParentId = ext.Id;
                     }
                 }
 
