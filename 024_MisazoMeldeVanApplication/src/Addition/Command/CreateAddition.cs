@@ -81,8 +81,8 @@ public class CreateAdditionHandler(IApplicationDbContext db, IUser user) : IRequ
       addition.AdditionSimple = new()
       {
         Id      = Guid.CreateVersion7(),
-        Letter1 = defSettings.AdditionLetter1,
-        Letter2 = defSettings.AdditionLetter2
+        Letter1 = defSettings?.AdditionLetter1,
+        Letter2 = defSettings?.AdditionLetter2
       };
       addition.AdditionSimpleId = addition.AdditionSimple.Id;
       db.Track(addition.AdditionSimple);
