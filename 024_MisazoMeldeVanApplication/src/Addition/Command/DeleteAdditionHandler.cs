@@ -107,10 +107,9 @@ namespace Misazo.MeldeVan.Application.Addition.Command
 						}
 					}
 
-					// Only the first child found is re-parented; it moves up to the deleted
+					// Every child is re-parented; each moves up to the deleted
 					// addition's parent, or becomes a root when the parent id is null.
-					var child = request.AllAdditions.FirstOrDefault(p => p.ParentId == addition.Id);
-					if (child != null)
+					foreach (var child in request.AllAdditions.Where(p => p.ParentId == addition.Id).ToList())
 					{
 						child.ParentId = addition.ParentId;
 						Db.Track(child);
