@@ -71,7 +71,7 @@ public class CancelRevisionHandler : IRequestHandler<CancelRevision, int>
 
             // Update tender budgets that shows adjust state
             await ekw.TenderBudget.Where(p => p.CancelRevNr == request.Revision.RevisionNr && p.CancelRevision.AdditionId == request.Revision.AdditionId && p.CancelRevision.XmlProjectId == request.Revision.XmlProjectId && p.CancelRevision.ProjectId == request.Revision.ProjectId)
-            .ExecuteUpdateAsync(q => q.SetProperty(p => p.CancelRevNr, p => null).SetProperty(p => p.CancelRevNrBy, p => null), cancel).ConfigureAwait(false);
+            .ExecuteUpdateAsync(q => q.SetProperty(p => p.CancelRevNr, p => null).SetProperty(p => p.CancelRevNrBy, p => null).SetProperty(p => p.AdjustRevNr, p => null), cancel).ConfigureAwait(false);
 
             // Get all tender budgets that are addition 
             var tenderBudgets = await ekw.TenderBudget.Include(p => p.DescriptionText).Where(p => p.AddedRevNr == request.Revision.RevisionNr && p.AddedRevision.AdditionId == request.Revision.AdditionId && p.AddedRevision.XmlProjectId == request.Revision.XmlProjectId && p.AddedRevision.ProjectId == request.Revision.ProjectId).ToListAsync(cancel).ConfigureAwait(false);
