@@ -57,8 +57,7 @@ public class PasteCalculationsHandler : IRequestHandler<PasteCalculations, Paste
         // calcDic before any child looks up its parent.
         foreach (Calculation fromCalc in request.Calculations.OrderBy(p => p.ParentId.HasValue)) // process parents first
         {
-            // Price-request lines skip parent mapping and resource cloning and are always added as
-            // new lines.
+            // Price-request lines skip resource cloning and are always added as new lines.
             if (fromCalc.IsPriceRequest)
             {
                 Domain.Entities.Resource toResource = await getOrCreateCopiedTenderResourceHandler.Handle(new GetOrCreateCopiedTenderResource(fromCalc.ResourceId, request.Project.Id), cancel).ConfigureAwait(false);
@@ -68,6 +67,7 @@ public class PasteCalculationsHandler : IRequestHandler<PasteCalculations, Paste
                 // with existing rows.
                 clone.Id = Guid.CreateVersion7();
                 clone.BudgetId = request.Budget.Id;
+                clone.ParentId = fromCalc.ParentId.HasValue && calcDic.TryGetValue(fromCalc.ParentId.Value, out Guid priceParentId) ? priceParentId : null;
                 clone.IsPriceRequest = false;
                 clone.ResourceSelfCost = toResource.UnitCost;
                 clone.ResourceId = toResource.Id;
