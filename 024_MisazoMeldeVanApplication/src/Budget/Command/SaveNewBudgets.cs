@@ -179,9 +179,9 @@ namespace Misazo.MeldeVan.Application.Budget.Command
             {
                 foreach ( Domain.Entities.Budget budget in tail )
                 {
-                    // These are skipped without advancing pivot, so their numbers may now
-                    // duplicate shifted ones.
-                    if ( budget.IsProcess || !budget.CanBePriced )
+                    // Process lines and, inside a chapter, non-priceable lines are skipped without
+                    // advancing pivot, matching how new lines are numbered.
+                    if ( budget.IsProcess || ( chapterId != null && !budget.CanBePriced ) )
                         continue;
 
                     if ( int.TryParse( append ? budget.SequenceNr2 : budget.SequenceNr1, out _ ) )
