@@ -69,9 +69,9 @@ namespace Misazo.MeldeVan.Application.Budget.Query
 
             // Built-in resources take their standard name in place of the stored one, after
             // sorting, so the list may no longer be in name order.
-            foreach (var p in predefinedResources.Where(p => Resource.IsPredefined(p.Id)))
+            foreach (var p in predefinedResources.Where(p => Domain.Entities.Resource.IsPredefined(p.Id)))
             {
-                p.Name = new Resource { Id = p.Id }.NativeName;
+                p.Name = new Domain.Entities.Resource { Id = p.Id }.NativeName;
             }
 
             var resourceTree = await _resourceTreeHandler.Handle(
