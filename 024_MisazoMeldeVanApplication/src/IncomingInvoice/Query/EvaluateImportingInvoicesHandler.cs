@@ -44,13 +44,12 @@ public class EvaluateImportingInvoicesHandler : IRequestHandler<EvaluateImportin
         foreach (var invoice in request.Invoices)
         {
             invoice.CustomerName = invoice.CustomerName?.Trim();
-            invoice.CustomerCode = invoice.CustomerCode?.Trim();
+            invoice.CustomerCode = string.IsNullOrWhiteSpace(invoice.CustomerCode) ? null : invoice.CustomerCode.Trim();
             // Keeps the trimmed name as typed, because a matched customer replaces CustomerName
             // below.
             invoice.SourceCustomerName = invoice.CustomerName;
             
-            // An empty-string code is non-null and wins over the name, then fails the empty check
-            // below even when the name would match.
+            // A blank code was normalised to null above, so the name is used in its place.
             var key = invoice.CustomerCode ?? invoice.CustomerName;
 
             ProjectMetadata? foundProject = null;
@@ -112,10 +111,10 @@ public class EvaluateImportingInvoicesHandler : IRequestHandler<EvaluateImportin
                 }
             }
 
-            // In invoice mode the stored keys were built with a null project number, so a row with
-            // a ProjectNr gets a different key and is not matched. The key uses the row's code or
+            // In invoice mode the stored keys were built with a null project number, so the row's
+            // ProjectNr is left out of the key there. The key uses the row's code or
             // name after a customer match rewrote CustomerName to the canonical name.
-            string k = GetHashCode(invoice.CustomerCode ?? invoice.CustomerName, invoice.InvoiceNr, invoice.ProjectNr);
+            string k = GetHashCode(invoice.CustomerCode ?? invoice.CustomerName, invoice.InvoiceNr, request.Mode == InvoiceImportMode.Invoice ? null : invoice.ProjectNr);
 
             invoice.Existing = existing.Contains(k);
         }
