@@ -20,24 +20,27 @@ public class AssembleMasterProjectHandler : IRequestHandler<AssembleMasterProjec
     /// </summary>
     public async Task Handle(AssembleMasterProject request, CancellationToken cancel)
     {
-        // ExecuteDeleteAsync runs at once, apart from SaveChangesAsync. If the save below fails,
-        // the old links are already gone.
-        await _db.LinkedProject
-            .Where(c => c.MasterProjectId == request.MasterProjectId)
-            .ExecuteDeleteAsync(cancel)
-            .ConfigureAwait(false);
-
-        // Ids are not deduplicated. A repeated id gets a second link row with its own Id.
-        foreach (var subproject in request.SubprojectIds)
+        // ExecuteDeleteAsync runs at once, apart from SaveChangesAsync. Both run inside one
+        // transaction, so if the save below fails, the old links are kept.
+        await _db.ExecuteInTransactionAsync(async () =>
         {
-            _db.Track<LinkedProject>(new LinkedProject()
-            {
-                Id              = Guid.CreateVersion7(),
-                MasterProjectId = request.MasterProjectId,
-                SubprojectId    = subproject
-            });
-        }
+            await _db.LinkedProject
+                .Where(c => c.MasterProjectId == request.MasterProjectId)
+                .ExecuteDeleteAsync(cancel)
+                .ConfigureAwait(false);
 
-        await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
+            // Ids are not deduplicated. A repeated id gets a second link row with its own Id.
+            foreach (var subproject in request.SubprojectIds)
+            {
+                _db.Track<LinkedProject>(new LinkedProject()
+                {
+                    Id              = Guid.CreateVersion7(),
+                    MasterProjectId = request.MasterProjectId,
+                    SubprojectId    = subproject
+                });
+            }
+
+            await _db.SaveChangesAsync(cancel).ConfigureAwait(false);
+        }).ConfigureAwait(false);
     }
 }
