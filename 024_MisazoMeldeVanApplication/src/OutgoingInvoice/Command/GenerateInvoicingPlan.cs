@@ -32,7 +32,7 @@ public class GenerateInvoicingPlanHandler(
         var x = 1;
         // The loop bound is fixed from First, so First Jan with Months 3 yields Jan, Feb, Mar with
         // sequence numbers 1 to 3.
-        for (var d = request.First; d < request.First.AddMonths(request.Months); d = d.AddMonths(1))
+        for (var d = request.First; d < request.First.AddMonths(request.Months); d = request.First.AddMonths(x - 1))
         {
             var newPlan = new InvoicingPlan
             {
