@@ -42,8 +42,8 @@ namespace Misazo.MeldeVan.Application.OutgoingInvoice.Command
             // Share of each plan that counts by DateTo, with both the start and end days included.
             // Plans ending on or before DateTo count in full. Example: start Jan 1, deadline Jan
             // 10, DateTo Jan 4 gives 4/10 = 0.4. The decimal cast keeps the division from
-            // truncating to zero. If DateTo is before the start, the share is zero or negative.
-            var plans = items.ToDictionary(p => p.Id, p => p.Date2.Date > request.DateTo.Date ? ((decimal)(request.DateTo.Date - p.Date1.Date).Days + 1) / ((p.Date2.Date - p.Date1.Date).Days + 1) : 1);
+            // truncating to zero. If DateTo is before the start, the share is zero.
+            var plans = items.ToDictionary(p => p.Id, p => p.Date2.Date > request.DateTo.Date ? Math.Max(0m, ((decimal)(request.DateTo.Date - p.Date1.Date).Days + 1) / ((p.Date2.Date - p.Date1.Date).Days + 1)) : 1);
 
             var planIds = plans.Keys.ToArray();
 
