@@ -20,9 +20,9 @@ public class UpdateBudgetInvoicedHandler(IApplicationDbContext db) : IRequestHan
             ? predicate.And(c => c.OutgoingInvoiceId == request.InvoiceId)
             : predicate.And(c => c.Id == request.InvoiceItemId.Value);
 
-        // Lines with a nonzero quantity whose budget is not yet flagged must be set to invoiced.
+        // Lines with a nonzero quantity keep their budget invoiced; budgets not yet flagged are set.
         var invoicedBudgetIds = await db.OutgoingInvoiceItem
-            .Where(predicate.And(c => c.TotalQuantity != 0 && !c.Budget.IsInvoiced))
+            .Where(predicate.And(c => c.TotalQuantity != 0))
             .Select(c => c.BudgetId)
             .ToListAsync(cancel).ConfigureAwait(false);
 
@@ -40,7 +40,7 @@ public class UpdateBudgetInvoicedHandler(IApplicationDbContext db) : IRequestHan
             // line wins over a zero line.
             affected += await db.Budget.Where(p => !invoicedBudgetIds.Contains(p.Id) && nonInvoicedBudgetIds.Contains(p.Id))
                 .ExecuteUpdateAsync(setter => setter.SetProperty(p => p.IsInvoiced, false), cancel).ConfigureAwait(false);
-            affected += await db.Budget.Where(p => invoicedBudgetIds.Contains(p.Id))
+            affected += await db.Budget.Where(p => invoicedBudgetIds.Contains(p.Id) && !p.IsInvoiced)
                 .ExecuteUpdateAsync(setter => setter.SetProperty(p => p.IsInvoiced, true), cancel).ConfigureAwait(false);
         }).ConfigureAwait(false);
 
