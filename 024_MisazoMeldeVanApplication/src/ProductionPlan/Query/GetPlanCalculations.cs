@@ -36,7 +36,7 @@ public class GetPlanCalculationsResult
 
         List<(Guid BudgetId, decimal TaskPercent, string TaskDescription, decimal Days, Dictionary<(int Year, int Period), int>)> planItems = productionPlans.SelectMany(p =>
         {
-            DateTime ppStart = p.StartDate ?? DateTime.MinValue;
+            DateTime ppStart = p.StartDate ?? p.DeadlineDate ?? DateTime.MinValue;
             DateTime ppDeadline = p.DeadlineDate ?? DateTime.MinValue;
             // Inclusive day count of the whole plan, not of the window. Two null dates give 1 day,
             // and a deadline before the start gives zero or less, which the Days > 0 guards turn
@@ -50,8 +50,9 @@ public class GetPlanCalculationsResult
             Dictionary<(int Year, int Period), int> dic = [];
             for (DateTime date = periodStart; date <= periodEnd; date = date.AddDays(1))
             {
-                (int Year, int Period) key = (date.Year, byMonth ? date.Month :
-                    cc.Calendar.GetWeekOfYear(date, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday));
+                int week = cc.Calendar.GetWeekOfYear(date, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
+                (int Year, int Period) key = byMonth ? (date.Year, date.Month) :
+                    (date.Month == 1 && week >= 52 ? date.Year - 1 : date.Year, week);
                 if (!dic.TryAdd(key, 1))
                 {
                     dic[key]++;
