@@ -79,6 +79,7 @@ public class DeleteProjectHandler : IRequestHandler<DeleteProject>
     {
         var signatureTextIds = await _db.Resource.Where(p => p.ProjectId == projectId && p.SignatureTextId.HasValue).Select(p => p.SignatureTextId!.Value).ToListAsync().ConfigureAwait(false);
         await _db.UserProject.Where(p => p.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
+        await _db.Resource.Where(p => p.ProjectId == projectId).ExecuteDeleteAsync().ConfigureAwait(false);
         if (signatureTextIds.Count > 0)
         {
             await _db.Text.Where(p => signatureTextIds.Contains(p.Id)).ExecuteDeleteAsync().ConfigureAwait(false);
