@@ -60,6 +60,7 @@ public class GetOrCreateResourcesForCalculationsHandler : IRequestHandler<GetOrC
                 // The clone starts with no relations; sub-resources are resolved separately by the
                 // recursion below.
                 target.Children.Clear();
+                useSource = true;
                 request.ResourceTree.List.Add(target);
             }
         }
@@ -69,7 +70,7 @@ public class GetOrCreateResourcesForCalculationsHandler : IRequestHandler<GetOrC
         {
             // Any resource in the tree whose parent is this global source counts as its existing
             // project child.
-            target = request.ResourceTree.List.FirstOrDefault(p => p.ParentId == source.Id);
+            target = request.ResourceTree.List.FirstOrDefault(p => p.ParentId == source.Id && p.ProjectId == request.ProjectId);
             if (target == null)
             {
                 // Marks that the child relations must be rebuilt from the global source's own
@@ -100,7 +101,7 @@ public class GetOrCreateResourcesForCalculationsHandler : IRequestHandler<GetOrC
         }
         
         result.Add(target);
-        // A new child has no children yet, so the sub-resources are read from the global source it
+        // A new child or clone has no children yet, so the sub-resources are read from the source it
         // was cloned from.
         var main = useSource ? source : target;
         var children = request.ResourceTree.List.FirstOrDefault(p => p.Id == main.Id)?.Children;
