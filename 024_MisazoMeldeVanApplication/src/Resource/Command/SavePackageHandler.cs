@@ -44,7 +44,8 @@ namespace Misazo.MeldeVan.Application.Resource.Command
                     }
                     // Keep only ids not already linked, so the same example creates a link for C
                     // alone.
-                    afterKeys = afterKeys.Where(p => !beforeKeys.Contains(p)).ToArray();
+                    var linkedKeys = await dbd.ResourcePackageRelation.Where(p => p.ResourcePackageId == request.Package.Id).Select(p => p.ResourceId).ToListAsync(cancel).ConfigureAwait(false);
+                    afterKeys = afterKeys.Where(p => !linkedKeys.Contains(p)).ToArray();
                 }
                 // Tracked after the id is set, so a new package and its links share the generated
                 // key.
