@@ -36,9 +36,9 @@ public class GetPotentialDisabledProjectResourcesHandler :
 				.Distinct()
 				.ToArrayAsync(cancel)
 				.ConfigureAwait(false);
-			gkeys = rkeys;
+			gkeys = gkeys == null ? rkeys : gkeys.Union(rkeys).ToArray();
 		}
-		// When both lists are given, the parents of the calculation resources replace those from
+		// When both lists are given, the parents of the calculation resources are combined with those from
 		// ExpCalculations.
 		if (gkeys is { Length: > 0 })
 			return await _db.Resource
