@@ -40,12 +40,25 @@ public class GetWorkCodeDocumentStreamHandler : IRequestHandler<GetWorkCodeDocum
         {
             return null;
         }
-        // FileMode.Create writes the cache file and overwrites any partial copy; the returned
-        // stream is the cache file itself.
-        var stream = new FileStream(fileName, FileMode.Create);
-        await stream.WriteAsync(document, cancel).ConfigureAwait(false);
-        // Rewind so the caller reads the document from the start rather than from its end.
-        stream.Position = 0;
-        return stream;
+        // FileMode.Create writes a temporary file that only replaces the cache file once it is
+        // complete; the returned stream holds the document in memory.
+        var tempName = $"{fileName}.{Guid.NewGuid()}.tmp";
+        try
+        {
+            using (var stream = new FileStream(tempName, FileMode.Create))
+            {
+                await stream.WriteAsync(document, cancel).ConfigureAwait(false);
+            }
+            File.Move(tempName, fileName, true);
+        }
+        finally
+        {
+            if (File.Exists(tempName))
+            {
+                File.Delete(tempName);
+            }
+        }
+        // A new memory stream lets the caller read the document from the start.
+        return new MemoryStream(document);
     }
 }
