@@ -98,6 +98,7 @@ public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler
         var hoursSum = await Db.PostControlTask
                                 .Where(p =>
                                     p.CustomerId != null &&
+                                    p.TenderId != null &&
                                     p.PostControl.Post.Budget.Tender.ProjectId == projectId)
                                 .GroupBy(p => p.ResourceGroupId)
                                 .Select(p => new { ResourceGroupId = p.Key, HoursCost = p.Sum(w => w.Amount) })
@@ -118,7 +119,7 @@ public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler
                                 .ToListAsync(cancellationToken: default)
                                 .ConfigureAwait(false);
 
-        // Project-wide hours per resource group, with zero sums dropped. This row shares its key
+        // Tendered hours per resource group, with zero sums dropped. This row shares its key
         // with the group rows below and is merged with them.
         var resHoursCost = hoursSum.Where(p => p.HoursCost != 0).Select(p => new StatResource
                         {
@@ -245,6 +246,7 @@ public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler
             new
             {
                 p.p.ResourceId,
+                p.p.TenderId,
                 p.p.CustomerId,
                 p.p.ResourceGroupId,
                 p.p.ResourceType,
@@ -289,6 +291,7 @@ public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler
                 p.ResourceId,
                 p.CustomerId,
                 p.ResourceGroupId,
+                p.TenderId,
                 p.ResourceName,
                 p.ResourceType,
                 Unit = p.UnitName ?? string.Empty,
@@ -316,6 +319,7 @@ public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler
                 Id = p.Key.ResourceId,
                 Name = new Resource { Id = p.Key.ResourceId, Name = p.Key.ResourceName! }.NativeName,
                 ResourceGroupId = p.Key.ResourceGroupId,
+                TenderId = p.Key.TenderId,
                 CustomerId = p.Key.CustomerId,
                 ResourceType = p.Key.ResourceType,
                 Unit = p.Key.Unit,
@@ -333,13 +337,6 @@ public class GetResourceGroupStatisticsHandler : StatisticsBase, IRequestHandler
                 CorrectedCost = skipAddSt.Contains(p.Key.AdditionStatus) ? 0 : p.CorrectionFactor * p.ResourceSelfTotalCost,
                 Income = skipAddSt2.Contains(p.Key.AdditionStatus) ? 0 : p.PostUnitPrice * p.Key.PrognosedQuantity
             }).ToList();
-
-        (await Db.Offer
-            .Where(p => p.TenderBudget.Tender.ProjectId == projectId && p.TenderBudget.TenderId != null)
-            .Select(p => new { p.TenderBudget.ResourceId, TenderId = p.TenderBudget.Tender.Id })
-            .ToListAsync(cancellationToken: default)
-            .ConfigureAwait(false))
-            .ForEach(p => newlist.FindAll(q => q.Id == p.ResourceId).ForEach(q => q.TenderId = p.TenderId));
 
         return newlist;
     }
