@@ -65,6 +65,7 @@ public partial class AcceptSubcontractorProposalHandler(IApplicationDbContext db
             var resourceIds = await _db.Offer.Where(p => p.OfferRevisionId == revision.Id && p.UnitCost != 0 && p.TenderBudget.ResourceId.HasValue).Select(p => p.TenderBudget.ResourceId.Value).ToArrayAsync(cancel);
 
             var resources = await GetUnitCostOffersAsync(revision.Id);
+            var movedTenderBudgets = new HashSet<TenderBudget>();
             foreach (var budget in project.Budget)
             {
                 decimal riskProvision = 0;
@@ -73,6 +74,10 @@ public partial class AcceptSubcontractorProposalHandler(IApplicationDbContext db
                 {
                     foreach (var tenderBudget in resources.Select(p => p.TenderBudget))
                     {
+                        if (movedTenderBudgets.Contains(tenderBudget))
+                        {
+                            continue;
+                        }
                         // Only lines with a nonzero offered unit cost are moved onto a project
                         // resource.
                         if (tenderBudget.ResourceId.HasValue && resourceIds.Contains(tenderBudget.ResourceId.Value))
@@ -90,6 +95,7 @@ public partial class AcceptSubcontractorProposalHandler(IApplicationDbContext db
                             tenderBudget.ResourceId = newProjectResource.Id;
                             tenderBudget.SubcontractorId = subcontractor.Id;
                             tenderBudget.OfferRevisionId = revision.Id;
+                            movedTenderBudgets.Add(tenderBudget);
                         }
                         else
                         {
