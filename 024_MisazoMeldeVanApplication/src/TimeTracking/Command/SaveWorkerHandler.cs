@@ -49,7 +49,7 @@ public class SaveWorkerHandler : IRequestHandler<SaveWorker>
 				// Overhead percentages add to the salary, e.g. salary 300 with 20 and 5 percent
 				// gives 300 * 1.25 = 375.
 				request.Worker.UnitCost = request.Worker.UnitSalary *
-					(1.0m + 0.01m * (trs.RegularCost + trs.SocialIrregularCost));
+					(1.0m + 0.01m * (trs == null ? 0m : trs.RegularCost + trs.SocialIrregularCost));
 
 				// If there are any additional costs, sum them and add to the unit cost
 				if (additionalCosts != null && additionalCosts.Count > 0)
