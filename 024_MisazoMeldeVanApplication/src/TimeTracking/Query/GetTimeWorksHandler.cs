@@ -29,7 +29,7 @@ public class GetTimeWorksHandler : IRequestHandler<GetTimeWorks,List<Timework>>
     {
         var permission = await _getUserPermission.Handle(new GetUserPermission(_user.Id), cancel).ConfigureAwait(false); 
         
-        var query = _db.Timework;
+        IQueryable<Timework> query = _db.Timework;
         
         // Without the read-children right, only entries on projects the current user is assigned
         // to are returned; with it, every entry is visible.
