@@ -161,7 +161,7 @@ public sealed class AuthenticationContext(
 
         return result;
 
-        Task<AuthenticationResult?>? PromptForAccessAsync(Prompt prompt)
+        async Task<AuthenticationResult?> PromptForAccessAsync(Prompt prompt)
         {
             try
             {
@@ -174,7 +174,7 @@ public sealed class AuthenticationContext(
                     builder = builder.WithAccount(_account);
                 }
 
-                return builder.ExecuteAsync();
+                return await builder.ExecuteAsync().ConfigureAwait(false);
             }
             catch
             {
