@@ -150,7 +150,12 @@ public class ProdCodeStatisticsView : UserControlWithProgressBar, IProdCodeStati
 
     private void Filter()
     {
-        // This throws if the setter has not yet received a list.
+        // Nothing is filtered until the setter has received a list.
+        if (_prodCodeStat == null)
+        {
+            return;
+        }
+
         IEnumerable<ProductionCodeStatistics> prodCodeStat = _prodCodeStat.AsEnumerable();
 
         // These strings must match the radio item values added in the constructor. "ALL" or any
