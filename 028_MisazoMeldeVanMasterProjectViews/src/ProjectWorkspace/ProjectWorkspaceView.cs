@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using DevExpress.Utils;
 using DevExpress.XtraTab;
+using DevExpress.XtraTab.ViewInfo;
 using Misazo.MeldeVan.CompositeUI.WinForms.SmartParts;
 using Misazo.MeldeVan.CompositeUI.WinForms.Workspaces;
 using Misazo.MeldeVan.Controls;
@@ -67,12 +68,16 @@ public class ProjectWorkspaceView : UserControlEx, IProjectWorkspaceView
 
 
 	/// <summary>
-	/// Closes whichever tab is active, since the button click does not carry the page it belongs
-	/// to.
+	/// Closes the tab whose close button was clicked, falling back to the active tab when the
+	/// click does not carry its page.
 	/// </summary>
 	private void _tabWorkSpace_CloseButtonClick(object sender, EventArgs e)
 	{
-		_tabWorkspace.Close(_tabWorkspace.ActiveSmartPart);
+		var page = (e as ClosePageButtonEventArgs)?.Page as XtraTabPage;
+		var smartPart = page == null
+			? null
+			: _tabWorkspace.SmartParts.OfType<Control>().FirstOrDefault(c => c.Parent == page);
+		_tabWorkspace.Close(smartPart ?? _tabWorkspace.ActiveSmartPart);
 	}
 
 	/// <summary>

@@ -187,6 +187,12 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraTab.ViewInfo
 {
+    // The arguments of a page's close button click: the page whose button was clicked.
+    public class ClosePageButtonEventArgs : EventArgs
+    {
+        public ClosePageButtonEventArgs(object page) { Page = page; }
+        public object Page { get; }
+    }
     public class CustomHeaderButtonEventArgs : EventArgs
     {
         public DevExpress.XtraTab.Buttons.CustomHeaderButton Button { get; }
