@@ -29,9 +29,8 @@ public class NoOpJsonSerializer : IJsonSerializer
 
     public object? Deserialize(string json, Type returnType)
     {
-        // Unlike the other Deserialize overloads this returns a non-null empty object rather than
-        // default.
-        return new object();
+        // Like the other Deserialize overloads this returns the default value of the requested type.
+        return returnType.IsValueType ? Activator.CreateInstance(returnType) : null;
     }
 
     public T? Deserialize<T>(Stream stream)
