@@ -112,8 +112,14 @@ public partial class LogbookView : UserControlWithProgressBar, ILogbookView
             // Events are switched off while the entry saves, so any change the save makes to the
             // entry does not raise ItemChanged again and start another save.
             bindSrcLogbook.RaiseListChangedEvents = false;
-            await _command.SaveLogbookAsync(CurrentLogbook);
-            bindSrcLogbook.RaiseListChangedEvents = true;
+            try
+            {
+                await _command.SaveLogbookAsync(CurrentLogbook);
+            }
+            finally
+            {
+                bindSrcLogbook.RaiseListChangedEvents = true;
+            }
         }
     }
 
