@@ -23,7 +23,7 @@ public class SingleGlobalInstance : IDisposable
 									   MutexRights.FullControl,
 									   AccessControlType.Allow);
 		securitySettings.AddAccessRule(rule);
-		_mutex = new Mutex(false, mutexName, out _);
+		_mutex = MutexAcl.Create(false, mutexName, out _, securitySettings);
 		try
 		{
 			// If the wait times out the constructor throws, so the caller never gets an instance
