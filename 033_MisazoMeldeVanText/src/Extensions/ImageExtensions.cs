@@ -32,12 +32,12 @@ namespace Misazo.MeldeVan.Text.Extensions
 
             // AutoOrient first applies any EXIF rotation so the bounds are checked against the
             // displayed width and height.
+            image.Mutate(e => e.AutoOrient());
             image.Mutate(e => e
-                .AutoOrient()
                 .Resize(new ResizeOptions
                 {
                     Mode = ResizeMode.Max,
-                    Size = new Size(width, height)
+                    Size = new Size(Math.Min(width, image.Width), Math.Min(height, image.Height))
                 }));
         }
 
