@@ -27,10 +27,10 @@ public class PostnrChapterTree
     
     public void Load(List<PostnrChapter> chapters)
     {
-        // Children are rebuilt from Path/ParentPath, so they are cleared first to keep a reload of
-        // the same objects from doubling them. The index and roots are not cleared, and a repeated
-        // Id is skipped.
-        chapters.ForEach(p => p.Children.Clear());
+        // Children are rebuilt from Path/ParentPath, so those of chapters not yet indexed are
+        // cleared first; a chapter already indexed keeps its children. The index and roots are not
+        // cleared, and a repeated Id is skipped.
+        chapters.FindAll(p => !_nodes.ContainsKey(p.Id)).ForEach(p => p.Children.Clear());
 
         foreach (var chapter in chapters)
         {
