@@ -112,9 +112,9 @@ public class M00000000000015 : FluentMigrator.Migration
                 Name = "Additional work ordered"
             });
         }
-        // The rename must run before the existence check below. A database that only has the
-        // misspelled table keeps its rows under the correct name, and the create-and-seed block is
-        // then skipped, so no second table is made.
+        // The rename is only queued, so the existence check below runs only when nothing is
+        // renamed. A database that only has the misspelled table keeps its rows under the correct
+        // name, and the create-and-seed block is skipped, so no second table is made.
         if (Schema.Table("tbl_DimAdditionCostSpecificaition").Exists())
         {
             Rename.Table("tbl_DimAdditionCostSpecificaition")
@@ -123,7 +123,7 @@ public class M00000000000015 : FluentMigrator.Migration
         // The seed rows are inserted only together with a newly created table. A table that
         // already exists, or one that was just renamed, keeps whatever rows it has and gets no
         // seed rows.
-        if (!Schema.Table("tbl_DimAdditionCostSpecification").Exists())
+        else if (!Schema.Table("tbl_DimAdditionCostSpecification").Exists())
         {
             Execute.Sql(@"
                 CREATE TABLE [tbl_DimAdditionCostSpecification] (
