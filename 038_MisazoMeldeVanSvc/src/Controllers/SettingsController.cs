@@ -65,7 +65,7 @@ public class SettingsController : Controller
     {
         // app url validation
         var appUrl = model.AppUrls is not null ? string.Join(";", model.AppUrls) : string.Empty;
-        if (!ValidateUri(appUrl))
+        if (!appUrl.Split(';').All(ValidateUri))
         {
             ModelState.AddModelError("", Properties.Resources.ErrorAppUrl);    
         }
