@@ -82,7 +82,7 @@ public class DitioAuthProvider : IHttpRequestAuthenticationProvider, IDisposable
     {
         // A failed status gives the code and reason; otherwise the failure came from transport or
         // parsing, so the inner exception's message is used.
-        if (!response.IsSuccessStatusCode)
+        if (response != null && !response.IsSuccessStatusCode)
         {
             return "Call failed with status code " + response.StatusCode
                                                    + " (" + response.ReasonPhrase + "): " + response;
