@@ -243,11 +243,11 @@ public class DitioSync : IDitioSync
         var db = await _dbContextFactory.CreateDbContextAsync(cancelToken).ConfigureAwait(false);
         await using (db.ConfigureAwait(false))
         {
-            // This selects projects already linked to a Ditio project that have no parent task
+            // This selects projects not yet linked to a Ditio project that have no parent task
             // yet, and only those with Active or Inactive status.
             var result = await db.Project
                             .Where(p =>
-                                !string.IsNullOrEmpty(p.DitioProjectId) &&
+                                string.IsNullOrEmpty(p.DitioProjectId) &&
                                 string.IsNullOrEmpty(p.DitioParentTaskId) &&
                                 (p.ProjectStatus == ProjectStatus.Active || p.ProjectStatus == ProjectStatus.Inactive))
                             .Select(p => new
