@@ -12,7 +12,7 @@ public static class XElementExtensions
     {
         var target = element.Element(name);
         
-        return target is { IsEmpty: false }
+        return target is { IsEmpty: false } && target.Value.Length != 0
             ? (T?)System.ComponentModel.TypeDescriptor.GetConverter(typeof(T)).ConvertFromInvariantString(target.Value)
             : default;
     }
