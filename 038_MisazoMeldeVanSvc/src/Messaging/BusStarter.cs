@@ -36,13 +36,8 @@ public class BusStarter : IBusStarter
         {
             if (_busInstance is not null) return _busInstance;
 
+            // The token only cancels the wait to start; the started bus lives until Dispose.
             _busInstance = _busStarter.Start();
-
-#pragma warning disable VSTHRD110
-            // Cancelling the token from the first successful start disposes the bus, yet the
-            // instance stays cached and is returned to later callers.
-            cancellationToken.Register(_busInstance.Dispose);
-#pragma warning restore VSTHRD110
         }
         finally
         {
