@@ -37,19 +37,22 @@ public class ExportToVismaHandler : IHandleMessages<ExportToVismaArgs>
 
     /// <summary>
     /// Only the job whose database identity matches the message handles it; the loop stops after
-    /// that job exports or if another holder has the lock.
+    /// that job exports. If another holder has the lock or the export fails, the handler throws, so
+    /// the message goes to the error queue instead of being consumed.
     /// </summary>
     public async Task Handle(ExportToVismaArgs message)
     {
         var jobs = _jobRepository.All();
         foreach (var job in jobs)
         {
+            var matched = false;
             try
             {
                 var connectionString = job.ConnectionString;
                 var databaseId = await _databaseIdentifier.GetIdentityAsync(connectionString).ConfigureAwait(false);
                 if (message.DatabaseId != databaseId)
                     continue;
+                matched = true;
 
                 // The lock lives in the job's own database, so exports for one database never run
                 // concurrently across service instances.
@@ -57,7 +60,7 @@ public class ExportToVismaHandler : IHandleMessages<ExportToVismaArgs>
                 var lockObj = _distributedLockFactory.Create(LOCK_NAME, connectionString);
                 var lockHandle = await lockObj.TryAcquireAsync().ConfigureAwait(false);
                 if (lockHandle is null)
-                    break;
+                    throw new InvalidOperationException("Visma export lock is held by another holder");
 
                 await using (lockHandle)
                 {
@@ -73,6 +76,8 @@ public class ExportToVismaHandler : IHandleMessages<ExportToVismaArgs>
             catch (Exception e)
             {
                 _logger.LogError(e, $"Could not export to Visma");
+                if (matched)
+                    throw;
             }
         }
     }
