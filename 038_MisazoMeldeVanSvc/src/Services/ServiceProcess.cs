@@ -25,7 +25,16 @@ public class ServiceProcess
         }
 
         service.Start();
-        // With no timeout, this waits until the service reaches Running, however long that takes.
-        service.WaitForStatus(ServiceControllerStatus.Running);
+        // Waits until the service reaches Running, however long that takes, unless it falls back to Stopped.
+        service.Refresh();
+        while (service.Status != ServiceControllerStatus.Running)
+        {
+            if (service.Status == ServiceControllerStatus.Stopped)
+            {
+                throw new InvalidOperationException($"Service '{serviceName}' stopped while starting.");
+            }
+            Thread.Sleep(250);
+            service.Refresh();
+        }
     }
 }
