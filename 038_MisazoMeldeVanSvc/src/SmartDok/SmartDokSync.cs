@@ -102,16 +102,22 @@ namespace Misazo.MeldeVan.Svc.SmartDok
 														  includeWagesMarkedNoExport: true,
 														  projectId: null).ConfigureAwait(false);
 
+				var fetchFailed = false;
 				var workHours = result.Match(list => list,
 					error =>
 					{
 						logger.LogError(error.GetResponseException(), "Failed to get work hours.");
 
-						// A failed fetch gives an empty list. HandleTimeEntriesAsync still runs
-						// for the chunk, so previously imported entries in that range are deleted
-						// and not replaced.
+						// A failed fetch gives an empty list, and the chunk is skipped so that
+						// previously imported entries in that range are kept.
+						fetchFailed = true;
 						return Array.Empty<WorkHours>();
 					});
+
+				if (fetchFailed)
+				{
+					continue;
+				}
 
 				foreach (var workHour in workHours)
 				{
