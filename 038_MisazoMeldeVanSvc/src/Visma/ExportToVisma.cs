@@ -116,7 +116,7 @@ public class ExportToVisma : IExportToVisma
                 }
 
                 var invoice =
-                    await vismaContext.MeldeVanInvoice.FirstOrDefaultAsync(p => p.Id == outgoingInvoiceId, cancel)
+                    await vismaContext.MeldeVanInvoice.AsNoTracking().FirstOrDefaultAsync(p => p.Id == outgoingInvoiceId, cancel)
                         .ConfigureAwait(false);
                 if (invoice != null)
                 {
