@@ -383,11 +383,11 @@ public class VismaSync : IVismaSync
         invoice.Amount = invoice.IncomingInvoiceItem.Sum(p => p.Amount);
         foreach (IncomingInvoiceItem item in invoice.IncomingInvoiceItem)
         {
-          if (item.Amount != 0)
+          if (item.Amount != 0 && invoice.Amount != 0)
           {
-            // For example, an invoice amount of 200 and a line amount of 50 give 200 / 50 * 100 =
-            // 400. Zero-amount lines keep their previous value.
-            item.ProportionPercent = invoice.Amount / item.Amount * 100m;
+            // For example, an invoice amount of 200 and a line amount of 50 give 50 / 200 * 100 =
+            // 25. Zero-amount lines, and lines of a zero-total invoice, keep their previous value.
+            item.ProportionPercent = item.Amount / invoice.Amount * 100m;
           }
         }
       }
