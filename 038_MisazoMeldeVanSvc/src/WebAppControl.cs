@@ -31,7 +31,7 @@ namespace Misazo.MeldeVan.Svc
                                     // so the flag limits this callback to the host stopping on its
                                     // own.
                                     if (!_stopRequestedByWindows)
-                                        this.Stop(hostControl);
+                                        hostControl.Stop();
                                 });
 
             _webHost.Start();
