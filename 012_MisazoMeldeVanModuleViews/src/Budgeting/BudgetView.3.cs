@@ -82,10 +82,16 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
         if (CanWritePrice())
         {
             RaiseChangeEventsLocal(false);
-            List<Budget> selectedBudgets = GetSelectedBudgets().Where(p => p.CanBePriced).ToList();
-            selectedBudgets.ForEach(p => p.IsCompleted = true);
-            await _command.JustSaveBudgetsAsync(selectedBudgets);
-            RaiseChangeEventsLocal(true);
+            try
+            {
+                List<Budget> selectedBudgets = GetSelectedBudgets().Where(p => p.CanBePriced).ToList();
+                selectedBudgets.ForEach(p => p.IsCompleted = true);
+                await _command.JustSaveBudgetsAsync(selectedBudgets);
+            }
+            finally
+            {
+                RaiseChangeEventsLocal(true);
+            }
             ToggleIsCompletedColumn();
             gridView1.RefreshData();
         }
@@ -96,10 +102,16 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
         if (CanWritePrice())
         {
             RaiseChangeEventsLocal(false);
-            List<Budget> selectedBudgets = GetSelectedBudgets().Where(p => p.CanBePriced).ToList();
-            selectedBudgets.ForEach(p => p.IsCompleted = false);
-            await _command.JustSaveBudgetsAsync(selectedBudgets);
-            RaiseChangeEventsLocal(true);
+            try
+            {
+                List<Budget> selectedBudgets = GetSelectedBudgets().Where(p => p.CanBePriced).ToList();
+                selectedBudgets.ForEach(p => p.IsCompleted = false);
+                await _command.JustSaveBudgetsAsync(selectedBudgets);
+            }
+            finally
+            {
+                RaiseChangeEventsLocal(true);
+            }
             ToggleIsCompletedColumn();
             gridView1.RefreshData();
         }

@@ -479,10 +479,16 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting
             // Events are switched off while IsActive is set on many lines, so the list handler
             // does not save each line one by one; they are saved together below.
             RaiseChangeEventsLocal(false);
-            var filteredBudgets = GetSelectedBudgets().ToList();
-            filteredBudgets.ForEach(p => p.IsActive = true);
-            await _command.JustSaveBudgetsAsync(filteredBudgets);
-            RaiseChangeEventsLocal(true);
+            try
+            {
+                var filteredBudgets = GetSelectedBudgets().ToList();
+                filteredBudgets.ForEach(p => p.IsActive = true);
+                await _command.JustSaveBudgetsAsync(filteredBudgets);
+            }
+            finally
+            {
+                RaiseChangeEventsLocal(true);
+            }
             ToggleIsActiveColumn();
             gridView1.RefreshData();
         }
