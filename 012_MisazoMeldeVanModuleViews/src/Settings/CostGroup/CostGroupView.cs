@@ -96,8 +96,14 @@ namespace Misazo.MeldeVan.Module.Views.Settings.CostGroup
                         // List events are off during the save so that nothing raised meanwhile
                         // re-enters this handler and saves again.
                         source.RaiseListChangedEvents = false;
-                        await WithProgressBarAsync(_command.SaveAsync);
-                        source.RaiseListChangedEvents = true;
+                        try
+                        {
+                            await WithProgressBarAsync(_command.SaveAsync);
+                        }
+                        finally
+                        {
+                            source.RaiseListChangedEvents = true;
+                        }
 
                         // The grid is bound to a filtered copy, so a new row must also go into
                         // CostGroups or the next Filter drops it.
