@@ -472,6 +472,7 @@ public class CustomerList : ICustomerList, System.IDisposable
                 }
                 finally
                 {
+                    ContactBindingList.RaiseListChangedEvents = true;
                     db?.Dispose();
                 }
             }
