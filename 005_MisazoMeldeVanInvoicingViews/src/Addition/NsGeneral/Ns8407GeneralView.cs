@@ -101,8 +101,14 @@ public class Ns8407GeneralView : UserControlWithProgressBar, INsGeneralView, IAd
             // Autosave is turned off while the save runs, so that changes written back during the
             // save do not start another save. It is turned back on afterwards.
             RaiseListChangedEvents(false);
-            await this.WithProgressBarAsync(_command.SaveAdditionNsAsync);
-            RaiseListChangedEvents(true);
+            try
+            {
+                await this.WithProgressBarAsync(_command.SaveAdditionNsAsync);
+            }
+            finally
+            {
+                RaiseListChangedEvents(true);
+            }
         }
     }
 
@@ -116,11 +122,17 @@ public class Ns8407GeneralView : UserControlWithProgressBar, INsGeneralView, IAd
         if (e.ListChangedType == ListChangedType.ItemChanged)
         {
             RaiseListChangedEvents(false);
-            // The binding only carries Rtf, so the plain text is copied from the editor before
-            // each save.
-            this.DescriptionText.Plain = this.richDescriptionText.Text;
-            await this.WithProgressBarAsync(() => _command.SaveTextAsync(DescriptionText));
-            RaiseListChangedEvents(true);
+            try
+            {
+                // The binding only carries Rtf, so the plain text is copied from the editor before
+                // each save.
+                this.DescriptionText.Plain = this.richDescriptionText.Text;
+                await this.WithProgressBarAsync(() => _command.SaveTextAsync(DescriptionText));
+            }
+            finally
+            {
+                RaiseListChangedEvents(true);
+            }
             // The addition is linked to its description only after the text has been saved. This
             // happens once, when the addition had no description before.
             if (Addition.DescriptionTextId is null)

@@ -135,11 +135,17 @@ public partial class Ns8415GeneralView : UserControlWithProgressBar, INsGeneralV
         if (e.ListChangedType.Equals(ListChangedType.ItemChanged))
         {
             RaiseListChangedEvents(false);
-            // The plain copy is refreshed from the editor before saving, so it goes to storage
-            // together with the RTF.
-            DescriptionText.Plain = this.richDescriptionText.Text;
-            await WithProgressBarAsync(() => _command.SaveTextAsync(DescriptionText));
-            RaiseListChangedEvents(true);
+            try
+            {
+                // The plain copy is refreshed from the editor before saving, so it goes to storage
+                // together with the RTF.
+                DescriptionText.Plain = this.richDescriptionText.Text;
+                await WithProgressBarAsync(() => _command.SaveTextAsync(DescriptionText));
+            }
+            finally
+            {
+                RaiseListChangedEvents(true);
+            }
             // This runs after the save and only sets the id when the addition has none yet, for
             // example the new Text created in SetAdditionAsync.
             Addition.DescriptionTextId ??= DescriptionText.Id;

@@ -117,8 +117,14 @@ public class Ns8417GeneralView : UserControlWithProgressBar, INsGeneralView
         // Events on all three binding sources stay off until the save completes, so changes
         // written back during the save do not start another save.
         RaiseListChangedEvents(false);
-        await WithProgressBarAsync(_command.SaveAdditionNsAsync, false);
-        RaiseListChangedEvents(true);
+        try
+        {
+            await WithProgressBarAsync(_command.SaveAdditionNsAsync, false);
+        }
+        finally
+        {
+            RaiseListChangedEvents(true);
+        }
     }
 
 
@@ -130,10 +136,16 @@ public class Ns8417GeneralView : UserControlWithProgressBar, INsGeneralView
 
         if (e.ListChangedType != ListChangedType.ItemChanged) return;
         RaiseListChangedEvents(false);
-        // Plain text is copied from the editor so the plain and RTF forms are saved together.
-        DescriptionText.Plain = richDescriptionText.Text;
-        await WithProgressBarAsync(() => _command.SaveTextAsync(DescriptionText), false);
-        RaiseListChangedEvents(true);
+        try
+        {
+            // Plain text is copied from the editor so the plain and RTF forms are saved together.
+            DescriptionText.Plain = richDescriptionText.Text;
+            await WithProgressBarAsync(() => _command.SaveTextAsync(DescriptionText), false);
+        }
+        finally
+        {
+            RaiseListChangedEvents(true);
+        }
         // Set only after the save, and only when the addition had no description yet, so the id
         // points at a stored text.
         Addition.DescriptionTextId ??= DescriptionText.Id;

@@ -157,8 +157,14 @@ public partial class RegularView : UserControlWithProgressBar, IRegularView
         {
             // Muted while saving, so values written back during the save do not start another.
             RaiseListChangedEvents(false);
-            await WithProgressBarAsync(_command.SaveAdditionRegularAsync);
-            RaiseListChangedEvents(true);
+            try
+            {
+                await WithProgressBarAsync(_command.SaveAdditionRegularAsync);
+            }
+            finally
+            {
+                RaiseListChangedEvents(true);
+            }
         }
     }
 
@@ -169,10 +175,16 @@ public partial class RegularView : UserControlWithProgressBar, IRegularView
             return;
 
         RaiseListChangedEvents(false);
-        // The plain copy is refreshed from the editor so it is stored together with the RTF.
-        text.Plain = editor.Text;
-        await WithProgressBarAsync(() => _command.SaveTextAsync(text));
-        RaiseListChangedEvents(true);
+        try
+        {
+            // The plain copy is refreshed from the editor so it is stored together with the RTF.
+            text.Plain = editor.Text;
+            await WithProgressBarAsync(() => _command.SaveTextAsync(text));
+        }
+        finally
+        {
+            RaiseListChangedEvents(true);
+        }
 
         // A new text is linked only after its first save; an existing link is never replaced.
         // Linking a reason or consequence text changes the regular part, which saves it.

@@ -84,8 +84,14 @@ public partial class SimpleView : UserControlWithProgressBar, ISimpleView, IAddi
         {
             // Muted while saving, so values written back during the save do not start another.
             bindSrcAdditionSimple.RaiseListChangedEvents = false;
-            await WithProgressBarAsync(_command.SaveAdditionSimpleAsync);
-            bindSrcAdditionSimple.RaiseListChangedEvents = true;
+            try
+            {
+                await WithProgressBarAsync(_command.SaveAdditionSimpleAsync);
+            }
+            finally
+            {
+                bindSrcAdditionSimple.RaiseListChangedEvents = true;
+            }
         }
     }
 
