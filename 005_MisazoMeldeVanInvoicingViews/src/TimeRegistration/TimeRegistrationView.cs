@@ -412,10 +412,16 @@ namespace Misazo.MeldeVan.Invoicing.Views.TimeRegistration
                 // while the await is pending, which would move focus away from the row being
                 // validated. They are switched back on even when nothing is written.
                 bindSrcTimework.RaiseListChangedEvents = false;
-                // The save uses the row of the view that raised validation, even when focus has
-                // moved to another view.
-                await _command.SaveTimeworkAsync(timework);
-                bindSrcTimework.RaiseListChangedEvents = true;
+                try
+                {
+                    // The save uses the row of the view that raised validation, even when focus has
+                    // moved to another view.
+                    await _command.SaveTimeworkAsync(timework);
+                }
+                finally
+                {
+                    bindSrcTimework.RaiseListChangedEvents = true;
+                }
 
                 // A parent row that already has an open detail level gets its child binding source
                 // refilled from InverseParent, so sub-entries the save created or changed appear
