@@ -59,6 +59,10 @@ internal sealed class ServiceHost : IAsyncDisposable
         builder.Services.AddSingleton(liteDb);
         builder.Services.AddSingleton<IEndpointSettingsRepository, EndpointSettingsRepository>();
         builder.Services.AddSingleton<IWebAppSettingsRepository, WebAppSettingsRepository>();
+        builder.Services.AddSingleton<IWebHostSettingsRepository, WebHostSettingsRepository>();
+        // Topshelf gives the service's host settings only when it runs the service.
+        builder.Services.AddSingleton<Topshelf.Runtime.HostSettings>(new TopshelfSettings(Program.ServiceName, Program.ServiceName, ""));
+        builder.Services.AddTransient<Misazo.MeldeVan.Localization.ILanguageSet, Misazo.MeldeVan.Localization.LanguageSet>();
         builder.Services.AddSingleton(new Config.Net.ConfigurationBuilder<IProduct>().Build());
         builder.Services.AddMvc(options => options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true);
         builder.Services.AddRazorPages();
@@ -136,6 +140,8 @@ internal sealed class ServiceHost : IAsyncDisposable
         }
         return fields;
     }
+
+    private sealed record TopshelfSettings(string ServiceName, string DisplayName, string Description) : Topshelf.Runtime.HostSettings;
 
     public async ValueTask DisposeAsync()
     {
