@@ -34,7 +34,7 @@ public partial class Deviation: XtraReport
             // The cells are CanShrink, so a null text lets an unflagged row collapse instead of
             // leaving a gap.
             this.cellPriceText.Text = null;
-            this.cellPriceChange.DataBindings.Clear();
+            this.cellPriceChange.ExpressionBindings.Clear();
         }
 
         if( !model.Addition.IsCostChanged ) this.cellCostText.Text = null;
@@ -43,13 +43,13 @@ public partial class Deviation: XtraReport
         if( !model.Addition.IsDeadlineChanged )
         {
             this.cellDeadlineText.Text = null;
-            this.cellDeadlineText1.DataBindings.Clear();
-            this.cellDeadlineText2.DataBindings.Clear();
+            this.cellDeadlineText1.ExpressionBindings.Clear();
+            this.cellDeadlineText2.ExpressionBindings.Clear();
         }
 
         if( string.IsNullOrEmpty( model.Addition.OfferActualPeriod ) )
         {
-            this.cellDeadlineText2.DataBindings.Clear();
+            this.cellDeadlineText2.ExpressionBindings.Clear();
         }
 
         if( !model.Addition.IsUnitPriceChanged ) this.cellUnitPriceText.Text = null;

@@ -49,7 +49,7 @@ public partial class Deviation : DevExpress.XtraReports.UI.XtraReport
         if (!model.Addition.IsPriceChanged)
         {
             cellPriceText.Text = null;
-            cellPriceChange.DataBindings.Clear();
+            cellPriceChange.ExpressionBindings.Clear();
         }
 
         if (!model.Addition.IsCostChanged)
@@ -65,13 +65,13 @@ public partial class Deviation : DevExpress.XtraReports.UI.XtraReport
         if (!model.Addition.IsDeadlineChanged)
         {
             cellDeadlineText.Text = null;
-            cellDeadlineText1.DataBindings.Clear();
-            cellDeadlineText2.DataBindings.Clear();
+            cellDeadlineText1.ExpressionBindings.Clear();
+            cellDeadlineText2.ExpressionBindings.Clear();
         }
 
         if (string.IsNullOrEmpty(model.Addition.OfferActualPeriod))
         {
-            cellDeadlineText2.DataBindings.Clear();
+            cellDeadlineText2.ExpressionBindings.Clear();
         }
 
         if (!model.Addition.IsUnitPriceChanged)

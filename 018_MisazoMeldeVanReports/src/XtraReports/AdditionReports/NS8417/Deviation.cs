@@ -35,7 +35,7 @@ namespace Misazo.MeldeVan.Reports.XtraReports.AdditionReports.NS8417
             if (!model.Addition.IsPriceChanged)
             {
                 cellPriceText.Text = null;
-                cellPriceChange.DataBindings.Clear();
+                cellPriceChange.ExpressionBindings.Clear();
             }
 
             if (!model.Addition.IsCostChanged)
@@ -47,12 +47,12 @@ namespace Misazo.MeldeVan.Reports.XtraReports.AdditionReports.NS8417
             if (!model.Addition.IsDeadlineChanged)
             {
                 cellDeadlineText.Text = null;
-                cellDeadlineText1.DataBindings.Clear();
-                cellDeadlineText2.DataBindings.Clear();
+                cellDeadlineText1.ExpressionBindings.Clear();
+                cellDeadlineText2.ExpressionBindings.Clear();
             }
 
             if (string.IsNullOrEmpty(model.Addition.OfferActualPeriod))
-                cellDeadlineText2.DataBindings.Clear();
+                cellDeadlineText2.ExpressionBindings.Clear();
 
             if (!model.Addition.IsUnitPriceChanged)
                 cellUnitPriceText.Text = null;
