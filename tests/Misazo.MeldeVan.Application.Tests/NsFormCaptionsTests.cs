@@ -5,6 +5,7 @@ using Misazo.MeldeVan.Application.Reports.Query;
 using Misazo.MeldeVan.Application.Shared.Command;
 using Misazo.MeldeVan.Domain.Entities;
 using Misazo.MeldeVan.Domain.Enums;
+using Misazo.MeldeVan.Domain.Extensions;
 using NS8405 = Misazo.MeldeVan.Reports.XtraReports.AdditionReports.NS8405;
 using NS8406 = Misazo.MeldeVan.Reports.XtraReports.AdditionReports.NS8406;
 using Xunit;
@@ -39,6 +40,23 @@ public class NsFormCaptionsTests
         Assert.Contains("Forholdet gir krav om justering av vederlaget", text);
         Assert.Contains("Forholdet gir krav om fristforlengelse", text);
         Assert.DoesNotMatch(@"Table cell \d|Label \d|Text (delay|deviation)|Cell [a-z ]+", text);
+    }
+
+    /// <summary>
+    /// An NS 8406 addition with a price change kind and a delay reason chosen, but neither price nor deadline marked as
+    /// changed: the deviation form prints neither.
+    /// </summary>
+    [Fact]
+    public async Task Ns8406Deviation_PriceAndDeadlineUnchanged_PrintsNoPriceChangeOrDelayReason()
+    {
+        var text = await PrintAsync(AdditionSpec.NS8406, addition =>
+        {
+            addition.AdditionNs.AdditionPriceChange = AdditionPriceChange.NegotiationNs8406;
+            addition.AdditionNs.DeadlineDelayReason = "Frost i grunnen";
+        }, model => new NS8406.Deviation(model));
+
+        Assert.DoesNotContain(AdditionPriceChange.NegotiationNs8406.GetName(), text);
+        Assert.DoesNotContain("Frost i grunnen", text);
     }
 
     /// <summary>
