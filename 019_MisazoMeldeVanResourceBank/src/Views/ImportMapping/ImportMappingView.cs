@@ -88,13 +88,18 @@ namespace Misazo.MeldeVan.ResourceBank.Views.ImportMapping
                         RaiseListChangedEvents(false);
                         // A template with a null or empty name is never saved, though
                         // MappingChanged is still raised below.
-                        if (!string.IsNullOrEmpty(CurrentTemplate?.TemplateName))
+                        try
                         {
-                            CurrentTemplate.Map = GetMap();
-                            await _command.SaveTemplateAsync(CurrentTemplate);
+                            if (!string.IsNullOrEmpty(CurrentTemplate?.TemplateName))
+                            {
+                                CurrentTemplate.Map = GetMap();
+                                await _command.SaveTemplateAsync(CurrentTemplate);
+                            }
                         }
-
-                        RaiseListChangedEvents(true);
+                        finally
+                        {
+                            RaiseListChangedEvents(true);
+                        }
                     }
 
                     // Raised for every list change from either source, not only ItemChanged, so
