@@ -319,8 +319,14 @@ public class ResourceGroupView : UserControlWithProgressBar, IResourceGroupView
                         // List events are off during the clear for the same reason as in
                         // SaveGroupAsync.
                         RaiseListChangedEvents(false);
-                        await _command.ClearGroupAsync(FocusedGroup.Id);
-                        RaiseListChangedEvents(true);
+                        try
+                        {
+                            await _command.ClearGroupAsync(FocusedGroup.Id);
+                        }
+                        finally
+                        {
+                            RaiseListChangedEvents(true);
+                        }
                     }
                 },
                 Resources.ClearGroup);
