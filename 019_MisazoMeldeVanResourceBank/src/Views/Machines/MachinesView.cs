@@ -81,8 +81,14 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Machines
             {
                 // Events are off while saving, so changes the save makes do not start a nested save.
                 bindSrcMachine.RaiseListChangedEvents = false;
-                await _command.SaveMachineAsync(machine);
-                bindSrcMachine.RaiseListChangedEvents = true;
+                try
+                {
+                    await _command.SaveMachineAsync(machine);
+                }
+                finally
+                {
+                    bindSrcMachine.RaiseListChangedEvents = true;
+                }
                 MachinesModified(this, EventArgs.Empty);
                 ToggleDeleteUnused();
             }
