@@ -200,8 +200,14 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
                     // makes to the bound objects do not raise ItemChanged again and start a
                     // second, nested save.
                     bindSrc.RaiseListChangedEvents = false;
-                    await _command.SaveWorkerAsync(CurrentWorker);
-                    bindSrc.RaiseListChangedEvents = true;
+                    try
+                    {
+                        await _command.SaveWorkerAsync(CurrentWorker);
+                    }
+                    finally
+                    {
+                        bindSrc.RaiseListChangedEvents = true;
+                    }
                     // A saved worker is a real row, so the detail tabs can be used; they stay
                     // disabled while no data row is focused.
                     xtraTabControlWorkers.Enabled = true;
@@ -234,8 +240,14 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
                 case ListChangedType.ItemChanged
                     when CurrentWorkerAddress.Id != Guid.Empty:
                     bindSrc.RaiseListChangedEvents = false;
-                    await _command.SaveWorkerAddressAsync(CurrentWorkerAddress);
-                    bindSrc.RaiseListChangedEvents = true;
+                    try
+                    {
+                        await _command.SaveWorkerAddressAsync(CurrentWorkerAddress);
+                    }
+                    finally
+                    {
+                        bindSrc.RaiseListChangedEvents = true;
+                    }
                     break;
             }
         }
@@ -256,8 +268,14 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
                     bindSrc.RaiseListChangedEvents = false;
                     // The worker is passed along with the cost, unlike the address and fee code
                     // saves.
-                    await _command.SaveWorkerAdditionalCostAsync(CurrentWorkerAdditionalCost, CurrentWorker);
-                    bindSrc.RaiseListChangedEvents = true;
+                    try
+                    {
+                        await _command.SaveWorkerAdditionalCostAsync(CurrentWorkerAdditionalCost, CurrentWorker);
+                    }
+                    finally
+                    {
+                        bindSrc.RaiseListChangedEvents = true;
+                    }
                     break;
             }
         }
@@ -280,8 +298,14 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
                 case ListChangedType.ItemChanged 
                     when CurrentWorkerAdditionalFeeCode != null && CurrentWorkerAdditionalFeeCode.Id != Guid.Empty:
                     bindSrc.RaiseListChangedEvents = false;
-                    await _command.SaveWorkerAdditionalFeeCodeAsync(CurrentWorkerAdditionalFeeCode);
-                    bindSrc.RaiseListChangedEvents = true;
+                    try
+                    {
+                        await _command.SaveWorkerAdditionalFeeCodeAsync(CurrentWorkerAdditionalFeeCode);
+                    }
+                    finally
+                    {
+                        bindSrc.RaiseListChangedEvents = true;
+                    }
                     break;
             }
         }
@@ -486,8 +510,14 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
 
                         worker.Firstname = form.Firstname;
                         worker.Lastname = form.Lastname;
-                        await _command.SaveWorkerAsync(CurrentWorker);
-                        bindSrcWorker.RaiseListChangedEvents = true;
+                        try
+                        {
+                            await _command.SaveWorkerAsync(CurrentWorker);
+                        }
+                        finally
+                        {
+                            bindSrcWorker.RaiseListChangedEvents = true;
+                        }
                         grdcWorker.RefreshDataSource();
                     }
                 }
@@ -499,12 +529,18 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
             if (ShowYesNoWarning(Misazo.MeldeVan.ResourceBank.Properties.Resources.DeleteUnusedWorkers))
             {
                 bindSrcWorker.RaiseListChangedEvents = false;
-                var workerIds = await _command.DeleteUnusedWorkersAsync();
+                try
+                {
+                    var workerIds = await _command.DeleteUnusedWorkersAsync();
 
-                // Only the ids returned by the command are removed from the local list, so workers
-                // the command kept stay visible.
-                Workers.RemoveAll(c => workerIds.Contains(c.Id));
-                bindSrcWorker.RaiseListChangedEvents = true;
+                    // Only the ids returned by the command are removed from the local list, so workers
+                    // the command kept stay visible.
+                    Workers.RemoveAll(c => workerIds.Contains(c.Id));
+                }
+                finally
+                {
+                    bindSrcWorker.RaiseListChangedEvents = true;
+                }
 
                 grdvWorker.ClearSelection();
                 grdvWorker.RefreshData();
@@ -524,8 +560,14 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
                 bindSrcWorker.RaiseListChangedEvents = false;
                 // Events are off while deleting; the grid is then refreshed directly instead of
                 // through list change notifications.
-                await _command.DeleteWorkersAsync(SelectedWorkers);
-                bindSrcWorker.RaiseListChangedEvents = true;
+                try
+                {
+                    await _command.DeleteWorkersAsync(SelectedWorkers);
+                }
+                finally
+                {
+                    bindSrcWorker.RaiseListChangedEvents = true;
+                }
 
                 grdvWorker.ClearSelection();
                 grdvWorker.RefreshData();
@@ -540,8 +582,14 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
             if (ShowYesNoWarning(Misazo.MeldeVan.ResourceBank.Properties.Resources.DeleteWorkerAddresses))
             {
                 bindSrcWorkerAddress.RaiseListChangedEvents = false;
-                await _command.DeleteWorkerAddressesAsync(SelectedWorkerAddresses);
-                bindSrcWorkerAddress.RaiseListChangedEvents = true;
+                try
+                {
+                    await _command.DeleteWorkerAddressesAsync(SelectedWorkerAddresses);
+                }
+                finally
+                {
+                    bindSrcWorkerAddress.RaiseListChangedEvents = true;
+                }
 
                 grdvWorkerAddress.ClearSelection();
                 grdvWorkerAddress.RefreshData();
@@ -553,8 +601,14 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
             if (ShowYesNoWarning(Misazo.MeldeVan.ResourceBank.Properties.Resources.DeleteWorkerAddFeeCode))
             {
                 bindSrcWorkerAdditionalFeeCode.RaiseListChangedEvents = false;
-                await _command.DeleteWorkerAdditionalFeeCodesAsync(SelectedWorkerAdditionalFeeCodes);
-                bindSrcWorkerAdditionalFeeCode.RaiseListChangedEvents = true;
+                try
+                {
+                    await _command.DeleteWorkerAdditionalFeeCodesAsync(SelectedWorkerAdditionalFeeCodes);
+                }
+                finally
+                {
+                    bindSrcWorkerAdditionalFeeCode.RaiseListChangedEvents = true;
+                }
 
                 grdvWorkerAdditionalFeeCode.ClearSelection();
                 grdvWorkerAdditionalFeeCode.RefreshData();
@@ -566,8 +620,14 @@ namespace Misazo.MeldeVan.ResourceBank.Views.Workers
             if (ShowYesNoWarning(Misazo.MeldeVan.ResourceBank.Properties.Resources.DeleteWorkerAddCost))
             {
                 bindSrcWorkerAdditionalCost.RaiseListChangedEvents = false;
-                await _command.DeleteWorkerAdditionalCostsAsync(SelectedWorkerAdditionalCosts, CurrentWorker);
-                bindSrcWorkerAdditionalCost.RaiseListChangedEvents = true;
+                try
+                {
+                    await _command.DeleteWorkerAdditionalCostsAsync(SelectedWorkerAdditionalCosts, CurrentWorker);
+                }
+                finally
+                {
+                    bindSrcWorkerAdditionalCost.RaiseListChangedEvents = true;
+                }
 
                 grdvWorkerAdditionalCost.ClearSelection();
                 grdvWorkerAdditionalCost.RefreshData();
