@@ -294,8 +294,14 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
                 // mid-await; every view is then refreshed by hand, and a detail view left with no
                 // rows collapses its master row so no empty expander remains.
                 bindSrcResource.RaiseListChangedEvents = false;
-                await _command.SaveRelationAsync(args.Resource1, args.Resource2, args.Relation);
-                bindSrcResource.RaiseListChangedEvents = true;
+                try
+                {
+                    await _command.SaveRelationAsync(args.Resource1, args.Resource2, args.Relation);
+                }
+                finally
+                {
+                    bindSrcResource.RaiseListChangedEvents = true;
+                }
                 foreach (BaseView view in gridControl1.Views)
                 {
                     view.RefreshData();
@@ -624,8 +630,14 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
                 // Only reached when the edited row is a relation; for a relation at a deeper level
                 // the source is the related resource of the parent relation, not a top-level
                 // resource.
-                await _command.SaveRelationAsync(source!, rr.RelatedResource, rr);
-                bindSrcResource.RaiseListChangedEvents = true;
+                try
+                {
+                    await _command.SaveRelationAsync(source!, rr.RelatedResource, rr);
+                }
+                finally
+                {
+                    bindSrcResource.RaiseListChangedEvents = true;
+                }
                 foreach (var gridObj in gridControl1.Views)
                 {
                     ((BaseView)gridObj).RefreshData();
@@ -735,8 +747,14 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
                 // filter, so the list is rebuilt; a change to UnitCost can alter derived costs in
                 // parent and child rows, so all views are refreshed instead.
                 bindSrcResource.RaiseListChangedEvents = false;
-                await _command.SaveResourceAsync(resource);
-                bindSrcResource.RaiseListChangedEvents = true;
+                try
+                {
+                    await _command.SaveResourceAsync(resource);
+                }
+                finally
+                {
+                    bindSrcResource.RaiseListChangedEvents = true;
+                }
                 if (activeModified)
                 {
                     FilterResources();
@@ -828,8 +846,14 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
         {
             resource.IsFavorite = !resource.IsFavorite;
             bindSrcResource.RaiseListChangedEvents = false;
-            await _command.SaveResourceAsync(resource);
-            bindSrcResource.RaiseListChangedEvents = true;
+            try
+            {
+                await _command.SaveResourceAsync(resource);
+            }
+            finally
+            {
+                bindSrcResource.RaiseListChangedEvents = true;
+            }
             FilterResources();
         }
     }
@@ -980,10 +1004,15 @@ public partial class ResourceBankView : UserControlWithProgressBar, IResourceBan
                 // Prevent automatic refresh of resource-grid
                 bindSrcResource.RaiseListChangedEvents = false;
 
-                await _command.SaveResourceAsync(resource);
-
-                // Reset the events to trigger automatic refresh of resource-grid
-                bindSrcResource.RaiseListChangedEvents = true;
+                try
+                {
+                    await _command.SaveResourceAsync(resource);
+                }
+                finally
+                {
+                    // Reset the events to trigger automatic refresh of resource-grid
+                    bindSrcResource.RaiseListChangedEvents = true;
+                }
                 gridView1.RefreshData();
 
                 await _command.ChangeResourceNameAsync(resource);
