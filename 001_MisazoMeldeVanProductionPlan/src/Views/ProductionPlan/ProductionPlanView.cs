@@ -295,8 +295,14 @@ namespace Misazo.MeldeVan.ProductionPlan.Views.ProductionPlan
             if (e.ListChangedType == ListChangedType.ItemChanged)
             {
                 RiseListChangeEvents(false);
-                await _command.SaveProductionPlanItemAsync(CurrentProductionPlanItem);
-                RiseListChangeEvents(true);
+                try
+                {
+                    await _command.SaveProductionPlanItemAsync(CurrentProductionPlanItem);
+                }
+                finally
+                {
+                    RiseListChangeEvents(true);
+                }
             }
         }
 
