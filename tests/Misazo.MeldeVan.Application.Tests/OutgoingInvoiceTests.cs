@@ -168,6 +168,20 @@ public class OutgoingInvoiceTests
         Assert.Equal([("01", 10m, 50m), ("02", 2m, 200m)], items.Select(c => (c.PostNr, c.OriginalQuantity, c.OriginalPostPrice)));
     }
 
+    /// <summary>
+    /// A plan over three months from the end of January has three entries, January to March.
+    /// </summary>
+    [Fact]
+    public async Task InvoicingPlanFromTheEndOfAMonthHasOneEntryPerMonth()
+    {
+        var (app, project, _) = await PricedProjectAsync();
+        using var _ = app;
+
+        var plans = await app.Mediator.Send(new GenerateInvoicingPlan([], project.Id, new DateTime(2026, 1, 31), 3));
+
+        Assert.Equal([202601, 202602, 202603], plans.Select(p => p.Period));
+    }
+
     [Fact]
     public async Task NextInvoiceClosesThePreviousOne()
     {
