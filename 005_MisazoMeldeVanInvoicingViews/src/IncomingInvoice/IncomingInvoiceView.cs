@@ -469,22 +469,27 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
         bindSrcIncomingInvoiceItem.RaiseListChangedEvents = false;
         source.RaiseListChangedEvents = false;
 
-        await WithProgressBarAsync(async () =>
+        try
         {
-            var result = await _command.SaveIncomingInvoiceAsync(CurrentIncomingInvoice, IncomingInvoiceItems, LastInsertedOrderNr);
-            if (result.ClearLastInsertedOrderNr)
-                LastInsertedOrderNr = null;
+            await WithProgressBarAsync(async () =>
+            {
+                var result = await _command.SaveIncomingInvoiceAsync(CurrentIncomingInvoice, IncomingInvoiceItems, LastInsertedOrderNr);
+                if (result.ClearLastInsertedOrderNr)
+                    LastInsertedOrderNr = null;
 
-            // A customer change alters which price requests apply, so tenders are reloaded.
-            if (result.CustomerChanged)
-                Tenders = await _command.GetTenderPriceRequestsAsync(CurrentIncomingInvoice.Id, false);
+                // A customer change alters which price requests apply, so tenders are reloaded.
+                if (result.CustomerChanged)
+                    Tenders = await _command.GetTenderPriceRequestsAsync(CurrentIncomingInvoice.Id, false);
 
-        });
-
-        // Turns change events back on only after the save has finished, then redraws the item grid
-        // to show any values the save changed.
-        bindSrcIncomingInvoiceItem.RaiseListChangedEvents = true;
-        source.RaiseListChangedEvents = true;
+            });
+        }
+        finally
+        {
+            // Turns change events back on only after the save has finished, then redraws the item grid
+            // to show any values the save changed.
+            bindSrcIncomingInvoiceItem.RaiseListChangedEvents = true;
+            source.RaiseListChangedEvents = true;
+        }
         grdvIncomingInvoiceItem.RefreshData();
     }
 
@@ -523,8 +528,14 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
                     CurrentIncomingInvoice.MissingProject = IncomingInvoiceItems.Any(p => !p.ProjectId.HasValue);
 
                     source.RaiseListChangedEvents = false;
-                    await WithProgressBarAsync(() => _command.SaveIncomingInvoiceItemAsync(CurrentIncomingInvoice, CurrentIncomingInvoiceItem));
-                    source.RaiseListChangedEvents = true;
+                    try
+                    {
+                        await WithProgressBarAsync(() => _command.SaveIncomingInvoiceItemAsync(CurrentIncomingInvoice, CurrentIncomingInvoiceItem));
+                    }
+                    finally
+                    {
+                        source.RaiseListChangedEvents = true;
+                    }
                     // While the no-project filter is on, the invoice list is rebuilt after each
                     // item save, so an invoice drops out once all its items have a project.
                     if (btnNoProject.Down)
@@ -830,17 +841,22 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
         {
             bindSrcIncomingInvoice.RaiseListChangedEvents = false;
 
-            await WithProgressBarAsync(() => _command.DeleteIncomingInvoiceAsync(SelectedIncomingInvoices));
-
-            // Removes the rows from the bound list only after the delete call has returned. The
-            // selection is read again from the grid.
-            foreach (var invoice in SelectedIncomingInvoices)
+            try
             {
-                IncomingInvoices.Remove(invoice);
-                (bindSrcIncomingInvoice.DataSource as List<Domain.Entities.IncomingInvoice>)?.Remove(invoice);
-            }
+                await WithProgressBarAsync(() => _command.DeleteIncomingInvoiceAsync(SelectedIncomingInvoices));
 
-            bindSrcIncomingInvoice.RaiseListChangedEvents = true;
+                // Removes the rows from the bound list only after the delete call has returned. The
+                // selection is read again from the grid.
+                foreach (var invoice in SelectedIncomingInvoices)
+                {
+                    IncomingInvoices.Remove(invoice);
+                    (bindSrcIncomingInvoice.DataSource as List<Domain.Entities.IncomingInvoice>)?.Remove(invoice);
+                }
+            }
+            finally
+            {
+                bindSrcIncomingInvoice.RaiseListChangedEvents = true;
+            }
             // Change events were suppressed during the removals, so one reset redraws the grid.
             bindSrcIncomingInvoice.ResetBindings(false);
         }
@@ -852,12 +868,17 @@ public class IncomingInvoiceView : UserControlWithProgressBar, IIncomingInvoiceV
         {
             bindSrcIncomingInvoiceItem.RaiseListChangedEvents = false;
 
-            await WithProgressBarAsync(() => _command.DeleteIncomingInvoiceItemAsync(SelectedIncomingInvoiceItems));
+            try
+            {
+                await WithProgressBarAsync(() => _command.DeleteIncomingInvoiceItemAsync(SelectedIncomingInvoiceItems));
 
-            foreach (var item in SelectedIncomingInvoiceItems)
-                IncomingInvoiceItems.Remove(item);
-
-            bindSrcIncomingInvoiceItem.RaiseListChangedEvents = true;
+                foreach (var item in SelectedIncomingInvoiceItems)
+                    IncomingInvoiceItems.Remove(item);
+            }
+            finally
+            {
+                bindSrcIncomingInvoiceItem.RaiseListChangedEvents = true;
+            }
             bindSrcIncomingInvoiceItem.ResetBindings(false);
         }
     }
