@@ -196,18 +196,24 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
                 // same row.
                 DisableBindingEvents(true);
                 var invoice = GetFocusedOutgoingInvoice();
-                if (await _command.SaveOutgoingInvoiceItemAsync(invoice, invoiceItem) == InvoiceStoreResult.Success)
+                try
                 {
-                    // Only after a successful save does the sub-item grid switch to the sub-items
-                    // of the edited item, and only then are the prognosis figures reloaded.
-                    InvoiceSubItems = invoiceItem.OutgoingInvoiceSubItem;
-                    RefreshInvoiceTable();
-                    RefreshInvoiceItemTable();
-                    await LoadPrognosisAsync();
+                    if (await _command.SaveOutgoingInvoiceItemAsync(invoice, invoiceItem) == InvoiceStoreResult.Success)
+                    {
+                        // Only after a successful save does the sub-item grid switch to the sub-items
+                        // of the edited item, and only then are the prognosis figures reloaded.
+                        InvoiceSubItems = invoiceItem.OutgoingInvoiceSubItem;
+                        RefreshInvoiceTable();
+                        RefreshInvoiceItemTable();
+                        await LoadPrognosisAsync();
+                    }
                 }
-                // Reached whether or not the save returned OK, so binding events are always turned
-                // back on.
-                DisableBindingEvents(false);
+                finally
+                {
+                    // Reached whether or not the save returned OK, so binding events are always turned
+                    // back on.
+                    DisableBindingEvents(false);
+                }
                 RebindExpandedAdditions();
                 break;
         }
@@ -228,13 +234,19 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
                 DisableBindingEvents(true);
                 var outgoingInvoice = GetFocusedOutgoingInvoice();
                 var outgoingInvoiceItem = GetFocusedOutgoingInvoiceItem();
-                if (await _command.SaveOutgoingInvoiceSubItemAsync(outgoingInvoice, outgoingInvoiceItem!, invoiceSubItem) == InvoiceStoreResult.Success)
+                try
                 {
-                    RefreshInvoiceTable();
-                    RefreshInvoiceItemTable();
+                    if (await _command.SaveOutgoingInvoiceSubItemAsync(outgoingInvoice, outgoingInvoiceItem!, invoiceSubItem) == InvoiceStoreResult.Success)
+                    {
+                        RefreshInvoiceTable();
+                        RefreshInvoiceItemTable();
+                    }
                 }
-                // Turned back on even when the save did not return OK.
-                DisableBindingEvents(false);
+                finally
+                {
+                    // Turned back on even when the save did not return OK.
+                    DisableBindingEvents(false);
+                }
                 RebindExpandedAdditions();
                 break;
         }
@@ -484,13 +496,19 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
             else if (e.IsSetData && e.Column == colIsCompleted)
             {
                 DisableBindingEvents(true);
-                // A value that is not a bool leaves the completed state unchanged. Binding events
-                // are still paused and resumed either way.
-                if (e.Value is bool isChecked)
+                try
                 {
-                    await _command.UpdateIsCompletedAsync([row], isChecked);
+                    // A value that is not a bool leaves the completed state unchanged. Binding events
+                    // are still paused and resumed either way.
+                    if (e.Value is bool isChecked)
+                    {
+                        await _command.UpdateIsCompletedAsync([row], isChecked);
+                    }
                 }
-                DisableBindingEvents(false);
+                finally
+                {
+                    DisableBindingEvents(false);
+                }
             }
         }
     }

@@ -246,8 +246,18 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
 
                 DisableBindingEvents(true);
                 var invoice = GetFocusedOutgoingInvoice();
-                var deleteResponse =
-                    await WithProgressBarAsync(() => _command.DeleteOutgoingInvoiceAsync(invoice));
+                DeleteOutgoingInvoiceResult deleteResponse;
+                try
+                {
+                    deleteResponse =
+                        await WithProgressBarAsync(() => _command.DeleteOutgoingInvoiceAsync(invoice));
+                }
+                catch
+                {
+                    // A failed delete turns binding events back on, so later edits are saved.
+                    DisableBindingEvents(false);
+                    throw;
+                }
 
                 // Only a complete delete is mirrored locally; any other result reloads everything
                 // from the data source so the screen matches what remains.
