@@ -881,11 +881,16 @@ namespace Misazo.MeldeVan.Invoicing.Views.TimeRegistration
                 // too.
                 var keys = SelectedTimeWorks.Select(p => p.Id).ToArray();
 
-                await WithProgressBarAsync(() => _command.DeleteTimeWorksAsync(SelectedTimeWorks));
+                try
+                {
+                    await WithProgressBarAsync(() => _command.DeleteTimeWorksAsync(SelectedTimeWorks));
 
-                Timeworks.RemoveAll(p => keys.Contains(p.Id) || (p.ParentId.HasValue && keys.Contains(p.ParentId.Value)));
-
-                bindSrcTimework.RaiseListChangedEvents = true;
+                    Timeworks.RemoveAll(p => keys.Contains(p.Id) || (p.ParentId.HasValue && keys.Contains(p.ParentId.Value)));
+                }
+                finally
+                {
+                    bindSrcTimework.RaiseListChangedEvents = true;
+                }
 
                 grdcTimework.RefreshDataSource();
             }
