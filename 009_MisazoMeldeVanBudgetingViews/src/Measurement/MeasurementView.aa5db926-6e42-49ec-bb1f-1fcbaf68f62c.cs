@@ -342,8 +342,14 @@ namespace Misazo.MeldeVan.Budgeting.Views.Measurement
                 // Notifications stay off during the save and are turned back on before the
                 // measurement list is rebuilt.
                 RaiseListChangedEvents(false);
-                await _command.CloseMeasurementAsync(CurrentBudget, b2, null);
-                RaiseListChangedEvents(true);
+                try
+                {
+                    await _command.CloseMeasurementAsync(CurrentBudget, b2, null);
+                }
+                finally
+                {
+                    RaiseListChangedEvents(true);
+                }
                 FilterMeasurements();
             }
             else
@@ -357,8 +363,14 @@ namespace Misazo.MeldeVan.Budgeting.Views.Measurement
                 if (gvBudget.GetRow(e.RowHandle) is Budget budget)
                 {
                     RaiseListChangedEvents(false);
-                    await _command.SaveBudgetAsync(budget);
-                    RaiseListChangedEvents(true);
+                    try
+                    {
+                        await _command.SaveBudgetAsync(budget);
+                    }
+                    finally
+                    {
+                        RaiseListChangedEvents(true);
+                    }
                 }
             }
         }
@@ -449,8 +461,14 @@ namespace Misazo.MeldeVan.Budgeting.Views.Measurement
             // grids do not refresh halfway through. Both bindings are reset afterwards, so
             // computed totals on the post and on the rows are shown again.
             RaiseListChangedEvents(false);
-            await _command.SaveMeasurementItemAsync(gvMeasurementItem.GetRow(e.RowHandle) as MeasurementItem, CurrentBudget);
-            RaiseListChangedEvents(true);
+            try
+            {
+                await _command.SaveMeasurementItemAsync(gvMeasurementItem.GetRow(e.RowHandle) as MeasurementItem, CurrentBudget);
+            }
+            finally
+            {
+                RaiseListChangedEvents(true);
+            }
             bindSrcBudget.ResetBindings(false);
             bindSrcMeasurementItem.ResetBindings(false);
             CheckStatusWarning();
@@ -783,9 +801,15 @@ namespace Misazo.MeldeVan.Budgeting.Views.Measurement
                 // visible and can be focused as the last row.
                 var item = new MeasurementItem { Date = DateTime.Now };
                 RaiseListChangedEvents(false);
-                await _command.SaveMeasurementItemAsync(item, CurrentBudget);
-                CurrentBudget.MeasurementItem.Add(item);
-                RaiseListChangedEvents(true);
+                try
+                {
+                    await _command.SaveMeasurementItemAsync(item, CurrentBudget);
+                    CurrentBudget.MeasurementItem.Add(item);
+                }
+                finally
+                {
+                    RaiseListChangedEvents(true);
+                }
                 bindSrcBudget.ResetBindings(false);
                 ResetFilter();
                 gvMeasurementItem.FocusedRowHandle = gvMeasurementItem.RowCount - 1;
@@ -843,16 +867,22 @@ namespace Misazo.MeldeVan.Budgeting.Views.Measurement
                 if (postsSelected)
                 {
                     RaiseListChangedEvents(false);
-                    await WithProgressBarAsync(async () =>
+                    try
                     {
-                        // Posts picked in the selector are checked again, and those that cannot
-                        // take a new measurement are skipped.
-                        foreach (var budget in selectedPosts.Where(CanAddMeasurementItem))
+                        await WithProgressBarAsync(async () =>
                         {
-                            await _command.CloseMeasurementAsync(budget, true, measurementDate);
-                        }
-                    });
-                    RaiseListChangedEvents(true);
+                            // Posts picked in the selector are checked again, and those that cannot
+                            // take a new measurement are skipped.
+                            foreach (var budget in selectedPosts.Where(CanAddMeasurementItem))
+                            {
+                                await _command.CloseMeasurementAsync(budget, true, measurementDate);
+                            }
+                        });
+                    }
+                    finally
+                    {
+                        RaiseListChangedEvents(true);
+                    }
                     bindSrcBudget.ResetBindings(false);
                     ResetFilter();
                     await WithProgressBarAsync(LoadCurrentItemAsync);
@@ -887,8 +917,14 @@ namespace Misazo.MeldeVan.Budgeting.Views.Measurement
                 CurrentMeasurementItem.DescriptionText.Plain = _description.ItemRichEdit.Text;
                 CurrentMeasurementItem.DescriptionText.Rtf = _description.ItemRichEdit.RtfText;
                 RaiseListChangedEvents(false);
-                await _command.SaveMeasurementItemDescriptionAsync(CurrentMeasurementItem);
-                RaiseListChangedEvents(true);
+                try
+                {
+                    await _command.SaveMeasurementItemDescriptionAsync(CurrentMeasurementItem);
+                }
+                finally
+                {
+                    RaiseListChangedEvents(true);
+                }
             }
         }
 
@@ -899,8 +935,14 @@ namespace Misazo.MeldeVan.Budgeting.Views.Measurement
             {
                 CurrentMeasurementItem.InternalNotes = _chat.Text;
                 RaiseListChangedEvents(false);
-                await _command.SaveMeasurementItemAsync(CurrentMeasurementItem, CurrentBudget);
-                RaiseListChangedEvents(true);
+                try
+                {
+                    await _command.SaveMeasurementItemAsync(CurrentMeasurementItem, CurrentBudget);
+                }
+                finally
+                {
+                    RaiseListChangedEvents(true);
+                }
             }
         }
 
@@ -1113,8 +1155,14 @@ namespace Misazo.MeldeVan.Budgeting.Views.Measurement
             if (CanDeleteMeasurementItem(CurrentMeasurementItem))
             {
                 RaiseListChangedEvents(false);
-                await _command.DeleteMeasurementItemAsync(CurrentBudget, CurrentMeasurementItem);
-                RaiseListChangedEvents(true);
+                try
+                {
+                    await _command.DeleteMeasurementItemAsync(CurrentBudget, CurrentMeasurementItem);
+                }
+                finally
+                {
+                    RaiseListChangedEvents(true);
+                }
                 bindSrcBudget.ResetBindings(false);
                 FilterMeasurements();
                 await LoadCurrentItemAsync();
