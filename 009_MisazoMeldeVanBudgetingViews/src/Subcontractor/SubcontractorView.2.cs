@@ -80,14 +80,20 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
                 // List-changed events are turned off around the save so changes the save makes to
                 // the entity do not raise ItemChanged again and start a second, recursive save.
                 RaiseListChangedEvents(false);
-                await _command.SaveTenderAsync(currentList!.ElementAt(e.NewIndex));
-                RaiseListChangedEvents(true);
+                try {
+                    await _command.SaveTenderAsync(currentList!.ElementAt(e.NewIndex));
+                } finally {
+                    RaiseListChangedEvents(true);
+                }
 
                 break;
             case ListChangedType.ItemChanged:
                 RaiseListChangedEvents(false);
-                await _command.SaveTenderAsync((Domain.Entities.Tender)bindSrc.Current!);
-                RaiseListChangedEvents(true);
+                try {
+                    await _command.SaveTenderAsync((Domain.Entities.Tender)bindSrc.Current!);
+                } finally {
+                    RaiseListChangedEvents(true);
+                }
 
                 // when typing the tender's name in the Tender gridview - this button still too slow in it's apperance - this helps
                 bindSrcTender.ResetBindings(false);
@@ -119,8 +125,11 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
                 break;
             case ListChangedType.ItemChanged:
                 RaiseListChangedEvents(false);
-                await _command.SaveWorkerAsync((Domain.Entities.Worker)bindSrc.Current!);
-                RaiseListChangedEvents(true);
+                try {
+                    await _command.SaveWorkerAsync((Domain.Entities.Worker)bindSrc.Current!);
+                } finally {
+                    RaiseListChangedEvents(true);
+                }
 
                 break;
         }
@@ -231,8 +240,11 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
             }
 
             RaiseListChangedEvents(false);
-            await WithProgressBarAsync(() => _command.SaveSubcontractorAsync(sub));
-            RaiseListChangedEvents(true);
+            try {
+                await WithProgressBarAsync(() => _command.SaveSubcontractorAsync(sub));
+            } finally {
+                RaiseListChangedEvents(true);
+            }
 
             if (added) {
                 await _offersView!.SetSubcontractorAsync(sub);

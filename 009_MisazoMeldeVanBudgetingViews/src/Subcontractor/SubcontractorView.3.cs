@@ -211,12 +211,18 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
                     // and its binding source are both edited. This keeps the grid from redrawing
                     // or moving focus in the gap where only one of the two has lost the row.
                     RaiseListChangedEvents(false);
-                    await _command.DeleteSubcontractorAsync(subcontractor);
-                    CurrentTender.Subcontractor.Remove(subcontractor);
-                    bindSrcSubcontractor.Remove(subcontractor);
-                    // Notifications are switched back on before RefreshData. Otherwise the refresh
-                    // would run against a binding source that still stays silent.
-                    RaiseListChangedEvents(true);
+                    try
+                    {
+                        await _command.DeleteSubcontractorAsync(subcontractor);
+                        CurrentTender.Subcontractor.Remove(subcontractor);
+                        bindSrcSubcontractor.Remove(subcontractor);
+                    }
+                    finally
+                    {
+                        // Notifications are switched back on before RefreshData. Otherwise the refresh
+                        // would run against a binding source that still stays silent.
+                        RaiseListChangedEvents(true);
+                    }
                     grdvSubcontractor.RefreshData();
                     _evaluationView.LoadSubcontractors();
                 }

@@ -395,17 +395,22 @@ public partial class SubcontractorView : UserControlWithProgressBar, ISubcontrac
         {
             RaiseListChangedEvents(false);
 
-            // A protected price request is not removed; the user gets a message, but the tender is
-            // still refreshed and events are turned back on.
-            if (await _command.RemovePriceRequestAsync(CurrentTender) == DeletingResult.Protected)
+            try
             {
-                this.ShowError(Resources.DeletingNotAllowed);
-            } 
+                // A protected price request is not removed; the user gets a message, but the tender is
+                // still refreshed and events are turned back on.
+                if (await _command.RemovePriceRequestAsync(CurrentTender) == DeletingResult.Protected)
+                {
+                    this.ShowError(Resources.DeletingNotAllowed);
+                } 
 
-            // If RemovePriceRequestAsync or the refresh throws, list-change events stay turned off
-            // because no finally block restores them.
-            await RefreshTenderAsync(CurrentTender);
-            RaiseListChangedEvents(true);
+                await RefreshTenderAsync(CurrentTender);
+            }
+            finally
+            {
+                // Turned back on even when RemovePriceRequestAsync or the refresh throws.
+                RaiseListChangedEvents(true);
+            }
         }).DisposeWhen(this);
         splitContainerControl2.Panel2.Controls.Add((Control)_offersView);
 
