@@ -350,9 +350,14 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
                 // follow.
                 View.RaiseChangeEventsLocal(false);
 
-                await AddCalculationsAsync(args.ResourceIds, null, args.SkipRelated);
-
-                View.RaiseChangeEventsLocal(true);
+                try
+                {
+                    await AddCalculationsAsync(args.ResourceIds, null, args.SkipRelated);
+                }
+                finally
+                {
+                    View.RaiseChangeEventsLocal(true);
+                }
                 View.FilterCalculations();
                 View.FireCalculationsChanged();
             }

@@ -132,11 +132,17 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 					// List-change events are turned off while saving so the save does not trigger
 					// this handler again. They are turned back on afterwards.
 					RaiseChangeEventsLocal(false);
-					await _command.SaveCalculationGroupAsync(calcGroup);
+					try
+					{
+						await _command.SaveCalculationGroupAsync(calcGroup);
 
-					// This is to update any other formatted column groups in the UI
-					bindSrcCalculationGroups2.ResetBindings(false);
-					RaiseChangeEventsLocal(true);
+						// This is to update any other formatted column groups in the UI
+						bindSrcCalculationGroups2.ResetBindings(false);
+					}
+					finally
+					{
+						RaiseChangeEventsLocal(true);
+					}
 					break;
 			}
 		}
@@ -235,8 +241,15 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 				if (budget is not null && group is not null && !group.IsPredefined)
 				{
 					RaiseChangeEventsLocal(false);
-					bool deleted = await _command.DeleteCalculationGroupAsync(group);
-					RaiseChangeEventsLocal(true);
+					bool deleted;
+					try
+					{
+						deleted = await _command.DeleteCalculationGroupAsync(group);
+					}
+					finally
+					{
+						RaiseChangeEventsLocal(true);
+					}
 
 					if (deleted)
 					{
@@ -258,8 +271,14 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 			if (e.ListChangedType is ListChangedType.ItemChanged)
 			{
 				RaiseChangeEventsLocal(false);
-				await _command.SaveCalculationAsync(CurrentCalculation);
-				RaiseChangeEventsLocal(true);
+				try
+				{
+					await _command.SaveCalculationAsync(CurrentCalculation);
+				}
+				finally
+				{
+					RaiseChangeEventsLocal(true);
+				}
 
 				// Groups are marked again because an edit can move a calculation into or out of a
 				// group.
@@ -293,14 +312,19 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 				// focused calculation is deleted and a new one is added for the picked resource;
 				// if the delete fails, nothing is added.
 				Calculation toDelete = gridView2.FocusedRowHandle < 0 ? null : CurrentCalculation;
-				if (toDelete is null || await _command.DeleteCalculationsAsync([toDelete]))
+				try
 				{
-					// The old row is passed along, and the returned calculation is the one focused
-					// after the list is rebuilt.
-					toDelete = await _command.AddCalculationsAsync([id], toDelete);
+					if (toDelete is null || await _command.DeleteCalculationsAsync([toDelete]))
+					{
+						// The old row is passed along, and the returned calculation is the one focused
+						// after the list is rebuilt.
+						toDelete = await _command.AddCalculationsAsync([id], toDelete);
+					}
 				}
-
-				RaiseChangeEventsLocal(true);
+				finally
+				{
+					RaiseChangeEventsLocal(true);
+				}
 
 				MarkBudgetGroups(_command.GetBudget());
 				FilterCalculations();
@@ -660,8 +684,14 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 		public async Task PasteAllCalculationsAsync(List<Budget> list)
 		{
 			RaiseChangeEventsLocal(false);
-			await _command.PasteCalculationsToAsync(list);
-			RaiseChangeEventsLocal(true);
+			try
+			{
+				await _command.PasteCalculationsToAsync(list);
+			}
+			finally
+			{
+				RaiseChangeEventsLocal(true);
+			}
 
 			MarkBudgetGroups(_command.GetBudget());
 			FilterCalculations();
@@ -897,8 +927,14 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 			if (_command.GetClipboardCalculations()?.Count > 0 && CanAddCalculation())
 			{
 				RaiseChangeEventsLocal(false);
-				await _command.PasteCalculationsAsync();
-				RaiseChangeEventsLocal(true);
+				try
+				{
+					await _command.PasteCalculationsAsync();
+				}
+				finally
+				{
+					RaiseChangeEventsLocal(true);
+				}
 
 				MarkBudgetGroups(_command.GetBudget());
 				FilterCalculations();
@@ -914,8 +950,14 @@ namespace Misazo.MeldeVan.Module.Views.Budgeting.Calculations
 			if (CanDeleteCalculations(calcs))
 			{
 				RaiseChangeEventsLocal(false);
-				await _command.DeleteCalculationsAsync(calcs);
-				RaiseChangeEventsLocal(true);
+				try
+				{
+					await _command.DeleteCalculationsAsync(calcs);
+				}
+				finally
+				{
+					RaiseChangeEventsLocal(true);
+				}
 
 				MarkBudgetGroups(_command.GetBudget());
 				FilterCalculations();
