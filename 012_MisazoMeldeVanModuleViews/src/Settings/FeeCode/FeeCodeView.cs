@@ -161,8 +161,14 @@ public class FeeCodeView : UserControlWithProgressBar, IFeeCodeView
                     // Events stay off while saving so that changes the save makes to the entity do
                     // not re-enter this handler and save again.
                     bindingSource.RaiseListChangedEvents = false;
-                    await WithProgressBarAsync(() => _command.SaveAsync(CurrentFeeCode), false);
-                    bindingSource.RaiseListChangedEvents = true;
+                    try
+                    {
+                        await WithProgressBarAsync(() => _command.SaveAsync(CurrentFeeCode), false);
+                    }
+                    finally
+                    {
+                        bindingSource.RaiseListChangedEvents = true;
+                    }
 
                     SetUiState();
                 }
@@ -278,8 +284,14 @@ public class FeeCodeView : UserControlWithProgressBar, IFeeCodeView
             // Events stay off so that removals during the delete do not fire ItemChanged saves on
             // the remaining rows.
             bindSrcFeeCode.RaiseListChangedEvents = false;
-            await WithProgressBarAsync(() => _command.DeleteAsync(SelectedFeeCodes), false);
-            bindSrcFeeCode.RaiseListChangedEvents = true;
+            try
+            {
+                await WithProgressBarAsync(() => _command.DeleteAsync(SelectedFeeCodes), false);
+            }
+            finally
+            {
+                bindSrcFeeCode.RaiseListChangedEvents = true;
+            }
             SetUiState();
         }
 
