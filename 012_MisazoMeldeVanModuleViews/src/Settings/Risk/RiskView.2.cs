@@ -93,8 +93,14 @@ public partial class RiskView : UserControlWithProgressBar, IRiskView
 					// Events are muted during the save so that changes made while saving do not
 					// raise ItemChanged again and start another save.
 					source.RaiseListChangedEvents = false;
-					await WithProgressBarAsync(_command.SaveAsync);
-					source.RaiseListChangedEvents = true;
+					try
+					{
+						await WithProgressBarAsync(_command.SaveAsync);
+					}
+					finally
+					{
+						source.RaiseListChangedEvents = true;
+					}
 				}
 
 				break;
@@ -182,9 +188,15 @@ public partial class RiskView : UserControlWithProgressBar, IRiskView
 			// List-changed events stay off until the refresh is done, so removing rows does not
 			// start saves.
 			bindSrcRisk.RaiseListChangedEvents = false;
-			await WithProgressBarAsync(_command.DeleteAsync);
-			grdvRisk.RefreshData();
-			bindSrcRisk.RaiseListChangedEvents = true;
+			try
+			{
+				await WithProgressBarAsync(_command.DeleteAsync);
+				grdvRisk.RefreshData();
+			}
+			finally
+			{
+				bindSrcRisk.RaiseListChangedEvents = true;
+			}
 		}
 	}
 
