@@ -142,11 +142,17 @@ public class AmaImportView : UserControlWithProgressBar, IAmaImportView
         layoutControl1.Update();
         // The grid is not refreshed from list changes while the import runs.
         RaiseListChangedEvents(false);
-        await _command.ImportAsync(ImportItems);
-        btnImport.Enabled = true;
-        HideProgressBar();
-        layoutControl1.Update();
-        RaiseListChangedEvents(true);
+        try
+        {
+            await _command.ImportAsync(ImportItems);
+            btnImport.Enabled = true;
+            HideProgressBar();
+            layoutControl1.Update();
+        }
+        finally
+        {
+            RaiseListChangedEvents(true);
+        }
         // The preview is reset from the last read of the sheet, and the view then disposes itself
         // once the budget change has been raised.
         ImportItems = _spreadsheetBudgets.ToList();
