@@ -144,8 +144,14 @@ public partial class ImportView : UserControlWithProgressBar, IImportView
         btnImport.Enabled = false;
         // The grid is not refreshed from list changes while the import runs.
         bindSrcBudget.RaiseListChangedEvents = false;
-        await WithProgressBarAsync(() => _command.ImportAsync(ImportItems));
-        bindSrcBudget.RaiseListChangedEvents = true;
+        try
+        {
+            await WithProgressBarAsync(() => _command.ImportAsync(ImportItems));
+        }
+        finally
+        {
+            bindSrcBudget.RaiseListChangedEvents = true;
+        }
         ShowInfo(Resources.DataImportFinishedSuccessfully);
         _command.RaiseBudgetChanged();
         // Disposing the view closes the import window.
