@@ -353,11 +353,17 @@ public partial class OpenProjectView : UserControlWithProgressBar, IOpenProjectV
         if (ShowOkCancelWarning(Module.Properties.Resources.SmartDokWillBeDeleted, null))
         {
             // List-change notifications are switched off while the command changes the project, so
-            // the grid does not redraw against a half-updated row. They are turned back on and a
-            // single RefreshData follows. If the disconnect throws, notifications stay off.
+            // the grid does not redraw against a half-updated row. They are turned back on even if
+            // the disconnect throws; after a disconnect a single RefreshData follows.
             bindSrcProject.RaiseListChangedEvents = false;
-            await _command!.DisconnectFromSmartDokAsync(CurrentProject!);
-            bindSrcProject.RaiseListChangedEvents = true;
+            try
+            {
+                await _command!.DisconnectFromSmartDokAsync(CurrentProject!);
+            }
+            finally
+            {
+                bindSrcProject.RaiseListChangedEvents = true;
+            }
             gridView1.RefreshData();
             await EnableControlsAsync();
         }
