@@ -282,8 +282,14 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
             // Change events are suppressed while the source work code is restored, so restoring it
             // is not treated as a user edit.
             RaiseChangeEventsGlobal(false);
-            await _command.TryRestoreBudgetSourceWorkCodeAsync(budget);
-            RaiseChangeEventsGlobal(true);
+            try
+            {
+                await _command.TryRestoreBudgetSourceWorkCodeAsync(budget);
+            }
+            finally
+            {
+                RaiseChangeEventsGlobal(true);
+            }
             await view.ShowWorkCodeAsync(budget, selectCode);
         }
         else if (_command.HasWriteRight(Domain.Enums.Right.SettingsWorkCode))
@@ -357,10 +363,16 @@ public partial class BudgetView : UserControlWithProgressBar, IBudgetView
         // Local change events stay off while the description is saved, regenerated and restored,
         // and the grid refresh comes after that.
         RaiseChangeEventsLocal(false);
-        await _descriptionsView.SaveWorkCodeTextEditAsync(args.Edit);
-        await _descriptionsView.GenerateDescriptionAsync(args.Text);
-        await _descriptionsView.SetViewStateAsync();
-        RaiseChangeEventsLocal(true);
+        try
+        {
+            await _descriptionsView.SaveWorkCodeTextEditAsync(args.Edit);
+            await _descriptionsView.GenerateDescriptionAsync(args.Text);
+            await _descriptionsView.SetViewStateAsync();
+        }
+        finally
+        {
+            RaiseChangeEventsLocal(true);
+        }
         RefreshBudgetGridData();
         _command.FireRefreshMetadata();
     }
