@@ -128,8 +128,14 @@ public class DocumentTemplatesView : UserControlWithProgressBar, IDocumentTempla
                 // Events are off during the save, so any change SaveAsync makes to the template
                 // does not raise ItemChanged again and start another save.
                 RaiseListChangedEvents(false);
-                await _command.SaveAsync(CurrentTemplate);
-                RaiseListChangedEvents(true);
+                try
+                {
+                    await _command.SaveAsync(CurrentTemplate);
+                }
+                finally
+                {
+                    RaiseListChangedEvents(true);
+                }
                 break;
         }
         EnableControls();
@@ -153,15 +159,21 @@ public class DocumentTemplatesView : UserControlWithProgressBar, IDocumentTempla
                 // before the grid is refreshed once.
                 RaiseListChangedEvents(false);
                 ShowProgressBar();
-                // The property is read once when the loop starts, so removing rows from the
-                // binding source does not change the list being iterated.
-                foreach (var template in SelectedTemplates)
+                try
                 {
-                    await _command.DeleteAsync(template);
-                    bindSrcDocumentTemplate.Remove(template);
+                    // The property is read once when the loop starts, so removing rows from the
+                    // binding source does not change the list being iterated.
+                    foreach (var template in SelectedTemplates)
+                    {
+                        await _command.DeleteAsync(template);
+                        bindSrcDocumentTemplate.Remove(template);
+                    }
+                    HideProgressBar();
                 }
-                HideProgressBar();
-                RaiseListChangedEvents(true);
+                finally
+                {
+                    RaiseListChangedEvents(true);
+                }
                 grdvDocumentTemplate.ClearSelection();
                 grdvDocumentTemplate.RefreshData();
             }
@@ -355,9 +367,15 @@ public class DocumentTemplatesView : UserControlWithProgressBar, IDocumentTempla
                 // Events are off while Document is assigned, so the ItemChanged handler does not
                 // start a second SaveAsync for the same template.
                 RaiseListChangedEvents(false);
-                template.Document = ms3.ToArray();
-                await _command.SaveAsync(template);
-                RaiseListChangedEvents(true);
+                try
+                {
+                    template.Document = ms3.ToArray();
+                    await _command.SaveAsync(template);
+                }
+                finally
+                {
+                    RaiseListChangedEvents(true);
+                }
                 // Marks the designer panel as saved, so closing it after this save is not treated
                 // as having unsaved changes.
                 panel.ReportState = ReportState.Saved;
