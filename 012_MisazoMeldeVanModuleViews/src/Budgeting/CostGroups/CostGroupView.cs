@@ -298,10 +298,17 @@ public partial class CostGroupView : UserControlWithProgressBar, ICostGroupView
         if (current is CostGroup group)
         {
             // List-change notifications stay off while the delete is awaited and come back on
-            // before the list is rebuilt; if TryDeleteGroupAsync throws, they are never restored.
+            // before the list is rebuilt; they are restored even if TryDeleteGroupAsync throws.
             costgroupsBindingSource.RaiseListChangedEvents = false;
-            bool deleted = await _command.TryDeleteGroupAsync(group);
-            costgroupsBindingSource.RaiseListChangedEvents = true;
+            bool deleted;
+            try
+            {
+                deleted = await _command.TryDeleteGroupAsync(group);
+            }
+            finally
+            {
+                costgroupsBindingSource.RaiseListChangedEvents = true;
+            }
 
             if (deleted)
             {
