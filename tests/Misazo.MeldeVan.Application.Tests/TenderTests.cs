@@ -171,7 +171,7 @@ public class TenderTests
         var revisionId = await AcceptTypedOffersAsync(app, lines, subcontractor);
 
         // The price (and so the markup) the calculator stores follows the unrounded one once a post with no rounding takes
-        // its unrounded price (issue 50).
+        // its unrounded price.
         Assert.Equal([(5500m, 6050m), (900m, 990m)], await TenderCalculationsAsync(app, lines[0].TenderId));
         await using (var check = app.Db())
         {
