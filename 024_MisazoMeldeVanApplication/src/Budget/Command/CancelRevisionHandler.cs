@@ -70,6 +70,7 @@ public class CancelRevisionHandler : IRequestHandler<CancelRevision, int>
             .ExecuteUpdateAsync(q => q.SetProperty(p => p.ExpiredRevNr, p => null), cancel).ConfigureAwait(false);
 
             // Update tender budgets that shows adjust state
+            // and clear AdjustRevNr with it, which removes their lock from budget changes
             await ekw.TenderBudget.Where(p => p.CancelRevNr == request.Revision.RevisionNr && p.CancelRevision.AdditionId == request.Revision.AdditionId && p.CancelRevision.XmlProjectId == request.Revision.XmlProjectId && p.CancelRevision.ProjectId == request.Revision.ProjectId)
             .ExecuteUpdateAsync(q => q.SetProperty(p => p.CancelRevNr, p => null).SetProperty(p => p.CancelRevNrBy, p => null).SetProperty(p => p.AdjustRevNr, p => null), cancel).ConfigureAwait(false);
 
@@ -102,10 +103,6 @@ public class CancelRevisionHandler : IRequestHandler<CancelRevision, int>
             // Update 
             // Tender budges that are accepted, but user clicked canceled, then check is budget is added and update AdjustRevNr to null (show with addition revision)
             await ekw.TenderBudget.Where(p => p.AdjustRevNr == request.Revision.RevisionNr && p.AdjustRevision.AdditionId == request.Revision.AdditionId && p.AdjustRevision.XmlProjectId == request.Revision.XmlProjectId && p.AdjustRevision.ProjectId == request.Revision.ProjectId).ExecuteUpdateAsync(q => q.SetProperty(p => p.AdjustRevNr, p => null), cancel).ConfigureAwait(false);
-
-            // Update AdjustRevNr to remove lock from budget changes
-            await ekw.TenderBudget.Where(p => p.CancelRevNr == request.Revision.RevisionNr && p.CancelRevision.AdditionId == request.Revision.AdditionId && p.CancelRevision.XmlProjectId == request.Revision.XmlProjectId && p.CancelRevision.ProjectId == request.Revision.ProjectId)
-            .ExecuteUpdateAsync(q => q.SetProperty(p => p.AdjustRevNr, p => null), cancel).ConfigureAwait(false);
 
             // Delete the revision, after the tender budgets above are found through it
             await ekw.SoftDeleteAsync<Revision>(request.Revision.Id, cancel).ConfigureAwait(false);
