@@ -111,14 +111,14 @@ internal sealed class ServiceHost : IAsyncDisposable
         SendAsync(new HttpRequestMessage(HttpMethod.Post, path) { Content = new FormUrlEncodedContent(fields) });
 
     /// <summary>
-    /// Signs in on the login page with the default login, as a user does.
+    /// Signs in on the login page with the default login, or the given password, as a user does.
     /// </summary>
-    public async Task LoginAsync()
+    public async Task LoginAsync(string password = "admin")
     {
         var page = await (await SendAsync(new HttpRequestMessage(HttpMethod.Get, "/Account/Login/"))).Content.ReadAsStringAsync();
         var fields = FormFields(page);
         fields["Input.Username"] = "admin";
-        fields["Input.Password"] = "admin";
+        fields["Input.Password"] = password;
         var response = await PostFormAsync("/Account/Login/", fields);
         Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
     }

@@ -1,13 +1,14 @@
 using System.Globalization;
 using System.Management;
 using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Topshelf.Runtime;
 using Misazo.MeldeVan.Localization;
 using Misazo.MeldeVan.Messaging;
-using Misazo.MeldeVan.Shared.Utilities;
 using Misazo.MeldeVan.Svc.Configuration;
+using Misazo.MeldeVan.Svc.Configuration.Models;
 using Misazo.MeldeVan.Svc.Models;
 
 namespace Misazo.MeldeVan.Svc.Controllers;
@@ -86,7 +87,7 @@ public class SettingsController : Controller
             //only change password if a new one is provided
             if (!string.IsNullOrEmpty(model.Password))
             {
-                settings.Password = Encryption.Md5(model.Password);
+                settings.Password = new PasswordHasher<WebAppSettings>().HashPassword(settings, model.Password);
             }
             appSettingsRepository.Update(settings);
 

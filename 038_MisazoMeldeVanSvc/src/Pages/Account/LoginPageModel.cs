@@ -2,18 +2,20 @@ using System.Security.Claims;
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 using Misazo.MeldeVan.Shared.Utilities;
 using Misazo.MeldeVan.Svc.Configuration;
+using Misazo.MeldeVan.Svc.Configuration.Models;
 using Misazo.MeldeVan.Svc.Models;
 using Misazo.MeldeVan.Svc.Properties;
 
 namespace Misazo.MeldeVan.Svc.Pages.Account;
 
 /// <summary>
-/// The cookie login page (/Account/Login/): the user name and the MD5 of the password must match
-/// the stored web app settings.
+/// The cookie login page (/Account/Login/): the user name and the password must match the stored
+/// web app settings, whose password is a salted hash or, as stored before, its MD5.
 /// </summary>
 [AllowAnonymous]
 public class LoginPageModel : PageModel
@@ -43,7 +45,8 @@ public class LoginPageModel : PageModel
         }
 
         var settings = _settingsRepository.Single();
-        if (Input.Username != settings.Username || Encryption.Md5(Input.Password) != settings.Password)
+        if (Input.Username != settings.Username || (Encryption.Md5(Input.Password) != settings.Password
+            && new PasswordHasher<WebAppSettings>().VerifyHashedPassword(settings, settings.Password ?? "", Input.Password) == PasswordVerificationResult.Failed))
         {
             ModelState.AddModelError("", Resources.ErrorUsernameOrPassword);
             return Page();
