@@ -35,6 +35,7 @@ public class SettingsPageTests
         await using var host = await ServiceHost.StartAsync(liteDb, new TestDb());
         await host.LoginAsync();
         var settings = host.Services.GetRequiredService<IWebAppSettingsRepository>();
+        Assert.NotEqual(Encryption.Md5("admin"), settings.Single().Password);
 
         await host.PostFormAsync("/Settings/Save", [new("Username", "admin"), new("Language", settings.Single().Language),
             new("AppUrls", "http://localhost:5000"), new("Password", "s3cret")]);

@@ -1,6 +1,6 @@
 using LiteDB;
+using Microsoft.AspNetCore.Identity;
 using Misazo.MeldeVan.Domain.Enums;
-using Misazo.MeldeVan.Shared.Utilities;
 using Misazo.MeldeVan.Svc.Configuration.Models;
 using Misazo.MeldeVan.Svc.Interfaces;
 
@@ -22,7 +22,7 @@ public class WebAppSettingsRepository : IWebAppSettingsRepository {
         if (settings == null) {
             settings = new WebAppSettings {
                 Username = "admin",
-                Password = Encryption.Md5("admin"),
+                Password = new PasswordHasher<WebAppSettings>().HashPassword(null, "admin"),
                 Language = _product.Market switch {
                     ProductMarket.Norway => "nb-NO",
                     ProductMarket.Sweden => "sv",
