@@ -307,8 +307,14 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
             // Binding events stay off while the items load, so filling the lists is not treated as
             // an edit and saved back.
             DisableBindingEvents(true);
-            await _command.LoadInvoiceItemsAsync(invoice);
-            DisableBindingEvents(false);
+            try
+            {
+                await _command.LoadInvoiceItemsAsync(invoice);
+            }
+            finally
+            {
+                DisableBindingEvents(false);
+            }
             FilteredInvoiceItems = invoice.OutgoingInvoiceItem;
             SetButtons();
         }

@@ -221,11 +221,17 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 		if (focusedOutgoingInvoice != null && datePlan.EditValue is DateTime planProductionTime && ShowOkCancelWarning(Misazo.MeldeVan.Invoicing.Properties.Resources.PlanApplyToPosts))
 		{
 			// Binding events stay off while the command changes the items, so edits made in bulk
-			// do not fire per-row handlers. They are turned back on before the tables refresh. If
-			// the command throws, they are left off.
+			// do not fire per-row handlers. They are turned back on before the tables refresh, also
+			// when the command throws.
 			DisableBindingEvents(disable: true);
-			await _command.InvoiceProductionPlanAsync(focusedOutgoingInvoice, planProductionTime);
-			DisableBindingEvents(disable: false);
+			try
+			{
+				await _command.InvoiceProductionPlanAsync(focusedOutgoingInvoice, planProductionTime);
+			}
+			finally
+			{
+				DisableBindingEvents(disable: false);
+			}
 			RefreshInvoiceItemTable();
 			await LoadPrognosisAsync();
 			OutgoingInvoiceGridView.RefreshData();
@@ -253,8 +259,14 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 	private async Task btnMarkCompleted_ItemClickAsync(object sender, ItemClickEventArgs e)
 	{
 		DisableBindingEvents(disable: true);
-		await _command.UpdateIsCompletedAsync(OutgoingInvoiceItemGridView.GetSelectedRows<OutgoingInvoiceItem>().ToArray(), completed: true);
-		DisableBindingEvents(disable: false);
+		try
+		{
+			await _command.UpdateIsCompletedAsync(OutgoingInvoiceItemGridView.GetSelectedRows<OutgoingInvoiceItem>().ToArray(), completed: true);
+		}
+		finally
+		{
+			DisableBindingEvents(disable: false);
+		}
 		ToggleIsCompletedColumn();
 		OutgoingInvoiceItemGridView.RefreshData();
 	}
@@ -262,8 +274,14 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 	private async Task btnUnmarkCompleted_ItemClickAsync(object sender, ItemClickEventArgs e)
 	{
 		DisableBindingEvents(disable: true);
-		await _command.UpdateIsCompletedAsync(OutgoingInvoiceItemGridView.GetSelectedRows<OutgoingInvoiceItem>().ToArray(), completed: false);
-		DisableBindingEvents(disable: false);
+		try
+		{
+			await _command.UpdateIsCompletedAsync(OutgoingInvoiceItemGridView.GetSelectedRows<OutgoingInvoiceItem>().ToArray(), completed: false);
+		}
+		finally
+		{
+			DisableBindingEvents(disable: false);
+		}
 		ToggleIsCompletedColumn();
 		OutgoingInvoiceItemGridView.RefreshData();
 	}
@@ -293,23 +311,29 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 	private async Task CreateInvoiceAsync(OutgoingInvoiceType invoiceType, Guid[] additionIds = null)
 	{
 		DisableBindingEvents(disable: true);
-		// A null invoice means creation was refused, and the user is sent to check the previous
-		// invoice. The steps after the delegate still run in that case.
-		await WithProgressBarAsync(async delegate
+		try
 		{
-			Domain.Entities.OutgoingInvoice invoice = await _command.CreateInvoiceAsync(invoiceType, additionIds);
-			if (invoice == null)
+			// A null invoice means creation was refused, and the user is sent to check the previous
+			// invoice. The steps after the delegate still run in that case.
+			await WithProgressBarAsync(async delegate
 			{
-				this.ShowError(Misazo.MeldeVan.Invoicing.Properties.Resources.CheckPreviousInvoice);
-				return;
-			}
-			await LoadDataAsync();
-			// The new invoice is selected only after LoadDataAsync, because the row has to exist
-			// in the reloaded list first.
-			SelectRow(invoice.Id);
-			RefreshInvoiceItemTable();
-		});
-		DisableBindingEvents(disable: false);
+				Domain.Entities.OutgoingInvoice invoice = await _command.CreateInvoiceAsync(invoiceType, additionIds);
+				if (invoice == null)
+				{
+					this.ShowError(Misazo.MeldeVan.Invoicing.Properties.Resources.CheckPreviousInvoice);
+					return;
+				}
+				await LoadDataAsync();
+				// The new invoice is selected only after LoadDataAsync, because the row has to exist
+				// in the reloaded list first.
+				SelectRow(invoice.Id);
+				RefreshInvoiceItemTable();
+			});
+		}
+		finally
+		{
+			DisableBindingEvents(disable: false);
+		}
 		SetActiveTabPage(0);
 		await LoadPrognosisAsync();
 	}
@@ -340,8 +364,14 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 		if (focusedOutgoingInvoice != null)
 		{
 			DisableBindingEvents(disable: true);
-			await _command.UpdateMeasurementsQuantitiesAsync(focusedOutgoingInvoice);
-			DisableBindingEvents(disable: false);
+			try
+			{
+				await _command.UpdateMeasurementsQuantitiesAsync(focusedOutgoingInvoice);
+			}
+			finally
+			{
+				DisableBindingEvents(disable: false);
+			}
 			RefreshInvoiceItemTable();
 		}
 	}
@@ -354,8 +384,14 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 			if (focusedOutgoingInvoice != null)
 			{
 				DisableBindingEvents(disable: true);
-				await _command.InvoiceMeasurementsQuantitiesAsync(focusedOutgoingInvoice);
-				DisableBindingEvents(disable: false);
+				try
+				{
+					await _command.InvoiceMeasurementsQuantitiesAsync(focusedOutgoingInvoice);
+				}
+				finally
+				{
+					DisableBindingEvents(disable: false);
+				}
 				RefreshInvoiceItemTable();
 				await LoadPrognosisAsync();
 				OutgoingInvoiceGridView.RefreshData();
@@ -373,9 +409,16 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 			{
 				// An empty percent field counts as 0.
 				decimal percent = ((decimal?)editAutoFillPerc.EditValue).GetValueOrDefault();
+				InvoiceStoreResult invoiceStoreResult;
 				DisableBindingEvents(disable: true);
-				InvoiceStoreResult invoiceStoreResult = await _command.UpdateOriginalQuantityAsync(focusedOutgoingInvoice, focusedOutgoingInvoice.OutgoingInvoiceItem, percent);
-				DisableBindingEvents(disable: false);
+				try
+				{
+					invoiceStoreResult = await _command.UpdateOriginalQuantityAsync(focusedOutgoingInvoice, focusedOutgoingInvoice.OutgoingInvoiceItem, percent);
+				}
+				finally
+				{
+					DisableBindingEvents(disable: false);
+				}
 				// The tables and the prognosis are refreshed only when the store succeeds. On any
 				// other result the grid is left as it was.
 				if (invoiceStoreResult == InvoiceStoreResult.Success)
@@ -394,9 +437,16 @@ public partial class OutgoingInvoiceView : UserControlWithProgressBar, IOutgoing
 		Domain.Entities.OutgoingInvoice focusedOutgoingInvoice = GetFocusedOutgoingInvoice();
 		if (focusedOutgoingInvoice != null)
 		{
+			InvoiceStoreResult invoiceStoreResult;
 			DisableBindingEvents(disable: true);
-			InvoiceStoreResult invoiceStoreResult = await _command.UpdatePercentFromMetadataAsync(focusedOutgoingInvoice);
-			DisableBindingEvents(disable: false);
+			try
+			{
+				invoiceStoreResult = await _command.UpdatePercentFromMetadataAsync(focusedOutgoingInvoice);
+			}
+			finally
+			{
+				DisableBindingEvents(disable: false);
+			}
 			if (invoiceStoreResult == InvoiceStoreResult.Success)
 			{
 				RefreshInvoiceTable();

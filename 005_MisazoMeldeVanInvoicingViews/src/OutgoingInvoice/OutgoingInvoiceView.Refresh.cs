@@ -194,8 +194,14 @@ namespace Misazo.MeldeVan.Invoicing.Views.OutgoingInvoice
             // Notifications stay off while lines load so the grids do not redraw for each added
             // item.
             DisableBindingEvents(true);
-            await _command.LoadInvoiceItemsAsync(outgoingInvoice);
-            DisableBindingEvents(false);
+            try
+            {
+                await _command.LoadInvoiceItemsAsync(outgoingInvoice);
+            }
+            finally
+            {
+                DisableBindingEvents(false);
+            }
         }
 
         /// <summary>
