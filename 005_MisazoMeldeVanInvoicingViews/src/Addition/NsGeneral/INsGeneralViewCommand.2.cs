@@ -37,6 +37,11 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral
         {
             return Task.CompletedTask;
         }
+
+        Task DeleteAdditionGroupAsync(AdditionGroup additionGroup)
+        {
+            return Task.CompletedTask;
+        }
         
         Task<bool> IsGroupNameInUseAsync(string name)
         {

@@ -19,6 +19,7 @@ public interface INsGeneralViewCommand : ICommand
     public Task SaveAdditionNsAsync() => Task.CompletedTask;
     public bool UseAdditionGroups() => false;
     public Task SaveAdditionGroupAsync(AdditionGroup additionGroup) => Task.CompletedTask;
+    public Task DeleteAdditionGroupAsync(AdditionGroup additionGroup) => Task.CompletedTask;
     public Task<bool> IsGroupNameInUseAsync(string name) => Task.FromResult(false);
     public Task<bool> IsGroupInUseAsync(AdditionGroup additionGroup, Entities.Addition addition) => Task.FromResult(false);
     public string GetMessagePrefix() => string.Empty;

@@ -362,6 +362,7 @@ public class Ns8405GeneralView : UserControlWithProgressBar, INsGeneralView, IAd
             // the addition's group is cleared.
             if (!await _command.IsGroupInUseAsync(group, addition))
             {
+                await _command.DeleteAdditionGroupAsync(group);
                 AdditionGroups!.Remove(group);
 
                 addition.AdditionGroupId = null;

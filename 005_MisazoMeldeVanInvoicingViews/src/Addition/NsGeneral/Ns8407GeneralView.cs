@@ -283,6 +283,7 @@ public class Ns8407GeneralView : UserControlWithProgressBar, INsGeneralView, IAd
             // list and cleared on this addition.
             if (!await _command.IsGroupInUseAsync(group, addition))
             {
+                await _command.DeleteAdditionGroupAsync(group);
                 AdditionGroups.Remove(group);
                 addition.AdditionGroupId = null;
             }

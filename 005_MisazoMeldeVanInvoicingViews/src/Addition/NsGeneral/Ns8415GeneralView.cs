@@ -285,6 +285,7 @@ public partial class Ns8415GeneralView : UserControlWithProgressBar, INsGeneralV
             // A group still in use stays in the list and stays assigned.
             if (!await _command.IsGroupInUseAsync(group, addition))
             {
+                await _command.DeleteAdditionGroupAsync(group);
                 AdditionGroups.Remove(group);
                 addition.AdditionGroupId = null;
             }

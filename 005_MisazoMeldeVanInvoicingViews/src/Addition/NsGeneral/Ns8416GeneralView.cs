@@ -367,6 +367,7 @@ public partial class Ns8416GeneralView : UserControlWithProgressBar, INsGeneralV
             // A group still in use stays in the list and the addition keeps its selection.
             if (!inUse)
             {
+                await _command!.DeleteAdditionGroupAsync(group);
                 AdditionGroups.Remove(group);
                 addition.AdditionGroupId = null;
             }

@@ -316,6 +316,7 @@ public class Ns8417GeneralView : UserControlWithProgressBar, INsGeneralView
             // A group still in use stays in the list, and the addition keeps its group id.
             if (!await _command.IsGroupInUseAsync(group, addition))
             {
+                await _command.DeleteAdditionGroupAsync(group);
                 AdditionGroups.Remove(group);
                 addition.AdditionGroupId = null;
             }

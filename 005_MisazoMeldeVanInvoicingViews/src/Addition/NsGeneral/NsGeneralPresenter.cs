@@ -28,7 +28,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral
             _user = user;
             _mediator = mediator;
             View.WithCommand(new NsGeneralViewCommand(AdditionChangedAsync, SaveTextAsync, SaveAdditionNsAsync, UseAdditionGroups,
-                SaveAdditionGroupAsync, IsGroupNameInUseAsync, IsGroupInUseAsync, GetMessagePrefix));
+                SaveAdditionGroupAsync, DeleteAdditionGroupAsync, IsGroupNameInUseAsync, IsGroupInUseAsync, GetMessagePrefix));
         }
 
         /// <summary>
@@ -81,6 +81,11 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral
         private Task SaveAdditionGroupAsync(AdditionGroup group)
         {
             return _mediator.Send(new Misazo.MeldeVan.Application.Shared.Command.Save(group, false));
+        }
+
+        private Task DeleteAdditionGroupAsync(AdditionGroup group)
+        {
+            return _mediator.Send(new Misazo.MeldeVan.Application.Addition.Command.DeleteAdditionGroup(group.Id));
         }
 
         private Task<bool> IsGroupNameInUseAsync(string name)

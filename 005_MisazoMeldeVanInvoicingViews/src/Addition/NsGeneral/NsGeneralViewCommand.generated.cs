@@ -11,6 +11,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral
         private readonly global::System.Func<global::System.Threading.Tasks.Task> _saveAdditionNsAsync;
         private readonly global::System.Func<bool> _useAdditionGroups;
         private readonly global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, global::System.Threading.Tasks.Task> _saveAdditionGroupAsync;
+        private readonly global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, global::System.Threading.Tasks.Task> _deleteAdditionGroupAsync;
         private readonly global::System.Func<string, global::System.Threading.Tasks.Task<bool>> _isGroupNameInUseAsync;
         private readonly global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, global::Misazo.MeldeVan.Domain.Entities.Addition, global::System.Threading.Tasks.Task<bool>> _isGroupInUseAsync;
         private readonly global::System.Func<string> _getMessagePrefix;
@@ -18,7 +19,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral
         /// Every parameter is optional; a null or omitted delegate falls back to the matching
         /// default interface method, so the stored delegates are never null.
         /// </summary>
-        public NsGeneralViewCommand(global::System.Func<global::Misazo.MeldeVan.Domain.Entities.Addition, global::System.Threading.Tasks.Task> additionChangedAsync = default, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.Text, global::System.Threading.Tasks.Task> saveTextAsync = default, global::System.Func<global::System.Threading.Tasks.Task> saveAdditionNsAsync = default, global::System.Func<bool> useAdditionGroups = default, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, global::System.Threading.Tasks.Task> saveAdditionGroupAsync = default, global::System.Func<string, global::System.Threading.Tasks.Task<bool>> isGroupNameInUseAsync = default, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, global::Misazo.MeldeVan.Domain.Entities.Addition, global::System.Threading.Tasks.Task<bool>> isGroupInUseAsync = default, global::System.Func<string> getMessagePrefix = default)
+        public NsGeneralViewCommand(global::System.Func<global::Misazo.MeldeVan.Domain.Entities.Addition, global::System.Threading.Tasks.Task> additionChangedAsync = default, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.Text, global::System.Threading.Tasks.Task> saveTextAsync = default, global::System.Func<global::System.Threading.Tasks.Task> saveAdditionNsAsync = default, global::System.Func<bool> useAdditionGroups = default, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, global::System.Threading.Tasks.Task> saveAdditionGroupAsync = default, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, global::System.Threading.Tasks.Task> deleteAdditionGroupAsync = default, global::System.Func<string, global::System.Threading.Tasks.Task<bool>> isGroupNameInUseAsync = default, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, global::Misazo.MeldeVan.Domain.Entities.Addition, global::System.Threading.Tasks.Task<bool>> isGroupInUseAsync = default, global::System.Func<string> getMessagePrefix = default)
         {
             // Field initializers run before the constructor body, so _impl already exists here
             // even though it is declared below.
@@ -27,6 +28,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral
             this._saveAdditionNsAsync = saveAdditionNsAsync ?? _impl.SaveAdditionNsAsync;
             this._useAdditionGroups = useAdditionGroups ?? _impl.UseAdditionGroups;
             this._saveAdditionGroupAsync = saveAdditionGroupAsync ?? _impl.SaveAdditionGroupAsync;
+            this._deleteAdditionGroupAsync = deleteAdditionGroupAsync ?? _impl.DeleteAdditionGroupAsync;
             this._isGroupNameInUseAsync = isGroupNameInUseAsync ?? _impl.IsGroupNameInUseAsync;
             this._isGroupInUseAsync = isGroupInUseAsync ?? _impl.IsGroupInUseAsync;
             this._getMessagePrefix = getMessagePrefix ?? _impl.GetMessagePrefix;
@@ -46,6 +48,7 @@ namespace Misazo.MeldeVan.Invoicing.Views.Addition.NsGeneral
         public global::System.Threading.Tasks.Task SaveAdditionNsAsync() => _saveAdditionNsAsync.Invoke();
         public bool UseAdditionGroups() => _useAdditionGroups.Invoke();
         public global::System.Threading.Tasks.Task SaveAdditionGroupAsync(global::Misazo.MeldeVan.Domain.Entities.AdditionGroup additionGroup) => _saveAdditionGroupAsync.Invoke(additionGroup);
+        public global::System.Threading.Tasks.Task DeleteAdditionGroupAsync(global::Misazo.MeldeVan.Domain.Entities.AdditionGroup additionGroup) => _deleteAdditionGroupAsync.Invoke(additionGroup);
         public global::System.Threading.Tasks.Task<bool> IsGroupNameInUseAsync(string name) => _isGroupNameInUseAsync.Invoke(name);
         public global::System.Threading.Tasks.Task<bool> IsGroupInUseAsync(global::Misazo.MeldeVan.Domain.Entities.AdditionGroup additionGroup, global::Misazo.MeldeVan.Domain.Entities.Addition addition) => _isGroupInUseAsync.Invoke(additionGroup, addition);
         public string GetMessagePrefix() => _getMessagePrefix.Invoke();

@@ -31,6 +31,8 @@ public interface IRegularViewCommand : ICommand
 
     Task SaveAdditionGroupAsync(AdditionGroup group) => Task.CompletedTask;
 
+    Task DeleteAdditionGroupAsync(AdditionGroup group) => Task.CompletedTask;
+
     /// <summary>
     /// Default answers false, meaning a name is never reported as taken unless a real check is
     /// wired in.

@@ -39,6 +39,7 @@ public class RegularPresenter : Presenter<IRegularView>
             UseAdditionGroups,
             SaveAdditionRegularAsync,
             SaveAdditionGroupAsync,
+            DeleteAdditionGroupAsync,
             IsGroupNameInUseAsync,
             IsGroupInUseAsync,
             SaveContractStandardAsync,
@@ -121,6 +122,11 @@ public class RegularPresenter : Presenter<IRegularView>
     private Task SaveAdditionGroupAsync(AdditionGroup group)
     {
         return _mediator.Send(new Save(group));
+    }
+
+    private Task DeleteAdditionGroupAsync(AdditionGroup group)
+    {
+        return _mediator.Send(new Application.Addition.Command.DeleteAdditionGroup(group.Id));
     }
 
     private Task<bool> IsGroupNameInUseAsync(string name)

@@ -263,6 +263,7 @@ public partial class RegularView : UserControlWithProgressBar, IRegularView
             return;
         }
 
+        await _command.DeleteAdditionGroupAsync(group);
         AdditionGroups.Remove(group);
         bindSrcAdditionGroup.ResetBindings(false);
         addition.AdditionGroupId = null;

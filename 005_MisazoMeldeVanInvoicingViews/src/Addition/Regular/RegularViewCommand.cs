@@ -18,6 +18,7 @@ public class RegularViewCommand : global::Misazo.MeldeVan.Invoicing.Views.Additi
     private readonly global::System.Func<bool> _useAdditionGroups;
     private readonly global::System.Func<System.Threading.Tasks.Task> _saveAdditionRegularAsync;
     private readonly global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, System.Threading.Tasks.Task> _saveAdditionGroupAsync;
+    private readonly global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, System.Threading.Tasks.Task> _deleteAdditionGroupAsync;
     private readonly global::System.Func<string, System.Threading.Tasks.Task<bool>> _isGroupNameInUseAsync;
     private readonly global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, global::Misazo.MeldeVan.Domain.Entities.Addition, System.Threading.Tasks.Task<bool>> _isGroupInUseAsync;
     private readonly global::System.Func<ContractStandard, System.Threading.Tasks.Task> _saveContractStandardAsync;
@@ -31,7 +32,7 @@ public class RegularViewCommand : global::Misazo.MeldeVan.Invoicing.Views.Additi
     /// </summary>
     private readonly global::Misazo.MeldeVan.Invoicing.Views.Addition.Regular.IRegularViewCommand _impl = new DefaultImplementation();
 
-    public RegularViewCommand(global::System.Func<Task<List<ContractStandard>>>? getContractStandardsAsync = null, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.Addition, System.Threading.Tasks.Task>? additionChangedAsync = null, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.Text, System.Threading.Tasks.Task>? saveTextAsync = null, global::System.Func<bool>? useAdditionGroups = null, global::System.Func<System.Threading.Tasks.Task>? saveAdditionRegularAsync = null, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, System.Threading.Tasks.Task>? saveAdditionGroupAsync = null, global::System.Func<string, System.Threading.Tasks.Task<bool>>? isGroupNameInUseAsync = null, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, global::Misazo.MeldeVan.Domain.Entities.Addition, System.Threading.Tasks.Task<bool>>? isGroupInUseAsync = null, global::System.Func<ContractStandard, System.Threading.Tasks.Task>? saveContractStandardAsync = null, global::System.Func<ContractStandard, System.Threading.Tasks.Task>? deleteContractStandardAsync = null, global::System.Func<ContractStandard, global::Misazo.MeldeVan.Domain.Entities.AdditionRegular, System.Threading.Tasks.Task<bool>>? isContractStandardInUseAsync = null, global::System.Func<string>? getMessagePrefix = null)
+    public RegularViewCommand(global::System.Func<Task<List<ContractStandard>>>? getContractStandardsAsync = null, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.Addition, System.Threading.Tasks.Task>? additionChangedAsync = null, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.Text, System.Threading.Tasks.Task>? saveTextAsync = null, global::System.Func<bool>? useAdditionGroups = null, global::System.Func<System.Threading.Tasks.Task>? saveAdditionRegularAsync = null, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, System.Threading.Tasks.Task>? saveAdditionGroupAsync = null, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, System.Threading.Tasks.Task>? deleteAdditionGroupAsync = null, global::System.Func<string, System.Threading.Tasks.Task<bool>>? isGroupNameInUseAsync = null, global::System.Func<global::Misazo.MeldeVan.Domain.Entities.AdditionGroup, global::Misazo.MeldeVan.Domain.Entities.Addition, System.Threading.Tasks.Task<bool>>? isGroupInUseAsync = null, global::System.Func<ContractStandard, System.Threading.Tasks.Task>? saveContractStandardAsync = null, global::System.Func<ContractStandard, System.Threading.Tasks.Task>? deleteContractStandardAsync = null, global::System.Func<ContractStandard, global::Misazo.MeldeVan.Domain.Entities.AdditionRegular, System.Threading.Tasks.Task<bool>>? isContractStandardInUseAsync = null, global::System.Func<string>? getMessagePrefix = null)
     {
         // Each delegate is fixed here and never reassigned, so swapping an action later means
         // building a new command.
@@ -41,6 +42,7 @@ public class RegularViewCommand : global::Misazo.MeldeVan.Invoicing.Views.Additi
         _useAdditionGroups = useAdditionGroups ?? _impl.UseAdditionGroups;
         _saveAdditionRegularAsync = saveAdditionRegularAsync ?? _impl.SaveAdditionRegularAsync;
         _saveAdditionGroupAsync = saveAdditionGroupAsync ?? _impl.SaveAdditionGroupAsync;
+        _deleteAdditionGroupAsync = deleteAdditionGroupAsync ?? _impl.DeleteAdditionGroupAsync;
         _isGroupNameInUseAsync = isGroupNameInUseAsync ?? _impl.IsGroupNameInUseAsync;
         _isGroupInUseAsync = isGroupInUseAsync ?? _impl.IsGroupInUseAsync;
         _saveContractStandardAsync = saveContractStandardAsync ?? _impl.SaveContractStandardAsync;
@@ -84,6 +86,11 @@ public class RegularViewCommand : global::Misazo.MeldeVan.Invoicing.Views.Additi
     public System.Threading.Tasks.Task SaveAdditionGroupAsync(global::Misazo.MeldeVan.Domain.Entities.AdditionGroup group)
     {
         return _saveAdditionGroupAsync(group);
+    }
+
+    public System.Threading.Tasks.Task DeleteAdditionGroupAsync(global::Misazo.MeldeVan.Domain.Entities.AdditionGroup group)
+    {
+        return _deleteAdditionGroupAsync(group);
     }
 
     public System.Threading.Tasks.Task<bool> IsGroupNameInUseAsync(string name)
