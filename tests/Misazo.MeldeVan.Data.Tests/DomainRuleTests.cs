@@ -1,6 +1,7 @@
 using Misazo.MeldeVan.Domain.Comparers;
 using Misazo.MeldeVan.Domain.Custom;
 using Misazo.MeldeVan.Domain.Entities;
+using Misazo.MeldeVan.Domain.Enums;
 using Misazo.MeldeVan.Domain.Services;
 using Xunit;
 
@@ -58,5 +59,17 @@ public class DomainRuleTests
         var b2 = new Budget { ChapterPath = path2, SequenceNr1 = seq2, PostNr = postNr2 };
 
         Assert.Equal(expectedSign, Math.Sign(comparer.Compare(b1, b2)));
+    }
+
+    [Fact]
+    public void PostNrSchema_KeepsCustomTypeFourAsChapterLevelAndSequenceNumberTypesApart()
+    {
+        var schema = new PostNrSchema();
+        var level = new PostNrLevel(PostnrType.Type4) { IsActive = true };
+        schema.ApplyLevel(1, level);
+
+        Assert.Same(level, schema.GetChapterLevel(1));
+        Assert.Equal(PostnrType.SequenceNr1, schema.SequenceNr1.PostnrType);
+        Assert.True(schema.SequenceNr1.IsNumeric);
     }
 }

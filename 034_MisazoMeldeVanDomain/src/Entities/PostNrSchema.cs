@@ -81,9 +81,9 @@ public class PostNrSchema : ChangeTrackingEntity, IEntity
     /// <summary>
     /// The two sequence number levels (the level types IsSequenceNrType names, in order).
     /// </summary>
-    [NotMapped] public PostNrLevel SequenceNr1 => GetOrAddLevel(PostnrType.Type4);
+    [NotMapped] public PostNrLevel SequenceNr1 => GetOrAddLevel(PostnrType.SequenceNr1);
 
-    [NotMapped] public PostNrLevel SequenceNr2 => GetOrAddLevel(PostnrType.Type5);
+    [NotMapped] public PostNrLevel SequenceNr2 => GetOrAddLevel(PostnrType.SequenceNr2);
 
     /// <summary>
     /// Separator written between chapter codes.

@@ -18,5 +18,5 @@ public static class PostnrTypeExtensions
 	];
 
 	public static bool IsSequenceNrType(this PostnrType type) =>
-		type is PostnrType.Type4 or PostnrType.Type5;
+		type is PostnrType.SequenceNr1 or PostnrType.SequenceNr2;
 }
