@@ -73,6 +73,7 @@ public class CustomerContactPerson : ChangeTrackingEntity, IEntity
         set
         {
             _fullName = FullNameOf(value, _lastname);
+            if (value != _firstname) ChangeTracker.AddChangedProperty(nameof(FullName));
             SetField(ref _firstname, value);
         }
     }
@@ -83,6 +84,7 @@ public class CustomerContactPerson : ChangeTrackingEntity, IEntity
         set
         {
             _fullName = FullNameOf(_firstname, value);
+            if (value != _lastname) ChangeTracker.AddChangedProperty(nameof(FullName));
             SetField(ref _lastname, value);
         }
     }
@@ -106,9 +108,9 @@ public class CustomerContactPerson : ChangeTrackingEntity, IEntity
     }
 
     /// <summary>
-    /// Filled from the first and last name whenever either is set, ahead of that name's change
-    /// notice so the save it starts writes both; made as the report model's Worker.FullName makes
-    /// it, so a missing name drops out.
+    /// Filled from the first and last name whenever either is set, and recorded as changed, ahead
+    /// of that name's change notice so the save it starts writes both; made as the report model's
+    /// Worker.FullName makes it, so a missing name drops out.
     /// </summary>
     public string FullName
     {

@@ -54,10 +54,10 @@ namespace Misazo.MeldeVan.Data
             else if (entity.IsModified())
             {
                 var entry = Entry(entity);
-                // Setting Modified marks every property as modified. The loop below flags the
-                // changed names again; names with no mapped property are skipped so FindProperty
-                // misses do not throw.
-                entry.State = EntityState.Modified;
+                // Attached as unchanged, then only the changed names are flagged, so the update
+                // writes just those columns; names with no mapped property are skipped so
+                // FindProperty misses do not throw.
+                entry.State = EntityState.Unchanged;
 
                 foreach (var propName in entity.ChangeTracker.ChangedProperties)
                 {
