@@ -41,8 +41,9 @@ public partial class MetadataView : UserControlWithProgressBar, IMetadataView
         // would re-enter that handler.
         RaiseListChangedEvents(false);
 
-        if (String.IsNullOrEmpty(Project.Number))
-            Project.ProjectStatus = ProjectStatus.Delete;
+        // Clearing the number marks the project Delete; a new number takes that mark off again.
+        if (Project.ProjectStatus == ProjectStatus.Delete)
+            Project.ProjectStatus = ProjectStatus.Created;
 
         Project.Number = await _command.GetNextProjectNumberAsync();
 
