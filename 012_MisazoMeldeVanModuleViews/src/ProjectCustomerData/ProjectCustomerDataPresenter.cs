@@ -86,11 +86,11 @@ public class ProjectCustomerDataPresenter : Presenter<IProjectCustomerDataView>
 
 	private async Task<bool> HasWriteAccessAsync()
 	{
-		// Additions are never writable through this check; only the project contact needs the
-		// Contact right.
+		// An addition needs the additions right, as on the addition screen; the project contact
+		// needs the Contact right.
 		if (_addition != null)
 		{
-			return false;
+			return (await _mediator.Send(new GetCachedUserPermission(_user.Id, _project!.Id))).HasWriteRight(Right.ProjectAdditions);
 		}
 		var userRightsHelper = await _mediator.Send(new GetCachedUserPermission(_user.Id, _project!.Id));
 		return userRightsHelper.HasWriteRight(Right.ContactsContacts);
