@@ -168,8 +168,8 @@ public class DescriptionsPresenter : Presenter<IDescriptionsView>
         return _user.GetMessagePrefix();
     }
 
-    private (bool PriceWritePermission, bool TextWritePermission, bool UnitsWritePermission,
-        bool CodeWritePermission,
+    private (bool UnitsWritePermission, bool CodeWritePermission, bool TextWritePermission,
+        bool CodeCheckBoxWritePermission,
         bool CostWritePermission) GetWritePermission()
     {
         if (_budget is not null)

@@ -26,7 +26,7 @@ public class DescriptionsViewCommand : IDescriptionsViewCommand
     private readonly Func<string, string, Task> _saveDescriptionAsync;
     private readonly Func<string, string, Task> _saveExternalNotesAsync;
     private readonly Func<string> _getMessagePrefix;
-    private readonly Func<(bool PriceWritePermission, bool TextWritePermission, bool UnitsWritePermission, bool CodeWritePermission, bool CostWritePermission)> _getWritePermission;
+    private readonly Func<(bool UnitsWritePermission, bool CodeWritePermission, bool TextWritePermission, bool CodeCheckBoxWritePermission, bool CostWritePermission)> _getWritePermission;
     private readonly Func<Xml.Description.Models.Text, Task> _generateDescriptionAsync;
     private readonly Func<Task<bool>> _shouldInstallMissingStandardAsync;
     private readonly Func<Task<bool>> _allowedRegenerateDescriptionAsync;
@@ -45,7 +45,7 @@ public class DescriptionsViewCommand : IDescriptionsViewCommand
         Func<string, string, Task>? saveDescriptionAsync = null,
         Func<string, string, Task>? saveExternalNotesAsync = null,
         Func<string>? getMessagePrefix = null,
-        Func<(bool PriceWritePermission, bool TextWritePermission, bool UnitsWritePermission, bool CodeWritePermission, bool CostWritePermission)>? getWritePermission = null,
+        Func<(bool UnitsWritePermission, bool CodeWritePermission, bool TextWritePermission, bool CodeCheckBoxWritePermission, bool CostWritePermission)>? getWritePermission = null,
         Func<Xml.Description.Models.Text, Task>? generateDescriptionAsync = null,
         Func<Task<bool>>? shouldInstallMissingStandardAsync = null,
         Func<Task<bool>>? allowedRegenerateDescriptionAsync = null,
@@ -82,7 +82,7 @@ public class DescriptionsViewCommand : IDescriptionsViewCommand
     public Task SaveDescriptionAsync(string rtf, string text) => _saveDescriptionAsync(rtf, text);
     public Task SaveExternalNotesAsync(string rtf, string text) => _saveExternalNotesAsync(rtf, text);
     public string GetMessagePrefix() => _getMessagePrefix();
-    public (bool PriceWritePermission, bool TextWritePermission, bool UnitsWritePermission, bool CodeWritePermission, bool CostWritePermission) GetWritePermission() => _getWritePermission();
+    public (bool UnitsWritePermission, bool CodeWritePermission, bool TextWritePermission, bool CodeCheckBoxWritePermission, bool CostWritePermission) GetWritePermission() => _getWritePermission();
     public Task GenerateDescriptionAsync(Xml.Description.Models.Text text) => _generateDescriptionAsync(text);
     public Task<bool> ShouldInstallMissingStandardAsync() => _shouldInstallMissingStandardAsync();
     public Task<bool> AllowedRegenerateDescriptionAsync() => _allowedRegenerateDescriptionAsync();

@@ -33,7 +33,7 @@ public interface IDescriptionsViewCommand : ICommand
 
     public string GetMessagePrefix() => string.Empty;
 
-    public (bool PriceWritePermission, bool TextWritePermission, bool UnitsWritePermission, bool CodeWritePermission, bool CostWritePermission) GetWritePermission()
+    public (bool UnitsWritePermission, bool CodeWritePermission, bool TextWritePermission, bool CodeCheckBoxWritePermission, bool CostWritePermission) GetWritePermission()
         => (false, false, false, false, false);
 
     public Task GenerateDescriptionAsync(Xml.Description.Models.Text text) => Task.CompletedTask;
