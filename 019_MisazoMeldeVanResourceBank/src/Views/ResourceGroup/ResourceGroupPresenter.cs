@@ -34,7 +34,7 @@ public class ResourceGroupPresenter : Presenter<IResourceGroupView>
     {
         _permission = await _mediator.Send(new GetUserPermission(_user.Id));
         _projectPermission = await _mediator.Send(new GetUserPermission(_user.Id, true));
-        View.SetPermission(false);
+        View.SetPermission(!HasWriteRight(Right.ResourcesGlobal));
         await LoadGroupsAsync();
     }
     private async Task SaveGroupAsync(Domain.Entities.ResourceGroup group, Domain.Entities.ResourceBank bank, bool updateMarkup)

@@ -50,8 +50,9 @@ public class ResourcePackagePresenter : Presenter<IResourcePackageView>
 		_permission = await _mediator.Send(new GetUserPermission(_user.Id));
 		_projectPermission = await _mediator.Send(new GetUserPermission(_user.Id, true));
 		await LoadPackagesAsync();
-		// The view starts without write permission; this runs after the packages are loaded.
-		View.SetPermission(false);
+		// The view is read-only without the global resource write right; this runs after the
+		// packages are loaded.
+		View.SetPermission(!HasWriteRight(Right.ResourcesGlobal));
 	}
 
 	private async Task LoadPackagesAsync()
