@@ -2,6 +2,7 @@ using Misazo.MeldeVan.Application.Budget.Command;
 using Misazo.MeldeVan.Application.Budget.Query;
 using Misazo.MeldeVan.Application.Measurement.Command;
 using Misazo.MeldeVan.Application.Measurement.Query;
+using Misazo.MeldeVan.Application.OutgoingInvoice.Command;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Resource.Command;
 using Misazo.MeldeVan.Application.Resource.Query;
@@ -117,5 +118,27 @@ public class BudgetPricingTests
 
         var row = Assert.Single(await app.Mediator.Send(new GetBudgets(project.Id, null)), c => c.Id == post.Id);
         Assert.Equal((4665m, 75m, 4665m, -1555m), (row.ProducedPrice, row.ProducedPricePercent, row.PrognosedPrice, row.PrognosedChange));
+    }
+
+    /// <summary>
+    /// The post invoiced in full in the invoice grid, then "round to 1,000 on the post price" chosen for all active posts: the
+    /// invoiced post keeps its rounding and its price of 6,220, as the cover and price tools leave invoiced posts.
+    /// </summary>
+    [Fact]
+    public async Task RoundingLeavesAnInvoicedPost()
+    {
+        var (app, project, post) = await PricedPostAsync(4m);
+        using var _ = app;
+        await app.Mediator.Send(new CreateInvoice(project.Id, OutgoingInvoiceType.Invoice, []));
+        var invoice = Assert.Single(await OutgoingInvoiceTests.ListInvoicesAsync(app, project.Id));
+        var item = Assert.Single(invoice.OutgoingInvoiceItem);
+        item.PeriodQuantity = 4m;
+        await app.Mediator.Send(new SaveOutgoingInvoiceItem(invoice, item));
+        Assert.True((await StoredAsync(app, post.Id)).IsInvoiced);
+
+        await app.Mediator.Send(new ChangeRounding([post.Id], 1000m, RoundingAppliedTo.PostPrice, project));
+
+        var stored = await StoredAsync(app, post.Id);
+        Assert.Equal((RoundingAppliedTo.None, 6220m), (stored.RoundingAppliedTo, stored.PostPrice));
     }
 }

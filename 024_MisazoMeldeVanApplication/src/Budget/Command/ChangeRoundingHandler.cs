@@ -41,7 +41,7 @@ namespace Misazo.MeldeVan.Application.Budget.Command
 			// whole request fails rather than recalculating without it.
 			var directCost = await db.Resource.SingleAsync(p => p.Id == Domain.Entities.Resource.DirectCostId, cancel).ConfigureAwait(false);
 			var budgets = await db.Budget
-				.Where(p => request.BudgetIds.Contains(p.Id))
+				.Where(p => request.BudgetIds.Contains(p.Id) && p.CanBePriced && !p.IsInvoiced)
 				.Include(p => p.Calculation)
 				.ToListAsync(cancel)
 				.ConfigureAwait(false);
