@@ -67,15 +67,6 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                 foreach (var id in removable)
                     request.Group.List.RemoveAll(p => p.Id == id);
 
-                // Taken before any import values are applied, so it reflects only name edits
-                // already pending.
-                var nameModifiedIds
-                    = request
-                      .Group
-                      .List
-                      .Where(res => Misazo.MeldeVan.Common.Extensions.ChangeTrackerExtensions.IsModified(res, e => e.Name, e => res.ShortName))
-                      .Select(res => res.Id)
-                      .ToArray();
                 foreach (var res in request.Group.List)
                 {
                     var key = res.GetKey(request.Identifiers);
@@ -203,11 +194,19 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                     res.OriginalName = src.OriginalName;
                     res.BasicUnitId  = src.BasicUnitId;
                 }
+                // Taken after the import values are applied and before the save accepts them, so
+                // it holds the resources whose names the import changed.
+                var nameModifiedIds
+                    = request
+                      .Group
+                      .List
+                      .Where(res => Misazo.MeldeVan.Common.Extensions.ChangeTrackerExtensions.IsModified(res, e => e.Name, e => res.ShortName))
+                      .Select(res => res.Id)
+                      .ToArray();
                 db.Track(request.Group.List);
 
                 // Snapshot names on calculations and invoice items are refreshed from their
-                // resources. This covers only resources whose names were pending before the
-                // import.
+                // resources, for the resources whose names the import changed.
                 var calculations = (await db
                                           .Calculation
                                           .Where(p => nameModifiedIds.Contains(p.ResourceId))
@@ -219,12 +218,13 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                                                   })
                                           .ToListAsync(cancel)
                                           .ConfigureAwait(false))
-                                   .Where(p => p.Calculation.IsModified(r => r.ResourceName, r => r.ResourceShortName))
+                                   .Where(p => !p.Calculation.IsModified(r => r.ResourceName, r => r.ResourceShortName))
                                    .Select(p => p.Calculation);
                 foreach (var cl in calculations)
                 {
                     cl.ResourceName      = cl.Resource.Name;
                     cl.ResourceShortName = cl.Resource.ShortName;
+                    db.Track(cl);
                 }
 
                 var invoiceItems = (await db
@@ -238,12 +238,13 @@ public class ImportResourcesHandler : IRequestHandler<ImportResources, bool>
                                                   })
                                           .ToListAsync(cancel)
                                           .ConfigureAwait(false))
-                                   .Where(e => e.OutgoingInvoiceSubItem.IsModified(p => p.ResourceName, p => p.ResourceShortName))
+                                   .Where(e => !e.OutgoingInvoiceSubItem.IsModified(p => p.ResourceName, p => p.ResourceShortName))
                                    .Select(e => e.OutgoingInvoiceSubItem);
                 foreach (var oi in invoiceItems)
                 {
                     oi.ResourceName      = oi.Resource.Name;
                     oi.ResourceShortName = oi.Resource.ShortName;
+                    db.Track(oi);
                 }
 
 
