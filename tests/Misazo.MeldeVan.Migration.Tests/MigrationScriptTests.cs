@@ -9,10 +9,11 @@ namespace Misazo.MeldeVan.Migration.Tests;
 
 public class MigrationScriptTests
 {
-    [Fact]
-    public void PreviewRunnerWritesSqlServerScriptForOneMigration()
+    [Theory]
+    [InlineData(20150128110021, "update budget set DimRoundingAppliedToID='UNITPRICE'", "ALTER TABLE [dbo].[Budget] ALTER COLUMN [DimRoundingAppliedToID] NVARCHAR(15) NOT NULL;")]
+    [InlineData(20120918114735, "UPDATE [tbl_Customer] SET [VisitZip]", "ALTER TABLE [dbo].[tbl_Customer] ALTER COLUMN [VisitZip] CHAR(4) NULL;")]
+    public void PreviewRunnerWritesSqlServerScriptForOneMigration(long version, string updateStart, string alterSql)
     {
-        const long version = 20150128110021;
         var log = new LogCollector();
         using var provider = new ServiceCollection()
             .AddFluentMigratorCore()
@@ -25,8 +26,8 @@ public class MigrationScriptTests
         provider.GetRequiredService<IMigrationRunner>().MigrateUp(version);
 
         var sql = log.Sql;
-        var update = sql.FindIndex(s => s.StartsWith("update budget set DimRoundingAppliedToID='UNITPRICE'"));
-        var alter = sql.IndexOf("ALTER TABLE [dbo].[Budget] ALTER COLUMN [DimRoundingAppliedToID] NVARCHAR(15) NOT NULL;");
+        var update = sql.FindIndex(s => s.StartsWith(updateStart));
+        var alter = sql.IndexOf(alterSql);
         Assert.InRange(update, 0, alter - 1);
         Assert.Contains(sql, s => s.StartsWith("INSERT INTO [dbo].[VersionInfo]") && s.Contains(version.ToString()));
     }
