@@ -73,10 +73,8 @@ namespace Misazo.MeldeVan.Migration.Migrations
                 // Seed keys carry the _NS8406 suffix so they cannot collide with codes seeded for
                 // other contract types in the same lookup tables.
                 Insert.IntoTable("DimContractType").Row(new { ID = "NS8406", Name = "NS8406", IsDeleted = false });
-                // The names here and on the next line look swapped relative to their IDs; the
-                // stored values are kept exactly as inserted.
-                Insert.IntoTable("DimAdditionReason").Row(new { ID = "DEVIATION_NS8406", Name = "Delay or failure in delivery" });
-                Insert.IntoTable("DimAdditionReason").Row(new { ID = "DELAY_NS8406", Name = "Contract deviation notice" });
+                Insert.IntoTable("DimAdditionReason").Row(new { ID = "DEVIATION_NS8406", Name = "Contract deviation notice" });
+                Insert.IntoTable("DimAdditionReason").Row(new { ID = "DELAY_NS8406", Name = "Delay or failure in delivery" });
                 Insert.IntoTable("DimAdditionPriceChange").Row(new { ID = "NEGOTIATION_NS8406", Name = "Based on negotiated prices per unit" });
                 Insert.IntoTable("DimAdditionPriceChange").Row(new { ID = "REALCOST_NS8406", Name = "Based on used hours and materials" });
                 Insert.IntoTable("DimAdditionPriceChange").Row(new { ID = "MIXED_NS8406", Name = "Based partly on negotiated prices per unit and partly on used hours and materials" });
