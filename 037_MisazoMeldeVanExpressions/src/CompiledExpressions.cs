@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Concurrent;
+using System.Runtime.CompilerServices;
 using System.Linq.Expressions;
 
 namespace Misazo.MeldeVan.Expressions
@@ -8,15 +8,15 @@ namespace Misazo.MeldeVan.Expressions
     {
         /// <summary>
         /// Keys use reference equality, so two structurally identical expressions are cached
-        /// separately; entries are never removed.
+        /// separately; an entry lives only as long as its expression.
         /// </summary>
-        static readonly ConcurrentDictionary<Expression<Func<TIn, TOut>>, Func<TIn, TOut>> Cache = new ConcurrentDictionary<Expression<Func<TIn, TOut>>, Func<TIn, TOut>>();
+        static readonly ConditionalWeakTable<Expression<Func<TIn, TOut>>, Func<TIn, TOut>> Cache = new ConditionalWeakTable<Expression<Func<TIn, TOut>>, Func<TIn, TOut>>();
 
         internal static Func<TIn, TOut> AsFunc(Expression<Func<TIn, TOut>> expr)
         {
             // Under concurrency, compilation may run more than once for one key, but only one
             // delegate is stored.
-            return Cache.GetOrAdd(expr, k => k.Compile());
+            return Cache.GetValue(expr, k => k.Compile());
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 using Misazo.MeldeVan.Expressions;
 using Xunit;
 
@@ -17,5 +19,23 @@ public class ExpressionsTests
         Assert.Equal(new[] { 3 }, items.Where(isA.And(isLarge)).Select(i => i.Number));
         Assert.Equal(new[] { 1, 2, 3 }, items.Where(isA.Or(isLarge)).Select(i => i.Number));
         Assert.Equal(new[] { 2 }, items.Where(isA.Not()).Select(i => i.Number));
+    }
+
+    [Fact]
+    public void Is_keeps_no_inline_expression_alive_after_the_call()
+    {
+        var expr = CallIsOnce();
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        GC.Collect();
+        Assert.False(expr.IsAlive);
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private static WeakReference CallIsOnce()
+    {
+        Expression<Func<Item, bool>> isLarge = i => i.Number > 1;
+        Assert.True(new Item(2, "b").Is(isLarge));
+        return new WeakReference(isLarge);
     }
 }
