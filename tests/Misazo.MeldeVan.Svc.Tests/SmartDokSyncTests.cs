@@ -18,7 +18,8 @@ namespace Misazo.MeldeVan.Svc.Tests;
 using WebApplication = Microsoft.AspNetCore.Builder.WebApplication;
 
 /// <summary>
-/// SmartDok sync pushing a project not yet in SmartDok, with SmartDok answered by a local server on 127.0.0.1.
+/// SmartDok sync pushing a project not yet in SmartDok, and the hours read from it, with SmartDok answered by a local
+/// server on 127.0.0.1.
 /// </summary>
 public class SmartDokSyncTests
 {
@@ -72,6 +73,19 @@ public class SmartDokSyncTests
         using var sent = JsonDocument.Parse(posted!);
         Assert.Equal("Bridge", sent.RootElement.GetProperty("ProjectName").GetString());
         Assert.Equal("P-100", sent.RootElement.GetProperty("ProjectNumber").GetString());
+    }
+
+    [Fact]
+    public async Task GetWorkHours_ReturnsTheLinesOfEveryPage()
+    {
+        await using var smartDok = await StartSmartDokAsync(app => app.MapGet("/WorkHours", (int? offset) => Results.Text(
+            $$"""{"Count":1,"Offset":{{offset ?? 0}},"TotalCount":2,"Items":[{"WorkHourID":{{offset ?? 0}}}]}""", "application/json")));
+        using var api = new SmartDokApi(smartDok.Address, builder =>
+            builder.Settings.JsonSerializer = new DefaultJsonSerializer(JsonSerializerDefaultsFactory.CreateDefaultOptions()));
+
+        var hours = (await api.GetWorkHoursAsync(DateTime.Today, DateTime.Today, true, false, false, true)).AsT0;
+
+        Assert.Equal([0, 1], hours.Select(h => h.WorkHourId));
     }
 
     private static async Task<LocalServer> StartSmartDokAsync(Action<WebApplication> map)

@@ -71,20 +71,30 @@ public class SmartDokApi : IDisposable, ISmartDokApi
             // Both dates are sent in the sortable "s" format under the invariant culture, for
             // example 2024-03-05T00:00:00, so the query does not change with the thread culture.
             // The time part is sent as well, so a non-midnight fromDate narrows the range.
-            WorkHoursCollection? result = await _client
-                .Request("WorkHours")
-                .SetQueryParam("fromDate", fromDate.ToString("s", System.Globalization.CultureInfo.InvariantCulture))
-                .SetQueryParam("toDate", toDate.ToString("s", System.Globalization.CultureInfo.InvariantCulture))
-                .SetQueryParam("includeExported", includeExported)
-                .SetQueryParam("onlyAttested", onlyAttested)
-                .SetQueryParam("includeMachineHours", includeMachineHours)
-                .SetQueryParam("includeWagesMarkedNoExport", includeWagesMarkedNoExport)
-                .SetQueryParam("projectId", projectId)
-                .GetJsonAsync<WorkHoursCollection>().ConfigureAwait(false);
+            // Pages are read from the offset of the lines already read until TotalCount is
+            // reached or a page comes back empty.
+            var items = new List<WorkHours>();
+            WorkHoursCollection? result;
+            do
+            {
+                result = await _client
+                    .Request("WorkHours")
+                    .SetQueryParam("fromDate", fromDate.ToString("s", System.Globalization.CultureInfo.InvariantCulture))
+                    .SetQueryParam("toDate", toDate.ToString("s", System.Globalization.CultureInfo.InvariantCulture))
+                    .SetQueryParam("includeExported", includeExported)
+                    .SetQueryParam("onlyAttested", onlyAttested)
+                    .SetQueryParam("includeMachineHours", includeMachineHours)
+                    .SetQueryParam("includeWagesMarkedNoExport", includeWagesMarkedNoExport)
+                    .SetQueryParam("projectId", projectId)
+                    .SetQueryParam("offset", items.Count)
+                    .GetJsonAsync<WorkHoursCollection>().ConfigureAwait(false);
+                items.AddRange(result?.Items ?? []);
+            }
+            while (result?.Items is { Length: > 0 } && items.Count < result.TotalCount);
 
             // A 2xx response with an empty or null body yields an empty array rather than an
             // error, so callers cannot tell "no hours" from "no payload".
-            return result?.Items ?? [];
+            return items.ToArray();
         }
         catch (FlurlHttpException ex)
         {
