@@ -150,6 +150,6 @@ public class ExportToVisma : IExportToVisma
                     .ExecuteDeleteAsync(cancel).ConfigureAwait(false);
             }
         }
-        catch { }
+        catch { throw; }
     }
 }
