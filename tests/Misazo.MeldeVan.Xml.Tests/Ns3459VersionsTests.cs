@@ -110,6 +110,18 @@ public sealed class Ns3459VersionsTests : IDisposable
     }
 
     /// <summary>
+    /// A combined text-format export with no text entries gathered returns the XML file.
+    /// </summary>
+    [Fact]
+    public async Task Ns3459V2023_CombinedTextExport_ReturnsTheXmlFile()
+    {
+        var export = new Ns34592023.ExportNs3459(_factory, _richText, _version, _json);
+        var file = Assert.Single(await export.ExportNs3459Async(_projectId, _userId, null, null, null, ProjectType.Ns, XmlDataFormat.Tdv,
+            convertPostId: false, combineFiles: true, followRevision: false, withDescription: true, _path));
+        Assert.Equal(".xml", file.Format);
+    }
+
+    /// <summary>
     /// A subcontractor's offer, returned in the 2023 file of its price request, prices its tender lines.
     /// </summary>
     [Fact]

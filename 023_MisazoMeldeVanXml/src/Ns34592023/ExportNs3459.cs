@@ -320,7 +320,7 @@ public partial class ExportNs3459 : Export, IExportNs3459
         if (xmlDataFormat != XmlDataFormat.Tdv)
             return WriteFiles(retVal, path);
 
-        if (combineFiles)
+        if (combineFiles && txtArchiveEntries.Count > 0)
         {
             var txtResults = txtArchiveEntries.SelectMany(a => a.Content);
             // The combined bytes go through a decode and re-encode with the shared encoding before
