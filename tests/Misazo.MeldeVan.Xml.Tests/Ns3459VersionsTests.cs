@@ -121,6 +121,21 @@ public sealed class Ns3459VersionsTests : IDisposable
         Assert.Equal(".xml", file.Format);
     }
 
+    [Fact]
+    public async Task Ns3459V2023_InvoiceExport_WritesTheInvoicedPosts()
+    {
+        var invoice = new OutgoingInvoice { Id = Guid.NewGuid(), ProjectId = _projectId, Number = 1, InvoicePeriod = new DateTime(2024, 1, 1) };
+        await using (var db = new SqliteDataContext(_options))
+        {
+            db.AddRange(invoice, new OutgoingInvoiceItem { Id = Guid.NewGuid(), OutgoingInvoiceId = invoice.Id, BudgetId = _budgets[0].Id });
+            await db.SaveChangesAsync();
+        }
+
+        var export = new Ns34592023.ExportNs3459(_factory, _richText, _version, _json);
+        Assert.Single(await export.ExportNs3459Async(_projectId, _userId, null, null, invoice.Id, ProjectType.Ns, XmlDataFormat.Invoice,
+            convertPostId: false, combineFiles: false, followRevision: false, withDescription: false, _path));
+    }
+
     /// <summary>
     /// A subcontractor's offer, returned in the 2023 file of its price request, prices its tender lines.
     /// </summary>

@@ -144,6 +144,7 @@ public partial class ExportNs3459 : Export, IExportNs3459
             // The lookup is keyed by item id, so each post below can find its invoice lines.
             var outgoingInvoicesLookup = (await dbContext.OutgoingInvoiceItem
                 .AsNoTracking()
+                .Include(i => i.OutgoingInvoice)
                 .Where(i => i.BudgetId != null && selectedInvoices!.Contains(i.OutgoingInvoiceId))
                 .Where(i => i.BudgetId != null)
                 .ToListAsync())
