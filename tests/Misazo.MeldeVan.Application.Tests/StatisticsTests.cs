@@ -1,3 +1,4 @@
+using System.Globalization;
 using Misazo.MeldeVan.Application.Common.Models;
 using Misazo.MeldeVan.Application.Project.Command;
 using Misazo.MeldeVan.Application.Statistics.Query;
@@ -123,6 +124,16 @@ public class StatisticsTests : IAsyncLifetime
         // 5 January alone: only the 8-hour day (2 x 8, timework 7) and its side work.
         var day = await _app.Mediator.Send(new GetSummaryTimeStatistics(_project, new DateTime(2026, 1, 5), new DateTime(2026, 1, 5), "8", "6"));
         Assert.Equal([(16m, 7m), (0m, 3m), (5m, 0m)], day.Select(p => (p.ResourceQuantity, p.TimeworkQuantity)));
+    }
+
+    [Fact]
+    public async Task TimeSummaryReadsDefaultHoursWithAFractionUnderAPointCulture()
+    {
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        var result = await _app.Mediator.Send(new GetSummaryTimeStatistics(_project, null, null, "7.5", "6"));
+
+        // 2 x 8 on the 8-hour day and 1 x 7.5 default hours on the day without hours.
+        Assert.Equal(23.5m, result[0].ResourceQuantity);
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.Globalization;
 using MediatR;
 using Microsoft.EntityFrameworkCore;
 using Misazo.MeldeVan.Abstractions.Data;
@@ -10,8 +11,8 @@ using Misazo.MeldeVan.Domain.Entities;
 
 /// <summary>
 /// Query for one project's per-resource, per-cost-group totals. The two unspecified-hours strings
-/// are parsed as decimals; a '.' is swapped for ',' before parsing, so the current culture decides
-/// how they read.
+/// are parsed as decimals; a ',' is swapped for '.' before parsing with the invariant culture, so
+/// either separator reads as the decimal point whatever the current culture.
 /// </summary>
 public record GetSummaryTimeStatistics(Guid ProjectId, DateTime? DateFrom, DateTime? DateTo, string UnspecifiedWorkerHours,
     string UnspecifiedMachineHours) : IRequest<List<SummaryTimeStat>>;
@@ -112,9 +113,9 @@ public class GetSummaryTimeStatisticsHandler(IApplicationDbContext db) : IReques
                 ConstructionHoursUnspecifiedRatio = unspecificRow?.Ratio
         };
         
-        // Parsing throws on text that is not a number in the current culture.
-        decimal unspecifiedWorkerHours =  Convert.ToDecimal(request.UnspecifiedWorkerHours.Replace(".", ","));
-        decimal unspecifiedMachineHours = Convert.ToDecimal(request.UnspecifiedMachineHours.Replace(".", ","));
+        // Parsing throws on text that is not a number.
+        decimal unspecifiedWorkerHours =  Convert.ToDecimal(request.UnspecifiedWorkerHours.Replace(",", "."), CultureInfo.InvariantCulture);
+        decimal unspecifiedMachineHours = Convert.ToDecimal(request.UnspecifiedMachineHours.Replace(",", "."), CultureInfo.InvariantCulture);
 
         // Timework uses the utilization ratio when present, otherwise the default worker or
         // machine hours; resource quantity always uses the defaults, e.g. 3 units at 8 default
