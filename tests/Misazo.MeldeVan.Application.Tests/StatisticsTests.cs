@@ -127,6 +127,22 @@ public class StatisticsTests : IAsyncLifetime
     }
 
     [Fact]
+    public async Task TimeSummaryWithOnlyAStartDateLeavesTheEndOpen()
+    {
+        var result = await _app.Mediator.Send(new GetSummaryTimeStatistics(_project, new DateTime(2026, 1, 5), null, "8", "6"));
+
+        Assert.Equal([(24m, 15m), (0m, 3m), (5m, 0m)], result.Select(p => (p.ResourceQuantity, p.TimeworkQuantity)));
+    }
+
+    [Fact]
+    public async Task TimeSummaryWithOnlyAnEndDateLeavesTheStartOpen()
+    {
+        var result = await _app.Mediator.Send(new GetSummaryTimeStatistics(_project, null, new DateTime(2026, 1, 5), "8", "6"));
+
+        Assert.Equal([(16m, 7m), (0m, 3m), (5m, 0m)], result.Select(p => (p.ResourceQuantity, p.TimeworkQuantity)));
+    }
+
+    [Fact]
     public async Task TimeSummaryReadsDefaultHoursWithAFractionUnderAPointCulture()
     {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;

@@ -42,9 +42,9 @@ public class GetSummaryTimeStatisticsHandler(IApplicationDbContext db) : IReques
         var added = from a in db.Resource_Addition join ra in db.ResourceAddition on a.Addition_Id equals ra.Id
             where a.Project_Id == request.ProjectId && ra.SnapshotId == null && ra.Status == AdditionStatus.Approved
             select new { ra.ResourceId, ra.Quantity, ra.Extension };
-        // DateFrom alone switches on the filter, so DateTo should be set with it; additions
+        // Either date switches on the filter, a missing one leaves that side open; additions
         // without an extension always pass.
-        if (request.DateFrom.HasValue) added = added.Where(p => p.Extension == null || request.DateFrom <= p.Extension.StartDate && p.Extension.StartDate <= request.DateTo);
+        if (request.DateFrom.HasValue || request.DateTo.HasValue) added = added.Where(p => p.Extension == null || (request.DateFrom == null || request.DateFrom <= p.Extension.StartDate) && (request.DateTo == null || p.Extension.StartDate <= request.DateTo));
         var addGr = added.ToLookup(p => p.ResourceId);
         // Approved addition quantities summed per resource, e.g. 2 + 3 for one resource gives 5.
         Dictionary<Guid, decimal> addRel = addGr.Select(p => new { p.Key, Quantity = p.Sum(p => p.Quantity) }).ToDictionary(p => p.Key, p => p.Quantity);
@@ -64,8 +64,8 @@ public class GetSummaryTimeStatisticsHandler(IApplicationDbContext db) : IReques
                 TimeworkQuantity = b.XXLTimework
             };
         
-        // Both bounds are inclusive; the filter applies only when DateFrom is set.
-        if (request.DateFrom.HasValue) relXxl = relXxl.Where(p => request.DateFrom <= p.ConstructionDay && p.ConstructionDay <= request.DateTo);
+        // Both bounds are inclusive; a missing one leaves that side open.
+        if (request.DateFrom.HasValue || request.DateTo.HasValue) relXxl = relXxl.Where(p => (request.DateFrom == null || request.DateFrom <= p.ConstructionDay) && (request.DateTo == null || p.ConstructionDay <= request.DateTo));
         // Resource quantity is weighted by the day's hours, e.g. 2 units on an 8-hour day count as
         // 16; a day with null hours contributes 0.
         var gXxl = (await relXxl.ToListAsync(cancel).ConfigureAwait(false)).Select(p => new ConstructionRelation { ResourceId = p.ResourceId,
@@ -94,7 +94,7 @@ public class GetSummaryTimeStatisticsHandler(IApplicationDbContext db) : IReques
         // Days with null or zero hours, in the same date range as the days with hours; a
         // relation with no utilization row falls back to 0 hours and no ratio.
         IEnumerable<ConstructionRelation> xxlAbs =
-            from a in constructions.Where(p => p.Hours is null or 0 && (!request.DateFrom.HasValue || request.DateFrom <= p.Day && p.Day <= request.DateTo))
+            from a in constructions.Where(p => p.Hours is null or 0 && (!request.DateFrom.HasValue || request.DateFrom <= p.Day) && (!request.DateTo.HasValue || p.Day <= request.DateTo))
             join b in db.Constructions_Resource_XXL on a.Id equals b.Construction_Id
             where resType.Contains(b.Resource_Type)
             let unspecificRow = consDic.GetValueOrDefault(b.Id)
@@ -153,7 +153,7 @@ public class GetSummaryTimeStatisticsHandler(IApplicationDbContext db) : IReques
             where a.Project_Id == request.ProjectId 
             select new { a.Day, b.Resource_Id, b.Resource_Type, b.CostGroup_Id, b.SideProduced, b.SideTimework};
 
-        if (request.DateFrom.HasValue) relSide = relSide.Where(p => request.DateFrom <= p.Day && p.Day <= request.DateTo);
+        if (request.DateFrom.HasValue || request.DateTo.HasValue) relSide = relSide.Where(p => (request.DateFrom == null || request.DateFrom <= p.Day) && (request.DateTo == null || p.Day <= request.DateTo));
 
         // Only ids present in the human/machine lookup survive the join, which limits which rows
         // SetTimeStatRow can create.
