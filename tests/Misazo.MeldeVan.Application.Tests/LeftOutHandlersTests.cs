@@ -64,6 +64,7 @@ public class LeftOutHandlersTests
 
         Assert.True(result.Success);
         Assert.True(result.TransferRelationsResult.ProductionPlanModified);
+        Assert.True(result.TransferRelationsResult.TendersModified);
         await using var check = app.Db();
         Assert.Equal(parentPost.Id, (await check.ProductionPlanItem.SingleAsync(c => c.Id == planItemId)).BudgetId);
         var moved = await check.TenderBudget.SingleAsync(c => c.Id == tenderBudgetId);

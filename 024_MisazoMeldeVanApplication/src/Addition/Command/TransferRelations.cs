@@ -60,7 +60,7 @@ public class TransferRelationsHandler(IApplicationDbContext db) : IRequestHandle
       });
 
       // Tender budgets on the expired posts get both the source and the budget link pointed at the same
-      // matched budget. Unmatched ones stay unchanged, and tendersModified is never set here.
+      // matched budget. Unmatched ones stay unchanged.
       tenderBudgets.ForEach(tb =>
       {
         if (currentBudgets.TryGetValue(tb.PostId, out var id))
@@ -68,6 +68,8 @@ public class TransferRelationsHandler(IApplicationDbContext db) : IRequestHandle
           tb.p.SourceBudgetId = id;
           tb.p.BudgetId = id;
           dbContext.Track(tb.p);
+
+          tendersModified = true;
         }
       });
 
@@ -75,8 +77,8 @@ public class TransferRelationsHandler(IApplicationDbContext db) : IRequestHandle
       await dbContext.SaveChangesAsync(cancel).ConfigureAwait(false);
     }).ConfigureAwait(false);
 
-    // Timework, invoice and tender flags are never set to true above, so only
-    // ProductionPlanModified can report a change.
+    // Timework and invoice flags are never set to true above, so only
+    // ProductionPlanModified and TendersModified can report a change.
     return new TransferRelationsResult()
     {
       TendersModified = tendersModified,
