@@ -47,7 +47,7 @@ public class AddTenderBudgetsHandler : IRequestHandler<AddTenderBudgets>
             var commitmentsGrups = commitmentValueGrups
                 .Select(commit => new
                 {
-                    PeriodFrom = commit.DeliveryPeriod0.To(),
+                    PeriodFrom = commit.DeliveryPeriod0.From(),
                     PeriodTo = commit.DeliveryPeriod0.To(),
 
                     commit.Quantity,
